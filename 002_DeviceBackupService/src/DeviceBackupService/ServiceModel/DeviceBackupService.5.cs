@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using DeviceBackupService.Contract.Common;
+using DeviceBackupService.Contract.ServiceModel;
+using HMI.Core.Services;
+using HMI.Core.Utils;
+using TextResources;
+
+namespace DeviceBackupService.ServiceModel
+{
+    public partial class DeviceBackupService : Service<IDeviceBackupServiceContract>, IBackupService
+    {
+        /// <summary>
+        /// Returns a null file on every path except a successful save.
+        /// </summary>
+        private async Task<(OperationResult<BackupRestoreStatus> status, IBackupFile file)> CreateBackupByType(
+            Action<double> progressCallBack, string name,
+            BackupType type = BackupType.None, IEnumerable<string> categories = null,
+            CancellationToken cancellationToken = default)
+        {
+            Logger.Info("Backup is started.");
+
+            var deviceHwInfo = await GetDeviceHwInfo();
+
+            // Without hardware info the backup is not started at all.
+            if (deviceHwInfo == null)
+            {
+                return (OperationResult.Failure(new BackupRestoreStatus
+                    { OperationError = OperationError.BackupError }), null);
+            }
+
+            // The returned handle keeps the cyclic services paused until this method exits by any
+            // path, including the early returns and both catch blocks; the hardware-info check
+            // above runs before the pause.
+            using var _ = serviceManager.SuspendCyclicServices();
+
+            try
+            {
+                var (status, backupEntry) = await BackupAsync(type, categories, cancellationToken, progressCallBack);
+
+                if (!status.IsSuccess)
+                {
+                    return (status, null);
+                }
+
+                // A backup that was read successfully but could not be written to the backup
+                // folder is reported as a failure with no file.
+                if (!backupEntry.Save(deviceHwInfo, Contract.BackupFolderPath, name))
+                {
+                    Logger.Error(HmiCoreUtilsResources.General_CreatingBackupFile);
+                    return (OperationResult.Failure(new BackupRestoreStatus
+                        { OperationError = OperationError.BackupError }), null);
+                }
+
+                return (status, backupEntry);
+            }
+            catch (OperationCanceledException)
+            {
+                Logger.Warn(HmiCoreUtilsResources.General_OperationCanceled);
+                return (OperationResult.Canceled(new BackupRestoreStatus { OperationError = OperationError.None }),
+                    null);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(HmiCoreUtilsResources.General_CreatingBackupFileFailed, ex);
+                return (OperationResult.Failure(new BackupRestoreStatus
+                    { OperationError = OperationError.BackupError }), null);
+            }
+        }
+
+        public async Task<(OperationResult<BackupRestoreStatus> status, IBackupFile file)> Backup(
+            Action<double> progressCallBack = null, string name = null,
+            CancellationToken cancellationToken = default)
+        {
+            // A full backup passes every known category key together with BackupType.Full.
+            return await CreateBackupByType(progressCallBack, name, BackupType.Full, GetCategories().Select(x => x.Key),
+                cancellationToken);
+        }
+
+        public async Task<(OperationResult<BackupRestoreStatus> status, IBackupFile file)> Backup(
+            Action<double> progressCallBack, string name, IEnumerable<string> categories,
+            CancellationToken cancellationToken = default)
+        {
+            // A partial backup uses BackupType.None with only the caller's categories.
+            return await CreateBackupByType(progressCallBack, name, BackupType.None, categories, cancellationToken);
+        }
+    }
+}

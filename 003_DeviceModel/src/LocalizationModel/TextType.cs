@@ -1,0 +1,11 @@
+namespace DeviceModel.LocalizationModel
+{
+    /// <summary>
+    /// LABEL is 0 and the default in the GetText calls.
+    /// </summary>
+    public enum TextType
+    {
+        LABEL,
+        HELP
+    }
+}

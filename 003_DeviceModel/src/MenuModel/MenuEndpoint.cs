@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using System.Runtime.Serialization;
+using DeviceModel.GenericDeviceModel;
+using DeviceModel.MenuModel.Interfaces;
+using ProtoBuf;
+
+namespace DeviceModel.MenuModel
+{
+	/// <summary>
+	/// Shared by reference in protobuf, so one endpoint reached from several menus deserializes as
+	/// a single instance.
+	/// </summary>
+	[ProtoContract(AsReferenceDefault = true)]
+	[DataContract]
+	public class MenuEndpoint : BasicModelItem, IMenuItem, IImageProvider
+	{
+		public MenuEndpoint(string id, DeviceModelItem referencedItem, bool isReadOnly) : base(id)
+		{
+			this.ReferencedItem = referencedItem;
+			if (this.ReferencedItem != null)
+			{
+				this.ReferencedItem.ItemChanged += new ItemChangedEvent(this.OnReferencedItemChanged);
+			}
+			this.IsReadOnly = isReadOnly;
+		}
+
+		public MenuEndpoint()
+		{
+		}
+
+		public bool IsReadOnly
+		{
+			get
+			{
+				return this.isReadOnly;
+			}
+			set
+			{
+				this.isReadOnly = value;
+			}
+		}
+
+		public DeviceModelItem ReferencedItem
+		{
+			get
+			{
+				return this.referencedItem;
+			}
+			set
+			{
+				if (this.referencedItem != null)
+				{
+					// Detach from the old item first so a replaced item no longer raises changes
+					// into this endpoint.
+					this.referencedItem.ItemChanged -= new ItemChangedEvent(this.OnReferencedItemChanged);
+				}
+				this.referencedItem = value;
+				if (this.referencedItem != null)
+				{
+					this.referencedItem.ItemChanged += new ItemChangedEvent(this.OnReferencedItemChanged);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Deserialization fills the field without running the setter, so the change handler must
+		/// be attached here.
+		/// </summary>
+		internal override void Initialize()
+		{
+			bool flag = this.referencedItem != null;
+			if (flag)
+			{
+				this.ReferencedItem.ItemChanged += new ItemChangedEvent(this.OnReferencedItemChanged);
+			}
+		}
+
+		private void OnReferencedItemChanged(object sender, ItemChangedEventArgs e)
+		{
+			// Only changes to the validity attribute matter; every other attribute change is
+			// ignored.
+			bool validChanged = e.ChangedAttributes.Contains("Valid");
+			if (!validChanged)
+			{
+				return;
+			}
+			bool flag = base.Valid;
+			// The endpoint can only lose validity through its item: once its own Valid is false,
+			// the result stays false.
+			bool flag2 = flag && this.referencedItem.Valid;
+			bool flag3 = flag2 == base.Valid;
+			if (!flag3)
+			{
+				base.SetAttribute("Valid", flag2, true);
+			}
+		}
+
+		public string Image
+		{
+			get
+			{
+				// Throws if no item is referenced, for example after the parameterless
+				// constructor.
+				return this.ReferencedItem.Image;
+			}
+		}
+
+		[DataMember]
+		[ProtoMember(1)]
+		protected bool isReadOnly;
+
+		[DataMember]
+		[ProtoMember(2)]
+		protected DeviceModelItem referencedItem;
+	}
+}

@@ -1,0 +1,9 @@
+namespace BasicWizardService.Contract.ServiceModel
+{
+	public enum ProgressType
+	{
+		Read,
+		Write,
+		WriteLongOperation
+	}
+}

@@ -1,0 +1,9 @@
+namespace BasicWizardService.Contract.ServiceModel
+{
+    public enum UserAction
+    {
+        Yes,
+        No,
+        Cancel
+    }
+}

@@ -1,0 +1,9 @@
+namespace BasicWizardService.Contract.ServiceModel
+{
+	public enum WizardNotificationType
+	{
+		Error,
+		Warning,
+		Success
+	}
+}

@@ -1,0 +1,6 @@
+internal struct IndexRange
+{
+	public int StartIndex;
+
+	public int EndIndex;
+}

@@ -1,0 +1,1 @@
+internal struct IndexPair { public int FirstIndex; public int SecondIndex; }

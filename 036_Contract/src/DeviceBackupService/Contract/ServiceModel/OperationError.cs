@@ -1,0 +1,11 @@
+namespace DeviceBackupService.Contract.ServiceModel
+{
+    public enum OperationError
+    {
+        None,
+        CompatibilityIssue,
+        DeviceNotResponding,
+        FailedParameters,
+        InternalError
+    }
+}

@@ -1,0 +1,5 @@
+internal struct VersionNumbers
+{
+    public int Major;
+    public int Minor;
+}

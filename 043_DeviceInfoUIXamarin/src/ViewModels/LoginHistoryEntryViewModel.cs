@@ -1,0 +1,44 @@
+using System;
+using HMI.Controls.Xamarin.Navigation;
+using Xamarin.Forms;
+using HMI.Controls.Xamarin.Services;
+using HMI.Core.Services.DeviceIdentification.ServiceModel;
+using DeviceInfo.UI.Xamarin.Internationalization;
+using HMI.Controls.Xamarin.Controls.Toolbar;
+
+namespace DeviceInfo.UI.Xamarin.ViewModels
+{
+    public class LoginHistoryEntryViewModel
+    {
+        private DeviceInfo.UI.Xamarin.Internationalization.DeviceInfoUIXamarinTexts texts;
+
+        public LoginHistoryEntryViewModel(DeviceInfo.UI.Xamarin.Internationalization.DeviceInfoUIXamarinTexts texts)
+        {
+            this.texts = texts;
+        }
+
+        internal System.DateTime Date { get; set; }
+
+        public string TimeString
+        {
+            get
+            {
+                // For 3 March 2024 at 14:05 this gives the culture's short date, then " | 14:05",
+                // always in 24-hour format.
+                return Date.ToShortDateString() + " | " + Date.ToString("HH:mm");
+            }
+        }
+
+        public bool IsSuccessful { get; set; }
+
+        public bool IsCurrent { get; set; }
+
+        public string CurrentText
+        {
+            get
+            {
+                return texts.LblCurrent.Value;
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EventLog.Service.Contract.Common
+{
+    public enum DesignatorType
+    {
+        First,
+        Next,
+        Previous,
+        Last
+    }
+}

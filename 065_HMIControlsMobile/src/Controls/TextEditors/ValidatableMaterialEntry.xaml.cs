@@ -1,0 +1,216 @@
+using HMI.Controls.Mobile.Behaviors;
+using HMI.Controls.Mobile.Controls.Indicators;
+using HMI.Controls.Mobile.Converters;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
+
+namespace HMI.Controls.Mobile.Controls.TextEditors
+{
+	public partial class ValidatableMaterialEntry : ContentView
+	{
+		/// <summary>
+		/// Builds the layout in code: entry spans both columns so the eye toggle overlays its right
+		/// edge; row 1 is the underline, row 2 the optional range hint.
+		/// </summary>
+		[global::System.Diagnostics.CodeAnalysis.MemberNotNull("control")]
+		[global::System.Diagnostics.CodeAnalysis.MemberNotNull("entry")]
+		[global::System.Diagnostics.CodeAnalysis.MemberNotNull("eye")]
+		private void InitializeComponent()
+		{
+			Binding ControlBinding(string path) => new Binding(path, source: this);
+
+			var entryView = new CustomMaterialEntry();
+			var visibilityIndicator = new VisibilityIndicator();
+
+			INameScope nameScope = NameScope.GetNameScope(this) ?? new NameScope();
+			NameScope.SetNameScope(this, nameScope);
+			nameScope.RegisterName("control", this);
+			if (StyleId == null)
+				StyleId = "control";
+			nameScope.RegisterName("entry", entryView);
+			if (entryView.StyleId == null)
+				entryView.StyleId = "entry";
+			nameScope.RegisterName("eye", visibilityIndicator);
+			if (visibilityIndicator.StyleId == null)
+				visibilityIndicator.StyleId = "eye";
+			control = this;
+			entry = entryView;
+			eye = visibilityIndicator;
+
+			var resources = new ResourceDictionary();
+			var columnConverter = new BooleanToGridColumnWidthConverter { DefaultColumnWidthUnitType = GridUnitType.Auto };
+			resources.Add("booleanToGridColumnConverter", columnConverter);
+			var rowConverter = new BooleanToGridRowHeightConverter { DefaultRowHeightUnitType = GridUnitType.Auto };
+			resources.Add("booleanToGridRowConverter", rowConverter);
+			Resources = resources;
+
+			HorizontalOptions = LayoutOptions.Start;
+			VerticalOptions = LayoutOptions.Start;
+
+			var grid = new Grid
+			{
+				HorizontalOptions = LayoutOptions.Fill,
+				VerticalOptions = LayoutOptions.Fill
+			};
+
+			grid.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
+			var indicatorColumn = new ColumnDefinition();
+			indicatorColumn.SetBinding(ColumnDefinition.WidthProperty,
+				new Binding("HasPasswordIndicator", converter: columnConverter, source: this));
+			grid.ColumnDefinitions.Add(indicatorColumn);
+
+			grid.RowDefinitions.Add(new RowDefinition(GridLength.Star));
+			grid.RowDefinitions.Add(new RowDefinition(new GridLength(1.0, GridUnitType.Absolute)));
+			var rangeHintRow = new RowDefinition();
+			rangeHintRow.SetBinding(RowDefinition.HeightProperty,
+				new Binding("IsRangeHintVisible", converter: rowConverter, converterParameter: "20", source: this));
+			grid.RowDefinitions.Add(rangeHintRow);
+
+			// Text entry
+			Grid.SetRow(entryView, 0);
+			Grid.SetColumn(entryView, 0);
+			Grid.SetColumnSpan(entryView, 2);
+			entryView.SetBinding(VisualElement.BackgroundColorProperty, ControlBinding("BackgroundColor"));
+			entryView.ClearButtonVisibility = ClearButtonVisibility.WhileEditing;
+			entryView.SetBinding(Entry.FontSizeProperty, ControlBinding("FontSize"));
+			entryView.HasPadding = false;
+			entryView.HasUnderline = false;
+			entryView.HeightRequest = 50.0;
+			entryView.HorizontalOptions = LayoutOptions.Fill;
+			entryView.SetBinding(Entry.HorizontalTextAlignmentProperty, ControlBinding("HorizontalTextAlignment"));
+			entryView.SetBinding(Entry.IsPasswordProperty, ControlBinding("IsPassword"));
+			entryView.SetBinding(Entry.KeyboardProperty, ControlBinding("Keyboard"));
+			entryView.SetBinding(InputView.MaxLengthProperty, ControlBinding("MaxLength"));
+			entryView.SetBinding(Entry.PlaceholderProperty, ControlBinding("Placeholder"));
+			entryView.SetBinding(Entry.PlaceholderColorProperty, ControlBinding("PlaceholderColor"));
+			entryView.SetBinding(Entry.ReturnTypeProperty, ControlBinding("ReturnType"));
+			entryView.SetBinding(Entry.TextProperty, ControlBinding("Text"));
+			entryView.SetBinding(Entry.TextColorProperty, ControlBinding("TextColor"));
+			entryView.VerticalOptions = LayoutOptions.Fill;
+			entryView.SetBinding(Entry.VerticalTextAlignmentProperty, ControlBinding("VerticalTextAlignment"));
+			entryView.SetValue(VisualElement.VisualProperty, new VisualTypeConverter().ConvertFromInvariantString("Material"));
+
+			var focusedBehavior = new EventToCommandBehavior();
+			focusedBehavior.SetBinding(EventToCommandBehavior.CommandProperty, ControlBinding("ValidateCommand"));
+			focusedBehavior.SetBinding(EventToCommandBehavior.CommandParameterProperty, ControlBinding("ValidateCommandParameter"));
+			focusedBehavior.SetValue(EventToCommandBehavior.EventNameProperty, "Focused");
+			entryView.Behaviors.Add(focusedBehavior);
+
+			var textChangedBehavior = new EventToCommandBehavior();
+			textChangedBehavior.SetBinding(EventToCommandBehavior.CommandProperty, ControlBinding("ValidateCommand"));
+			textChangedBehavior.SetBinding(EventToCommandBehavior.CommandParameterProperty, ControlBinding("ValidateCommandParameter"));
+			textChangedBehavior.SetValue(EventToCommandBehavior.EventNameProperty, "TextChanged");
+			entryView.Behaviors.Add(textChangedBehavior);
+
+			var invalidEntryTrigger = new DataTrigger(typeof(CustomMaterialEntry))
+			{
+				Binding = ControlBinding("IsInputValid"),
+				Value = "False"
+			};
+			invalidEntryTrigger.Setters.Add(new Setter { Property = Entry.TextColorProperty, Value = ControlBinding("InvalidTextColor") });
+			invalidEntryTrigger.Setters.Add(new Setter { Property = Entry.PlaceholderColorProperty, Value = ControlBinding("InvalidTextColor") });
+			entryView.Triggers.Add(invalidEntryTrigger);
+			grid.Children.Add(entryView);
+
+			// Password visibility toggle
+			Grid.SetRow(visibilityIndicator, 0);
+			Grid.SetColumn(visibilityIndicator, 1);
+			visibilityIndicator.Margin = new Thickness(10.0, 0.0, 0.0, 0.0);
+			visibilityIndicator.SetBinding(VisibilityIndicator.HiddenProperty, ControlBinding("IsPassword"));
+			visibilityIndicator.HorizontalOptions = LayoutOptions.Start;
+			visibilityIndicator.SetBinding(VisualElement.IsVisibleProperty, ControlBinding("HasPasswordIndicator"));
+			visibilityIndicator.VerticalOptions = LayoutOptions.Center;
+			grid.Children.Add(visibilityIndicator);
+
+			// Underline
+			var underline = new ContentView();
+			Grid.SetRow(underline, 1);
+			Grid.SetColumnSpan(underline, 2);
+			underline.SetBinding(VisualElement.BackgroundColorProperty, ControlBinding("UnderlineColor"));
+			underline.HeightRequest = 1.0;
+
+			var focusedTrigger = new DataTrigger(typeof(ContentView))
+			{
+				Binding = new Binding("IsFocused", source: entryView),
+				Value = "True"
+			};
+			focusedTrigger.Setters.Add(new Setter { Property = VisualElement.HeightRequestProperty, Value = 2.0 });
+			underline.Triggers.Add(focusedTrigger);
+
+			var invalidUnderlineTrigger = new DataTrigger(typeof(ContentView))
+			{
+				Binding = ControlBinding("IsInputValid"),
+				Value = "False"
+			};
+			invalidUnderlineTrigger.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = ControlBinding("InvalidUnderlineColor") });
+			underline.Triggers.Add(invalidUnderlineTrigger);
+			grid.Children.Add(underline);
+
+			// Range hint
+			var rangeGrid = new Grid
+			{
+				ColumnDefinitions =
+				{
+					new ColumnDefinition(GridLength.Star),
+					new ColumnDefinition(GridLength.Star)
+				},
+				RowDefinitions =
+				{
+					new RowDefinition(GridLength.Star)
+				}
+			};
+			Grid.SetRow(rangeGrid, 2);
+			Grid.SetColumnSpan(rangeGrid, 2);
+			rangeGrid.SetBinding(VisualElement.IsVisibleProperty, ControlBinding("IsRangeHintVisible"));
+
+			var minLabel = new Label
+			{
+				FontSize = 13.0,
+				HorizontalOptions = LayoutOptions.Fill,
+				HorizontalTextAlignment = TextAlignment.Start,
+				LineBreakMode = LineBreakMode.TailTruncation
+			};
+			Grid.SetColumn(minLabel, 0);
+			minLabel.SetDynamicResource(VisualElement.StyleProperty, "labelStyle");
+			minLabel.SetBinding(Label.TextProperty, ControlBinding("MinValueLabel"));
+			minLabel.SetDynamicResource(Label.TextColorProperty, "cardDescriptionColor");
+			minLabel.VerticalTextAlignment = TextAlignment.Center;
+
+			var invalidMinTrigger = new DataTrigger(typeof(Label))
+			{
+				Binding = ControlBinding("IsInputValid"),
+				Value = "False"
+			};
+			invalidMinTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = ControlBinding("InvalidTextColor") });
+			minLabel.Triggers.Add(invalidMinTrigger);
+			rangeGrid.Children.Add(minLabel);
+
+			var maxLabel = new Label
+			{
+				FontSize = 13.0,
+				HorizontalOptions = LayoutOptions.End,
+				HorizontalTextAlignment = TextAlignment.Start,
+				LineBreakMode = LineBreakMode.TailTruncation
+			};
+			Grid.SetColumn(maxLabel, 1);
+			maxLabel.SetDynamicResource(VisualElement.StyleProperty, "labelStyle");
+			maxLabel.SetBinding(Label.TextProperty, ControlBinding("MaxValueLabel"));
+			maxLabel.SetDynamicResource(Label.TextColorProperty, "cardDescriptionColor");
+			maxLabel.VerticalTextAlignment = TextAlignment.Center;
+
+			var invalidMaxTrigger = new DataTrigger(typeof(Label))
+			{
+				Binding = ControlBinding("IsInputValid"),
+				Value = "False"
+			};
+			invalidMaxTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = ControlBinding("InvalidTextColor") });
+			maxLabel.Triggers.Add(invalidMaxTrigger);
+			rangeGrid.Children.Add(maxLabel);
+
+			grid.Children.Add(rangeGrid);
+
+			Content = grid;
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using System;
+
+using FluentValidation;
+
+namespace HMI.Controls.Mobile.DataValidators
+{
+
+	public class Ipvalidator : AbstractValidator<IIpValidationData>
+	{
+
+		public Ipvalidator()
+		{
+			base.RuleFor(vm => vm.Ip).Cascade(CascadeMode.Stop)
+									 .NotEmpty()
+									 .Must((vm, s) => TryValidateIp(s));
+		}
+
+		/// <summary>
+		/// Needs exactly four dot-separated parts, each an integer 0 to 255.
+		/// </summary>
+		private bool TryValidateIp(string s)
+		{
+			var values = s.Split('.');
+			if (values.Length != 4)
+				return false;
+
+			for (int i = 0; i < values.Length; i++)
+			{
+				// int.TryParse also accepts signs and spaces, so "+1" or " 1" passes.
+				if (!int.TryParse(values[i], out int v) ||
+					v < 0 || 
+					v > 255)
+					return false;
+			}
+
+			return true;
+		}
+
+	}
+
+}

@@ -1,0 +1,13 @@
+namespace HMI.Core
+{
+    public enum ArgumentType
+    {
+        None,
+        Textbox,
+        Numeric,
+        Combobox,
+        Listbox,
+        Button,
+        Separator
+    }
+}

@@ -1,0 +1,8 @@
+namespace HMI.Core.ChartData
+{
+    public enum Axis
+    {
+        X,
+        Y
+    }
+}

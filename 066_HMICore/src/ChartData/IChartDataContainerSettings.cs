@@ -1,0 +1,7 @@
+namespace HMI.Core.ChartData
+{
+    public interface IChartDataContainerSettings
+    {
+        string ContainerId { get; }
+    }
+}

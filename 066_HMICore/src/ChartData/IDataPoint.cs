@@ -1,0 +1,11 @@
+namespace HMI.Core.ChartData
+{
+    public interface IDataPoint
+    {
+        double X { get; }
+
+        double Y { get; }
+
+        string Serialize();
+    }
+}

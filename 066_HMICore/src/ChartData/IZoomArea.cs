@@ -1,0 +1,9 @@
+namespace HMI.Core.ChartData
+{
+    public interface IZoomArea
+    {
+        double Start { get; }
+
+        double End { get; }
+    }
+}

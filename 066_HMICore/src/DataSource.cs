@@ -1,0 +1,9 @@
+namespace HMI.Core
+{
+    public enum DataSource
+    {
+        Default,
+        Dataset,
+        Device
+    }
+}

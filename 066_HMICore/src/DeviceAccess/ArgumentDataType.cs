@@ -1,0 +1,13 @@
+using System;
+
+namespace HMI.Core.DeviceAccess
+{
+    [Serializable]
+    public enum ArgumentDataType
+    {
+        Unspecified,
+        Enumerator,
+        Scalar,
+        Array,
+    }
+}

@@ -1,0 +1,4 @@
+namespace HMI.Core.DeviceAccess
+{
+    public delegate void BroadcastRequestTransmitted(RequestStatus requestStatus);
+}

@@ -1,0 +1,9 @@
+namespace HMI.Core.DeviceAccess
+{
+    public enum BroadcastRequestType
+    {
+        ColdStart,
+        WarmStart,
+        ResetErrors,
+    }
+}

@@ -1,0 +1,6 @@
+namespace HMI.Core.DeviceAccess
+{
+    public delegate void DeviceObjectReadRequestCompleted(
+        byte[] readResult,
+        RequestStatus requestStatus);
+}

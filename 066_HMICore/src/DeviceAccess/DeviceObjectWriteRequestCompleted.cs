@@ -1,0 +1,5 @@
+namespace HMI.Core.DeviceAccess
+{
+    public delegate void DeviceObjectWriteRequestCompleted(
+        RequestStatus requestStatus);
+}

@@ -1,0 +1,6 @@
+namespace HMI.Core.DeviceAccess
+{
+    public delegate void DirectDeviceAccessReadRequestCompleted(
+        byte[] readResult,
+        RequestStatus requestStatus);
+}

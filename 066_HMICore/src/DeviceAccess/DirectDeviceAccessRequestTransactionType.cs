@@ -1,0 +1,8 @@
+namespace HMI.Core.DeviceAccess
+{
+    public enum DirectDeviceAccessRequestTransactionType
+    {
+        Read,
+        Write,
+    }
+}

@@ -1,0 +1,7 @@
+namespace HMI.Core.DeviceAccess
+{
+    public interface IDataModelUpdateListener
+    {
+        void DataModelChangedFromOutside(DataModelUpdatedEventArgs args);
+    }
+}

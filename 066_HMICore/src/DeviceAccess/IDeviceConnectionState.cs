@@ -1,0 +1,11 @@
+using System;
+
+namespace HMI.Core.DeviceAccess
+{
+    public interface IDeviceConnectionState
+    {
+        bool Online { get; }
+
+        event EventHandler<DeviceConnectionStateChangedEventArgs> DeviceConnectionStateChanged;
+    }
+}

@@ -1,0 +1,11 @@
+namespace HMI.Core.DeviceAccess
+{
+
+
+    public interface IDirectDeviceAccessRequest
+    {
+        DirectDeviceAccessRequestTransactionType TransactionType { get; }
+
+        string RequestData { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace HMI.Core.DeviceAccess
+{
+    public enum RequestStatus
+    {
+        Success,
+        Failure,
+        Discarded,
+        Cancelled,
+        NotSupported
+    }
+}

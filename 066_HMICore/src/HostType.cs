@@ -1,0 +1,13 @@
+using System;
+
+namespace HMI.Core
+{
+    [Serializable]
+    public enum HostType
+    {
+        FDT1,
+        FDT2,
+        FDI,
+        Mobile
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace HMI.Core
+{
+    public interface IHmiContract
+    {
+        IEnumerable<IArgument> ClassArguments { get; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace HMI.Core.IoCContainer
+{
+    public delegate object FactoryFunc(IIoCContainer container);
+}

@@ -1,0 +1,7 @@
+namespace HMI.Core.IoCContainer
+{
+    public interface IIoCContainerFactory
+    {
+        IIoCContainer CreateIoCContainer();
+    }
+}

@@ -1,0 +1,8 @@
+namespace HMI.Core
+{
+    internal struct ParameterEncoding
+    {
+        public int BitLength;
+        public int BoundValue;
+    }
+}

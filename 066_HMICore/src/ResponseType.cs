@@ -1,0 +1,10 @@
+namespace HMI.Core
+{
+    public enum ResponseType
+    {
+        Success,
+        CommunicationError,
+        DeviceError,
+        Error,
+    }
+}

@@ -1,0 +1,11 @@
+namespace HMI.Core.RuntimeHelpers
+{
+    public interface IPluginCloseMessage
+    {
+        IPluginIdentifier PluginIdentifier { get; }
+
+        bool CanClose();
+
+        int TimeOut { get; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace HMI.Core.RuntimeHelpers
+{
+    public interface IPluginCreatedMessage
+    {
+        IPluginIdentifier Parent { get; }
+
+        IntPtr PluginWindowHandle { get; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace HMI.Core
+{
+    public enum ServiceFunctionality
+    {
+	    Undefined,
+        Reporting,
+        Licensing,
+	    DeviceIdentification,
+	    About,
+	    ModelInfo,
+	    Settings,
+	    PluginNavigation,
+	    SIL,
+	    WriteLock
+    }
+}

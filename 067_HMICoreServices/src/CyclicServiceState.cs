@@ -1,0 +1,8 @@
+namespace HMI.Core.Services;
+
+public enum CyclicServiceState
+{
+    Running,
+    Paused,
+    Stopped
+}

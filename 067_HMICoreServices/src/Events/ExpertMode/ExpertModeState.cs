@@ -1,0 +1,7 @@
+namespace HMI.Core.Services.Events.ExpertMode;
+
+public enum ExpertModeState
+{
+    Disabled,
+    Enabled
+}

@@ -1,0 +1,9 @@
+namespace HMI.Core.Services.Events.SIL;
+
+public enum DeviceSILState
+{
+    NotAvailable,
+    NonSILOperation,
+    SafeConfiguration,
+    SafeOperation
+}

@@ -1,0 +1,8 @@
+namespace HMI.Core.Services.Events.Simulation;
+
+public enum SimulationStatus
+{
+    NotAvailable,
+    Active,
+    Inactive
+}

@@ -1,0 +1,8 @@
+using HMI.Core.Utils;
+
+namespace HMI.Core.Services;
+
+public interface ICriticalDependencies
+{
+    CriticalArguments CriticalArguments { get; }
+}

@@ -1,0 +1,6 @@
+namespace HMI.Core.Services.Licensing.Contract;
+
+public interface IConditionalLicensedFeature : ILicensedFeature
+{
+    bool IsUnlimited();
+}

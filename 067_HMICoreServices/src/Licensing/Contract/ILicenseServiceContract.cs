@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+using HMI.Core.ContractGeneration;
+using HMI.Core.Utils;
+
+using IArgument = HMI.Core.Utils.IArgument;
+
+namespace HMI.Core.Services.Licensing.Contract;
+
+public interface ILicenseServiceContract : IServiceHmiContract, IHmiContract, ICriticalDependencies
+{
+    ILicenseConfig LicenseConfig { get; }
+
+    IEnumerable<IArgument> Features { get; }
+
+    IProductGroupLicenseStorage ProductGroupStorage { get; } 
+}

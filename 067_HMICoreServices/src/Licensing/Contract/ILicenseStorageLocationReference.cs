@@ -1,0 +1,7 @@
+namespace HMI.Core.Services.Licensing.Contract;
+
+public interface ILicenseStorageLocationReference
+{
+    string MainFolderName { get; }
+    string BackupFileName { get; }
+}

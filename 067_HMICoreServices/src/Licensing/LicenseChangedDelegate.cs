@@ -1,0 +1,3 @@
+namespace HMI.Core.Services.Licensing;
+
+public delegate void LicenseChangedDelegate();

@@ -1,0 +1,7 @@
+namespace HMI.Core.Services.Licensing;
+
+public enum LicenseStatus
+{
+    Okay,
+    LimitReached
+}

@@ -1,0 +1,7 @@
+namespace HMI.Core.Services.Measurements;
+
+public enum Limits
+{
+    Low,
+    High
+}

@@ -1,0 +1,8 @@
+namespace HMI.Core.Services.Measurements;
+
+public enum MeasurementCategory
+{
+    MeasuredValue,
+    DiagnosticValue,
+    Totaliser
+}

@@ -1,0 +1,8 @@
+namespace HMI.Core.Services.Reporting;
+
+public enum InternalReportStatus
+{
+    Success,
+    FailureHeaderDataMissing,
+    FailureMenuContentMissing
+}

@@ -1,0 +1,8 @@
+namespace HMI.Core.Services.Reporting.ServiceModel;
+
+public enum ReportStatus
+{
+    None,
+    PartialSuccess,
+    FailureUnknown
+}

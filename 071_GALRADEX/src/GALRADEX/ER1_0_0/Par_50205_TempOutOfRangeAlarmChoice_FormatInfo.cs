@@ -1,0 +1,251 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+using Microsoft.Extensions.Logging;
+
+using HMI.Logging;
+using TextResources;
+
+using HMI.Core;
+using HMI.Core.ContractGeneration;
+using HMI.Instrument.Commons;
+using HMI.Instrument.Controls.Services;
+using HMI.Instrument.Logging;
+using HMI.Instrument.Services;
+using HMI.Instrument.Views;
+using HMI.Presentation;
+using HMI.Presentation.ViewModel;
+using HMI.Logging;
+
+namespace GALRADEX.ER1_0_0
+{
+    /// <summary>
+    /// Lists the info, warning and error choices for the temperature out of range alarm. Each item
+    /// is created lazily from the base class's ValuesGetter and TextResourceManager, then reused.
+    /// </summary>
+    public class Par_50205_TempOutOfRangeAlarmChoice_FormatInfo<T>: EnumBase, ILocalizable
+    {
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T> _EItem_ALARM_INFO_Text;
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T> _EItem_ALARM_WARNING_Text;
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T> _EItem_ALARM_ERROR_Text;
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo(string name, IEnvironment environment, ITextResourceManager textResourceManager) : base (name, environment, textResourceManager)
+        { }
+    
+        /// <summary>
+        /// Cached on first access so the same instance is always returned. Selection matching in
+        /// the combo can rely on this.
+        /// </summary>
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T> EItem_ALARM_INFO_Text
+        {
+            get
+            {
+                if (_EItem_ALARM_INFO_Text==null)
+                {
+                    // The id is the lookup key in the description data. It must match that entry
+                    // exactly, including the lowercase leading "e".
+                    _EItem_ALARM_INFO_Text=new Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>(ValuesGetter, "eItem_ALARM_INFO_Text", TextResourceManager);
+                }
+                return _EItem_ALARM_INFO_Text;
+            }
+        }
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T> EItem_ALARM_WARNING_Text
+        {
+            get
+            {
+                if (_EItem_ALARM_WARNING_Text==null)
+                {
+                    _EItem_ALARM_WARNING_Text=new Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>(ValuesGetter, "eItem_ALARM_WARNING_Text", TextResourceManager);
+                }
+                return _EItem_ALARM_WARNING_Text;
+            }
+        }
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T> EItem_ALARM_ERROR_Text
+        {
+            get
+            {
+                if (_EItem_ALARM_ERROR_Text==null)
+                {
+                    _EItem_ALARM_ERROR_Text=new Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>(ValuesGetter, "eItem_ALARM_ERROR_Text", TextResourceManager);
+                }
+                return _EItem_ALARM_ERROR_Text;
+            }
+        }
+        /// <summary>
+        /// Always yields exactly three items: info, warning, error, in that order. Each enumeration
+        /// rebuilds the sequence but returns the cached instances.
+        /// </summary>
+        public IEnumerable<Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>> All
+        { 
+            get
+            {
+                yield return EItem_ALARM_INFO_Text;
+                yield return EItem_ALARM_WARNING_Text;
+                yield return EItem_ALARM_ERROR_Text;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Adapts the typed argument to IComboTypedArgument&lt;T, IStandardComboMember&lt;T&gt;&gt; so
+    /// generic combo views can bind to it.
+    /// </summary>
+    public class Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_ItemTypedArgument<T>: ComboTypedArgument<T, Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
+    { 
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>> allValues)
+        : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
+        { }
+    
+        IStandardComboMember<T> IComboTypedArgument<T, IStandardComboMember<T>>.ValueAsCombo 
+        {
+            get
+            {
+                return ValueAsCombo;
+            }
+        
+            set
+            { 
+                // Throws InvalidCastException if the value is a combo member of another concrete
+                // type, for example an item of another alarm parameter.
+                ValueAsCombo = (Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>)value;
+            }
+        }
+        IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T, IStandardComboMember<T>>.AllValues
+        {
+            get
+            {
+                // Re-yields the items one by one to present them as the interface type.
+                foreach (var __ISTDCMB in AllValues)
+                    yield return __ISTDCMB;
+            }
+        }
+    }
+    /// <summary>
+    /// One temperature alarm choice. Name, help, value, image and extra information are each read
+    /// on first use and then cached.
+    /// </summary>
+    public class Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>: IStandardComboMember<T>
+    {
+        private EnumFieldConverter.ValuesGetter dataGetter;
+        private string id;
+        private ITextResourceManager textResourceManager;
+        private string _Name;
+        private bool _Name_isParsed = false;
+        private string _Help;
+        private bool _Help_isParsed = false;
+        private int _Value;
+        private bool _Value_isParsed = false;
+        private string _Image;
+        private bool _Image_isParsed = false;
+        private string _ExtraInformation;
+        private bool _ExtraInformation_isParsed = false;
+        public Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item(EnumFieldConverter.ValuesGetter dataGetter, string id, ITextResourceManager textResourceManager)
+        {
+            this.dataGetter = dataGetter;
+            this.id = id;
+            this.textResourceManager = textResourceManager;
+        }
+
+        public string Name
+        {
+            get
+            {
+                if (!_Name_isParsed)
+                {
+                    // The flag is set before Convert runs. A failed or null read is therefore
+                    // never repeated, and later calls return null.
+                    _Name_isParsed = true;
+                    _Name=EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
+                }
+                return _Name;
+            }
+        }
+        public string Help
+        {
+            get
+            {
+                if (!_Help_isParsed)
+                {
+                    _Help_isParsed = true;
+                    _Help=EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
+                }
+                return _Help;
+            }
+        }
+        public int Value
+        {
+            get
+            {
+                if (!_Value_isParsed)
+                {
+                    _Value_isParsed = true;
+                    // Without a usable Value entry, the cached result stays 0, unless Convert
+                    // throws.
+                    _Value=EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
+                }
+                return _Value;
+            }
+        }
+        public string Image
+        {
+            get
+            {
+                if (!_Image_isParsed)
+                {
+                    _Image_isParsed = true;
+                    _Image=EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
+                }
+                return _Image;
+            }
+        }
+        public string ExtraInformation
+        {
+            get
+            {
+                if (!_ExtraInformation_isParsed)
+                {
+                    _ExtraInformation_isParsed = true;
+                    _ExtraInformation=EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
+                }
+                return _ExtraInformation;
+            }
+        }
+        T IStandardComboMember<T>.Value
+        { 
+            get 
+            {
+                // Converted to T on every call. Only the raw int is cached.
+                return EnumFieldConverter<T>.ConvertFrom<int>(Value);
+            }
+        }
+        ITextResource IStandardComboMember<T>.Name
+        { 
+            get
+            { 
+                // Wraps the cached string as an ITextResource each time it is read.
+                return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name);
+            }
+        }
+        ITextResource IStandardComboMember<T>.Help
+        { 
+            get
+            { 
+                return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help);
+            }
+        }
+        string IStandardComboMember<T>.Image
+        { 
+            get
+            { 
+                return EnumFieldConverter<string>.ConvertFrom<string>(Image);
+            }
+        }
+        string IStandardComboMember<T>.ExtraInformation
+        { 
+            get
+            { 
+                return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using HMI.Runtime.Xamarin.Services.Base;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace HMIContracts.OTA
+{
+    /// <summary>
+    /// Firmware images are read from this assembly's embedded resources.
+    /// </summary>
+    public class ResourceFirmwareImageProvider : HMI.Runtime.Xamarin.Services.Bluetooth.OtaFwUpdate.IFirmwareProvider
+    {
+         /// <summary>
+         /// The list of paths comes from the resolver registered with DependencyService, so that
+         /// resolver must be registered before this is called.
+         /// </summary>
+         public Task<IEnumerable<string>> GetFirmwareImagePaths()
+            {
+                return Task.FromResult(DependencyService.Resolve<HMI.Runtime.Xamarin.Services.Compatibility.ICompatibilityResolver>().OTAFiles);
+             }
+
+             /// <summary>
+             /// The path is appended after the assembly name and a dot. A missing resource gives a
+             /// completed task whose result is null, not a fault.
+             /// </summary>
+             public Task<Stream> GetFirmwareImageStream(string path)
+             {
+                var assembly = Assembly.GetExecutingAssembly();
+                var resourceName = assembly.GetName().Name + "." + path;
+
+                return Task.FromResult(assembly.GetManifestResourceStream(resourceName));
+             }
+    }
+}

@@ -1,0 +1,106 @@
+namespace IFC400.ER0_0_1
+{
+    /// <summary>
+    /// Option list with three entries, created lazily. Repeated reads return the same object, so
+    /// reference comparisons between entries hold.
+    /// </summary>
+    public class Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo<T> : HMI.Core.ContractGeneration.EnumBase, TextResources.ILocalizable
+    {
+        /// <summary>
+        /// Writable from outside. Assigning null resets an entry so the next read builds a new
+        /// item.
+        /// </summary>
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> _Gdc_01707_36_0_Text;
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> _Gdc_01707_36_1_Text;
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> _Gdc_01707_36_2_Text;
+
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo(string name, HMI.Core.IEnvironment environment, TextResources.ITextResourceManager textResourceManager) : base(name, environment, textResourceManager) { }
+
+        /// <summary>
+        /// The key passed here is the item's metadata id. A mismatch in case or spelling breaks
+        /// every field lookup for that entry.
+        /// </summary>
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> Gdc_01707_36_0_Text => _Gdc_01707_36_0_Text ?? (_Gdc_01707_36_0_Text = new Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>(this.ValuesGetter, "gdc_01707_36_0_Text", this.TextResourceManager));
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> Gdc_01707_36_1_Text => _Gdc_01707_36_1_Text ?? (_Gdc_01707_36_1_Text = new Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>(this.ValuesGetter, "gdc_01707_36_1_Text", this.TextResourceManager));
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> Gdc_01707_36_2_Text => _Gdc_01707_36_2_Text ?? (_Gdc_01707_36_2_Text = new Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>(this.ValuesGetter, "gdc_01707_36_2_Text", this.TextResourceManager));
+
+        /// <summary>
+        /// Iterator in fixed order 0 to 2. It is not materialized, so each enumeration reads the
+        /// properties again and may create entries.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>> All
+        {
+            get
+            {
+                yield return this.Gdc_01707_36_0_Text;
+                yield return this.Gdc_01707_36_1_Text;
+                yield return this.Gdc_01707_36_2_Text;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Wraps the parameter argument so generic combo code sees IStandardComboMember values.
+    /// </summary>
+    public class Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    {          
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues){}
+        /// <summary>
+        /// Casting in the setter means only this list's item type is accepted. Other
+        /// implementations throw InvalidCastException, and null is let through.
+        /// </summary>
+        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>)value; }
+        /// <summary>
+        /// Lazy re-yield of the base collection, repeated on every enumeration.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
+    }      
+
+    /// <summary>
+    /// One selectable entry whose metadata fields are parsed on first use.
+    /// </summary>
+    public class Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    {
+        HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
+        string id;
+        TextResources.ITextResourceManager textResourceManager;
+
+        public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item(HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter, string id, TextResources.ITextResourceManager textResourceManager)
+        {
+            this.dataGetter = dataGetter;
+            this.id = id;
+            this.textResourceManager = textResourceManager;
+        }
+
+        string _Name;
+        /// <summary>
+        /// The parsed flag is set first, so a throwing Convert leaves null cached permanently.
+        /// Help, Image and ExtraInformation behave the same way.
+        /// </summary>
+        public string Name { get { if(!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");} return _Name; } }
+        bool _Name_isParsed; 
+        string _Help;
+        public string Help { get { if(!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");} return _Help; } }
+        bool _Help_isParsed; 
+        int _Value;
+        /// <summary>
+        /// Defaults to 0 if the first conversion fails.
+        /// </summary>
+        public int Value { get { if(!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");} return _Value; } }
+        bool _Value_isParsed; 
+        string _Image;
+        public string Image { get { if(!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");} return _Image; } }
+        bool _Image_isParsed; 
+        string _ExtraInformation;
+        public string ExtraInformation { get { if(!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");} return _ExtraInformation; } }
+        bool _ExtraInformation_isParsed;
+
+        /// <summary>
+        /// Not cached. Each interface read converts from the stored field again.
+        /// </summary>
+        T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
+        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
+        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
+        string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
+    }
+}

@@ -1,0 +1,77 @@
+namespace IFC400.ER0_0_1
+{
+	public partial class Gdc_42489_32_Current_Span_C_non_HART_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T> {
+		
+/// <summary>
+/// Same read-once caching of description fields as the sibling item classes.
+/// </summary>
+private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
+private string id;
+private TextResources.ITextResourceManager textResourceManager;
+
+private string _Name;
+private bool _Name_isParsed;
+private string _Help;
+private bool _Help_isParsed;
+private int _Value;
+private bool _Value_isParsed;
+private string _Image;
+private bool _Image_isParsed;
+private string _ExtraIxtaniation;
+private bool _ExtraIxtaniation_isParsed;
+
+public Gdc_42489_32_Current_Span_C_non_HART_FormatInfo_Item(HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter, string id, TextResources.ITextResourceManager textResourceManager) {
+			this.dataGetter = dataGetter;
+			this.id = id;
+			this.textResourceManager = textResourceManager;
+		}
+public string Name {
+			get {
+				if (!_Name_isParsed) {
+					// The flag goes first, so an exception from the lookup is not retried on later
+					// reads.
+					_Name_isParsed = true;
+					_Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name");
+				}
+				return _Name;
+			}
+		}
+public string Help {
+			get {
+				if (!_Help_isParsed) {
+					_Help_isParsed = true;
+					_Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help");
+				}
+				return _Help;
+			}
+		}
+public int Value {
+			get {
+				if (!_Value_isParsed) {
+					_Value_isParsed = true;
+					// Caches the int once; the contract view derives T from it on each call.
+					_Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value");
+				}
+				return _Value;
+			}
+		}
+public string Image {
+			get {
+				if (!_Image_isParsed) {
+					_Image_isParsed = true;
+					_Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image");
+				}
+				return _Image;
+			}
+		}
+public string ExtraIxtaniation {
+			get {
+				if (!_ExtraIxtaniation_isParsed) {
+					_ExtraIxtaniation_isParsed = true;
+					_ExtraIxtaniation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraIxtaniation");
+				}
+				return _ExtraIxtaniation;
+			}
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace IFC400.ER0_0_1
+{
+    /// <summary>
+    /// Two codes, 0 and 1.
+    /// </summary>
+    public enum VolumeFlowSimulationValid_FormatInfoEnum
+    {
+        SimulationValidValue0_Text = 0,
+        SimulationValidValue1_Text = 1,
+    }
+}

@@ -1,0 +1,153 @@
+namespace IFC400 {
+	namespace ER0_0_1 {
+		using HMI.Core;
+		using HMI.Core.ContractGeneration;
+		
+		/// <summary>
+		/// One choice entry. Every field is read lazily from the enum data by id and field name.
+		/// </summary>
+		public class Gdc_10020_28_PO_D_Simulation_Control_FormatInfo_Item<T>
+			:Components.Contract.IStandardComboMember<T>
+		{
+			#region Ctors
+			/// <summary>
+			/// The id must match an entry in the enum data, because each field lookup uses it.
+			/// </summary>
+			public Gdc_10020_28_PO_D_Simulation_Control_FormatInfo_Item(
+				EnumFieldConverter.ValuesGetter dataGetter, 
+				System.String id,
+				TextResources.ITextResourceManager textResourceManager)
+			{
+				this.dataGetter = dataGetter;
+				this.id = id;
+				this.textResourceManager = textResourceManager;
+			}
+			#endregion
+			#region Members
+			private EnumFieldConverter.ValuesGetter dataGetter;
+			private string id;
+			
+			private TextResources.ITextResourceManager textResourceManager;
+			
+			public System.String Name
+			{
+				get
+				{
+					// The flag is set before the lookup, so a null result is cached and the lookup
+					// is not repeated.
+					if(!_Name_isParsed)
+					{
+						_Name_isParsed = true;
+						_Name = EnumFieldConverter<System.String>.Convert(dataGetter, id, "Name");
+					}
+					return _Name;
+				}
+			}
+			private System.String _Name;
+			private bool _Name_isParsed;
+			public System.String Help
+			{
+				get
+				{
+					if(!_Help_isParsed)
+					{
+						_Help_isParsed = true;
+						_Help = EnumFieldConverter<System.String>.Convert(dataGetter, id, "Help");
+					}
+					return _Help;
+				}
+			}
+			private System.String _Help;
+			private bool _Help_isParsed;
+			/// <summary>
+			/// The raw integer compared against the device value. Items compare equal when this
+			/// value matches.
+			/// </summary>
+			public System.Int32 Value
+			{
+				get
+				{
+					if(!_Value_isParsed)
+					{
+						_Value_isParsed = true;
+						_Value = EnumFieldConverter<System.Int32>.Convert(dataGetter, id, "Value");
+					}
+					return _Value;
+				}
+			}
+			private System.Int32 _Value;
+			private bool _Value_isParsed;
+			public System.String Image
+			{
+				get
+				{
+					if(!_Image_isParsed)
+					{
+						_Image_isParsed = true;
+						_Image = EnumFieldConverter<System.String>.Convert(dataGetter, id, "Image");
+					}
+					return _Image;
+				}
+			}
+			private System.String _Image;
+			private bool _Image_isParsed;
+			public System.String ExtraInformation
+			{
+				get
+				{
+					if(!_ExtraInformation_isParsed)
+					{
+						_ExtraInformation_isParsed = true;
+						_ExtraInformation = EnumFieldConverter<System.String>.Convert(dataGetter, id, "ExtraInformation");
+					}
+					return _ExtraInformation;
+				}
+			}
+			private System.String _ExtraInformation;
+			private bool _ExtraInformation_isParsed;
+			#endregion
+			#region IStandardComboMember
+			/// <summary>
+			/// Converts the cached integer to T for callers that use the interface.
+			/// </summary>
+			T Components.Contract.IStandardComboMember<T>.Value
+			{
+				get
+				{
+					return EnumFieldConverter<T>.ConvertFrom(this.Value);
+				}
+			}
+			
+			/// <summary>
+			/// The interface Name and Help are text resources converted from the stored strings.
+			/// </summary>
+			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+			{
+				get
+				{
+					return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
+				}
+			}
+			
+			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+			{
+				get
+				{
+					return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
+				}
+			}
+			
+			/// <summary>
+			/// Passes the cached string through the converter as a string.
+			/// </summary>
+			string Components.Contract.IStandardComboMember<T>.ExtraInformation
+			{
+				get
+				{
+					return EnumFieldConverter<System.String>.ConvertFrom(this.ExtraInformation);
+				}
+			}
+			#endregion
+		}
+	}
+}

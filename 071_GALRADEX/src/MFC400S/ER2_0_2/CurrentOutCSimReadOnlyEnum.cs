@@ -1,0 +1,11 @@
+namespace MFC400S.ER2_0_2
+{
+    /// <summary>
+    /// Two codes, 0 and 1.
+    /// </summary>
+    public enum CurrentOutCSimReadOnlyEnum
+    {
+        CurrentOutCSimtp_SimVarReadOnly_0 = 0,
+        CurrentOutCSimtp_SimVarReadOnly_1 = 1,
+    }
+}

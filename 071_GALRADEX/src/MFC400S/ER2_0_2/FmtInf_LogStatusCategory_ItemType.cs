@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using HMI.Core;
+using HMI.Core.ContractGeneration;
+using System.Text;
+using TextResources;
+using HMI.Core.TypeConversion;
+using System.Collections;
+using HMIContracts.Enum.DataAccess;
+using Components.Contract;
+
+namespace MFC400S.ER2_0_2
+{
+    /// <summary>
+    /// Typed argument for picking a log status category; it behaves like the log text argument and
+    /// exposes itself through the shared combo interface.
+    /// </summary>
+    public class FmtInf_LogStatusCategory_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInf_LogStatusCategory_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
+    {
+        public FmtInf_LogStatusCategory_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FmtInf_LogStatusCategory_Item<T>> toComboMember, TypedArgumentConversion<FmtInf_LogStatusCategory_Item<T>, T> fromComboMember, IEnumerable<FmtInf_LogStatusCategory_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
+        {
+        }
+
+        IStandardComboMember<T> IComboTypedArgument<T, IStandardComboMember<T>>.ValueAsCombo
+        {
+            get
+            {
+                return ValueAsCombo;
+            }
+            set
+            {
+                // Only FmtInf_LogStatusCategory_Item<T> instances are accepted here; any other
+                // combo member makes the cast throw.
+                ValueAsCombo = (FmtInf_LogStatusCategory_Item<T>)value;
+            }
+        }
+
+        /// <summary>
+        /// The sequence is built lazily, so it is read again from the base AllValues every time it
+        /// is enumerated.
+        /// </summary>
+        IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T, IStandardComboMember<T>>.AllValues
+        {
+            get
+            {
+                foreach (var e in AllValues)
+                {
+                    yield return e;
+                }
+            }
+        }
+    }
+    
+
+    /// <summary>
+    /// One log status category, with its fields read from the value table under its id and cached
+    /// after the first read.
+    /// </summary>
+    public class FmtInf_LogStatusCategory_Item<T> : IStandardComboMember<T>
+    {
+        ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
+        string id;
+        ITextResourceManager textResourceManager;
+
+        string _Name;
+        bool _Name_isParsed = false;
+        string _Help;
+        bool _Help_isParsed = false;
+        int _Value;
+        bool _Value_isParsed = false;
+        string _Image;
+        bool _Image_isParsed = false;
+        string _ExtraInformation;
+        bool _ExtraInformation_isParsed = false;
+        public FmtInf_LogStatusCategory_Item(ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter, string id, ITextResourceManager textResourceManager)
+        {
+            this.dataGetter = dataGetter;
+            this.id = id;
+            this.textResourceManager = textResourceManager;
+        }
+        public string Name
+        {
+            get
+            {
+                // The parsed flag is set before Convert runs, so a failed read is never retried
+                // and the field keeps its default null or 0.
+                if (!_Name_isParsed)
+                {
+                    _Name_isParsed = true;
+                    _Name = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
+                }
+                return _Name;
+            }
+        }
+        public string Help
+        {
+            get
+            {
+                if (!_Help_isParsed)
+                {
+                    _Help_isParsed = true;
+                    _Help = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
+                }
+                return _Help;
+            }
+        }
+        public int Value
+        {
+            get
+            {
+                if (!_Value_isParsed)
+                {
+                    _Value_isParsed = true;
+                    _Value = ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
+                }
+                return _Value;
+            }
+        }
+        public string Image
+        {
+            get
+            {
+                if (!_Image_isParsed)
+                {
+                    _Image_isParsed = true;
+                    _Image = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
+                }
+                return _Image;
+            }
+        }
+        public string ExtraInformation
+        {
+            get
+            {
+                if (!_ExtraInformation_isParsed)
+                {
+                    _ExtraInformation_isParsed = true;
+                    _ExtraInformation = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
+                }
+                return _ExtraInformation;
+            }
+        }
+
+        /// <summary>
+        /// The int Value is converted to T on each read; Equality comparisons against it use this
+        /// same converter.
+        /// </summary>
+        T IStandardComboMember<T>.Value
+        {
+            get { return ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value); }
+        }
+
+        ITextResource IStandardComboMember<T>.Name
+        {
+            get { return ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(Name); }
+        }
+
+        ITextResource IStandardComboMember<T>.Help
+        {
+            get { return ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(Help); }
+        }
+
+        string IStandardComboMember<T>.ExtraInformation
+        {
+            get { return ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation); }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace MFC400S.ER2_0_2
+{
+    /// <summary>
+    /// The MFC400 counterpart of the IFC400 38016 polarity list, with the same codes 0 to 3.
+    /// </summary>
+    public enum FmtInfgdc_38016_32Enum
+    {
+        tp_Text_ENUM_ITEM_gdc_38016_69_gdc_62031_68_0 = 0,
+        tp_Text_ENUM_ITEM_gdc_38016_69_gdc_62032_68_1 = 1,
+        tp_Text_ENUM_ITEM_gdc_38016_69_gdc_62033_68_2 = 2,
+        tp_Text_ENUM_ITEM_gdc_38016_69_gdc_62038_68_3 = 3,
+    }
+}

@@ -1,0 +1,124 @@
+using TextResources;
+using HMI.Core;
+using HMI.Core.ContractGeneration;
+using Components.Contract;
+
+namespace MFC400S.ER2_0_2
+{
+    /// <summary>
+    /// Same lazy, read-once layout as the other entry types. Each property is fetched once under
+    /// the id and then served from its field.
+    /// </summary>
+    public class FmtInfgdc_38138_32_Item<T> : IStandardComboMember<T>
+    {
+        public FmtInfgdc_38138_32_Item(
+            EnumFieldConverter.ValuesGetter dataGetter,
+            string id,
+            ITextResourceManager textResourceManager
+    )
+        {
+            this.dataGetter = dataGetter;
+            this.id = id;
+            this.textResourceManager = textResourceManager;
+        }
+
+        private EnumFieldConverter.ValuesGetter dataGetter;
+        private string id;
+        private ITextResourceManager textResourceManager;
+
+        private string _Name;
+        private bool _Name_isParsed;
+
+        private string _Help;
+        private bool _Help_isParsed;
+
+        private int _Value;
+        private bool _Value_isParsed;
+
+        private string _Image;
+        private bool _Image_isParsed;
+
+        private string _ExtraInformation;
+        private bool _ExtraInformation_isParsed;
+
+        public string Name
+        {
+            get 
+            {
+                if (!_Name_isParsed)
+                {
+                    // Marked as parsed before converting, so a failed first read leaves null and
+                    // is not retried.
+                    _Name_isParsed = true;
+                    _Name = EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
+                }
+                return _Name;
+            }
+        }
+
+        public string Help 
+        {
+            get 
+            {
+                if (!_Help_isParsed)
+                {
+                    _Help_isParsed = true;
+                    _Help = EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
+                }
+                return _Help;
+            }
+        }
+
+        public int Value 
+        {
+            get 
+            {
+                if (!_Value_isParsed)
+                {
+                    _Value_isParsed = true;
+                    // A failed first read leaves 0 cached, and that 0 is returned from then on.
+                    _Value = EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
+                }
+                return _Value;
+            }
+        }
+
+        public string Image 
+        {
+            get 
+            {
+                if (!_Image_isParsed)
+                {
+                    _Image_isParsed = true;
+                    _Image = EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
+                }
+                return _Image;
+            }
+        }
+
+        public string ExtraInformation 
+        {
+            get 
+            {
+                if (!_ExtraInformation_isParsed)
+                {
+                    _ExtraInformation_isParsed = true;
+                    _ExtraInformation = EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
+                }
+                return _ExtraInformation;
+            }
+        }
+
+        /// <summary>
+        /// Converted to T on every read from the cached int.
+        /// </summary>
+        T IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom<int>(Value);
+
+        ITextResource IStandardComboMember<T>.Name => EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name);
+
+        ITextResource IStandardComboMember<T>.Help => EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help);
+
+        string IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
+    }
+
+}

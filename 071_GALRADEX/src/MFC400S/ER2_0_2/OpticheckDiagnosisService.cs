@@ -1,0 +1,128 @@
+using System.Linq;
+using OpticheckDiagnosisService.Contract.Common;
+
+namespace MFC400S.ER2_0_2
+{
+	/// <summary>
+	/// Component OpticheckDiagnosisService
+	/// </summary>
+	public partial class OpticheckDiagnosisService : HMI.Core.ContractGeneration.ContractBase, global::OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract
+	{
+		/// <summary>
+		/// Id of the service.
+		/// </summary>
+		public static string ContractId = "OpticheckDiagnosisService.EntryPoint";
+	
+		/// <summary>
+		/// Begin argument of VariableDeclaration Fmt_verificationFeature_Item
+		/// </summary>
+		public Fmt_verificationFeature_ItemTypedArgument<int> _VerificationFeature;
+		/// <summary>
+		/// Index of the single argument this contract uses; StructureLength is 1.
+		/// </summary>
+		public int Offset { get; }
+
+		/// <summary>
+		/// Begin argument of Enum Fmt_verificationFeature
+		/// </summary>
+		private Fmt_verificationFeature_ItemTypedArgument<T> CreateVerificationFeature<T>()
+		{
+			// Fresh enum container per argument; a device value matching neither option maps to
+			// null.
+			var enumContainer = new Fmt_verificationFeature<T>("VerificationFeature", Environment, TextResourceManager);
+			return new Fmt_verificationFeature_ItemTypedArgument<T>(
+				Arguments[Offset],
+				TextResourceManager,
+				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)),
+				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value),
+				enumContainer.All);
+		}
+	
+		/// <summary>
+		/// VariableDeclaration Fmt_verificationFeature_Item
+		/// </summary>
+		public Fmt_verificationFeature_ItemTypedArgument<int> VerificationFeature
+		{
+			// Created on first read; the setter needs this to have run, since it writes through
+			// the backing field.
+			get { return _VerificationFeature ?? (_VerificationFeature = CreateVerificationFeature<int>()); }
+			// Throws on a null backing field if used before any get.
+			set { this._VerificationFeature.Value = value.Value; }
+		}
+	
+		/// <summary>
+		/// Length of the structure.
+		/// </summary>
+		public int StructureLength => 1;
+
+		/// <summary>
+		/// All class's arguments.
+		/// </summary>
+		public System.Collections.Generic.IEnumerable<HMI.Core.IArgument> ClassArguments
+		{
+			get
+			{
+				// Reading the property here also creates the argument.
+				yield return VerificationFeature;
+			}
+		}
+	
+		/// <summary>
+		/// All the TextResources.
+		/// </summary>
+		public System.Collections.Generic.IEnumerable<TextResources.ITextResource> TextResources
+		{
+			get
+			{
+				yield break;
+			}
+		}
+	
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		public System.Reflection.Assembly[] TestsAssemblies { get; }
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		public string DatabaseFilePath { get; private set; }
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		public string ReportFolderPath => System.IO.Path.Combine(global::Xamarin.Forms.DependencyService.Resolve<HMI.Controls.Xamarin.Services.IPlatformService>().ExportsFolderPath, OpticheckFolderName);
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		public string AppVersion { get; }
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		HMI.Base.Communication.IDeviceObjectId global::OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.VerificationFeature { get; }
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		public bool KeepBLEConnectionAlive => false;
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		public HMI.Base.Communication.IDeviceObjectId BLEConnection => null;
+		/// <summary>
+		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
+		/// </summary>
+		public HMI.Base.Communication.IDeviceObjectId ActiveConnection => null;
+		
+		/// <summary>
+		/// DeviceMetaInfo.GetDeviceImages implementation.
+		/// </summary>
+		public System.IO.Stream GetDeviceImage(DeviceMetaInfo.DeviceImages imagesSource)
+		{
+			// Always the large image, whatever else the image source offers.
+			return imagesSource.BigImage;
+		}
+		
+		/// <summary>
+		/// Folder name that is used to store the opticheck db
+		/// </summary>
+		public const string OpticheckFolderName = "OpticheckDiagnosis";
+	}
+}

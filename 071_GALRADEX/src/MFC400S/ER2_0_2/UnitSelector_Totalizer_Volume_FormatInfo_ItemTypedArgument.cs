@@ -1,0 +1,48 @@
+using Components.Contract;
+using HMI.Core;
+using System.Collections.Generic;
+using TextResources;
+
+namespace MFC400S.ER2_0_2
+{
+  /// <summary>
+  /// Adapts the typed combo argument for the volume selector to the generic IStandardComboMember
+  /// view.
+  /// </summary>
+  public class UnitSelector_Totalizer_Volume_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, UnitSelector_Totalizer_Volume_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
+  {
+    public UnitSelector_Totalizer_Volume_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, UnitSelector_Totalizer_Volume_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<UnitSelector_Totalizer_Volume_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<UnitSelector_Totalizer_Volume_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
+    {
+    }
+
+    #region IComboTypedArgument<IStandardComboMember<T>> Members
+
+    IStandardComboMember<T> IComboTypedArgument<T, IStandardComboMember<T>>.ValueAsCombo 
+    { 
+      get
+      {
+        return ValueAsCombo;
+      }
+      set
+      {
+        // A member that is not a volume entry throws InvalidCastException; null passes through the
+        // cast.
+        ValueAsCombo = (UnitSelector_Totalizer_Volume_FormatInfo_Item<T>) value;
+      }
+    }
+
+    IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T, IStandardComboMember<T>>.AllValues 
+    {
+      get
+      {
+        // Each typed entry is re-yielded as the interface type, lazily and without copying.
+        foreach (UnitSelector_Totalizer_Volume_FormatInfo_Item<T> e in this.AllValues)
+        {
+          yield return e;
+        }
+      }
+    }
+    #endregion
+
+  }
+}

@@ -1,0 +1,4 @@
+using Components.Contract;
+using TextResources;
+using HMI.Core;
+using HMI.Core.ContractGeneration;

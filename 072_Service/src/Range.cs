@@ -1,0 +1,5 @@
+struct Range
+{
+    public int Minimum;
+    public int Maximum;
+}

@@ -1,0 +1,17 @@
+using MIRETO.ViewModels;
+using MIRETO.ViewModels.Base;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace MIRETO.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class OtaUpdatePage
+    {
+        public OtaUpdatePage()
+        {
+            // Builds the XAML tree; named elements like btnPluginLock are null before this.
+            InitializeComponent();            
+        }
+    }
+}

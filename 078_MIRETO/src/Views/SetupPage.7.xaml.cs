@@ -1,0 +1,6 @@
+namespace MIRETO.Views
+{
+	public partial class SetupPage : MIRETO.UI.Pages.Base.BasePage
+	{
+	}
+}

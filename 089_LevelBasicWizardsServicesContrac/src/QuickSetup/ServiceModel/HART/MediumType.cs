@@ -1,0 +1,7 @@
+namespace LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.HART {
+    public enum MediumType
+    {
+        Liquid,
+        Solid
+    }
+}

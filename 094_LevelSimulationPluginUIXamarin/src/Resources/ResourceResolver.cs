@@ -1,0 +1,23 @@
+using FFImageLoading.Svg.Forms;
+using Xamarin.Forms;
+
+namespace LevelSimulationPlugin.UI.Xamarin.Resources
+{
+    internal static class ResourceResolver
+    {
+        /// <summary>
+        /// The name is expanded into an embedded resource path; for example "Level" resolves to
+        /// "SimulationPlugin.UI.Xamarin.Resources.Level.svg".
+        /// </summary>
+        public static SvgImageSource Svg(string name)
+        {
+            return SvgImageSource.FromResource($"SimulationPlugin.UI.Xamarin.Resources.{name}.svg");
+        }
+
+        public static Color Color(string name)
+        {
+            // The cast throws when the key holds something other than a Color.
+            return (Color)Application.Current.Resources[name];
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using MeasurementValuesService.Contract.ServiceModel;
+
+namespace MeasurementValuesService.Contract.ServiceModel
+{
+    public interface IMeasurementObserver
+    {
+        /// <summary>
+        /// Receives each batch of readings; the sequence may be enumerated on the caller's thread.
+        /// </summary>
+        void OnMeasurementsAvailable(IEnumerable<MeasurementData> values);
+    }
+}

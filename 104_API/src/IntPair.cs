@@ -1,0 +1,6 @@
+internal struct IntPair
+{
+    public int First;
+
+    public int Second;
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace OpticheckDiagnosis.TestFramework.Attributes
+{
+    /// <summary>
+    /// Verification TestEnvironmentSetupAttribute
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = false)]
+    public class TestEnvironmentSetupAttribute : Attribute
+    {
+        /// <summary>
+        /// A marker with no data. Inherited is false, so an overriding method does not carry it.
+        /// </summary>
+        public TestEnvironmentSetupAttribute()
+        {
+        }
+    }
+}

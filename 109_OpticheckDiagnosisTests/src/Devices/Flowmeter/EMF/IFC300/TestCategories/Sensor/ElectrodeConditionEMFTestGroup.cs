@@ -1,0 +1,39 @@
+using System.Threading.Tasks;
+using OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.Sensor;
+using OpticheckDiagnosis.Tests.Flowmeter.EMF;
+using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC300;
+using OpticheckDiagnosis.Tests.Interfaces;
+using OpticheckDiagnosis.TestFramework;
+using OpticheckDiagnosis.TestFramework.Attributes;
+using OpticheckDiagnosis.TestFramework.CommonValues;
+using OpticheckDiagnosis.TestFramework.Communication;
+
+namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.Sensor
+{
+    /// <summary>
+    /// The electrode test is an additional test whose selection is reversed and keyed on an empty
+    /// pipe, so it is skipped with the given entry when the pipe is empty.
+    /// </summary>
+    [TestGroup(NameKey = "ElectrodeCondition", CategoryNameKey = "Sensor", Index = 0, TestRun = new[] { "IFC_02_03" })]
+    [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
+    internal class ElectrodeConditionEMFTestGroup : ElectrodeConditionEMFCommon
+    {
+        /// <summary>
+        ///   test for checking Electrode 2 Voltages
+        /// </summary>
+        /// <param name="converter">converter containing the test results (necessary for GDC and Result Viewer)</param>
+        /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
+        /// <param name="result">test result communicator</param>
+        /// <returns>asynchronous task</returns>
+        [Test("IFC_02_03", TestLevel.Normal, IsAdditional = true, IsAdditionalSelectionReversed = true, 
+            NameKey = "EmptyPipe", SkippedEntryKey = "ELECTRODE_VOLTAGES",
+             SkippedDetaisKey = "CHECK_OF_ELECTRODE_VOLTAGES_SKIPPED_BECAUSE_OF_EMPTY_PIPE")]
+        [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
+        [ERAttribute(new[] { TestManager.cVFSelectorExpression })]
+        public override Task CheckElectrode2Voltages(ConverterEMF converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
+        {
+            // Delegates unchanged to the common electrode voltage check.
+            return base.CheckElectrode2Voltages(converter, deviceCommunicator, result);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using HMI.Controls.Mobile;
+using HMI.Controls.Mobile.Utils;
+
+namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
+{
+    public class StartTabViewModel : OpticheckPageViewModel
+    {
+        public StartTabViewModel(MainViewModel vm) : base(vm)
+        {
+
+        }
+        public override string TabTitle
+        {
+            get
+            {
+                // The title already includes the subtitle on a second line; TabSubtitle repeats
+                // the subtitle alone.
+                return this.MainViewModel.Texts.Tab1Title.Value + "\n" + this.MainViewModel.Texts.Tab1SubTitle.Value;
+            }
+        }
+
+        public override string TabSubtitle
+        {
+            get
+            {
+                return this.MainViewModel.Texts.Tab1SubTitle.Value;
+            }
+        }
+    }
+}

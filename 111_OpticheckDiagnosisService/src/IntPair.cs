@@ -1,0 +1,4 @@
+internal struct IntPair {
+    public int First;
+    public int Second;
+}

@@ -1,0 +1,6 @@
+namespace Microsoft.CodeAnalysis
+{
+    internal sealed class EmbeddedAttribute : System.Attribute
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PropertyChanged
+{
+    internal sealed class NotifyChangedAttribute : Attribute
+    {
+        public NotifyChangedAttribute() { }
+    }
+}

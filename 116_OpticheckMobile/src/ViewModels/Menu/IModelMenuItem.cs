@@ -1,0 +1,17 @@
+using DeviceModel;
+
+using OpticheckMobile.Managers;
+
+namespace OpticheckMobile.ViewModels.Menu
+{
+    public interface IModelMenuItem
+    {
+        /// <summary>
+        /// Raised when the item's underlying model changes; IsValid tells whether it can still be
+        /// used.
+        /// </summary>
+        event GenericDeviceModel.ItemChangedEvent ItemChanged;
+        bool IsValid { get; }
+
+    }
+}

@@ -1,0 +1,374 @@
+using System;
+using System.Threading.Tasks;
+using HMI.Core;
+using HMI.Core.BlackBoxTests;
+using HMI.Core.Services;
+using HMI.Core.Utils;
+using EGDService.Contract.ServiceModel;
+using DeviceBackupService.Contract.ServiceModel;
+using NE107.Lib.Utils;
+using MeasurementValuesService.Contract.ServiceModel;
+using TextResources;
+
+namespace BlackBoxTests.EGDService
+{
+    /// <summary>
+    /// Each test runs against the live service, and the device state these tests change is put back
+    /// in OneTimeTearDown.
+    /// </summary>
+    [BlackBoxTestClass(typeof(IEGDService))]
+    public class EGDServiceBlackBoxTests : ServiceBlackBoxTests.Test
+    {
+        #region fields
+
+        /// <summary>
+        /// This field and the two below hold the values captured once in OneTimeSetup. The tests
+        /// never update them, so they describe the original device state, not the current one.
+        /// </summary>
+        private bool isGasDetectionEnabled;
+
+        private NE107DeviceStatus namurStatus;
+
+        private double sensitivity;
+
+        private AsyncTransientChange<AccessRole> accessRoleChange;
+
+        #endregion
+
+        [BlackBoxTestOneTimeSetUp]
+        public async Task OneTimeSetup(IServiceTestContext context)
+        {
+            // The service manager must be set before RefreshGasState, because every read goes
+            // through it.
+            this.serviceManager = context.ServiceManager;
+            // The original state is captured before the access role is changed, so it reflects the
+            // device as found.
+            await this.RefreshGasState();
+            AsyncTransientChange<AccessRole> e = await ServiceBlackBoxTests.TransientAccessRoleTests.RunTransientRoleChange(context);
+            this.accessRoleChange = e;
+            this.cancellationToken = context.CancellationToken;
+        }
+
+        [BlackBoxTestOneTimeTearDown]
+        public async Task OneTimeTearDown()
+        {
+            // State is restored while the transient access role is still active. Only after that
+            // is the role change disposed.
+            await this.SynchronizeState();
+            if (this.accessRoleChange != null)
+            {
+                await this.accessRoleChange.DisposeAsync(true);
+            }
+        }
+
+        [BlackBoxTest]
+        public async Task GetNamurStatusTest()
+        {
+            this.CheckCancellationToken();
+            // Reads of the Namur status here and in the other tests assume detection is on. The
+            // check uses the captured flag, so detection may be enabled again even if an earlier
+            // test already did it.
+            if (!this.isGasDetectionEnabled)
+            {
+                OperationResult e = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection status");
+            }
+
+            this.CheckCancellationToken();
+            (OperationResult, NE107DeviceStatus) e1 = await this.ReadNamurStatus();
+            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read Namur status");
+        }
+
+        [BlackBoxTest]
+        public async Task SetNamurStatusTest()
+        {
+            this.CheckCancellationToken();
+            if (!this.isGasDetectionEnabled)
+            {
+                OperationResult e = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection");
+            }
+
+            this.CheckCancellationToken();
+            // The test writes the status that differs from the captured one, so a successful
+            // read-back proves the write took effect. Any captured value other than Passive,
+            // including DetectionError or Unknown, leads to writing Passive.
+            NE107DeviceStatus nE107DeviceStatus = this.namurStatus.Equals(NE107DeviceStatus.Passive) ? NE107DeviceStatus.Active : NE107DeviceStatus.Passive;
+            OperationResult e1 = await this.ApplyNamurStatus(nE107DeviceStatus);
+            BlackBoxAssert.True(e1.IsSuccess, "Could not set Namur status");
+            this.CheckCancellationToken();
+            (OperationResult, NE107DeviceStatus) e2 = await this.ReadNamurStatus();
+            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read Namur status");
+            BlackBoxAssert.True(e2.Item2.Equals(nE107DeviceStatus), "Invalid Namur status");
+        }
+
+        [BlackBoxTest]
+        public async Task GetDetectionSensitivityTest()
+        {
+            this.CheckCancellationToken();
+            if (!this.isGasDetectionEnabled)
+            {
+                OperationResult e = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(e.IsSuccess, "Could not enable gas detection");
+            }
+
+            this.CheckCancellationToken();
+            (OperationResult, double) e1 = await this.ReadSensitivity();
+            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read sensitivity");
+        }
+
+        [BlackBoxTest]
+        public async Task SetDetectionSensitivityTest()
+        {
+            this.CheckCancellationToken();
+            if (!this.isGasDetectionEnabled)
+            {
+                OperationResult e = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection");
+            }
+
+            this.CheckCancellationToken();
+            // The test picks a value that differs from the captured sensitivity, so the read-back
+            // can tell a real write from a stale value. For example, captured 1.0 gives 2.0, and
+            // anything else gives 1.0.
+            double item = this.sensitivity != 1.0 ? 1.0 : 2.0;
+            OperationResult e1 = await this.ApplySensitivity(item);
+            BlackBoxAssert.True(e1.IsSuccess, "Could not set sensitivity");
+            (OperationResult, double) e2 = await this.ReadSensitivity();
+            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read sensitivity");
+            BlackBoxAssert.True(e2.Item2.Equals(item), "Invalid sensitive value");
+            this.CheckCancellationToken();
+
+            // This step writes 700, or 699 when the value is already 700, so it always changes the
+            // stored value.
+            double item1 = e2.Item2 != 700.0 ? 700.0 : e2.Item2 - 1.0;
+            OperationResult e3 = await this.ApplySensitivity(item1);
+            BlackBoxAssert.True(e3.IsSuccess, "Could not set sensitivity");
+            (OperationResult, double) e4 = await this.ReadSensitivity();
+            BlackBoxAssert.True(e4.Item1.IsSuccess, "Could not read sensitivity");
+            BlackBoxAssert.True(e4.Item2.Equals(item1), "Invalid sensitive value");
+            this.CheckCancellationToken();
+
+            // This step exercises the upper bound accepted by ReadSensitivity's range check: 1000,
+            // or 999 when the value is already 1000.
+            double item2 = e4.Item2 != 1000.0 ? 1000.0 : 999.0;
+            OperationResult e5 = await this.ApplySensitivity(item2);
+            BlackBoxAssert.True(e5.IsSuccess, "Could not set sensitivity");
+            (OperationResult, double) e6 = await this.ReadSensitivity();
+            BlackBoxAssert.True(e6.Item1.IsSuccess, "Could not read sensitivity");
+            BlackBoxAssert.True(e6.Item2.Equals(item2), "Invalid sensitive value");
+        }
+
+        [BlackBoxTest]
+        public async Task ReadIsDetectionEnabledTest()
+        {
+            this.CheckCancellationToken();
+            (OperationResult, bool) e = await this.ReadGasDetection();
+            BlackBoxAssert.True(e.Item1.IsSuccess, "Could not read gas detection status");
+        }
+
+        [BlackBoxTest]
+        public async Task EnableGasDetectionTest()
+        {
+            this.CheckCancellationToken();
+            // The test writes the opposite of the captured state, so the read-back distinguishes a
+            // real change from no change.
+            bool flag = !this.isGasDetectionEnabled;
+            OperationResult e = await this.EnableGasDetection(flag);
+            BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection status");
+            this.CheckCancellationToken();
+            (OperationResult, bool) e1 = await this.ReadGasDetection();
+            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read gas detection status");
+            this.CheckCancellationToken();
+            BlackBoxAssert.True(e1.Item2.Equals(flag), "Invalid gas detection status");
+        }
+
+        private async Task<(OperationResult, double)> ReadSensitivity()
+        {
+            try
+            {
+                // The using block releases the service handle after each single call. No handle
+                // outlives the helper.
+                using (this.serviceManager.Get(out IEGDService service))
+                {
+                    (OperationResult, TypedArgument<double>) e = await service.GetDetectionSensitivity();
+                    OperationResult item = e.Item1;
+                    TypedArgument<double> item1 = e.Item2;
+                    // A valid sensitivity lies in the closed range 0 to 1000, and both ends are
+                    // allowed. The check runs before the caller looks at the result.
+                    bool flag1 = item1.Value >= 0.0 && item1.Value <= 1000.0;
+                    BlackBoxAssert.True(flag1, "Invalid sensitivity value");
+                    return (item, item1.Value);
+                }
+            }
+            catch (ServiceManagerException)
+            {
+                BlackBoxAssert.True(false, "Could not read sensitivity");
+            }
+            // This point is reached only after a ServiceManagerException. The tuple carries a
+            // failure result with a null text, together with 0.0.
+            return (OperationResult.Failure((ITextResource)null), 0.0);
+        }
+
+        private async Task<OperationResult> ApplySensitivity(double value)
+        {
+            try
+            {
+                using (this.serviceManager.Get(out IEGDService service))
+                {
+                    return await service.SetDetectionSensitivity(value);
+                }
+            }
+            catch (ServiceManagerException)
+            {
+                BlackBoxAssert.True(false, "Could not set gas detection status");
+            }
+            return null;
+        }
+
+        private async Task<(OperationResult, NE107DeviceStatus)> ReadNamurStatus()
+        {
+            try
+            {
+                using (this.serviceManager.Get(out IEGDService service))
+                {
+                    (OperationResult, NE107DeviceStatus) e = await service.GetNamurStatus();
+                    OperationResult item = e.Item1;
+                    NE107DeviceStatus item1 = e.Item2;
+                    // Only these five statuses count as valid. Any other enum value fails the
+                    // assertion even when the read itself succeeded.
+                    bool flag1 = item1 == NE107DeviceStatus.Passive || item1 == NE107DeviceStatus.Active || item1 == NE107DeviceStatus.DetectionError || item1 == NE107DeviceStatus.SensorOutOfRange || item1 == NE107DeviceStatus.Unknown;
+                    BlackBoxAssert.True(flag1, "Invalid Namur status");
+                    return (item, item1);
+                }
+            }
+            catch (ServiceManagerException)
+            {
+                BlackBoxAssert.True(false, "Could not read namure status");
+            }
+            // This is reached only after a ServiceManagerException. The tuple pairs a failure
+            // result with Unknown.
+            return (OperationResult.Failure((ITextResource)null), NE107DeviceStatus.Unknown);
+        }
+
+        private async Task<OperationResult> ApplyNamurStatus(NE107DeviceStatus status)
+        {
+            try
+            {
+                using (this.serviceManager.Get(out IEGDService service))
+                {
+                    return await service.SetNamurStatus(status);
+                }
+            }
+            catch (ServiceManagerException)
+            {
+                BlackBoxAssert.True(false, "Cold not set namure status");
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Unlike the sensitivity and Namur reads, this one applies no value check. Any bool from a
+        /// successful call is accepted.
+        /// </summary>
+        public async Task<(OperationResult, bool)> ReadGasDetection()
+        {
+            try
+            {
+                using (this.serviceManager.Get(out IEGDService service))
+                {
+                    (OperationResult, bool) e = await service.IsDetectionEnabled();
+                    return (e.Item1, e.Item2);
+                }
+            }
+            catch (ServiceManagerException)
+            {
+                BlackBoxAssert.True(false, "Could not read gas detection status");
+            }
+            return (OperationResult.Failure((ITextResource)null), false);
+        }
+
+        /// <summary>
+        /// Detection is switched by writing a sensitivity value: the service's high sensitivity to
+        /// enable it, and its off value to disable it. Because of this, enabling or disabling
+        /// detection overwrites the stored sensitivity.
+        /// </summary>
+        public async Task<OperationResult> EnableGasDetection(bool isEnable)
+        {
+            try
+            {
+                using (this.serviceManager.Get(out IEGDService service))
+                {
+                    // Both sensitivity values are read from the same service handle that performs
+                    // the write.
+                    return await service.SetDetectionSensitivity(isEnable ? service.GetHighSensitivity().Value : service.GetSensitivityValueOff().Value);
+                }
+            }
+            catch (ServiceManagerException)
+            {
+                BlackBoxAssert.True(false, "Could not get service manager");
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The order here matters only for capture. Each read must succeed, or the run has no
+        /// baseline to restore.
+        /// </summary>
+        private async Task RefreshGasState()
+        {
+            (OperationResult, bool) e = await this.ReadGasDetection();
+            BlackBoxAssert.True(e.Item1.IsSuccess, "Could not read gas detection status");
+            this.isGasDetectionEnabled = e.Item2;
+
+            (OperationResult, NE107DeviceStatus) e1 = await this.ReadNamurStatus();
+            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read Namur status");
+            this.namurStatus = e1.Item2;
+
+            (OperationResult, double) e2 = await this.ReadSensitivity();
+            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read sensitivity");
+            this.sensitivity = e2.Item2;
+        }
+
+        /// <summary>
+        /// Detection is restored before sensitivity, because EnableGasDetection writes a
+        /// sensitivity. Restoring sensitivity last lets the captured value win over the high or off
+        /// value just written.
+        /// </summary>
+        private async Task SynchronizeState()
+        {
+            (OperationResult, bool) e = await this.ReadGasDetection();
+            BlackBoxAssert.True(e.Item1.IsSuccess, "Could not read gas detection status");
+            // A write happens only when the current value differs from the captured one, so an
+            // unchanged device is left untouched.
+            if (this.isGasDetectionEnabled != e.Item2)
+            {
+                OperationResult e1 = await this.EnableGasDetection(this.isGasDetectionEnabled);
+                BlackBoxAssert.True(e1.IsSuccess, "Could not restore gas detection status");
+            }
+
+            (OperationResult, NE107DeviceStatus) e2 = await this.ReadNamurStatus();
+            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read Namur status");
+            if (this.namurStatus != e2.Item2)
+            {
+                OperationResult e3 = await this.ApplyNamurStatus(this.namurStatus);
+                BlackBoxAssert.True(e3.IsSuccess, "Could not restore Namur status");
+            }
+
+            (OperationResult, double) e4 = await this.ReadSensitivity();
+            BlackBoxAssert.True(e4.Item1.IsSuccess, "Could not read sensitivity");
+            // This is an exact double comparison. It works because the captured value is written
+            // back unchanged, not recomputed.
+            if (this.sensitivity != e4.Item2)
+            {
+                OperationResult e5 = await this.ApplySensitivity(this.sensitivity);
+                BlackBoxAssert.True(e5.IsSuccess, "Could not restore sensitivity");
+            }
+        }
+
+        public EGDServiceBlackBoxTests()
+        {
+
+        }
+    }
+}

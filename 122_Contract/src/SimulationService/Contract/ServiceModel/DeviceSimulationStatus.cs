@@ -1,0 +1,9 @@
+namespace SimulationService.Contract.ServiceModel
+{
+    public enum DeviceSimulationStatus
+    {
+        NotAvailable,
+        Active,
+        Inactive
+    }
+}

@@ -1,0 +1,7 @@
+namespace SimulationService.Contract.ServiceModel
+{
+    public interface ISimulationObserver
+    {
+        void SimulationStatusChanged(DeviceSimulationStatus deviceSimulationStatus);
+    }
+}
