@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using Google.Protobuf.Reflection;
-using Google.Protobuf.Buffers;
 using System.Collections.Generic;
 using System.Linq;
 

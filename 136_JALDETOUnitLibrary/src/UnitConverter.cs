@@ -94,7 +94,7 @@ namespace JALDETO.UnitLibrary
         {
             try
             {
-                return unitDefinitionStorage.FindByUnitCode(unitCode, busType);
+                return unitDefinitionStorage.FindByUnitCode(unitCode, (BusType)busType);
             }
             catch (Exception)
             {
@@ -118,7 +118,7 @@ namespace JALDETO.UnitLibrary
         {
             try
             {
-                return unitDefinitionStorage.FindByUnitClass(unitClass.ToString(), busType);
+                return unitDefinitionStorage.FindByUnitClass(unitClass.ToString(), (BusType)busType);
             }
             catch (Exception)
             {
@@ -135,7 +135,7 @@ namespace JALDETO.UnitLibrary
 
             try
             {
-                var unitDefinition1 = unitDefinitionStorage.FindByUnitCode(unitCode, busType);
+                var unitDefinition1 = unitDefinitionStorage.FindByUnitCode(unitCode, (BusType)busType);
                 if (unitDefinition1 != null)
                 {
                     unitDefinition = unitDefinition1;
@@ -188,7 +188,7 @@ namespace JALDETO.UnitLibrary
         /// </summary>
         public ConversionResult ConvertToSIBaseUnit(double value, UnitCodeInfoParameter sourceUnitCode, UnitBusType busType)
         {
-            var sourceUnit = unitDefinitionStorage.FindByUnitCode(sourceUnitCode, busType);
+            var sourceUnit = unitDefinitionStorage.FindByUnitCode(sourceUnitCode, (BusType)busType);
             if (sourceUnit == null)
             {
                 throw new ArgumentException($"Could not find source unit with Unicode: '{sourceUnitCode.UnitCode}'");
@@ -209,7 +209,7 @@ namespace JALDETO.UnitLibrary
         /// </summary>
         public ConversionResult ConvertFromSIBaseUnit(double value, UnitCodeInfoParameter destinationUnitCode, UnitBusType busType)
         {
-            var destinationUnit = unitDefinitionStorage.FindByUnitCode(destinationUnitCode, busType);
+            var destinationUnit = unitDefinitionStorage.FindByUnitCode(destinationUnitCode, (BusType)busType);
             if (destinationUnit == null)
             {
                 throw new ArgumentException($"Could not find source unit with Unicode: '{destinationUnitCode.UnitCode}'");
@@ -254,8 +254,8 @@ namespace JALDETO.UnitLibrary
         /// </summary>
         public ConversionResult Convert(double value, UnitCodeInfoParameter sourceUnitCode, UnitCodeInfoParameter destinationUnitCode, UnitBusType busType)
         {
-            var sourceUnit = unitDefinitionStorage.FindByUnitCode(sourceUnitCode, busType);
-            var destinationUnit = unitDefinitionStorage.FindByUnitCode(destinationUnitCode, busType);
+            var sourceUnit = unitDefinitionStorage.FindByUnitCode(sourceUnitCode, (BusType)busType);
+            var destinationUnit = unitDefinitionStorage.FindByUnitCode(destinationUnitCode, (BusType)busType);
             return Convert(value, sourceUnitCode, destinationUnitCode, sourceUnit, destinationUnit);
         }
 
@@ -270,7 +270,7 @@ namespace JALDETO.UnitLibrary
         /// Uses the first code entry for the bus type and only the first sub-code; a missing
         /// sub-code becomes 0.
         /// </summary>
-        private UnitCodeInfoParameter GetUnitCodeInfoFromUnitDefinition(IUnitDefinition unitDefinition, BusType busType)
+        private UnitCodeInfoParameter GetUnitCodeInfoFromUnitDefinition(IUnitDefinition unitDefinition, UnitBusType busType)
         {
             var unitCode =  unitDefinition.UnitCodes.FirstOrDefault(m => m.Type == busType);
             if(unitCode == null)

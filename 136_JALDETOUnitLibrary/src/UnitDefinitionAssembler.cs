@@ -110,34 +110,34 @@ namespace JALDETO.UnitLibrary
             {
                 switch (currentCustomUnitCode.Type)
                 {
-                    case UnitBusType.UnifiedEgu:
+                    case UnitBusType.Hart:
                         assembledUnitDefinition.UnitCodes.Add(new UnitCodeInfo
                         {
                             Id = currentCustomUnitCode.Id,
-                            Type = BusType.UnifiedEgu,
+                            Type = BusType.Hart,
                             Code = currentCustomUnitCode.UnitCode.ToString()
                         });
                         break;
                     // One entry per sub-code, each with the same id and code; a ProfiBus code with
                     // no sub-codes adds nothing.
-                    case UnitBusType.ProfiBus:
+                    case UnitBusType.Profibus:
                         foreach (var subCode in currentCustomUnitCode.SubCodes)
                         {
                             var unitCode = new UnitCodeInfo
                             {
                                 Id = currentCustomUnitCode.Id,
-                                Type = BusType.ProfiBus,
+                                Type = BusType.Profibus,
                                 Code = currentCustomUnitCode.UnitCode.ToString(),
                             };
                             unitCode.SubCodes.Add(subCode.ToString());
                             assembledUnitDefinition.UnitCodes.Add(unitCode);
                         }
                         break;
-                    case UnitBusType.ModBus:
+                    case UnitBusType.FoundationFieldbus:
                         assembledUnitDefinition.UnitCodes.Add(new UnitCodeInfo
                         {
                             Id = currentCustomUnitCode.Id,
-                            Type = BusType.ModBus,
+                            Type = BusType.FoundationFieldbus,
                             Code = currentCustomUnitCode.UnitCode.ToString(),
                         });
                         break;

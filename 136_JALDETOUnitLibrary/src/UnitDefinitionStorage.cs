@@ -141,13 +141,13 @@ namespace JALDETO.UnitLibrary
       var unitId = sourceUnitDefinition.Id;
       switch (destinationBusType)
       {
-        case BusType.BusTypeFieldbus:
+        case BusType.FoundationFieldbus:
           return GetUnitCodeFromStore(unitId, this.unitCodeIdFieldbusMapping);
-        case BusType.BusTypeProfibus:
+        case BusType.Profibus:
           return GetUnitCodeFromStore(unitId, this.unitCodeIdProfibusMapping);
-        case BusType.BusTypeHart:
+        case BusType.Hart:
           return GetUnitCodeFromStore(unitId, this.unitCodeIdHartMapping);
-        case BusType.BusTypeStandard:
+        case BusType.Standard:
           return GetUnitCodeFromStore(unitId, this.unitCodeIdStandardMapping);
         default:
           return new List<UnitCodeInfoParameter>();
@@ -178,17 +178,17 @@ namespace JALDETO.UnitLibrary
     {
       switch (busType)
       {
-        case BusType.BusTypeHart:
+        case BusType.Hart:
           var assembledCode = AssembleHartUnitCode(unitCode.UnitCode.ToString(), unitCode.UnitClassificationCode.ToString());
           return GetValueFromStore(assembledCode, unitCodeIdHartMapping);
 
-        case BusType.BusTypeProfibus:
+        case BusType.Profibus:
           return GetValueFromStore(unitCode.UnitCode, unitCodeIdProfibusMapping);
 
-        case BusType.BusTypeFieldbus:
+        case BusType.FoundationFieldbus:
           return GetValueFromStore(unitCode.UnitCode, unitCodeIdFieldbusMapping);
 
-        case BusType.BusTypeStandard:
+        case BusType.Standard:
           return GetValueFromStore(unitCode.UnitCode, unitCodeIdStandardMapping);
 
         default:
@@ -301,7 +301,7 @@ namespace JALDETO.UnitLibrary
       {
         switch (unitCode.Type)
         {
-          case BusType.BusTypeHart:
+          case BusType.Hart:
 
             // One HART entry is written per sub code; a HART code without sub codes is never
             // reachable by code.
@@ -313,15 +313,15 @@ namespace JALDETO.UnitLibrary
 
             break;
 
-          case BusType.BusTypeProfibus:
+          case BusType.Profibus:
             TryAddToStore(unitCode.Code, id, this.unitCodeIdProfibusMapping);
             break;
 
-          case BusType.BusTypeFieldbus:
+          case BusType.FoundationFieldbus:
             TryAddToStore(unitCode.Code, id, this.unitCodeIdFieldbusMapping);
             break;
 
-          case BusType.BusTypeStandard:
+          case BusType.Standard:
             TryAddToStore(unitCode.Code, id, this.unitCodeIdStandardMapping);
             break;
         }
@@ -338,7 +338,7 @@ namespace JALDETO.UnitLibrary
       }
 
       // Any update type other than From or To falls through to the not-found exception.
-      if (updateConversionType == UpdateConversionType.From)
+      if (updateConversionType == UpdateConversionType.UnitConversionFrom)
       {
         var foundUnitConversionInfoData = unitDefinition.UnitConversionsFrom.FirstOrDefault(m => m.Id == unitConversionId);
 
@@ -348,7 +348,7 @@ namespace JALDETO.UnitLibrary
           return;
         }
       }
-      else if (updateConversionType == UpdateConversionType.To)
+      else if (updateConversionType == UpdateConversionType.UnitConversionTo)
       {
         var foundUnitConversionInfoData = unitDefinition.UnitConversionsTo.FirstOrDefault(m => m.Id == unitConversionId);
 
@@ -407,7 +407,7 @@ namespace JALDETO.UnitLibrary
 
             break;
 
-          case UnitBusType.Fieldbus:
+          case UnitBusType.FoundationFieldbus:
             if (this.unitCodeIdFieldbusMapping.ContainsKey(unitCode.UnitCode))
             {
               throw new ArgumentException(ErrorMessages.FIELDBUS_UNIT_CODE_EXISTS);

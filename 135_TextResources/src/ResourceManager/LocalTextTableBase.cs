@@ -114,7 +114,7 @@ namespace TextResources.ResourceManager
 		/// resourcePath is a format string whose {0} takes the language code, so "Texts.{0}.xml"
 		/// with "deu" names "Texts.deu.xml".
 		/// </summary>
-		public LocalTextTableBase(ITextResourceManager textResourceManager, Assembly assembly, string resourcePath, string[] languages)
+		public LocalTextTableBase(ITextResourceManager textResourceManager, Assembly assembly, string resourcePath, params string[] languages)
 		{
 			this.assembly = assembly;
 			this.resourcePath = resourcePath;

@@ -1,6 +1,5 @@
 using DeviceMetaInfo.FieldDeviceIdentification.EMF;
 using DeviceMetaInfo.FieldDeviceIdentification.Interfaces;
-using DeviceMetaInfo.FieldDeviceIdentification.Promag;
 
 namespace DeviceMetaInfo.FieldDeviceIdentification.FieldDevices
 {

@@ -7,6 +7,42 @@ using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace HMI.RecordingLib.Providers.Identification {
 
+  /// <summary>Holder for reflection information generated from Providers/Identification/IdentificationBlock.proto</summary>
+  public static partial class IdentificationBlockReflection {
+
+    #region Descriptor
+    /// <summary>File descriptor for Providers/Identification/IdentificationBlock.proto</summary>
+    public static pbr::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+    private static pbr::FileDescriptor descriptor;
+
+    static IdentificationBlockReflection() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "CjJQcm92aWRlcnMvSWRlbnRpZmljYXRpb24vSWRlbnRpZmljYXRpb25CbG9j",
+            "ay5wcm90bxIOSWRlbnRpZmljYXRpb24i2AMKE0lkZW50aWZpY2F0aW9uQmxv",
+            "Y2sSDwoHdk51bWJlchgBIAEoCRIUCgxzZXJpYWxOdW1iZXIYAiABKAkSHgoW",
+            "ZWxlY3Ryb25pY1NlcmlhbE51bWJlchgDIAEoCRIXCg9maXJtd2FyZVZlcnNp",
+            "b24YBCABKAkSGgoSZWxlY3Ryb25pY1JldmlzaW9uGAUgASgJEhkKEWRldmlj",
+            "ZURlc2NyaXB0aW9uGAYgASgJEhwKFGRldmljZVByb2R1Y3Rpb25EYXRlGAcg",
+            "ASgJEh0KFWRldmljZUNhbGlicmF0aW9uRGF0ZRgIIAEoCRIWCg5kZXZpY2VS",
+            "ZXZpc2lvbhgJIAEoCRIWCg5tYW51ZmFjdHVyZXJJZBgKIAEoCRIiChptYW51",
+            "ZmFjdHVyZXJEZXZpY2VUeXBlQ29kZRgLIAEoCRIlCh1tYW51ZmFjdHVyZXJE",
+            "ZXZpY2VTdWJ0eXBlQ29kZRgMIAEoCRIQCghzaG9ydFRhZxgNIAEoCRITCgti",
+            "bGVGaXJtd2FyZRgOIAEoCRIVCg1yYWRhckZpcm13YXJlGA8gASgJEhYKDnNl",
+            "bnNvckZpcm13YXJlGBAgASgJEhwKFGxvY2FsRGlzcGxheUZpcm13YXJlGBEg",
+            "ASgJQiyqAilITUkuUmVjb3JkaW5nTGliLlByb3ZpZGVycy5JZGVudGlmaWNh",
+            "dGlvbmIGcHJvdG8z"));
+      descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
+          new pbr::FileDescriptor[] { },
+          new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
+            new pbr::GeneratedClrTypeInfo(typeof(global::HMI.RecordingLib.Providers.Identification.IdentificationBlock), global::HMI.RecordingLib.Providers.Identification.IdentificationBlock.Parser, new[]{ "VNumber", "SerialNumber", "ElectronicSerialNumber", "FirmwareVersion", "ElectronicRevision", "DeviceDescription", "DeviceProductionDate", "DeviceCalibrationDate", "DeviceRevision", "ManufacturerId", "ManufacturerDeviceTypeCode", "ManufacturerDeviceSubtypeCode", "ShortTag", "BleFirmware", "RadarFirmware", "SensorFirmware", "LocalDisplayFirmware" }, null, null, null, null)
+          }));
+    }
+    #endregion
+
+  }
   #region Messages
   /// <summary>
   /// This is a proto3 message with seventeen string fields, numbered 1 through 17. Field numbers

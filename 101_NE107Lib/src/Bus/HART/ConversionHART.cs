@@ -1,4 +1,5 @@
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Lib.Bus.HART
 {

@@ -26,6 +26,10 @@ namespace NE107.Lib.Payload.Components
     }
 
     #region EventGroup
+    public const int MaxNumberOfGroups = Limits.CountGroup;
+
+    public const int MaxNumberOfEvents = Limits.CountEvent;
+
     public static TextResources.ITextResource DescriptionFallback { get; set; }
 
     public static TextResources.ITextResource LabelFallback { get; set; }

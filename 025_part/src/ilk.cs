@@ -1,0 +1,8 @@
+// Stand-in for the missing obfuscator resource decoder; it decodes nothing.
+internal sealed class ilk
+{
+    public static System.IO.MemoryStream nxj(System.IO.Stream input)
+    {
+        throw new System.NotSupportedException("The hidden resource decoder is not available.");
+    }
+}

@@ -1,0 +1,4 @@
+// Stand-in for the missing obfuscator resource decoder; it decodes nothing.
+internal sealed class ResourceStreams {
+public static System.IO.MemoryStream Unpack(System.IO.Stream input){throw new System.NotSupportedException("The hidden resource decoder is not available.");}
+}
