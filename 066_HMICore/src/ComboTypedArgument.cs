@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using HMI.Base.Communication;
-using HMI.Core.Enums;
 using TextResources;
 
 namespace HMI.Core

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using HMI.Base.Communication;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Enums;
 using HMI.Core.ResponseCode;
 using TextResources;
 

@@ -13,7 +13,7 @@ namespace Communication
     [ProtoContract(AsReferenceDefault = true)]
     [ProtoInclude(60, typeof(GdcDeviceObjectId))]
     [ProtoInclude(80, typeof(DataModelParameterDeviceObjectId))]
-    public abstract class BaseDeviceObjectId : IDeviceObjectId
+    public abstract class BaseDeviceObjectId : IDeviceObjectId, IDeviceObject
     {
 
         DeviceObjectIdType type;
@@ -36,6 +36,29 @@ namespace Communication
         public abstract BatchInfo Batch { get; set; }
 
         public abstract string AsString();
+
+        public int Key { get; set; }
+
+        DeviceObjectType IDeviceObject.Type
+        {
+            get { return (DeviceObjectType)Type; }
+            set { Type = (DeviceObjectIdType)value; }
+        }
+
+        AccessRole IDeviceObject.AccessLevel
+        {
+            get { return WriteAccessLevel; }
+            set { WriteAccessLevel = value; }
+        }
+
+        public string Category { get; set; }
+
+        public IList<String> CommunicationLinkIds { get; set; }
+
+        public string ValueAsString(byte[] value)
+        {
+            throw new NotSupportedException();
+        }
     }
 
     /// <summary>
@@ -107,7 +130,7 @@ namespace Communication
         {
             // The parameterless constructor sets Type, and deserialization may then overwrite it
             // with the stored member 51.
-            Type = DeviceObjectIdType.ObjLstGroupIdParId;
+            Type = DeviceObjectIdType.DataModelParameter;
         }
 
 
@@ -153,7 +176,7 @@ namespace Communication
     {
         public GdcDeviceObjectId()
         {
-            Type = DeviceObjectIdType.GdcIndex;
+            Type = DeviceObjectIdType.Gdc;
         }
 
         public GdcDeviceObjectId(uint number, uint subNumber) : this()

@@ -1,4 +1,4 @@
-using HMI.Core.Compat.DeviceAccess;
+using HMI.Core.DeviceAccess;
 
 namespace Communication
 {

@@ -1,22 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
+using HMI.Core;
 
 namespace HMI.Base.Communication
 {
-    /// <summary>
-    /// Ordered roughly by rank but compared nowhere in these files; order fixes the numeric values.
-    /// </summary>
-    public enum AccessRole
-    {
-        User,
-        Operator,
-        Expert,
-        Service,
-        Factory,
-        Production,
-        NoAccess
-    }
-
     public enum DeviceObjectType
     {
         Unknown,

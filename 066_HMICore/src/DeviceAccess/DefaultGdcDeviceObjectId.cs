@@ -19,7 +19,7 @@ namespace HMI.Core.DeviceAccess
         public DefaultGdcDeviceObjectId()
         {
             // Every constructor chains here, so the type always starts as a generic device class.
-            this.Type = DeviceObjectType.GenericDeviceClass;
+            this.Type = DeviceObjectType.Gdc;
         }
 
         public DefaultGdcDeviceObjectId(uint number, uint subNumber) : this()

@@ -19,7 +19,7 @@ namespace HMI.Core.ResponseCode
                     // is ignored.
                     switch (tunnelType)
                     {
-                        case TunnelType.KBLOverModbus:
+                        case TunnelType.KBL:
                           return new KBLOverModbusResponseCode(responseCodeInfo);
 
                         default:

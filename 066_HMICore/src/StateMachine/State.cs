@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using HMI.Base.Communication;
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core.DeviceAccess;
 
 namespace HMI.Core.StateMachine

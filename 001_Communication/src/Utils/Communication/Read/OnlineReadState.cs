@@ -1,7 +1,6 @@
 using System.Threading;
 using HMI.Base.Communication;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Exceptions;
 using HMI.Core.StateMachine;
 
 namespace Utils.Communication.Read
@@ -30,7 +29,7 @@ namespace Utils.Communication.Read
             }
             else
             {
-                ParentStateMachine.Status = StateMachineStatus.Idle;
+                ParentStateMachine.Status = StateMachineStatus.Offline;
                 ParentStateMachine.CurrentState = new ReadStartState(CommunicationBus, CommunicationTunnel, Arguments as IServiceArguments, DeviceAccess, ParentStateMachine);
             }
         }
@@ -41,7 +40,7 @@ namespace Utils.Communication.Read
             base.OnOnlineReadFailed();
             // A failure while still online is marked Error, and a failure after the connection
             // dropped is marked Idle.
-            ParentStateMachine.Status = DeviceAccess.ConnectionState.Online ? StateMachineStatus.Error : StateMachineStatus.Idle;
+            ParentStateMachine.Status = DeviceAccess.ConnectionState.Online ? StateMachineStatus.Failure : StateMachineStatus.Offline;
             ParentStateMachine.CurrentState = new ReadStartState(CommunicationBus, CommunicationTunnel, Arguments as IServiceArguments, DeviceAccess, ParentStateMachine);
         }
 
@@ -53,7 +52,7 @@ namespace Utils.Communication.Read
             // The payload is updated before the status becomes Finished, so a listener that reacts
             // to Finished reads the new data block.
             payloadUtils.UpdateData(Arguments as IServiceArguments);
-            ParentStateMachine.Status = StateMachineStatus.Finished;
+            ParentStateMachine.Status = StateMachineStatus.Success;
             ParentStateMachine.CurrentState = new ReadStartState(CommunicationBus, CommunicationTunnel, Arguments as IServiceArguments, DeviceAccess, ParentStateMachine);
         }
 

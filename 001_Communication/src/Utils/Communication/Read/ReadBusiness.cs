@@ -1,6 +1,6 @@
 using HMI.Base.Communication;
 using HMI.Core.DeviceAccess;
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core.StateMachine;
 using HMI.Core.StateMachine.Clock;
 
@@ -68,7 +68,7 @@ namespace Utils.Communication.Read
             IPayloadUtils payloadUtils = payload as IPayloadUtils;
             // Idle is set when the device was offline, so this counts as a failure even though it
             // arrives through the success path.
-            if (StateMachine.Status == StateMachineStatus.Idle)
+            if (StateMachine.Status == StateMachineStatus.Offline)
             {
                 DataReadFailedDelegate readFailed = DataReadFailed;
                 readFailed?.Invoke();
@@ -76,7 +76,7 @@ namespace Utils.Communication.Read
             else
             {
                 // Any other status, such as Error or Running, produces no callback here.
-                if (StateMachine.Status == StateMachineStatus.Finished)
+                if (StateMachine.Status == StateMachineStatus.Success)
                 {
                     DataReadSuccessfullDelegate readSuccessfull = DataReadSuccessfull;
                     // This assumes the payload implements IPayloadUtils; any other payload would

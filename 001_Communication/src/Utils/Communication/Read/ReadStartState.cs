@@ -1,6 +1,5 @@
 using HMI.Base.Communication;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Exceptions;
 using HMI.Core.StateMachine;
 
 namespace Utils.Communication.Read
@@ -21,7 +20,7 @@ namespace Utils.Communication.Read
             Logger.Info("Run Initial State", nameof(ReadStartState));
             // Status is set to Running before the switch, so a run that is interrupted never keeps
             // a stale Finished or Idle status.
-            ParentStateMachine.Status = StateMachineStatus.Running;
+            ParentStateMachine.Status = StateMachineStatus.Active;
             ParentStateMachine.CurrentState = new OnlineReadState(CommunicationBus, CommunicationTunnel, Arguments as IServiceArguments, DeviceAccess, ParentStateMachine);
         }
     }
