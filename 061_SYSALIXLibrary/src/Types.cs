@@ -5,7 +5,7 @@ namespace SYSALIX.Library
     /// <summary>
     /// Specify necessary values to identify a <c>SYSALIX Standard Request.</c>
     /// </summary>
-    public enum SysalixStandardRequest
+    public enum GdcStandardRequest
     {
         /// <summary>
         /// Identifies the "Read BLE Firmware Version" of a <c>SYSALIX Standard Request.</c>
@@ -130,7 +130,7 @@ namespace SYSALIX.Library
         BroadcastTypeDelayedResponse = 11,
         BroadcastTypeInformation = 12,
         BroadcastTypeDiagnosticData = 13,
-        BroadcastTypeSysalixSCyclicData = 14,
+        BroadcastTypeGdcSCyclicData = 14,
         BroadcastTypeReserved1 = 15,
         BroadcastTypeInternalDebugging = 16,
 }

@@ -226,7 +226,7 @@ namespace BLESecLib
                 throw new Exception("other public key not valid");
             }
 
-            EcdhPointAgreement agr = new EcdhPointAgreement();
+            ECDHBasicAgreementExtended agr = new ECDHBasicAgreementExtended();
             // Requires a private key to be set first, through GenerateKeyPair or SetPrivateKey.
             agr.Init(this.ownPrivateKey);
 

@@ -232,6 +232,19 @@ namespace BLESecLib
         private int configurationValue;
         private byte[] passwordBytes;
 
+        public PaceKeyEstablishment(bool isReceiver)
+        {
+            this.isReceiver = isReceiver;
+            keyLength = 128 / 8;
+            encryptionKeyCounter = 1;
+            macKeyCounter = 2;
+            passwordKeyCounter = 3;
+            keyAgreement1 = new Pace_ECDH_SECP256_CustomGenerator();
+            keyAgreement2 = new Pace_ECDH_SECP256_CustomGenerator();
+            ownNonce = PaceHelper.CryptoGenerateRandomData(4);
+            state = PaceState.NO_RANDOM_SECRET;
+        }
+
         /// <summary>
         /// Joins the arrays in order into one new buffer. For example, parts of 65, 4 and 3 bytes
         /// give a 72-byte result.

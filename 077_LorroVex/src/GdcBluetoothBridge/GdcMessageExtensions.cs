@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using GdcLib;
+using SYSALIX.Library;
 using LorroVex.Application;
 using LorroVex.Application.Interfaces;
 using LorroVex.Transaction.Gdc;
@@ -22,15 +22,15 @@ namespace GdcBluetoothBridge
             {
                 // A request whose type is the enum default produces no message, and this method
                 // returns null instead of throwing.
-                case default(GdcLib.RequestType):
+                case default(SYSALIX.Library.RequestType):
                     break;
 
-                case GdcLib.RequestType.Standard:
+                case SYSALIX.Library.RequestType.Standard:
                     logicalMessage = new BluetoothMessage
                                         {
                                             GdcAcyclicRequest = new GdcAcyclicRequest
                                                                     {
-                                                                        RequestID = request.Id,
+                                                                        RequestID = ((IKBleRequest)request).Id,
                                                                         ObjectNumber = request.ObjectNumber,
                                                                         SubNumber = request.SubNumber,
                                                                         Payload = Google.Protobuf
@@ -42,7 +42,7 @@ namespace GdcBluetoothBridge
                                         };
                     break;
 
-                case GdcLib.RequestType.Broadcast:
+                case SYSALIX.Library.RequestType.Broadcast:
                     logicalMessage = new BluetoothMessage();
                     // Restart takes precedence. When a restart type is set, the broadcast type is
                     // ignored even if it is also set, and no GdcBroadcast is attached.
@@ -50,7 +50,7 @@ namespace GdcBluetoothBridge
                     {
                         logicalMessage.GdcRestartRequest = new GdcRestartRequest
                                                                 {
-                                                                    RequestID = request.Id,
+                                                                    RequestID = ((IKBleRequest)request).Id,
                                                                     Type =
                                                                         (GdcRestartType)
                                                                             (request.RestartType == RequestRestartType.Warmstart
@@ -63,7 +63,7 @@ namespace GdcBluetoothBridge
                         logicalMessage.GdcBroadcast =
                             new GdcBroadcast
                                 {
-                                    RequestID = request.Id,
+                                    RequestID = ((IKBleRequest)request).Id,
                                     BroadcastType = request.BroadcastType.ToMessageBroadcastType(),
                                     ObjectNumber = request.ObjectNumber,
                                     SubNumber = request.SubNumber,
@@ -84,17 +84,17 @@ namespace GdcBluetoothBridge
         /// Maps an acyclic reply result onto the shared response result. Delay becomes Delayed. Any
         /// value outside the three known ones throws.
         /// </summary>
-        internal static GdcLib.GdcResponse.GdcResultType ToAcyclicResultType(
+        internal static SYSALIX.Library.GdcResponse.GdcResultType ToAcyclicResultType(
             this GdcAcyclicResult result)
         {
 
             switch (result) {
             case GdcAcyclicResult.Success:
-                return GdcLib.GdcResponse.GdcResultType.Success;
+                return SYSALIX.Library.GdcResponse.GdcResultType.Success;
             case GdcAcyclicResult.Failure:
-                return GdcLib.GdcResponse.GdcResultType.Failure;
+                return SYSALIX.Library.GdcResponse.GdcResultType.Failure;
             case GdcAcyclicResult.Delay:
-                return GdcLib.GdcResponse.GdcResultType.Delayed;
+                return SYSALIX.Library.GdcResponse.GdcResultType.Delayed;
 
             }
             throw new System.ArgumentOutOfRangeException(
@@ -108,18 +108,18 @@ namespace GdcBluetoothBridge
         /// Maps a restart reply result. All three outcomes keep their restart-specific result kinds
         /// rather than the plain Success and Failure.
         /// </summary>
-        internal static GdcLib.GdcResponse.GdcResultType ToRestartResultType
+        internal static SYSALIX.Library.GdcResponse.GdcResultType ToRestartResultType
         (this GdcRestartResult result)
         {
 
             switch (result) {
             case GdcRestartResult.RestartSuccess:
-                return GdcLib.GdcResponse.GdcResultType.RestartSuccess;
+                return SYSALIX.Library.GdcResponse.GdcResultType.RestartSuccess;
             case GdcRestartResult.RestartFailure:
-                return GdcLib.GdcResponse.GdcResultType.RestartFailure;
+                return SYSALIX.Library.GdcResponse.GdcResultType.RestartFailure;
             case
             GdcRestartResult.RestartInitiated:
-                return GdcLib.GdcResponse.GdcResultType.RestartInitiated;
+                return SYSALIX.Library.GdcResponse.GdcResultType.RestartInitiated;
 
             }
             throw new System.ArgumentOutOfRangeException(
@@ -134,16 +134,16 @@ namespace GdcBluetoothBridge
         /// throw.
         /// </summary>
         internal static
-        GdcLib.GdcResponse.GdcResultType ToBroadcastResultType
+        SYSALIX.Library.GdcResponse.GdcResultType ToBroadcastResultType
         (this GdcBroadcastResult result)
         {
 
             switch (result) {
             case GdcBroadcastResult.BroadcastSuccess:
-                return GdcLib.GdcResponse.GdcResultType.Success;
+                return SYSALIX.Library.GdcResponse.GdcResultType.Success;
             case GdcBroadcastResult
             .BroadcastFailure:
-                return GdcLib.GdcResponse.GdcResultType.Failure;
+                return SYSALIX.Library.GdcResponse.GdcResultType.Failure;
 
             }
             throw new System.ArgumentOutOfRangeException(
@@ -157,11 +157,11 @@ namespace GdcBluetoothBridge
         /// The per-entry errors are merged into one flag set. An empty sequence, or one holding
         /// only NoError, yields None. Repeated entries leave the result unchanged.
         /// </summary>
-        internal static GdcLib.GdcResponse.GdcErrorType CombineAcyclicErrorFlags
+        internal static SYSALIX.Library.GdcResponse.GdcErrorType CombineAcyclicErrorFlags
         (this IEnumerable<GdcAcyclicError> errorCodes)
         {
 
-            var gdcErrorCodes = GdcLib.GdcResponse.GdcErrorType.None;
+            var gdcErrorCodes = SYSALIX.Library.GdcResponse.GdcErrorType.None;
             foreach (var errorCode in errorCodes)
             {
                 switch (errorCode)
@@ -169,64 +169,64 @@ namespace GdcBluetoothBridge
                 case GdcAcyclicError.NoError:
                     break;
                 case GdcAcyclicError.UndefinedObject:
-                    gdcErrorCodes |= GdcLib.GdcResponse.GdcErrorType.UndefinedObject;
+                    gdcErrorCodes |= SYSALIX.Library.GdcResponse.GdcErrorType.UndefinedObject;
                     break;
                 case GdcAcyclicError.WrongAccessRight:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.WrongAccessRight;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.WrongAccessRight;
                     break;
                 case GdcAcyclicError.UnitIsBusy:
-                    gdcErrorCodes |= GdcLib.GdcResponse.GdcErrorType.UnitIsBusy;
+                    gdcErrorCodes |= SYSALIX.Library.GdcResponse.GdcErrorType.UnitIsBusy;
                     break;
                 case GdcAcyclicError.OperationNotSupported:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.OperationNotSupported;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.OperationNotSupported;
                     break;
                 case GdcAcyclicError.ErrorInData:
-                    gdcErrorCodes |= GdcLib.GdcResponse.GdcErrorType.ErrorInData;
+                    gdcErrorCodes |= SYSALIX.Library.GdcResponse.GdcErrorType.ErrorInData;
                     break;
                 case GdcAcyclicError.FatalErrorInDataDescription:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.FatalErrorInDataDescription;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.FatalErrorInDataDescription;
                     break;
                 case GdcAcyclicError.PendingRequest:
                     gdcErrorCodes =
-                        GdcLib.GdcResponse.GdcErrorType.PendingRequest;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.PendingRequest;
                     break;
                 case GdcAcyclicError.Timeout:
-                    gdcErrorCodes |= GdcLib.GdcResponse.GdcErrorType.Timeout;
+                    gdcErrorCodes |= SYSALIX.Library.GdcResponse.GdcErrorType.Timeout;
                     break;
                 case GdcAcyclicError.DataCheckErrorInData:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.DataCheckErrorInData;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.DataCheckErrorInData;
                     break;
                 case GdcAcyclicError.ReadonlyModeActivated:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.ReadOnlyModeActivated;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.ReadOnlyModeActivated;
                     break;
                 case GdcAcyclicError.OtherInterfaceLoggedIn:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.OtherInterfaceLoggedIn;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.OtherInterfaceLoggedIn;
                     break;
                 case GdcAcyclicError.WarmstartIsRunning:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.WarmstartIsRunning;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.WarmstartIsRunning;
                     break;
                 case GdcAcyclicError.OperationStillPending:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.OperationStillPending;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.OperationStillPending;
                     break;
                 case GdcAcyclicError.GdcParserFailed:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.GdcParserFailed;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.GdcParserFailed;
                     break;
                 case GdcAcyclicError.BlockedByFirewall:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.BlockedByFirewall;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.BlockedByFirewall;
                     break;
                 case GdcAcyclicError.InternalErrorFirewall:
                     gdcErrorCodes |=
-                        GdcLib.GdcResponse.GdcErrorType.InternalErrorFirewall;
+                        SYSALIX.Library.GdcResponse.GdcErrorType.InternalErrorFirewall;
                     break;
                 // An unknown error value throws partway through the loop, so no partially combined
                 // set is returned.

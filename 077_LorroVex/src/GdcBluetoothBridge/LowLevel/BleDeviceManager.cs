@@ -1,3 +1,4 @@
+using GdcBluetoothBridge;
 using Google.Protobuf;
 using LorroVex.Application;
 using Plugin.BLE.Abstractions;
@@ -11,7 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
-namespace GdcBluetoothBridge.LowLevel
+namespace LorroVex.LowLevel
 {
     /// <summary>
     /// Tracks two separate lists: discoveredDevices holds every device seen in the current scan,

@@ -6,7 +6,7 @@ using Plugin.BLE.Abstractions.Exceptions;
 using Plugin.BLE.Abstractions.EventArgs;
 using LorroVex.Application;
 
-namespace GdcBluetoothBridge.LowLevel
+namespace LorroVex.LowLevel
 {
     /// <summary>
     /// BLE client for LorroVex communication

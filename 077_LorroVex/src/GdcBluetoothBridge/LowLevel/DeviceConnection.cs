@@ -19,7 +19,7 @@ using Plugin.BLE.Abstractions.EventArgs;
 
 using Utilities;
 
-namespace GdcBluetoothBridge.LowLevel
+namespace LorroVex.LowLevel
 {
     // Common class definitions
     internal class DeviceConnection : IKBleDevice, IEqualityComparer<DeviceConnection>
@@ -184,11 +184,11 @@ namespace GdcBluetoothBridge.LowLevel
                     this.ManufacturerId = GdcManufacturerId;
 
                     // If neither converter case is set, DeviceType keeps its default of zero.
-                    if (scanResponse.ConverterCase == ScanResponse.ConverterOneofCase.Primary)
+                    if (scanResponse.ConverterCase == ScanResponse.ConverterOneofCase.Mfc400S)
                     {
                         this.DeviceType = DeviceTypePrimary;
                     }
-                    else if (scanResponse.ConverterCase == ScanResponse.ConverterOneofCase.Secondary)
+                    else if (scanResponse.ConverterCase == ScanResponse.ConverterOneofCase.Hartdisplay)
                     {
                         this.DeviceType = DeviceTypeSecondary;
                     }
@@ -500,7 +500,7 @@ namespace GdcBluetoothBridge.LowLevel
         internal void LogInfo(LorroVexMessageSource source, string message, Type type = null, [CallerMemberName] string memberName = null)
         {
             Type sourceType = (type == null ? this.GetType() : type);
-            this.logPublisher.RaiseMessage(LorroVexMessageType.Message, source, this.FormatLogMessage(message), sourceType, memberName);
+            this.logPublisher.RaiseMessage(LorroVexMessageType.Debug, source, this.FormatLogMessage(message), sourceType, memberName);
         }
 
         internal void LogError(LorroVexMessageSource source, string message, Exception fromException = null, Type type = null, [CallerMemberName] string memberName = null)

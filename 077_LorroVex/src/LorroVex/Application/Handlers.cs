@@ -1,4 +1,4 @@
-using GdcLib.SpecificResults;
+using SYSALIX.Library.SpecificResults;
 using LorroVex.Application.Interfaces;
 using LorroVex.Transaction.Gdc;
 

@@ -11,7 +11,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using LorroVex.Transaction.Gdc;
 using LorroVex.Application.Interfaces;
-using GdcLib;
+using SYSALIX.Library;
 using Plugin.BLE.Abstractions.Contracts;
 
 namespace LorroVex.Application
@@ -773,6 +773,24 @@ namespace LorroVex.Application
             return result;
         }
 
+        private void DisconnectDeviceAdapter(DeviceConnection device)
+        {
+            var deviceId = device.BleDevice.Id.ToString();
+            if (cancellationSources.TryGetValue(deviceId, out var tokenSource))
+            {
+                tokenSource.Cancel();
+            }
+
+            // The send loop reads the source by device id, so it has to end before a reconnect
+            // registers a new one.
+            if (deviceTasks.TryRemove(deviceId, out var task))
+            {
+                Task.WhenAny(task).Wait();
+            }
+
+            ClearRequestQueue(deviceId);
+        }
+
         private void ClearRequestQueue(string deviceId)
         {
             if (!requestQueues.TryGetValue(deviceId, out var connectedDevice))
@@ -796,5 +814,59 @@ namespace LorroVex.Application
         }
         #endregion
 
+    }
+
+    public enum LorroVexMessageType
+    {
+        Debug = 0,
+        Warning = 1,
+        Error = 2
+    }
+
+    public enum LorroVexMessageSource
+    {
+        LorroVex = 0,
+        Gdc = 1,
+        Ble = 2
+    }
+
+    /// <summary>
+    /// Flags, so a value may combine PaceAes128 and BondedAes128 (3); test with HasFlag rather than
+    /// equality.
+    /// </summary>
+    [Flags]
+    public enum LorroVexCipherMethod
+    {
+        Undefined      = 0,
+        PaceAes128     = 1,
+        BondedAes128   = 2
+    }
+
+    /// <summary>
+    /// None (0) is the state before any connect attempt, distinct from Disconnected.
+    /// </summary>
+    public enum LorroVexConnectionStatus
+    {
+        None         = 0,
+        Disconnected = 1,
+        Connected    = 2,
+    }
+
+    public enum LorroVexError
+    {
+        None = 0,
+        InvalidRequest = 1,
+        SendingRequest = 2,
+        ResponseTimedOut = 3,
+        DecryptDataError = 4,
+        DefragmentDataError = 5,
+        Undefined = 6,
+        DeviceDisconnected = 7,
+        AuthenticationFailed = 8,
+        /// <summary>
+        /// Reported when the peer fails to prove its identity during the secure handshake.
+        /// </summary>
+        ImpersonatingAtttacker = 9,
+        AdapterTurnedOff = 10
     }
 }

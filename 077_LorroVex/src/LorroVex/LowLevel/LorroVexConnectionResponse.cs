@@ -1,4 +1,4 @@
-using GdcLib.SpecificResults;
+using SYSALIX.Library.SpecificResults;
 using LorroVex.Application;
 using LorroVex.Application.Interfaces;
 

@@ -12,6 +12,7 @@ namespace LorroVex.LowLevel
         Connecting = 4,
         Connected = 5,
         Disconnected = 6,
+        BluetoothState = 7,
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using GdcLib;
+using SYSALIX.Library;
 using Plugin.BLE.Abstractions.Contracts;
 
 namespace LorroVex.Application.Interfaces

@@ -1,4 +1,4 @@
-using GdcLib.SpecificResults;
+using SYSALIX.Library.SpecificResults;
 
 namespace LorroVex.Application.Interfaces
 {

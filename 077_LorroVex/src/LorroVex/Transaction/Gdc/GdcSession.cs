@@ -7,7 +7,7 @@ using System.Timers;
 
 using Ble.Transaction;
 using GdcBluetoothBridge;
-using GdcLib;
+using SYSALIX.Library;
 using LorroVex.Application;
 using LorroVex.Application.Interfaces;
 using LorroVex.LowLevel;

@@ -1,4 +1,4 @@
-using GdcLib;
+using SYSALIX.Library;
 using LorroVex.Application;
 using LorroVex.Application.Interfaces;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using GdcBluetoothBridge;
-using GdcLib;
-using GdcLib.SpecificResults;
+using SYSALIX.Library;
+using SYSALIX.Library.SpecificResults;
 using LorroVex.Application;
 using LorroVex.Application.Interfaces;
 using LorroVex.Transaction.Messages;
@@ -131,7 +131,7 @@ namespace LorroVex.Transaction.Gdc
             Data = new byte[0];
             Delay = 0;
             // Any restart type other than the protobuf default is reported as a factory reset.
-            RestartType = protobufGdcRestartResponse.Type == default ? RequestRestartType.Restart : RequestRestartType.FactoryReset;
+            RestartType = protobufGdcRestartResponse.Type == default ? RequestRestartType.Warmstart : RequestRestartType.Coldstart;
             BroadcastType = RequestBroadcastType.None;
             // RestartInitiated means the device will answer again, so that result stays incomplete
             // and every other result ends the transaction.

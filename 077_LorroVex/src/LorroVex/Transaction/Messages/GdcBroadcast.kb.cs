@@ -52,7 +52,7 @@ namespace LorroVex.Transaction.Messages {
 
     /// <summary>Field number for the "BroadcastType" field.</summary>
     public const int BroadcastTypeFieldNumber = 1;
-    private global::LorroVex.Transaction.Messages.GdcBroadcastType broadcastType_ = global::LorroVex.Transaction.Messages.GdcBroadcastType.BROADCAST_None;
+    private global::LorroVex.Transaction.Messages.GdcBroadcastType broadcastType_ = global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage;
     /// <summary>
     ///Broadcast type which indicates what event will be broadcast.
     /// </summary>
@@ -156,7 +156,7 @@ namespace LorroVex.Transaction.Messages {
       int hash = 1;
       // Default-valued fields are left out of the hash, matching WriteTo, which does not emit them
       // either.
-      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BROADCAST_None) hash ^= BroadcastType.GetHashCode();
+      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) hash ^= BroadcastType.GetHashCode();
       if (ObjectNumber != 0) hash ^= ObjectNumber.GetHashCode();
       if (SubNumber != 0) hash ^= SubNumber.GetHashCode();
       if (Payload.Length != 0) hash ^= Payload.GetHashCode();
@@ -174,7 +174,7 @@ namespace LorroVex.Transaction.Messages {
       // Proto3 rule: a field equal to its default (BROADCAST_None, 0, empty bytes) is never
       // written, so a receiver cannot tell "unset" from "default". A SubNumber of 0 sends no
       // SubNumber field at all.
-      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BROADCAST_None) {
+      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) {
         // Each tag is (field number << 3) | wire type: field 1 varint is 8, field 2 is 16, field 3
         // is 24, field 4 length-delimited is (4 << 3) | 2 = 34, and field 5 is 40.
         output.WriteRawTag(8);
@@ -201,7 +201,7 @@ namespace LorroVex.Transaction.Messages {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BROADCAST_None) {
+      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) {
         // The leading 1 is the tag byte; every field number here is below 16, so its tag fits in
         // one byte. This must skip the same fields WriteTo skips or the buffer size will not
         // match.
@@ -231,7 +231,7 @@ namespace LorroVex.Transaction.Messages {
         return;
       }
       // Only non-default values overwrite, so merging cannot reset a field back to its default.
-      if (other.BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BROADCAST_None) {
+      if (other.BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) {
         BroadcastType = other.BroadcastType;
       }
       if (other.ObjectNumber != 0) {

@@ -174,9 +174,9 @@ namespace LorroVex.Transaction.Messages {
       int hash = 1;
       // Fields left at their default are skipped, which keeps the hash equal for messages that
       // Equals treats as equal.
-      if (Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.Unknown) hash ^= Result.GetHashCode();
+      if (Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.BroadcastSuccess) hash ^= Result.GetHashCode();
       hash ^= error_.GetHashCode();
-      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BtUnknown) hash ^= BroadcastType.GetHashCode();
+      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) hash ^= BroadcastType.GetHashCode();
       if (ObjectNumber != 0) hash ^= ObjectNumber.GetHashCode();
       if (SubNumber != 0) hash ^= SubNumber.GetHashCode();
       if (RequestID != 0) hash ^= RequestID.GetHashCode();
@@ -194,14 +194,14 @@ namespace LorroVex.Transaction.Messages {
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.Unknown) {
+      if (Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.BroadcastSuccess) {
         // Tag 8 is field 1 with wire type 0 (varint); tags 24, 32, 40 and 48 follow the same rule
         // for fields 3 to 6.
         output.WriteRawTag(8);
         output.WriteEnum((int) Result);
       }
       error_.WriteTo(output, _repeated_error_codec);
-      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BtUnknown) {
+      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) {
         output.WriteRawTag(24);
         output.WriteEnum((int) BroadcastType);
       }
@@ -222,7 +222,7 @@ namespace LorroVex.Transaction.Messages {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.Unknown) {
+      if (Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.BroadcastSuccess) {
         // Each single-byte tag adds 1. For example, an ObjectNumber of 300 needs a 2-byte varint,
         // so it adds 3 bytes in total.
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Result);
@@ -230,7 +230,7 @@ namespace LorroVex.Transaction.Messages {
       // Includes the packed length prefix and the tag, and gives 0 for an empty list, matching
       // what WriteTo emits.
       size += error_.CalculateSize(_repeated_error_codec);
-      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BtUnknown) {
+      if (BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) BroadcastType);
       }
       if (ObjectNumber != 0) {
@@ -251,12 +251,12 @@ namespace LorroVex.Transaction.Messages {
         return;
       }
       // Only non-default values overwrite, so merging can never reset a field to zero or Unknown.
-      if (other.Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.Unknown) {
+      if (other.Result != global::LorroVex.Transaction.Messages.GdcBroadcastResult.BroadcastSuccess) {
         Result = other.Result;
       }
       // Errors are appended, never replaced, so merging the same source twice doubles its entries.
       error_.Add(other.error_);
-      if (other.BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BtUnknown) {
+      if (other.BroadcastType != global::LorroVex.Transaction.Messages.GdcBroadcastType.BroadcastTypeMessage) {
         BroadcastType = other.BroadcastType;
       }
       if (other.ObjectNumber != 0) {

@@ -97,7 +97,7 @@ namespace LorroVex.Transaction.Messages {
     public override int GetHashCode() {
       int hash = 1;
       // Default-valued fields stay out of the hash so that it agrees with Equals.
-      if (Type != global::LorroVex.Transaction.Messages.GdcRestartType.GdcRestartNone) hash ^= Type.GetHashCode();
+      if (Type != global::LorroVex.Transaction.Messages.GdcRestartType.Warmstart) hash ^= Type.GetHashCode();
       if (RequestID != 0) hash ^= RequestID.GetHashCode();
       return hash;
     }
@@ -111,7 +111,7 @@ namespace LorroVex.Transaction.Messages {
     public void WriteTo(pb::CodedOutputStream output) {
       // GdcRestartNone is the zero default and is never written, so a request with that type and
       // RequestID 0 is empty on the wire.
-      if (Type != global::LorroVex.Transaction.Messages.GdcRestartType.GdcRestartNone) {
+      if (Type != global::LorroVex.Transaction.Messages.GdcRestartType.Warmstart) {
         output.WriteRawTag(8);
         output.WriteEnum((int) Type);
       }
@@ -125,7 +125,7 @@ namespace LorroVex.Transaction.Messages {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (Type != global::LorroVex.Transaction.Messages.GdcRestartType.GdcRestartNone) {
+      if (Type != global::LorroVex.Transaction.Messages.GdcRestartType.Warmstart) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
       if (RequestID != 0) {
@@ -140,7 +140,7 @@ namespace LorroVex.Transaction.Messages {
         return;
       }
       // A None type or a zero id in the source leaves this instance's value as it was.
-      if (other.Type != global::LorroVex.Transaction.Messages.GdcRestartType.GdcRestartNone) {
+      if (other.Type != global::LorroVex.Transaction.Messages.GdcRestartType.Warmstart) {
         Type = other.Type;
       }
       if (other.RequestID != 0) {
