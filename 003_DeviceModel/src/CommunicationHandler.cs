@@ -5,12 +5,8 @@ using DeviceModel.GenericDeviceModel;
 using DeviceModel.HelperMethods;
 using DeviceModel.Interfaces;
 using DeviceModel.ParameterModel.Interfaces;
-using DeviceModel.DeviceInformation;
 using LorroVex.Application;
 using LorroVex.Application.Interfaces;
-using LorroVex.Application.Triggers;
-using LorroVex.Events;
-using LorroVex.MessageSendingTimeOut.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +37,7 @@ namespace DeviceModel {
         }
 
         #region Request
-        public void ReadItems(IEnumerable<ITransmittable> itemsToRead, Action<DeviceModel.CommunicationModel.CommunicationResultEventArgs> resultCallback, Action<CommunicationProgressEventArgs> progressCallback, bool ignoreUnknownParameters) {
+        public void ReadItems(IEnumerable<ITransmittable> itemsToRead, Action<global::DeviceModel.CommunicationModel.CommunicationResultEventArgs> resultCallback, Action<CommunicationProgressEventArgs> progressCallback, bool ignoreUnknownParameters) {
             var tuples = new List<ValueTuple<ITransactionItem, string>>();
             var parameters = new List<IParameter>();
             foreach (var itemToRead in itemsToRead) {
@@ -276,12 +272,12 @@ namespace DeviceModel {
                 var lorroVexError = responseAvailableEventArgs.Response.LorroVexError;
                 // Transport errors are checked before device errors, so a failed transfer never
                 // produces device error information.
-                if (lorroVexError != LorroVexError.NONE) {
+                if (lorroVexError != LorroVexError.None) {
                     operationCompletedCallback(RequestStatus.Failure, null);
                     return;
                 }
                 if (responseAvailableEventArgs.Response is LorroVex.Transaction.Gdc.LorroVexGdcResponse lorroVexGdcResponse
-                    && lorroVexGdcResponse.GdcError != GdcLib.GdcResponse.GdcErrorType.NONE) {
+                    && lorroVexGdcResponse.GdcError != SYSALIX.Library.GdcResponse.GdcErrorType.None) {
                     // Only a GDC response carries a device error code and text. Any other response
                     // type that has no transport error counts as success.
                     var errorInformation = errorFactory.CreateDeviceError((int)lorroVexGdcResponse.GdcError, lorroVexGdcResponse.Text, 0);
@@ -313,12 +309,12 @@ namespace DeviceModel {
                 var lorroVexError = responseAvailableEventArgs.Response.LorroVexError;
                 // On failure, the response data is still passed on, and the monitor record started
                 // above is left without an EndRecord.
-                if (lorroVexError != LorroVexError.NONE) {
+                if (lorroVexError != LorroVexError.None) {
                     operationCompletedCallback(responseAvailableEventArgs.Response.Data, RequestStatus.Failure, null);
                     return;
                 }
                 if (responseAvailableEventArgs.Response is LorroVex.Transaction.Gdc.LorroVexGdcResponse lorroVexGdcResponse
-                    && lorroVexGdcResponse.GdcError != GdcLib.GdcResponse.GdcErrorType.NONE) {
+                    && lorroVexGdcResponse.GdcError != SYSALIX.Library.GdcResponse.GdcErrorType.None) {
                     var errorInformation = errorFactory.CreateDeviceError((int)lorroVexGdcResponse.GdcError, lorroVexGdcResponse.Text, 0);
                     operationCompletedCallback(responseAvailableEventArgs.Response.Data, RequestStatus.Failure, errorInformation);
                     return;

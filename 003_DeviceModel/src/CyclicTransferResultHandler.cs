@@ -43,16 +43,16 @@ namespace DeviceModel
                     switch (lorroVexGdcCyclicTelegram.TelegramType)
                     {
                         // Char telegrams fall through and are delivered through ValueFloat.
-                        case LorroVexGdcCyclicTelegramType.LorroVexGdcCyclicTelegramTypeChar:
-                        case LorroVexGdcCyclicTelegramType.LorroVexGdcCyclicTelegramTypeFloat:
+                        case LorroVexGdcCyclicTelegramType.Type0:
+                        case LorroVexGdcCyclicTelegramType.Type1:
                             transactionItem.ValueRead(lorroVexGdcCyclicTelegram.ValueFloat, parameterId);
                             break;
 
-                        case LorroVexGdcCyclicTelegramType.LorroVexGdcCyclicTelegramTypeDouble:
+                        case LorroVexGdcCyclicTelegramType.Type2:
                             transactionItem.ValueRead(lorroVexGdcCyclicTelegram.ValueDouble, parameterId);
                             break;
 
-                        case LorroVexGdcCyclicTelegramType.LorroVexGdcCyclicTelegramTypeLongStatus:
+                        case LorroVexGdcCyclicTelegramType.Type3:
                             transactionItem.ValueRead(lorroVexGdcCyclicTelegram.LongStatus, parameterId);
                             break;
                     }

@@ -27,6 +27,16 @@ namespace DeviceModel
         {
         }
 
+        public DataManager(IKBle commInterface, IKBleDevice device, IDeviceModelSerializer serializer)
+        {
+            _deviceModel = new DeviceModel(serializer);
+            _deviceModel.ParametersChanged += new EventHandler<ParametersChangedEventArgs>(OnModelParametersChanged);
+            _transactionProvider = new TransactionProvider();
+            _transactionMonitor = new TransactionMonitor();
+            CommunicationHandler = new CommunicationHandler(commInterface, device, _transactionProvider, _transactionMonitor);
+            CommunicationHandler.DeviceStateChanged += OnDeviceStateChanged;
+        }
+
         public DataManager(ICommunicationHandler communicationHandler, IDeviceModel deviceModel, ITransactionProvider transactionProvider)
         {
             CommunicationHandler = communicationHandler;

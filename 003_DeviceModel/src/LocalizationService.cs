@@ -29,7 +29,7 @@ internal sealed class LocalizationService
 
         private StringTable()
         {
-            var stream = ysi.gcu(
+            var stream = ResourceStreamDecoder.Decode(
                 IntrospectionExtensions.GetTypeInfo(typeof(StringTable)).Assembly
                     .GetManifestResourceStream(getString(0)));
             strings = new Dictionary<int, string>();

@@ -47,34 +47,34 @@ namespace DeviceModel
 		public void HandleResponse(object sender, LorroVex.Application.ResponseAvailableEventArgs args)
 		{
 			LorroVexGdcResponse lorroVexGdcResponse = args.Response as LorroVexGdcResponse;
-			GdcLib.GdcResponse.GdcResultType? gdcResult = lorroVexGdcResponse?.GdcResult;
+			SYSALIX.Library.GdcResponse.GdcResultType? gdcResult = lorroVexGdcResponse?.GdcResult;
 			// A pending reply only reports progress; the transaction stays open and nothing is
 			// recorded, so a later reply for the same index is still handled.
-			if (args.Response.LorroVexError == LorroVex.Application.LorroVexError.NoError && gdcResult == GdcLib.GdcResponse.GdcResultType.PENDING)
+			if (args.Response.LorroVexError == LorroVex.Application.LorroVexError.None && gdcResult == SYSALIX.Library.GdcResponse.GdcResultType.Delayed)
 			{
 				Action<CommunicationProgressEventArgs> action = progressCallback;
 				if (action != null)
 				{
-					action(new CommunicationProgressEventArgs(new TransactionEventArgs(isDone: true, null, string.Empty), lookup.Count, transactionIndex));
+					action(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: true, null, string.Empty), lookup.Count, transactionIndex));
 				}
 				return;
 			}
 			// Marked done before recording so the all-done check below also counts this
 			// transaction.
 			transactionStatus.SetTransactionIsDone();
-			if (args.Response.LorroVexError == LorroVex.Application.LorroVexError.NoError && gdcResult == GdcLib.GdcResponse.GdcResultType.OK)
+			if (args.Response.LorroVexError == LorroVex.Application.LorroVexError.None && gdcResult == SYSALIX.Library.GdcResponse.GdcResultType.Success)
 			{
-				lookup[transactionIndex].Item1.SetResponseData(isValid: true, null, args.Response.Data, lookup[transactionIndex].Item2);
+				lookup[transactionIndex].Item1.SetResponseData(operationSucceeded: true, null, args.Response.Data, lookup[transactionIndex].Item2);
 				transactionMonitor.EndRecord(lookup[transactionIndex].Item1, lookup[transactionIndex].Item2, args.Response.Data);
 				Action<CommunicationProgressEventArgs> action2 = progressCallback;
 				if (action2 != null)
 				{
-					action2(new CommunicationProgressEventArgs(new TransactionEventArgs(isDone: true, null, string.Empty), lookup.Count, transactionIndex));
+					action2(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: true, null, string.Empty), lookup.Count, transactionIndex));
 				}
 			}
 			else
 			{
-				lookup[transactionIndex].Item1.SetResponseData(isValid: false, null, args.Response.Data, lookup[transactionIndex].Item2);
+				lookup[transactionIndex].Item1.SetResponseData(operationSucceeded: false, null, args.Response.Data, lookup[transactionIndex].Item2);
 				// A failed reply is recorded with empty data, even though the raw data still goes
 				// to the transaction itself.
 				transactionMonitor.EndRecord(lookup[transactionIndex].Item1, lookup[transactionIndex].Item2, new byte[0]);
@@ -88,13 +88,13 @@ namespace DeviceModel
 				Action<CommunicationProgressEventArgs> action3 = progressCallback;
 				if (action3 != null)
 				{
-					action3(new CommunicationProgressEventArgs(new TransactionEventArgs(isDone: false, null, string.Empty), lookup.Count, transactionIndex));
+					action3(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: false, null, string.Empty), lookup.Count, transactionIndex));
 				}
 				// A missing object leaves the overall status untouched only when unknown
 				// parameters are ignored; every other failure marks the whole run as failed.
-				if (lorroVexGdcResponse?.GdcError != GdcLib.GdcResponse.GdcErrorType.OBJECT_NOT_EXIST || !ignoreUnknownParameters)
+				if (lorroVexGdcResponse?.GdcError != SYSALIX.Library.GdcResponse.GdcErrorType.UndefinedObject || !ignoreUnknownParameters)
 				{
-					transactionStatus.SetOverallStatus(status: false);
+					transactionStatus.SetOverallStatus(newOverallStatus: false);
 				}
 			}
 			// Runs only for the reply that completes the last transaction, so the result callback

@@ -114,7 +114,7 @@ public class TransactionMonitor : ITransactionMonitor
     /// <param name="transaction">Communication transaction.</param>
     /// <param name="tItems">Items associated with transaction.</param>
     /// <param name="responseData">Transaction response data.</param>
-    public void EndRecord(ICommunicationTransaction transaction, IEnumerable<(ITransactionItem Item, string Error)> tItems, byte[] responseData)
+    public void EndRecord(ICommunicationTransaction transaction, IEnumerable<(ITransactionItem, string)> tItems, byte[] responseData)
     {
         if (TransactionEnded != null)
         {

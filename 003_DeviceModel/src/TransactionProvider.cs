@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DeviceModel.CommunicationModel;
 using DeviceModel.CommunicationModel.Interfaces;
-using DeviceModel.Constants;
-using DeviceModel.Exceptions;
 using DeviceModel.Interfaces;
 using DeviceModel.ParameterModel.Interfaces;
 
@@ -150,7 +148,7 @@ public class TransactionProvider : ITransactionProvider
     }
 
     /// <inheritdoc />
-    public List<(ICommunicationTransaction, IEnumerable<(ITransactionItem, string)>)>
+    public List<(ICommunicationTransaction Transaction, IEnumerable<(ITransactionItem, string)>)>
         FindTransactions(IEnumerable<(ITransactionItem, string)> transactionItems, TransactionType type)
     {
         // GetMap throws ArgumentException for command and other types, so only read and write

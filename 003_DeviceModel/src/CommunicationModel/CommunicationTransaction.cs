@@ -304,7 +304,7 @@ namespace DeviceModel.CommunicationModel
             return returnItems;
         }
 
-        public abstract IKBleRequest GetRequest(IEnumerable<(ITransactionItem item, string extension)> items);
+        public abstract IKBleRequest GetRequest(IEnumerable<(ITransactionItem, string)> items);
 
         /// <summary>
         /// Called from the constructor; the byte counts are derived here from the item arrays and

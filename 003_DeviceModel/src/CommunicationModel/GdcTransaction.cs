@@ -1,5 +1,5 @@
 using DeviceModel.CommunicationModel.Interfaces;
-using GdcLib;
+using SYSALIX.Library;
 using LorroVex.Application.Interfaces;
 using LorroVex.Transaction.Gdc;
 using ProtoBuf;
@@ -71,7 +71,7 @@ namespace DeviceModel.CommunicationModel
 
             if (isBroadcast)
             {
-                return new LorroVexGdcRequest(RequestType.BroadcastCommandWithReceiveData, (ushort)ObjectNo,
+                return new LorroVexGdcRequest(RequestType.Broadcast, (ushort)ObjectNo,
                     (byte)SubNo, (byte)CtrlByte, GetRequestData(items),
                     true);
             }
@@ -86,7 +86,7 @@ namespace DeviceModel.CommunicationModel
                 case TransactionType.BitStream_Read:
                     {
                         
-                        return new LorroVexGdcRequest(RequestType.ReadCommand, (ushort)ObjectNo, (byte)SubNo,
+                        return new LorroVexGdcRequest(RequestType.Standard, (ushort)ObjectNo, (byte)SubNo,
                             (byte)192, GetRequestData(items),
                             true);
                         
@@ -94,7 +94,7 @@ namespace DeviceModel.CommunicationModel
                 case TransactionType.Write:
                 case TransactionType.BitStream_Write:
                     {
-                        return new LorroVexGdcRequest(RequestType.ReadCommand, (ushort)ObjectNo, (byte)SubNo,
+                        return new LorroVexGdcRequest(RequestType.Standard, (ushort)ObjectNo, (byte)SubNo,
                             (byte)193, GetRequestData(items),
                             true);
                     }
@@ -103,13 +103,13 @@ namespace DeviceModel.CommunicationModel
                 case TransactionType.Command_Read:
                     {
                         
-                        return new LorroVexGdcRequest(RequestType.ReadCommand, (ushort)ObjectNo, (byte)SubNo,
+                        return new LorroVexGdcRequest(RequestType.Standard, (ushort)ObjectNo, (byte)SubNo,
                             (byte)192);
                         
                     }
                 case TransactionType.Command_Write:
                     {
-                        return new LorroVexGdcRequest(RequestType.ReadCommand, (ushort)ObjectNo, (byte)SubNo,
+                        return new LorroVexGdcRequest(RequestType.Standard, (ushort)ObjectNo, (byte)SubNo,
                             (byte)193);
                     }
                 default: return null;

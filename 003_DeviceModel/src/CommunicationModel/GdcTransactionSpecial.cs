@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ProtoBuf;
-using GdcLib;
+using SYSALIX.Library;
 using LorroVex.Application.Interfaces;
 using LorroVex.Transaction.Gdc;
 using DeviceModel.LocalizationModel;
 using DeviceModel.ParameterModel.Interfaces;
 using DeviceModel.CommunicationModel.Interfaces;
 using DeviceModel.ParameterModel;
-using DeviceModel.DeviceErrorModel;
 
 namespace DeviceModel.CommunicationModel
 {

@@ -27,11 +27,11 @@ namespace DeviceModel.CommunicationModel
 
         TransactionType TransactionType { get; }
 
-        IEnumerable<(ITransactionItem, string)> GetNotRequestedData(IEnumerable<(ITransactionItem, string)> requestedItems);
+        IEnumerable<(ITransactionItem, string)> GetNotRequestedData(IEnumerable<(ITransactionItem item, string extension)> requestedItems);
 
         LorroVex.Application.Interfaces.IKBleRequest GetRequest(IEnumerable<(ITransactionItem, string)> items);
 
-        byte[] GetRequestData(IEnumerable<(ITransactionItem, string)> requestedItems);
+        byte[] GetRequestData(IEnumerable<(ITransactionItem item, string extension)> requestedItems);
 
         void SetResponseData(bool operationSucceeded, TextProvider errorMessage, byte[] response, IEnumerable<(ITransactionItem, string)> tItems);
     }

@@ -32,11 +32,11 @@ namespace DeviceModel.CommunicationModel
             // Null and empty data are treated alike and produce a request without a payload.
             if (data == null || data.Length == 0)
             {
-                request = new LorroVexGdcRequest(GdcLib.RequestType.ReadCommand, (ushort)devObjId.ObjNo, (byte)devObjId.SubNo, (byte)commandFlag);
+                request = new LorroVexGdcRequest(SYSALIX.Library.RequestType.Standard, (ushort)devObjId.ObjNo, (byte)devObjId.SubNo, (byte)commandFlag);
             }
             else
             {
-                request = new LorroVexGdcRequest(GdcLib.RequestType.ReadCommand, (ushort)devObjId.ObjNo, (byte)devObjId.SubNo, (byte)commandFlag, data, true);
+                request = new LorroVexGdcRequest(SYSALIX.Library.RequestType.Standard, (ushort)devObjId.ObjNo, (byte)devObjId.SubNo, (byte)commandFlag, data, true);
             }
             return request;
         }

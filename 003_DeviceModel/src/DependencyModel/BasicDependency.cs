@@ -78,8 +78,8 @@ namespace DeviceModel.DependencyModel
         {
             // Only changes to ParentDevice or ParentMenu trigger a Resolve; other attribute
             // changes on watched items are ignored.
-            if (e.ChangedAttributes.Contains(nameof(IBasicModelItem.ParentDevice))
-                || e.ChangedAttributes.Contains(nameof(IBasicModelItem.ParentMenu)))
+            if (e.ChangedAttributes.Contains("ParentDevice")
+                || e.ChangedAttributes.Contains("ParentMenu"))
             {
                 Resolve();
             }

@@ -32,15 +32,15 @@ namespace DeviceModel.DependencyModel
 
         /// <summary>
         /// Protobuf cannot write an interface-typed field directly, so the operand passes through
-        /// the yru wrapper under tag 3.
+        /// the PackedValue wrapper under tag 3.
         /// </summary>
         [ProtoMember(3)]
-        private yru SerializedOperand
+        private PackedValue SerializedOperand
         {
-            get => yru.ooi(operand);
+            get => PackedValue.PackObject(operand);
             // If the unwrapped value is not an IBooleanOperand, the cast yields null and the rule
             // is left without an expression.
-            set => operand = value.tny as IBooleanOperand;
+            set => operand = value.Value as IBooleanOperand;
         }
 
         public List<KeyValuePair<string, object>> OnFalse => onFalse;
@@ -49,20 +49,20 @@ namespace DeviceModel.DependencyModel
         /// OverwriteList makes loading replace the default empty list instead of appending to it.
         /// </summary>
         [ProtoMember(4, OverwriteList = true)]
-        private IEnumerable<KeyValuePair<string, yru>> SerializedOnFalse
+        private IEnumerable<KeyValuePair<string, PackedValue>> SerializedOnFalse
         {
-            get => onFalse?.Select(pair => new KeyValuePair<string, yru>(pair.Key, yru.ooi(pair.Value)));
+            get => onFalse?.Select(pair => new KeyValuePair<string, PackedValue>(pair.Key, PackedValue.PackObject(pair.Value)));
             // A null stream value leaves onFalse null rather than empty.
-            set => onFalse = value?.Select(pair => new KeyValuePair<string, object>(pair.Key, pair.Value.tny)).ToList();
+            set => onFalse = value?.Select(pair => new KeyValuePair<string, object>(pair.Key, pair.Value.Value)).ToList();
         }
 
         public List<KeyValuePair<string, object>> OnTrue => onTrue;
 
         [ProtoMember(5, OverwriteList = true)]
-        private IEnumerable<KeyValuePair<string, yru>> SerializedOnTrue
+        private IEnumerable<KeyValuePair<string, PackedValue>> SerializedOnTrue
         {
-            get => onTrue?.Select(pair => new KeyValuePair<string, yru>(pair.Key, yru.ooi(pair.Value)));
-            set => onTrue = value?.Select(pair => new KeyValuePair<string, object>(pair.Key, pair.Value.tny)).ToList();
+            get => onTrue?.Select(pair => new KeyValuePair<string, PackedValue>(pair.Key, PackedValue.PackObject(pair.Value)));
+            set => onTrue = value?.Select(pair => new KeyValuePair<string, object>(pair.Key, pair.Value.Value)).ToList();
         }
 
         public BooleanDependency(string id, IBooleanOperand operand, List<KeyValuePair<string, object>> onFalse, List<KeyValuePair<string, object>> onTrue, IEnumerable<BasicModelItem> targets)

@@ -18,5 +18,9 @@ namespace DeviceModel.DependencyModel
         }
 
         public override IEnumerable<GenericDeviceModel.BasicModelItem> ContainedItems => containedItems;
+
+        public override void Resolve()
+        {
+        }
     }
 }

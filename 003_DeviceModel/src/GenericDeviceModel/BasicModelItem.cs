@@ -130,6 +130,8 @@ namespace DeviceModel.GenericDeviceModel
 
     #region Eigenschaften
 
+    public const string DisplayedValueAttribute = "FormattedValue";
+
     // The Id has no setter. It is fixed by the constructor or by deserialization.
     public string Id
     {

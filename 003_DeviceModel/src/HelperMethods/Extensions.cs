@@ -8,8 +8,6 @@ using DeviceModel.MenuModel.Interfaces;
 using DeviceModel.ParameterModel;
 using DeviceModel.ParameterModel.Interfaces;
 using DeviceModel.ParameterModel.ScalarParameter;
-using DeviceModel.UpParameterReplyModel.Interfaces;
-using DeviceModel.ValueManipulationModel.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -33,6 +33,6 @@ namespace DeviceModel.Interfaces
         /// <summary>
         /// Each result pairs a transaction of the given type with (item, parameter id) pairs.
         /// </summary>
-        List<(ICommunicationTransaction, IEnumerable<(ITransactionItem, string)>)> FindTransactions(IEnumerable<(ITransactionItem, string)> tItems, TransactionType type);
+        List<(ICommunicationTransaction Transaction, IEnumerable<(ITransactionItem, string)>)> FindTransactions(IEnumerable<(ITransactionItem, string)> tItems, TransactionType type);
     }
 }

@@ -4,9 +4,9 @@ namespace DeviceModel.ModelPlugins
     using System.Linq;
     using System.Runtime.Serialization;
 
-    using DeviceModel.GenericDeviceModel;
-    using DeviceModel.GenericDeviceModel.Interfaces;
-    using DeviceModel.ModelPlugins.Interfaces;
+    using global::DeviceModel.GenericDeviceModel;
+    using global::DeviceModel.GenericDeviceModel.Interfaces;
+    using global::DeviceModel.ModelPlugins.Interfaces;
 
     using ProtoBuf;
 

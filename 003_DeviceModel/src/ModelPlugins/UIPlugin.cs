@@ -4,10 +4,10 @@ namespace DeviceModel.ModelPlugins
     using System.Linq;
     using System.Runtime.Serialization;
 
-    using DeviceModel.GenericDeviceModel;
-    using DeviceModel.GenericDeviceModel.Interfaces;
-    using DeviceModel.LocalizationModel;
-    using DeviceModel.ModelPlugins.Interfaces;
+    using global::DeviceModel.GenericDeviceModel;
+    using global::DeviceModel.GenericDeviceModel.Interfaces;
+    using global::DeviceModel.LocalizationModel;
+    using global::DeviceModel.ModelPlugins.Interfaces;
 
     using ProtoBuf;
 

@@ -61,6 +61,25 @@ namespace DeviceModel.SerializationHelpers
         {
             return value.Select(PackObject).ToList();
         }
+
+        public static PackedValue PackObject(object value)
+        {
+            switch (value)
+            {
+                case int intValue: return Pack(intValue);
+                case string stringValue: return Pack(stringValue);
+                case bool boolValue: return Pack(boolValue);
+                case uint uintValue: return Pack(uintValue);
+                case double doubleValue: return Pack(doubleValue);
+                case System.DateTime dateValue: return Pack(dateValue);
+                case BasicModelItem item: return Pack(item);
+                case Literal literal: return Pack(literal);
+                case Reference reference: return Pack(reference);
+                case BasicExpression expression: return Pack(expression);
+                case byte byteValue: return Pack(byteValue);
+                default: return null;
+            }
+        }
     }
 
     /// <summary>

@@ -4,8 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using DeviceModel.GenericDeviceModel;
-using DeviceModel.ParameterModel.Interfaces;
+using global::DeviceModel.GenericDeviceModel;
+using global::DeviceModel.ParameterModel.Interfaces;
 using ProtoBuf;
 
 /// <summary>

@@ -66,7 +66,7 @@ namespace DeviceModel.UnitModel
         #endregion
 
         public UnitSelector(string id, ItemClassification classification, TextProvider textProvider, bool valid, int defaultValue, bool isFunction, bool readOnly, Validation validation, string image, ConversionType conversionType, params IUnitInfo[] selectableUnits)
-            : base(id: id, classification: classification, textProvider: textProvider, valid: valid, defaultValue: defaultValue, provider: null, formatInfo: null, range: null, isFunction: isFunction, readOnly: readOnly, validation: validation, image: image, currentValueIndex: 0)
+            : base(id: id, classification: classification, textProvider: textProvider, valid: valid, defaultValue: defaultValue, unit: null, formatInfo: null, range: null, isFunction: isFunction, readOnly: readOnly, validation: validation, image: image, cyclicObjectNumber: 0)
         {
             this.conversionType = conversionType;
             // Only value changes that touch CodedValue reach UnitChanged, through OnValueChanged.
@@ -82,8 +82,8 @@ namespace DeviceModel.UnitModel
                     // Each unit's label is held under the "en" key only, taken from UnitText.
                     vals.Add(unitInfo.UnitCode,
                         new TextProvider(
-                            textUniqueId: "UnitSelector.Unit_Code." + unitInfo.UnitCode,
-                            texts: new Dictionary<TextType, Dictionary<string, string>>
+                            id: "UnitSelector.Unit_Code." + unitInfo.UnitCode,
+                            values: new Dictionary<TextType, Dictionary<string, string>>
                             {
                                 { TextType.LABEL, new Dictionary<string, string> { {"en", unitInfo.UnitText } } }
                             }
@@ -97,7 +97,7 @@ namespace DeviceModel.UnitModel
             }
             // The value list holds exactly the unit codes accepted above, so the parameter can
             // only show those codes.
-            formatInfo = new FormatInfo<int>(propertyKey: "UnitSelector.UnitCode." + id, formatType: FormatType.ValueList, vals: vals);
+            formatInfo = new FormatInfo<int>(id: "UnitSelector.UnitCode." + id, formatType: FormatType.ValueList, valueList: vals);
 
             // One single-point range per unit code (min equals max), so only listed codes pass the
             // range check; for codes 1 and 3, the value 2 is outside every element.
@@ -105,13 +105,13 @@ namespace DeviceModel.UnitModel
             foreach (var valTuple in vals)
             {
                 ranges.Add(new RangeElement<int>(
-                    unique: "UnitSelector.UnitCode.Range." + valTuple.Key,
-                    min: valTuple.Key,
-                    max: valTuple.Key));
+                    id: "UnitSelector.UnitCode.Range." + valTuple.Key,
+                    minValue: valTuple.Key,
+                    maxValue: valTuple.Key));
             }
             range = new Range<int>(
-                rangeUnique: "UnitSelector.UnitCode.Range." + id,
-                ranges: ranges);
+                id: "UnitSelector.UnitCode.Range." + id,
+                rangeElements: ranges);
         }
 
 
@@ -214,7 +214,7 @@ namespace DeviceModel.UnitModel
             {
                 case ConversionType.DisplayOnly:
                     return value;
-                case ConversionType.InternalValues:
+                case ConversionType.RecalculateInModel:
                     if (typeof(T) == typeof(double) && currentUnitValue != null && newUnitValue != null)
                     {
                         var doubleVal = Convert.ToDecimal(value);

@@ -6,8 +6,6 @@ using DeviceModel.GenericDeviceModel;
 
 namespace DeviceModel.UnitModel
 {
-	public delegate void UnitChangedEvent(object sender, UnitChangedEventArgs unitChangeArgs);
-
 	[ProtoContract(AsReferenceDefault = true)]
 	[DataContract]
 	[KnownType(typeof(CustomUnitInfo))]

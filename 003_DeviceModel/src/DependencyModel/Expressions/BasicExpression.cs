@@ -37,21 +37,21 @@ namespace DeviceModel.DependencyModel.Expressions
         protected BasicExpression() { }
 
         /// <summary>
-        /// Operands pass through the yru wrapper because protobuf cannot serialize the IOperand
+        /// Operands pass through the PackedValue wrapper because protobuf cannot serialize the IOperand
         /// interface directly.
         /// </summary>
         [ProtoMember(1)]
-        private yru SerializedOperand1
+        private PackedValue SerializedOperand1
         {
-            get => yru.ooi(operand1);
+            get => PackedValue.PackObject(operand1);
             // A value that does not unwrap to an IOperand leaves the operand null.
-            set => operand1 = value.tny as IOperand;
+            set => operand1 = value.Value as IOperand;
         }
         [ProtoMember(2)]
-        private yru SerializedOperand2
+        private PackedValue SerializedOperand2
         {
-            get => yru.ooi(operand2);
-            set => operand2 = value.tny as IOperand;
+            get => PackedValue.PackObject(operand2);
+            set => operand2 = value.Value as IOperand;
         }
 
         public IOperand Operand1 => operand1;

@@ -69,6 +69,6 @@ namespace DeviceModel.GenericDeviceModel.Interfaces
         /// <summary>
         /// Each key paired with its element, in the same order as Keys and Elements.
         /// </summary>
-        IEnumerable<(string, IBasicModelItem)> Structure { get; }
+        IEnumerable<(string key, IBasicModelItem element)> Structure { get; }
     }
 }

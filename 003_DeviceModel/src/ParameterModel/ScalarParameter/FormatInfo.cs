@@ -201,7 +201,7 @@ public bool IsCorrectFormat(string formattedValue)
         {
             switch (formatType)
             {
-                case FormatType.NumericOperation:
+                case FormatType.FormattedString:
 
                     if (typeof(T) == typeof(string))
                     {

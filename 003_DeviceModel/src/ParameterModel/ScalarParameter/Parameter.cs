@@ -1,13 +1,11 @@
 using DeviceModel.CommunicationModel;
 using DeviceModel.CommunicationModel.Interfaces;
 using DeviceModel.DependencyModel;
-using DeviceModel.DependencyModel.Interfaces;
 using DeviceModel.GenericDeviceModel;
 using DeviceModel.GenericDeviceModel.Interfaces;
 using DeviceModel.HelperMethods;
 using DeviceModel.LocalizationModel;
 using DeviceModel.ParameterModel.Interfaces;
-using DeviceModel.ParameterModel.ScalarParameter.Formatting;
 using DeviceModel.UnitModel;
 using System;
 using System.Collections.Generic;
@@ -134,7 +132,7 @@ namespace DeviceModel.ParameterModel.ScalarParameter
                          int cyclicObjectNumber = 0) : base(id, classification, textProvider, valid, image)
         {
             // Rejects a T that the parameter model does not support before any state is built.
-            ParameterTypeCheck.Verify(typeof(T), GetType().Name);
+            ParameterTypeChecker.CheckParameterType(typeof(T), GetType().Name);
 
             DefaultValue = defaultValue;
             // The raw field is seeded before SetFormatInfo and SetUnit run, because SetUnit reads
@@ -550,6 +548,62 @@ namespace DeviceModel.ParameterModel.ScalarParameter
         public string GetValue()
         {
             return Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        private void SetValue(T newValue, ValueChangeOrigin origin, ValueSource source)
+        {
+            bool valueChanged = CheckForChange(value, newValue);
+            value = newValue;
+
+            ItemState state = ItemState;
+            switch (origin)
+            {
+                case ValueChangeOrigin.DeviceRead:
+                    state = ItemState.Synchronized;
+                    break;
+                case ValueChangeOrigin.LoadValue:
+                    state = ItemState.Persistent;
+                    break;
+                case ValueChangeOrigin.ResetValue:
+                    state = source == ValueSource.LastSynchronizedValue ? ItemState.Synchronized
+                          : source == ValueSource.LastPersistenValue ? ItemState.Persistent
+                          : ItemState.Modified;
+                    break;
+                case ValueChangeOrigin.ValueProperty:
+                case ValueChangeOrigin.SetAttribute:
+                    if (valueChanged || state == ItemState.Invalid)
+                    {
+                        state = ItemState.Modified;
+                    }
+                    break;
+            }
+
+            if (range != null && !range.IsInRange(newValue))
+            {
+                state = ItemState.Invalid;
+            }
+
+            List<string> changedItems = new List<string>();
+            if (valueChanged)
+            {
+                changedItems.Add("Value");
+                if (formattedValue != FormattedValue)
+                {
+                    formattedValue = FormattedValue;
+                    changedItems.Add("FormattedValue");
+                }
+            }
+
+            if (ItemState != state)
+            {
+                ItemState = state;
+                changedItems.Add("ItemState");
+            }
+
+            if (origin != ValueChangeOrigin.Constructor && origin != ValueChangeOrigin.SetAttribute)
+            {
+                RaiseItemChangedEvent(changedItems);
+            }
         }
 
         private void SetLastPersistentValue(T newValue)

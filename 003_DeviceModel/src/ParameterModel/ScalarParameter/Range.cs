@@ -55,7 +55,7 @@ namespace DeviceModel.ParameterModel.ScalarParameter
         {
             // Fails fast if T cannot be fully serialized with protobuf, before any state is
             // stored.
-            ProtoBufCheck.CheckCanBeSerializedInFull(typeof(T), this.GetType().Name);
+            ParameterTypeChecker.CheckParameterType(typeof(T), this.GetType().Name);
             this.rangeElements = rangeElements;
             InitRangeEvents();
         }

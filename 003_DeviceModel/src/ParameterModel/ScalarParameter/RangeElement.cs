@@ -4,8 +4,8 @@ namespace DeviceModel.ParameterModel.ScalarParameter
     using System.Linq;
     using System.Runtime.Serialization;
 
-    using DeviceModel.GenericDeviceModel;
-    using DeviceModel.HelperMethods;
+    using global::DeviceModel.GenericDeviceModel;
+    using global::DeviceModel.HelperMethods;
 
     using ProtoBuf;
 
@@ -62,7 +62,7 @@ namespace DeviceModel.ParameterModel.ScalarParameter
         {
             // Rejects value types that are not explicitly supported before any value is stored, so
             // an unsupported range type fails at construction.
-            ThrowIf.BadArguments.IfNotSpecifiedExplicit(typeof(T), this.GetType().Name);
+            ParameterTypeChecker.CheckParameterType(typeof(T), this.GetType().Name);
 
             if (typeof(T) == typeof(string))
             {

@@ -75,7 +75,7 @@ namespace DeviceModel.ParameterModel.Tables
         /// The rows in a form the protobuf serializer can handle.
         /// </summary>
         [ProtoMember(2, OverwriteList = true)]
-        private IEnumerable<yrv<IEnumerable<yru>>> SerializedRows
+        private IEnumerable<PackedValue<IEnumerable<PackedValue>>> SerializedRows
         {
             get
             {
@@ -84,14 +84,14 @@ namespace DeviceModel.ParameterModel.Tables
                 if (rows == null)
                     return null;
                 else
-                    return rows.Select(row => yru.oog<IEnumerable<yru>>(yru.ooh(row)));
+                    return rows.Select(row => PackedValue.Pack<IEnumerable<PackedValue>>(PackedValue.PackAll(row)));
             }
             set
             {
                 if (value == null)
                     rows = null;
                 else
-                    rows = value.Select(serializedRow => serializedRow.ute.Select(cell => cell.tny).ToArray()).ToList();
+                    rows = value.Select(serializedRow => serializedRow.TypedValue.Select(cell => cell.Value).ToArray()).ToList();
             }
         }
 

@@ -2,7 +2,7 @@ using ProtoBuf;
 using System;
 using System.Runtime.Serialization;
 using DeviceModel.CommunicationModel.Interfaces;
-using GdcLib.SpecificResults;
+using SYSALIX.Library.SpecificResults;
 
 namespace DeviceModel.CommunicationModel.DataConverters.GDC
 {

@@ -55,7 +55,7 @@ namespace DeviceModel.CommunicationModel.DataConverters.Standard
                 // BitConverter reads the machine's order, so big-endian input is reversed first.
                 byte[] sequence = isLittleEndian ? value : ByteArrayHelper.SwapArray(value);//AB CD => CD AB
 
-                result = BitConverter.ToInt32(sequence.FillBytes(isLittleEndian), 0);
+                result = BitConverter.ToInt32(ByteArrayHelper.FillBytes(sequence, isLittleEndian), 0);
 
                 return true;
             }

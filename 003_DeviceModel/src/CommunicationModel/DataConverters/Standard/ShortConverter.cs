@@ -2,9 +2,9 @@ using System.Runtime.Serialization;
 
 namespace DeviceModel.CommunicationModel.DataConverters.Standard
 {
-    using DeviceModel.CommunicationModel.Interfaces;
-    using DeviceModel.GenericDeviceModel;
-    using DeviceModel.HelperMethods;
+    using global::DeviceModel.CommunicationModel.Interfaces;
+    using global::DeviceModel.GenericDeviceModel;
+    using global::DeviceModel.HelperMethods;
     using ProtoBuf;
     using System;
     using System.Collections.Generic;
@@ -53,7 +53,7 @@ namespace DeviceModel.CommunicationModel.DataConverters.Standard
                 // Big-endian input is reversed so BitConverter reads it in the machine's order.
                 byte[] sequence = isLittleEndian ? value : ByteArrayHelper.SwapArray(value);//AB CD => CD AB
 
-                result = BitConverter.ToInt16(sequence.FillBytes(isLittleEndian), 0);
+                result = BitConverter.ToInt16(ByteArrayHelper.FillBytes(sequence, isLittleEndian), 0);
 
                 return true;
             }

@@ -5,7 +5,6 @@ using System.Text;
 using DeviceModel.CommunicationModel.Interfaces;
 using System.Runtime.Serialization;
 using ProtoBuf;
-using DeviceModel.DataModel;
 using DeviceModel.HelperMethods;
 
 namespace DeviceModel.CommunicationModel.DataConverters.Standard
