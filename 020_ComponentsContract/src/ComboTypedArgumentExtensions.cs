@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using HMI.Core;
 using HMI.Core.Utils;
+using HMI.Core.ContractGeneration;
 using TextResources;
 
 namespace Components.Contract
@@ -19,7 +20,7 @@ namespace Components.Contract
             ComboViewModelItem<T> selected = null;
             foreach (var item in self.AllValues)
             {
-                var viewModelItem = new ComboViewModelItem<T>(item.Name, item.Value);
+                var viewModelItem = new ComboViewModelItem<T>(item.Name, item.Help, item.Value, item.ExtraInformation, null);
                 if(Equals(item.Value, self.Value))
                 {
                     selected = viewModelItem;

@@ -39,6 +39,9 @@ namespace Components.Contract
 
 		IEnumerable<IMeasurementUnit> Units { get; }
 	}
+}
+namespace HMI.Core.ContractGeneration
+{
 	/// <summary>
 	/// T is the stored value type a selection list entry yields when chosen.
 	/// </summary>

@@ -2,6 +2,7 @@ using TextResources;
 using System.Collections.Generic;
 using HMI.Core;
 using HMI.Core.Parameters;
+using HMI.Core.ContractGeneration;
 
 
 namespace Components.Contract

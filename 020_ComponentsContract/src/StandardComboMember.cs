@@ -1,6 +1,7 @@
 using TextResources;
 
 using HMI.Core;
+using HMI.Core.ContractGeneration;
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using HMI.Core.Properties;
 using HMI.Core.Services.Events.General;
 
 namespace HMI.Core.Services
@@ -40,7 +39,7 @@ namespace HMI.Core.Services
         /// <summary>
         /// Contructor...
         /// </summary>
-        public CyclicService(IContext context, ServiceFunctionality functionality = ServiceFunctionality.None) : base(context, functionality)
+        public CyclicService(IContext context, ServiceFunctionality functionality = ServiceFunctionality.Undefined) : base(context, functionality)
         {
             // The subscription is made in the base constructor, so every derived service follows
             // changes of the auto read mode.

@@ -9,7 +9,7 @@ namespace HMI.Core.Services
         {
             // The manager is built from the container's Context each time the sequence is
             // enumerated.
-            yield return new PluginNavigationManager(Context);
+            yield return new PluginNavigationService(Context);
         }
     }
 }

@@ -1,11 +1,7 @@
 using HMI.Core.DeviceAccess;
 using HMI.Core.IoCContainer;
-using HMI.Core.Services.Communication.Contract;
 using HMI.Core.Services.DeviceIdentification.Contract;
-using HMI.Core.Services.Events.CommandValidation;
-using HMI.Core.Services.Events.DeviceAccess;
 using HMI.Core.Services.Events.General;
-using HMI.Core.Services.Logging;
 using HMI.Core.Services.Reporting;
 using HMI.Core.Services.Settings.ServiceModel;
 using HMI.Core.Utils;
@@ -60,7 +56,7 @@ namespace HMI.Core.Services
       /// <summary>
       /// Initializes a new instance of the Service class.
       /// </summary>
-      public Service(IContext context, ServiceFunctionality functionality = ServiceFunctionality.None)
+      public Service(IContext context, ServiceFunctionality functionality = ServiceFunctionality.Undefined)
       {
          // The type name plus a new Guid makes each instance's id unique, even for several
          // instances of one service type, for example "MyService.3f2a...".
@@ -298,7 +294,7 @@ namespace HMI.Core.Services
          return Task.FromResult(false);
       }
 
-      public virtual Task<(bool success, IEnumerable<IEnumerable<string>> data)> GetSnapshotDataAsync(System.Threading.CancellationToken stopSnapshot)
+      public virtual Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(System.Threading.CancellationToken stopSnapshot)
       {
          return Task.FromResult((false, (IEnumerable<IEnumerable<string>>)null));
       }
@@ -315,7 +311,7 @@ namespace HMI.Core.Services
          return Task.FromResult(false);
       }
 
-      public virtual Task<(bool success, ReportContentProviderData data)> GetReportContentAsync()
+      public virtual Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
       {
          return Task.FromResult((false, (ReportContentProviderData)null));
       }
@@ -402,7 +398,7 @@ namespace HMI.Core.Services
             if (criticalArguments.Count() == 0) return OperationResult.Success();
 
             var result = await this.deviceCommunication.ReadAsync(criticalArguments, -1, this.id, this.ActiveTransactionIds);
-            if (result != RequestStatus.Ok)
+            if (result != RequestStatus.Success)
             {
                // A failed read is logged, and its status is still returned to the caller in the
                // result.

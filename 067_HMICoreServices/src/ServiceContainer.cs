@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using HMI.Core.DeviceAccess;
 using HMI.Core.IoCContainer;
-using HMI.Core.Plugins;
 using HMI.Core.Services;
 using LogLibrary;
 
@@ -70,7 +69,7 @@ namespace HMI.Core.Services
             // Listeners are attached only after registration succeeds.
             if (!serviceManager.RegisterServiceContainer(this))
             {
-                return (false, ServiceFunctionality.Regular);
+                return (false, ServiceFunctionality.Undefined);
             }
             languageChanged.LanguageChanged += LanguageChanged;
             Context.Environment.AddLanguageChangedListener(languageChanged);
@@ -111,7 +110,7 @@ namespace HMI.Core.Services
             // current language, falls back to the text table's current language.
             if (targetLanguage == null || targetLanguage.Length != currentLanguage.Length)
             {
-                Logger.Warn("ServiceContainer ignoring language change event because source and target languages do not match.", errorCode: 100);
+                Logger.Warn("ServiceContainer ignoring language change event because source and target languages do not match.", lineNumber: 100);
                 targetLanguage = Context.TextTable.CurrentLanguage;
             }
 

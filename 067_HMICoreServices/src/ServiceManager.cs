@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
-using HMI.Core.Configuration;
-using HMI.Core.Container;
 using HMI.Core.Utils;
 
 using LogLibrary;
@@ -553,7 +551,7 @@ namespace HMI.Core.Services
                 // ones restarted later, even if the registry changes in between.
                 List<TService> cyclicServices = GetCyclicServicesByType<TService>().ToList();
 
-                IDisposable resumer = TransientAction<IEnumerable<TService>>.Start(_onBegin: _pause, _onEnd: _resume, outputsToPassOnEnd: cyclicServices);
+                IDisposable resumer = TransientAction<IEnumerable<TService>>.Start(@do: _pause, undo: _resume, data: cyclicServices);
                 _isSuspendingCyclicServices = true;
                 return resumer;
             }

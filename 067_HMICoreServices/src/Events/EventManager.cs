@@ -93,7 +93,7 @@ namespace HMI.Core.Services.Events
 			var methods = targetInstance.GetType()
 				.GetMethods(BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance);
 
-			const string publisher = nameof(EventAggregatorExtensions.GetPublication);
+			const string publisher = nameof(IEventAggregator.GetEvent);
 
 			// get the whatever.GetPublication method
 			// we have to call it on the actual instance in case it is a publisher provider

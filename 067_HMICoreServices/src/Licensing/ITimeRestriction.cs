@@ -13,6 +13,8 @@ namespace HMI.Core.Services.Licensing
         /// <param name="hasReachedExpirationDate">if set to <c>true</c> [license expired flag].</param>
         void SetLicenseExpired(bool hasReachedExpirationDate);
 
+        void SetExpirationDate(DateTime date);
+
         /// <summary>
         /// Gets a value indicating whether this instance is expired.
         /// </summary>

@@ -1,9 +1,7 @@
 using System;
 using HMI.Core.Services;
-using HMI.Core.Services.Contract;
 using HMI.Core.Services.PluginNavigation.Contract;
 using HMI.Core.Services.PluginNavigation.Messages;
-using Navigation;
 
 namespace HMI.Core.Services.PluginNavigation
 {
@@ -16,7 +14,7 @@ namespace HMI.Core.Services.PluginNavigation
         private readonly IMessageDispatcher messageDispatcher;
 
         public PluginNavigationService(IContext context)
-              : base(context, Predefined.Functionalities.Navigation)
+              : base(context, ServiceFunctionality.PluginNavigation)
         {
             messageDispatcher = Context.Environment.MessageDispatcher;
         }
@@ -32,7 +30,7 @@ namespace HMI.Core.Services.PluginNavigation
                 // item.
                 if (link.OpenNewPage)
                 {
-                    navigation.Open(link.ItemId);
+                    navigation.Open(link.ItemId, null);
                 }
                 else
                 {

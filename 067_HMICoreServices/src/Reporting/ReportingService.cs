@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using HandlebarsDotNet;
-using HMI.Core.Events;
+using HMI.Core.IoCContainer;
 using HMI.Core.Services;
 using HMI.Core.Services.DeviceIdentification;
 using HMI.Core.Services.Events.General;
@@ -83,7 +83,7 @@ namespace HMI.Core.Services.Reporting
         /// Initializes a new instance of the <see cref="ReportingService"/> class. 
         /// </summary>
         /// <param name="context">Reference to the service framework context.</param>
-        public ReportingService(IContext context) : base(context, ServiceFunctionality.WriteAccessLocking)
+        public ReportingService(IContext context) : base(context, ServiceFunctionality.Reporting)
         {
             serviceManager = Context.IoCContainer.Resolve<IServiceManager>();
             this.coreServicesTextResourceManager = Context.TextResourceManager.HMICoreServicesTexts();
@@ -106,7 +106,7 @@ namespace HMI.Core.Services.Reporting
         }
 
         /// <inheritdoc />
-        public async Task<(OperationResult<ReportStatus> Status, Stream ReportStream)> GenerateReport(
+        public async Task<(OperationResult<ReportStatus> result, Stream reportDocumentStream)> GenerateReport(
             Action<int> reportProgressCallback,
             CancellationToken cancellationToken,
             IEnumerable<Uri> imageAttachments = null)
@@ -183,7 +183,7 @@ namespace HMI.Core.Services.Reporting
                         this.AddImageAttachments(imageAttachments, reportProgressCallback);
                     }
 
-                    generatedReportStream = this.dynamicReportGenerator.GenerateReport();
+                    generatedReportStream = this.dynamicReportGenerator.GenerateReport(ReportFormat.HTML);
                     // The bar is forced to 100 here, because the partial steps (10 + up to 80 + 5
                     // + 5) need not add up exactly.
                     reportProgressCallback(OverallProgressPercentage);
@@ -191,7 +191,7 @@ namespace HMI.Core.Services.Reporting
                 catch (Exception exception)
                 {
                     generateReportStatus = OperationResult.Failure(ReportStatus.FailureUnknown);
-                    this.Logger.Error("Report generation failed!", exception, sourceLineNumber: 130);
+                    this.Logger.Error("Report generation failed!", exception, lineNumber: 130);
                 }
 
                 return (generateReportStatus, generatedReportStream);
@@ -409,7 +409,7 @@ namespace HMI.Core.Services.Reporting
         {
             // The heading and introductory text are written before the empty check, so they appear
             // even when no parameters follow.
-            this.dynamicReportGenerator.AddHeading(HeadingLevel.h3,
+            this.dynamicReportGenerator.AddHeading(HeadingLevel.Heading3,
                 this.coreServicesTextResourceManager.Report_DeviceParametersOverviewHeading.Value);
 
             this.dynamicReportGenerator.AddParagraph(this.coreServicesTextResourceManager
@@ -534,7 +534,7 @@ namespace HMI.Core.Services.Reporting
         /// <param name="reportProgressCallback">An <see cref="Action{T}"/> service reference instance.</param>
         private void AddImageAttachments(IEnumerable<Uri> imageAttachmentsUris, Action<int> reportProgressCallback)
         {
-            this.dynamicReportGenerator.AddHeading(HeadingLevel.h1, this.coreServicesTextResourceManager
+            this.dynamicReportGenerator.AddHeading(HeadingLevel.Heading1, this.coreServicesTextResourceManager
                 .Report_ImageAttachmentsHeading.Value);
             foreach (Uri imageAttachmentUri in imageAttachmentsUris)
             {
@@ -581,7 +581,7 @@ namespace HMI.Core.Services.Reporting
             {
                 // Only a locked service is handled here. Any other exception propagates to
                 // GenerateReport and ends as FailureUnknown.
-                this.Logger.Error(exception.Message, exception, sourceLineNumber: 407);
+                this.Logger.Error(exception.Message, exception, lineNumber: 407);
             }
 
             return (false, null);
@@ -649,6 +649,31 @@ namespace HMI.Core.Services.Reporting
         }
 
         /// <summary>
+        /// Gets a reference to each report content provider named by the contract that has content
+        /// to provide; references of providers without content are released at once.
+        /// </summary>
+        private async Task<IList<(ServiceReference<IReportContentProvider> Service, string ReportContentProviderName)>>
+            GetReportContentProvidersAsync()
+        {
+            var reportContentProviders = new List<(ServiceReference<IReportContentProvider> Service, string ReportContentProviderName)>();
+            foreach (string reportContentProviderId in this.Contract.ReportContentProviderIds ?? Enumerable.Empty<string>())
+            {
+                ServiceReference<IReportContentProvider> reportContentProvider =
+                    this.serviceManager.Get<IReportContentProvider>(reportContentProviderId);
+                if (await reportContentProvider.Service.CanProvideReportContent())
+                {
+                    reportContentProviders.Add((reportContentProvider, reportContentProvider.Service.ReportContentProviderName.Value));
+                }
+                else
+                {
+                    reportContentProvider.Dispose();
+                }
+            }
+
+            return reportContentProviders;
+        }
+
+        /// <summary>
         /// A method to update the overall progress based on the completed steps.
         /// </summary>
         /// <param name="stepsPercentage">The percentage of the completed steps.</param>
@@ -700,7 +725,7 @@ namespace HMI.Core.Services.Reporting
         /// </summary>
         private void AddReportContent()
         {
-            this.dynamicReportGenerator.AddHeading(HeadingLevel.h1,
+            this.dynamicReportGenerator.AddHeading(HeadingLevel.Heading1,
                 this.coreServicesTextResourceManager.Report_ReportContentProvidersSectionLabel.Value);
 
             foreach (KeyValuePair<string, ReportContentProviderData> reportContent in
@@ -708,7 +733,7 @@ namespace HMI.Core.Services.Reporting
             {
                 // The provider heading is written even when its data is null, so the provider
                 // still appears in the report.
-                this.dynamicReportGenerator.AddHeading(HeadingLevel.h2, reportContent.Key);
+                this.dynamicReportGenerator.AddHeading(HeadingLevel.Heading2, reportContent.Key);
                 ReportContentProviderData providerData = reportContent.Value;
                 if (providerData == null)
                 {

@@ -25,7 +25,7 @@ namespace HMI.Core.Services.Settings
 		#region Public Constructors
 
 		public SettingsService(IContext context)
-			: base(context, ServiceFunctionality.Singleton)
+			: base(context, ServiceFunctionality.Settings)
 		{
 			// Snapshot of the stored mode, so OnContractUpdated can tell a real change from a
 			// rewrite of the same value.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using HMI.Base.Services;
 using HMI.Core.Services.UnitLibrary.DefaultService;
 
 namespace HMI.Core.Services.UnitLibrary

@@ -1,9 +1,7 @@
 using TextResources;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ManufacturerInfo;
 using HMI.Core.ServicesAbout.Contract;
 using System;
-using HMI.Organization.XMLSerialization;
 
 namespace HMI.Core.Services.About.Contract;
 
@@ -15,5 +13,5 @@ public interface IDtmAboutServiceContract : ICommonAboutServiceContract, IServic
 
     ITextResource Vendor { get; }
 
-    ManufacturerInfo.ManufacturerInfo ManufacturerInfo { get; }
+    Common.ManufacturerInfo.ManufacturerInfo ManufacturerInfo { get; }
 }

@@ -3,19 +3,16 @@ namespace HMI.Core.Services.About.Service
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using Common.ManufacturerInfo;
     using System.Linq;
     using HMI.Core.DeviceAccess;
-    using HMI.Core.ManufacturerInfo;
     using HMI.Core.Services.About.Contract;
     using HMI.Core.Services.About.ServiceModel;
-    using HMI.Core.Services.Events.Devices;
     using HMI.Core.Services.Events.General;
     using HMI.Core.Services.Licensing;
     using HMI.Core.Utils;
-    using HMI.Utils;
     using TextResources;
     using TextResources.ResourceManager;
-    using Uol.PropertyTree.Session;
 
     /// <summary>
     /// Class AboutService.
@@ -37,7 +34,7 @@ namespace HMI.Core.Services.About.Service
         /// </summary>
         /// <param name="context">Context for <see cref="AboutService" />.</param>
         public AboutService(IContext context)
-            : base(context, ServiceFunctionality.ApplicationHost | ServiceFunctionality.DeviceSpecific)
+            : base(context, ServiceFunctionality.About)
         {
             // The path is captured once at construction, so ChangeLogFilePath does not follow
             // later changes to the environment.

@@ -2,8 +2,8 @@ namespace HMI.Core.Services.About.Service
 {
     using System;
     using System.IO;
+    using Common.ManufacturerInfo;
     using System.Threading.Tasks;
-    using HMI.Core.ManufacturerInfo;
     using HMI.Core.Services.About.Contract;
     using HMI.Core.Services.About.ServiceModel;
     using HMI.Core.Utils;
@@ -31,7 +31,7 @@ namespace HMI.Core.Services.About.Service
         /// </summary>
         /// <param name="context">Context for <see cref="AboutServiceMobile" />.</param>
         public AboutServiceMobile(IContext context)
-            : base(context, ServiceFunctionality.ApplicationHost)
+            : base(context, ServiceFunctionality.About)
         {
             this.applicationName = context.Environment.ProductName;
         }

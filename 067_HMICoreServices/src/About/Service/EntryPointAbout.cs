@@ -3,9 +3,6 @@ namespace HMI.Core.Services.About.Service
     using System.Collections.Generic;
     using HMI.Core.Services.About.Contract;
     using HMI.Core.Services.Events.General;
-    using HMI.Core.Services.Events.MessageService;
-    using HMI.Core.Services.Messages;
-    using HMI.Core.Services.Messages.MessageService;
 
     /// <summary>
     /// Defines the <see cref="EntryPointAbout" />.

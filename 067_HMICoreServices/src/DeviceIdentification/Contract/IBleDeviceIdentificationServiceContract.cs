@@ -1,8 +1,6 @@
 using HMI.Base;
 using HMI.Core.ContractGeneration;
-using Microsoft.Practices.Prism;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Events;
 
 namespace HMI.Core.Services.DeviceIdentification.Contract
 {    

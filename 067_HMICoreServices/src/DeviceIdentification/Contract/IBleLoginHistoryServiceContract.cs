@@ -3,7 +3,6 @@ using HMI.Base.Communication;
 using HMI.Core.Utils;
 using HMI.Core.ContractGeneration;
 using HMI.Core.DeviceAccess;
-using HMI.Organization.XMLSerialization;
 
 
 namespace HMI.Core.Services.DeviceIdentification.Contract;

@@ -3,7 +3,7 @@ using System.IO;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Utils;
 using DeviceMetaInfo;
-using IArgument = HMI.Core.Utils.IArgument;
+using IArgument = HMI.Core.IArgument;
 
 namespace HMI.Core.Services.DeviceIdentification.Contract;
 

@@ -10,7 +10,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
     /// </summary>
     internal class BasicDeviceIdentificationService : Service<IBasicDeviceIdentificationServiceContract>, IBasicDeviceIdentificationService, IService
     {
-        public BasicDeviceIdentificationService(IContext context, ServiceFunctionality serviceFunctionality = ServiceFunctionality.None)
+        public BasicDeviceIdentificationService(IContext context, ServiceFunctionality serviceFunctionality = ServiceFunctionality.Undefined)
             : base(context, serviceFunctionality)
         {
         }

@@ -20,7 +20,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
         private LoginHistoryItem currentLogin;
 
         public BleLoginHistoryService(IContext context)
-            : base(context, ServiceFunctionality.OperationsAndSnapshot)
+            : base(context, ServiceFunctionality.DeviceIdentification)
         {
             deviceAccess = context.DeviceAccess;
         }
@@ -82,7 +82,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             return currentLogin;
         }
 
-        public async Task<(bool Success, IEnumerable<LoginHistoryItem> Items)> GetLoginHistory()
+        public async Task<(bool available, IEnumerable<LoginHistoryItem> history)> GetLoginHistory()
         {
             if (!IsLoginHistorySupported)
             {
@@ -137,7 +137,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
                 return false;
             }
 
-            var item = LoginHistoryItemFactory.Create(Contract, isSuccessfulLogin, Logger);
+            var item = LoginHistoryEntry.CreateFromContract(Contract, isSuccessfulLogin, Logger);
             // The factory may return null. The read still counts as successful and the entry is
             // simply left out, so a successful history can hold fewer than six items.
             if (item != null)

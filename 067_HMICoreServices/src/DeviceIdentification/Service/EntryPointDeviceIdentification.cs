@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Common.Interface;
-using Common.Interface.Language;
-using Common.Trace;
-using Common.Utility.IoC;
 
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
 using HMI.Core.Services.DeviceIdentification.Contract;
@@ -20,7 +16,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             if (this.Context.HmiContract is IDeviceIdentificationServiceContract)
                 yield return new DeviceIdentificationService(this.Context);
             else if (this.Context.HmiContract is IBasicDeviceIdentificationServiceContract)
-                yield return new BasicDeviceIdentificationService(this.Context, ServiceFunctionality.All);
+                yield return new BasicDeviceIdentificationService(this.Context, ServiceFunctionality.DeviceIdentification);
 
             // This is checked separately, so the login-history service can be added alongside
             // either one. A contract matching none of these yields nothing.

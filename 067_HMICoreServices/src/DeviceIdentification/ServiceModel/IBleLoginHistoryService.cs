@@ -4,7 +4,6 @@ using HMI.Core.Services.DeviceIdentification.Contract;
 using HMI.Core.DeviceAccess;
 using System.Xml.Serialization;
 using HMI.Core.Utils;
-using HMI.Organization.XMLSerialization;
 
 
 namespace HMI.Core.Services.DeviceIdentification.ServiceModel;

@@ -6,15 +6,11 @@ using HMI.Core.Services.DeviceIdentification.Contract;
 using HMI.Core.Utils;
 using HMI.Base.Communication;
 using HMI.Core.DeviceAccess;
-using HMI.Organization.XMLSerialization;
 using static HMI.Core.DeviceAccess.RequestStatus;
 using HMI.Core.ContractGeneration;
-using TypedArgument = HMI.Base.Communication.TypedArgument;
-using IArgument = HMI.Core.Utils.IArgument;
-using static HMI.Organization.XMLSerialization.DeviceXML;
+using IArgument = HMI.Core.IArgument;
 using DeviceMetaInfo;
 using DeviceMetaInfo.FieldDeviceIdentification;
-using VendorExtensionString = DeviceMetaInfo.ExtensionType.VendorExtensionString;
 
 namespace HMI.Core.Services.DeviceIdentification.ServiceModel;
 

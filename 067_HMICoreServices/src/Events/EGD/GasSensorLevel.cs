@@ -1,4 +1,3 @@
-using HMI.Core.Services.Events.RegulatorOutput;
 
 
 namespace HMI.Core.Services.Events.EGD

@@ -1,4 +1,3 @@
-using HMI.Core.Services.Recording.Model;
 using Prism.Events;
 
 namespace HMI.Core.Services.Events.Measurements

@@ -1,6 +1,7 @@
 using NE107.Lib.Payload;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
+using NE107.Lib.Payload.Components;
 
 namespace HMI.Core.Services.Events.NE107
 {

@@ -1,5 +1,5 @@
-using HMI.Core.Services.DeviceCom.SIL.Model;
 using Prism.Events;
+using HMI.Core.Services.SIL.ServiceModel;
 
 namespace HMI.Core.Services.Events.SIL
 {

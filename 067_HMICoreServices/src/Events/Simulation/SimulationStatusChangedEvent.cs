@@ -1,5 +1,4 @@
 using Prism.Events;
-using SystemDesigner.Services.HMIModel.IEC61131.Executor;
 
 namespace HMI.Core.Services.Events.Simulation
 {

@@ -1,4 +1,3 @@
-using HMI.Core.Services.Plugin;
 using HMI.Core.Services.WriteLock.ServiceModel;
 using Prism.Events;
 using System.Collections.Generic;

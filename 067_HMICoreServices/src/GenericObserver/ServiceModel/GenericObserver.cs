@@ -17,7 +17,7 @@ namespace HMI.Core.Services.GenericObserver.ServiceModel
     /// </summary> 
     /// <typeparam name="TService">Type of the observed service</typeparam>
     public abstract class GenericObserver<TService> : IGenericObserver
-        where TService : class, IService
+        where TService : class, IGenericObservedService
     {
         /// <summary>
         /// Time out, after which the observer instance is removed from the observer list.

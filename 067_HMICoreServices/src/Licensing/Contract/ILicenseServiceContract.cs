@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Utils;
 
-using IArgument = HMI.Core.Utils.IArgument;
+using IArgument = HMI.Core.IArgument;
 
 namespace HMI.Core.Services.Licensing.Contract;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using HMI.Core.Utils;
 using HMI.Core.ContractGeneration;
-using IArgument = HMI.Core.Utils.IArgument;
+using IArgument = HMI.Core.IArgument;
 
 namespace HMI.Core.Services.Reporting.Contract;
 

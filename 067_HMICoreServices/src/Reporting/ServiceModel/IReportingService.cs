@@ -4,8 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using HMI.Core.Utils;
 using HMI.Core.Services.Reporting.Contract;
-using HMI.Core.GenericHmi;
-using HMI.Organization.XMLSerialization;
 
 namespace HMI.Core.Services.Reporting.ServiceModel;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using HMI.Core.Compat.interfaces.Implementation;
-using HMI.Core.Enums;
 using HMI.Core.Utils;
 using HMI.Core.Services.SIL.Contract;
 using HMI.Core.Services.SIL.ServiceModel;
@@ -29,7 +27,7 @@ namespace HMI.Core.Services.SIL.DefaultService
         /// </summary>
         /// <param name="context">The <see cref="IContext"/> in which the server is running.</param>
         public SILService(IContext context)
-            : base(context, ServiceFunctionality.Default)
+            : base(context, ServiceFunctionality.SIL)
         {
         }
         #endregion
@@ -42,7 +40,7 @@ namespace HMI.Core.Services.SIL.DefaultService
         /// Reads the current configured SIL state from NE107 configuration.
         /// </summary>
         /// <returns>The asynchronous task object.</returns>
-        public async Task<(OperationResult Result, DeviceSILState DeviceSILState)> ReadCurrentSILState()
+        public async Task<(OperationResult result, DeviceSILState silState)> ReadCurrentSILState()
         {
             // The read succeeds but reports NotAvailable, so a caller gets a usable state rather
             // than an error when the device offers no safety support.
@@ -53,7 +51,7 @@ namespace HMI.Core.Services.SIL.DefaultService
         /// Reads the current safety mode.
         /// </summary>
         /// <returns>The asynchronous task object.</returns>
-        public async Task<(OperationResult Result, SafetyMode SafetyMode)> ReadCurrentSafetyMode()
+        public async Task<(OperationResult safetyModeResult, SafetyMode safetyMode)> ReadCurrentSafetyMode()
         {
             // Success with NonSILMode lets status displays show plain non-safety operation without
             // treating the read as a fault.
@@ -75,7 +73,7 @@ namespace HMI.Core.Services.SIL.DefaultService
         /// Reads the Fixed Parameter list
         /// </summary>
         /// <returns>Return the Fixed Parameter List.</returns>
-        public async Task<(OperationResult Result, IEnumerable<Tuple<ITextResource, string>> FixedParameterList)> ReadFixedParameterList()
+        public async Task<(OperationResult result, IEnumerable<Tuple<ITextResource, string>> silList)> ReadFixedParameterList()
         {
             // The list is empty rather than null, so callers can enumerate it even though the
             // result reports failure.
@@ -86,7 +84,7 @@ namespace HMI.Core.Services.SIL.DefaultService
         /// Reads the SIL verification data
         /// </summary>
         /// <returns>Return the SIL verification data.</returns>
-        public async Task<(OperationResult Result, IEnumerable<Tuple<ITextResource, string>> SILVerificationData)> ReadSILVerificationData(SafetyMode safetyMode, CancellationToken cancellationToken = default)
+        public async Task<(OperationResult result, IEnumerable<Tuple<ITextResource, string>> silList)> ReadSILVerificationData(SafetyMode safetyMode, CancellationToken cancellationToken = default)
         {
             // The safety mode and cancellation token are ignored here; the failure and empty list
             // come back whatever is passed in.
@@ -97,7 +95,7 @@ namespace HMI.Core.Services.SIL.DefaultService
         /// Reads the unlock password
         /// </summary>
         /// <returns>Returns the unlock password</returns>
-        public async Task<(OperationResult Result, UnlockPassword UnlockPassword)> ReadUnlockPassword()
+        public async Task<(OperationResult result, UnlockPassword unlockPassword)> ReadUnlockPassword()
         {
             // Null is the only password this service ever returns, so callers must check the
             // failure result before touching the UnlockPassword value.

@@ -1,4 +1,3 @@
-using HMI.Base.Localization;
 using System;
 
 namespace HMI.Core.Services.SIL.ServiceModel

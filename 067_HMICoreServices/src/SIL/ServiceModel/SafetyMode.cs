@@ -1,4 +1,3 @@
-using HMI.Base.Localization;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services.SIL.Contract.GDC;
 

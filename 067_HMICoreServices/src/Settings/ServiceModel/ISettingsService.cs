@@ -1,6 +1,4 @@
 using HMI.Core.Services.UnitLibrary.ServiceModel;
-using UnitLibrary;
-using UnitLibrary.Shared;
 using HMI.Core.Services.Settings.Contract;
 
 namespace HMI.Core.Services.Settings.ServiceModel

@@ -1,5 +1,3 @@
-using HMI.CommonService;
-using HMI.Core.Services.UnitLibrary.Model;
 
 namespace HMI.Core.Services.UnitLibrary.Contract
 {

@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using HMI.AccessControl.Contract;
-using HMI.Core.General.Diagnoses;
-using HMI.Core.General.Diagnoses.CheckInfo;
-using HMI.Core.Services.Events.Diagnoses;
 using HMI.Core.Services.UnitLibrary.Contract;
 using HMI.Core.Services.UnitLibrary.ServiceModel;
 using HMI.Core.Services.WriteLock.Contract;
-using HMI.DigitalTags.ObjectLibrary.Base;
 using JALDETO.UnitLibrary;
 using JALDETO.UnitLibrary.Interfaces;
 using JALDETO.UnitLibrary.Model;
@@ -21,7 +16,7 @@ namespace HMI.Core.Services.UnitLibrary.DefaultService
     {
         private readonly IUnitConverter _unitConverter;
 
-        public UnitLibraryService(IContext context) : base(context, ServiceFunctionality.None)
+        public UnitLibraryService(IContext context) : base(context, ServiceFunctionality.Undefined)
         {
             // The converter is built before custom units are added, because AddCustomUnit
             // registers them into it.
@@ -126,8 +121,8 @@ namespace HMI.Core.Services.UnitLibrary.DefaultService
                 // The fromBase data goes in as Conversion and the toBase data as
                 // InverseConversion. This is the same pairing AddCustomUnit uses for its
                 // conversion and inverse lists.
-                UnitConverter.UpdateUnitConversionsInfo(customUnitCode, baseUnit, fromBase, UpdateConversionType.Conversion);
-                UnitConverter.UpdateUnitConversionsInfo(customUnitCode, baseUnit, toBase, UpdateConversionType.InverseConversion);
+                UnitConverter.UpdateUnitConversionsInfo(customUnitCode, baseUnit, fromBase, UpdateConversionType.UnitConversionFrom);
+                UnitConverter.UpdateUnitConversionsInfo(customUnitCode, baseUnit, toBase, UpdateConversionType.UnitConversionTo);
             }
             catch (Exception excepiton)
             {

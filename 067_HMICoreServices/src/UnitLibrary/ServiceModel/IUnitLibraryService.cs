@@ -1,6 +1,3 @@
-using HMI.Core.Services.ConverterCalculatedValues.ServiceModel;
-using UnitLibrary.Interfaces;
-using UnitLibrary.Shared;
 using System.Collections.Generic;
 using JALDETO.UnitLibrary.Interfaces;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using HMI.Base.Communication;
-using HMI.Base.Services;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services.WriteLock.Contract;
 using HMI.Core.Services.WriteLock.ServiceModel;
@@ -49,7 +48,7 @@ namespace HMI.Core.Services.WriteLock.DefaultService
         /// Runs neither func nor a role switch; it only reports the fixed current role with a
         /// success status.
         /// </summary>
-        public Task<(OperationResult<WriteLockStatus>, IAccessRoleDetails newCurrentAccessRole)>
+        public Task<(OperationResult<WriteLockStatus> Result, IAccessRoleDetails Role)>
             ExecuteAsRole(AccessRole accessRole, string password, Func<Task> func)
         {
             // The role and password arguments are ignored here.
@@ -65,7 +64,7 @@ namespace HMI.Core.Services.WriteLock.DefaultService
             return Contract.CurrentAccessRole;
         }
 
-        public Task<(OperationResult<WriteLockStatus> status, IEnumerable<IAccessRoleDetails>)> GetAccessRoles()
+        public Task<(OperationResult<WriteLockStatus> Result, IEnumerable<IAccessRoleDetails> Roles)> GetAccessRoles()
         {
             OperationResult<WriteLockStatus> operationResult =
                             new OperationResult<WriteLockStatus>(RequestStatus.Success, WriteLockStatus.None);
@@ -92,7 +91,7 @@ namespace HMI.Core.Services.WriteLock.DefaultService
             return Task.FromResult((operationResult, Contract.CurrentAccessRole));
         }
 
-        public Task<(OperationResult<WriteLockStatus> status, int autoLogoutTime)> GetAutoLogoutTime()
+        public Task<(OperationResult<WriteLockStatus> result, int timeSeconds)> GetAutoLogoutTime()
         {
             OperationResult<WriteLockStatus> operationResult =
                 new OperationResult<WriteLockStatus>(RequestStatus.Success, WriteLockStatus.None);
@@ -103,7 +102,7 @@ namespace HMI.Core.Services.WriteLock.DefaultService
         /// <summary>
         /// Login always succeeds with the single role, whatever role or password is given.
         /// </summary>
-        public Task<(OperationResult<WriteLockStatus>, IAccessRoleDetails newCurrentAccessRole)>
+        public Task<(OperationResult<WriteLockStatus> Result, IAccessRoleDetails Role)>
             LogIn(AccessRole accessRole, string password)
         {
             OperationResult<WriteLockStatus> operationResult =

@@ -1,11 +1,9 @@
 using System;
 using HMI.Base.Communication;
-using HMI.Base.Utils;
 using System.Threading.Tasks;
 using HMI.Core.Services.WriteLock.ServiceModel.Common;
 using HMI.Core.Services.WriteLock.ServiceModel;
 using HMI.Core.Services.Events.WriteLock;
-using HMI.Core.Services.DeviceCommunication.ServiceModel;
 using System.Collections.Generic;
 using HMI.Core.Services.WriteLock.Contract;
 using HMI.Core.Services.WriteLock.Contract.Common;

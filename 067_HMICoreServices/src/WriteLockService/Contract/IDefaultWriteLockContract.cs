@@ -1,4 +1,3 @@
-using HMI.CL.ParameterTypes;
 using HMI.Core.Services.WriteLockService.Contract;
 using HMI.Core.Services.WriteLockService.ServiceModel.Common;
 

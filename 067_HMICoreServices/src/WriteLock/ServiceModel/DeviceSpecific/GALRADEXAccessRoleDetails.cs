@@ -54,9 +54,9 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.DeviceSpecific
             var role = this.Role;
             switch (role)
             {
-                case AccessRole.SimpleUser:
+                case AccessRole.User:
                     {
-                        var operatorIsAllowed = this.CheckOperationPermission(AccessRole.BasicOperator);
+                        var operatorIsAllowed = this.CheckOperationPermission(AccessRole.Operator);
 
                         if (operatorIsAllowed)
                         {
@@ -68,9 +68,9 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.DeviceSpecific
 
                 // A switched-off BasicOperator password means this role needs none; login
                 // availability is left unchanged.
-                case AccessRole.BasicOperator:
+                case AccessRole.Operator:
                     {
-                        var isEnabled = this.CheckOperationPermission(AccessRole.BasicOperator);
+                        var isEnabled = this.CheckOperationPermission(AccessRole.Operator);
 
                         this.IsPasswordProtected = !isEnabled;
 

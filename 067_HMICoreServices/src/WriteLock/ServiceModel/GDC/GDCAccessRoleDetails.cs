@@ -79,10 +79,10 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.GDC
                     // Assume all roles available for normal operations.
                     break;
 
-                case AccessRole.SimpleUser:
+                case AccessRole.User:
                     {
                         // A switched-off BasicOperator password hides SimpleUser from login.
-                        var enableOnlyForEventsAndReports = this.CheckOperationPermission(AccessRole.BasicOperator);
+                        var enableOnlyForEventsAndReports = this.CheckOperationPermission(AccessRole.Operator);
                         if (enableOnlyForEventsAndReports)
                         {
                             this.IsAvailableForLogin = false;
@@ -91,10 +91,10 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.GDC
                         break;
                     }
 
-                case AccessRole.BasicOperator:
+                case AccessRole.Operator:
                     {
-                        var enableOnlyForEventsAndReports = this.CheckOperationPermission(AccessRole.BasicOperator);
-                        var basicOperatorRight = this.CheckOperationPermission(AccessRole.AdvancedOperator);
+                        var enableOnlyForEventsAndReports = this.CheckOperationPermission(AccessRole.Operator);
+                        var basicOperatorRight = this.CheckOperationPermission(AccessRole.Expert);
                         // If the BasicOperator password is switched off this role needs no
                         // password. If AdvancedOperator's is also off, it is hidden from login.
                         this.IsPasswordProtected = !enableOnlyForEventsAndReports;
@@ -106,10 +106,10 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.GDC
                         break;
                     }
 
-                case AccessRole.AdvancedOperator:
+                case AccessRole.Expert:
                     {
-                        var enableOnlyForEventsAndReports = this.CheckOperationPermission(AccessRole.BasicOperator);
-                        var basicOperatorRight = this.CheckOperationPermission(AccessRole.AdvancedOperator);
+                        var enableOnlyForEventsAndReports = this.CheckOperationPermission(AccessRole.Operator);
+                        var basicOperatorRight = this.CheckOperationPermission(AccessRole.Expert);
                         // Needs a password unless its own password is off; then it is hidden from
                         // login unless BasicOperator's is also off.
                         this.IsPasswordProtected = !basicOperatorRight;

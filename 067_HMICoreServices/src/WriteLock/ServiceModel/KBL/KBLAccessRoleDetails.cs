@@ -57,14 +57,14 @@ public class KBLAccessRoleDetails
           this.CanEditPasswords = this.writeLockContract.GetManageablePasswordRoles(this.Role);
           this.CanEnableDisablePasswords = Enumerable.Empty<AccessRole>();
           // OEM is never password protected here, whatever the contract reports.
-          if(this.Role == AccessRole.OEM)
+          if(this.Role == AccessRole.Factory)
           {
                this.IsPasswordProtected = false;
           }
 
           // DeviceTechnologist is never offered for login on this device family, even though its
           // other options are still configured above.
-          if(this.Role == AccessRole.DeviceTechnologist)
+          if(this.Role == AccessRole.Production)
           {
                this.IsAvailableForLogin = false;
           }

@@ -55,7 +55,7 @@ public class ProfibusAccessRoleDetails
           // later, falls to the default and stays unprotected.
           this.IsPasswordProtected = this.Role switch
           {
-               AccessRole.Maintenance => true,
+               AccessRole.Service => true,
                _ => false,
           };
           // The contract decides which roles' passwords this role may manage, so editing rights

@@ -1,5 +1,4 @@
-using Components.Contract;
-using HMI.CL.ParameterTypes;
+using HMI.Core.ContractGeneration;
 
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
-using Components.Contract;
-using HMI.CL.ParameterTypes;
+using HMI.Core.ContractGeneration;
 
 
 namespace HMI.Core.Services.WriteLockService.Contract.KBL

@@ -1,0 +1,13 @@
+// Stand-in for the obfuscated stream inflater the snapshot reader calls; it decodes nothing.
+using System;
+using System.IO;
+
+namespace HMI.Core.Services.Backup;
+
+internal static class orf
+{
+    public static void roe(Stream source, Stream destination)
+    {
+        throw new NotSupportedException("Compressed snapshot streams are not supported.");
+    }
+}
