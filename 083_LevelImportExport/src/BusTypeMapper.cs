@@ -1,4 +1,4 @@
-using DeviceMetaInfo;
+using FieldDeviceIdentification = DeviceMetaInfo.FieldDeviceIdentification;
 using HMI.Base.Communication;
 
 namespace Level.ImportExport
@@ -13,7 +13,7 @@ namespace Level.ImportExport
             switch (busType) {
                 case BusType.HART:
                     return ImportExportDeviceBusType.HART;
-                case BusType.FF:
+                case BusType.FoundationFieldbus:
                     return ImportExportDeviceBusType.FF;
                 case BusType.Profibus:
                     return ImportExportDeviceBusType.Profibus;

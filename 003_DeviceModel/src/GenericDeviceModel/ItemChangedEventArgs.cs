@@ -30,5 +30,10 @@ namespace DeviceModel.GenericDeviceModel
         /// Names of all attributes that were changed
         /// </summary>
         public IEnumerable<String> ChangedAttributes { get => changedAttributes; }
+
+        public enum AttChanged
+        {
+            PartialDataModelUpdate
+        }
     }
 }

@@ -1,5 +1,5 @@
 using HMI.Core;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using System.Collections.Generic;
 
 namespace CurrentOutputService.Contract.GDC

@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 using BasicWizardService.Contract.Hmi;
 using CurrentOutputTrim.Service.Contract.HART;
 using HMI.Core;
-using HMI.Core.Compat;
 using HMI.Core.Services;
 using TextResources;
 

@@ -1,4 +1,5 @@
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using System.Threading.Tasks;

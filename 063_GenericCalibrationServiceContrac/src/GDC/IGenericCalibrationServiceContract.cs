@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using HMI.Core;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using TextResources;
 
 namespace GenericCalibration.Service.Contract.GDC;

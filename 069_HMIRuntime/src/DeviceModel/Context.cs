@@ -58,7 +58,7 @@ namespace HMI.Runtime.DeviceModel
         /// Fixed for every instance and has no setter, so runtime contexts always report the
         /// runtime tunnel.
         /// </summary>
-        public TunnelType CommunicationTunnel { get; } = TunnelType.TUNNEL_RUNTIME;
+        public TunnelType CommunicationTunnel { get; } = TunnelType.GDC;
 
         /// <summary>
         ///   The text resource manager.

@@ -90,11 +90,11 @@ namespace HMI.Runtime.DeviceModel
             // Model resolves on every call and may be null when the resolver returns null, in
             // which case this throws instead of logging.
             IParameter cparam = (Model.GetModelItem(key) as IParameter);
-            if (cparam == null || cparam.GenericFormatInfo == null || (cparam.GenericFormatInfo.FormatType != FormatType.Enum
+            if (cparam == null || cparam.GenericFormatInfo == null || (cparam.GenericFormatInfo.FormatType != FormatType.ValueList
                                                                        &&
-                                                                       cparam.GenericFormatInfo.FormatType != FormatType.Bitenum
+                                                                       cparam.GenericFormatInfo.FormatType != FormatType.BitList
                                                                        &&
-                                                                       cparam.GenericFormatInfo.FormatType != FormatType.Boolean))
+                                                                       cparam.GenericFormatInfo.FormatType != FormatType.Toggle))
             {
                 Logger.Error("Expected enum information for item " + key + " but no information received.");
                 return result;
@@ -121,8 +121,8 @@ namespace HMI.Runtime.DeviceModel
                     result.Add(((BasicModelItem)en.Value).Id, dic);
                     // Texts follow the two-letter code of the current culture, with "-" as the
                     // fallback, so "deu" becomes "de".
-                    strValue = en.Value.GetText(TextType.ValueList, Culture.TwoLetterISOLanguageName, "-");
-                    strHelp = en.Value.GetText(TextType.Description, Culture.TwoLetterISOLanguageName, "-");
+                    strValue = en.Value.GetText(TextType.LABEL, Culture.TwoLetterISOLanguageName, "-");
+                    strHelp = en.Value.GetText(TextType.HELP, Culture.TwoLetterISOLanguageName, "-");
                     // The raw key is kept in invariant-free ToString form, for example 3 for the
                     // third value, and is what callers write back.
                     dic[StrClassValue] = en.Key.ToString();
@@ -304,7 +304,7 @@ namespace HMI.Runtime.DeviceModel
             // thread, so handlers see the update only after this method has returned.
             _mainThreadInvoker.BeginInvokeOnMainThread(() =>
             {
-                var eventArgs = new DataModelUpdatedEventArgs(arguments, language, DataModelUpdateReason.Ua);
+                var eventArgs = new DataModelUpdatedEventArgs(arguments, language, DataModelUpdateReason.General);
                 DataModelUpdatedFromExternalSource?.Invoke(this, eventArgs);
             });
         }

@@ -42,7 +42,7 @@ namespace HMI.Runtime.DeviceModel
       ParameterArgument parameterArgument = (argument as ITypedArgument)?.BaseArgument as ParameterArgument;
       if (parameterArgument == null)
         throw new ArgumentException(StringResources.GetString(12701));
-      parameterArgument.Parameter.SetRawValue(value);
+      parameterArgument.Parameter.SetParameterValue(value);
     }
 
     public static string GetRawValue(this IArgument argument)
@@ -51,7 +51,7 @@ namespace HMI.Runtime.DeviceModel
       ParameterArgument parameterArgument = (argument as ITypedArgument)?.BaseArgument as ParameterArgument;
       if (parameterArgument == null)
         throw new ArgumentException(StringResources.GetString(12692));
-      return parameterArgument.Parameter.GetRawValue();
+      return parameterArgument.Parameter.GetValue();
     }
   }
 }

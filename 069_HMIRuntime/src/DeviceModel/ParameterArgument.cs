@@ -22,6 +22,7 @@ namespace HMI.Runtime.DeviceModel
     using System.Text;
     using TextResources;
     using TextResources.ResourceManager;
+    using ItemClassification = global::HMI.Core.ItemClassification;
 
     /// <summary>
     /// Implements a service interface argument by a new device model interface parameter.
@@ -63,9 +64,9 @@ namespace HMI.Runtime.DeviceModel
 
         private bool isReadable;
 
-        private AccessRole requiredAccessRead = AccessRole.None;
+        private AccessRole requiredAccessRead = AccessRole.User;
 
-        private AccessRole requiredAccessWrite = AccessRole.None;
+        private AccessRole requiredAccessWrite = AccessRole.User;
 
         private string edit;
 
@@ -130,7 +131,7 @@ namespace HMI.Runtime.DeviceModel
             this.CommunicationId = parameter.Id;
             // This cast yields null for a parameter that is not a DeviceModelItem, and reading
             // Classification then throws; only the later block guards the cast.
-            this.Classification = (parameter as DeviceModelItem).Classification;
+            this.Classification = (ItemClassification)(parameter as DeviceModelItem).Classification;
             this.Id = CommunicationId;
             this.CommunicationFormat = default;
             this.RequiredAccessRead = translateAccessLevel(parameter.RequiredAccessRead);
@@ -142,8 +143,8 @@ namespace HMI.Runtime.DeviceModel
                     // The lambdas read this.Id at call time, so texts resolve with the endpoint id
                     // once the endpoint constructor has overwritten Id, and with the current panel
                     // language on every read.
-                    label = textResourceManager.RegisterTextResource(new DelegateTextResource(() => deviceModelItem.TextProvider.GetText(TextType.Label, manager.TwoLetterISOLanguageName(), this.Id)), false);
-                    comment = textResourceManager.RegisterTextResource(new DelegateTextResource(() => deviceModelItem.TextProvider.GetText(TextType.Comment, manager.TwoLetterISOLanguageName(), this.Id)), false);
+                    label = textResourceManager.RegisterTextResource(new DelegateTextResource(() => deviceModelItem.TextProvider.GetText(TextType.LABEL, manager.TwoLetterISOLanguageName(), this.Id)), false);
+                    comment = textResourceManager.RegisterTextResource(new DelegateTextResource(() => deviceModelItem.TextProvider.GetText(TextType.HELP, manager.TwoLetterISOLanguageName(), this.Id)), false);
                 }
             }
             // ErrorMessage is always null after construction, even though an empty resource was
@@ -170,21 +171,21 @@ namespace HMI.Runtime.DeviceModel
             }
             var formatInfo = parameter.GenericFormatInfo;
             // Only the four listed display styles map to a known format; any other style yields
-            // UnKn. Dir is shown as a boolean.
+            // Unknown.
             this.ValueFormat = formatInfo.DisplayStyle switch
             {
-                DisplayStyle.Float => ValueFormat.Float,
-                DisplayStyle.Hex => ValueFormat.Hex,
-                DisplayStyle.Dec => ValueFormat.Dec,
-                DisplayStyle.Dir => ValueFormat.Bool,
-                _ => ValueFormat.UnKn
+                DisplayStyle.FloatingPoint => ValueFormat.FloatingPoint,
+                DisplayStyle.Hexadecimal => ValueFormat.HexString,
+                DisplayStyle.Integer => ValueFormat.Int,
+                DisplayStyle.Exponential => ValueFormat.FloatingPoint,
+                _ => ValueFormat.Unknown
             };
             // Text and List values are handled as strings; every other format type, Date and Time
             // included, counts as a value type.
             this.ArgumentType = formatInfo.FormatType switch
             {
-                FormatType.Text or FormatType.List => ArgumentType.String,
-                _ => ArgumentType.Values,
+                FormatType.FormattedString or FormatType.ValueList => ArgumentType.Textbox,
+                _ => ArgumentType.Numeric,
             };
             // The format's digit count doubles as the maximum text length for string input.
             this.MaxTextLength = formatInfo.Digits;
@@ -195,7 +196,7 @@ namespace HMI.Runtime.DeviceModel
         #region Properties
 
         internal IParameter Parameter => this.parameter;
-        public DataSource DataSource => DataSource.Unknown;
+        public DataSource DataSource => DataSource.Default;
         public string Id { get => id; protected set => id = value; }
 
         public string PersistentId => Id;
@@ -315,9 +316,8 @@ namespace HMI.Runtime.DeviceModel
                     // Text, List, Date and Time values use the parameter's own formatted text; all
                     // others go through the numeric formatter with the configured number of
                     // decimals.
-                    if (formatInfo is not null && (formatInfo.FormatType is FormatType.Text or FormatType.List
-                        || Parameter.GenericFormatInfo is not null && Parameter.GenericFormatInfo.FormatType is FormatType.Date
-                        || Parameter.GenericFormatInfo is not null && Parameter.GenericFormatInfo.FormatType is FormatType.Time))
+                    if (formatInfo is not null && (formatInfo.FormatType is FormatType.FormattedString or FormatType.ValueList
+                        || Parameter.GenericFormatInfo is not null && Parameter.GenericFormatInfo.FormatType is FormatType.DateSelection))
                     {
                         return Parameter.FormattedValue;
                     }
@@ -373,9 +373,8 @@ namespace HMI.Runtime.DeviceModel
             // Throws when the parameter has no format info.
             switch (Parameter.GenericFormatInfo.FormatType)
             {
-                case FormatType.Text:
-                case FormatType.Date:
-                case FormatType.Time:
+                case FormatType.FormattedString:
+                case FormatType.DateSelection:
                     {
                         logger.Error("Invalid call of 'SetResolvedValue' for Parameter of Type Text/Time/Date. Value was not set. The 'value' parameter is protoytype specific.", null, "SetResolvedValue", 297);
                         break;
@@ -505,30 +504,30 @@ namespace HMI.Runtime.DeviceModel
         #region Methods
 
         /// <summary>
-        /// Unknown access levels are logged and fall back to None rather than throwing.
+        /// Unknown access levels are logged and fall back to User rather than throwing.
         /// </summary>
         private AccessRole translateAccessLevel(global::DeviceModel.GenericDeviceModel.AccessLevel accessLevel)
         {
             switch (accessLevel)
             {
-                case global::DeviceModel.GenericDeviceModel.AccessLevel.None:
-                    return AccessRole.None;
+                case global::DeviceModel.GenericDeviceModel.AccessLevel.USER:
+                    return AccessRole.User;
 
-                case global::DeviceModel.GenericDeviceModel.AccessLevel.Guest:
-                    return AccessRole.Guest;
-
-                case global::DeviceModel.GenericDeviceModel.AccessLevel.Operator:
+                case global::DeviceModel.GenericDeviceModel.AccessLevel.OPERATOR:
                     return AccessRole.Operator;
 
-                case global::DeviceModel.GenericDeviceModel.AccessLevel.Supervisor:
-                    return AccessRole.Supervisor;
+                case global::DeviceModel.GenericDeviceModel.AccessLevel.EXPERT:
+                    return AccessRole.Expert;
 
-                case global::DeviceModel.GenericDeviceModel.AccessLevel.Specialist:
-                    return AccessRole.Specialist;
+                case global::DeviceModel.GenericDeviceModel.AccessLevel.SERVICE:
+                    return AccessRole.Service;
+
+                case global::DeviceModel.GenericDeviceModel.AccessLevel.FACTORY:
+                    return AccessRole.Factory;
 
                 default:
                     logger.Error("Unkown Device Permission 'DeviceModel.GenericDeviceModel.AccessLevel'", null, "translateAccessLevel", 439);
-                    return AccessRole.None;
+                    return AccessRole.User;
             }
         }
 
@@ -554,7 +553,7 @@ namespace HMI.Runtime.DeviceModel
         {
             // Resets to the last synchronized value when one exists, otherwise to the default,
             // matching PresetValue.
-            Parameter.ResetValue(Parameter.LastSynchronizedValueAvailable ? ValueSource.LastSynchronizedValue : ValueSource.Default);
+            Parameter.ResetValue(Parameter.LastSynchronizedValueAvailable ? ValueSource.LastSynchronizedValue : ValueSource.DefaultValue);
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Runtime.Loader;
 using System.Threading.Tasks;
 using DeviceModel;
-using DeviceModel.ConnectivityModels;
 using DeviceModel.GenericDeviceModel;
 using DeviceModel.GenericDeviceModel.Interfaces;
 using DeviceModel.HelperMethods;
@@ -14,6 +13,7 @@ using DeviceModel.LocalizationModel;
 using DeviceModel.MenuModel;
 using DeviceModel.ModelPlugins;
 using DeviceModel.ModelPlugins.Interfaces;
+using IPlugin = DeviceModel.ModelPlugins.Interfaces.IPlugin;
 using DeviceModel.ParameterModel.Interfaces;
 using HMI.Core;
 using HMI.Core.IoCContainer;
@@ -175,7 +175,7 @@ namespace HMI.Runtime.DeviceModel
             if (contractId != null)
             {
                 context.HmiContract = new HmiContractProvider().GetContract(contractId, hmiContractContext,
-                    this.ContractsAssemblyName, contractNamespace: this.ContractsNamespace);
+                    this.ContractsAssemblyName, namespaceName: this.ContractsNamespace);
             }
 
             return context;

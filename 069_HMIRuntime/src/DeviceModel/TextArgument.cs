@@ -53,7 +53,7 @@ namespace HMI.Runtime.DeviceModel
         /// language switch changes Value, DisplayValue, DeviceValue and DefaultValue together
         /// without any change notification.
         /// </summary>
-        public string Value { get => textProvider.GetText(TextType.Design, textResourceManager.TwoLetterISOLanguageName()); set => throw new NotImplementedException(); }
+        public string Value { get => textProvider.GetText(TextType.LABEL, textResourceManager.TwoLetterISOLanguageName()); set => throw new NotImplementedException(); }
 
         public double RawValue { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
 
@@ -81,7 +81,7 @@ namespace HMI.Runtime.DeviceModel
 
         public CommunicationFormat CommunicationFormat => throw new NotImplementedException();
 
-        public ValueFormat ValueFormat => ValueFormat.Text;
+        public ValueFormat ValueFormat => ValueFormat.String;
 
         public int ArraySize => throw new NotImplementedException();
 
@@ -119,9 +119,9 @@ namespace HMI.Runtime.DeviceModel
 
         public ItemClassification Classification => throw new NotImplementedException();
 
-        public HMI.Base.Communication.AccessRole RequiredAccessRead => throw new NotImplementedException();
+        public HMI.Core.AccessRole RequiredAccessRead => throw new NotImplementedException();
 
-        public HMI.Base.Communication.AccessRole RequiredAccessWrite => throw new NotImplementedException();
+        public HMI.Core.AccessRole RequiredAccessWrite => throw new NotImplementedException();
 
         public string Edit => throw new NotImplementedException();
 

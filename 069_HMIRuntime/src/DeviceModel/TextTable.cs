@@ -67,7 +67,7 @@ namespace HMI.Runtime.DeviceModel
             if (currentDictionary != null && key.Length > 0 && currentDictionary.ContainsKey(key))
                 return currentDictionary[key];
             // ask from DB model
-            var t = model.GetText(key, TextType.Translation);
+            var t = model.GetText(key, TextType.LABEL);
             // Only null from the model means "not found". An empty string from the model is
             // returned as the text.
             if (t != null)

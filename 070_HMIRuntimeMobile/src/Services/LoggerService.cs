@@ -32,7 +32,7 @@ namespace HMI.Runtime.Mobile.Services
         /// </summary>
         private static readonly object myLock = new();
 
-        public LogLevel Level { get; private set; } = LogLevel.Info;
+        public LogLevel Level { get; private set; } = LogLevel.INFO;
 
         public LoggerService(IPlatformService platformService, IPlatformInfoService platformInfoService)
         {
@@ -40,7 +40,7 @@ namespace HMI.Runtime.Mobile.Services
             this.platformInfoService = platformInfoService ?? throw new ArgumentNullException(nameof(platformInfoService));
 
             // This overrides the Info initializer, so the level is Debug from construction.
-            LogLevel logLevel = LogLevel.Debug;
+            LogLevel logLevel = LogLevel.DEBUG;
             Level = logLevel;
         }
 
@@ -147,7 +147,7 @@ namespace HMI.Runtime.Mobile.Services
         {
             if(!Enabled)
             {
-                Log(LogLevel.Error, "Logger not initialized.");
+                Log(LogLevel.ERROR, "Logger not initialized.");
                 return;
             }
 

@@ -42,7 +42,7 @@ namespace HMI.Runtime.Mobile.Services
         /// timestamped .aes file under Password_Exports. NoPasswords is returned when the id file
         /// is missing or holds only blank ids.
         /// </summary>
-        public async Task<(ExportResult exportResult, string? filePath)> ExportPasswords(string encryptionKey)
+        public async Task<(ExportResult result, string? filePath)> ExportPasswords(string encryptionKey)
         {
             string fileName = "Passwords_" + DateTime.Now.ToString("dd_MM_yyyy_HHmmss", CultureInfo.InvariantCulture) + FileExtension;
             string filePath = Path.Combine(ExportPath, fileName);
@@ -81,7 +81,7 @@ namespace HMI.Runtime.Mobile.Services
         /// <summary>
         /// Blank ids return not-found without touching SecureStorage.
         /// </summary>
-        public async Task<(bool exists, string password)> GetPassword(string deviceId)
+        public async Task<(bool result, string password)> GetPassword(string deviceId)
         {
             if (string.IsNullOrWhiteSpace(deviceId))
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
-using HMI.Base.Logging;
+using LogLibrary;
 
 namespace OpticheckDiagnosis.TestFramework.Attributes
 {

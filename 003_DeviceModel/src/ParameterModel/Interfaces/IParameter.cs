@@ -67,6 +67,10 @@ namespace DeviceModel.ParameterModel.Interfaces
 
         string GetDefaultValue();
 
+        bool LastSynchronizedValueAvailable { get; }
+
+        string GetLastSynchronizedValue();
+
         /// <summary>
         /// Gets the textual Value.
         /// </summary>

@@ -550,6 +550,11 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             return Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        public string GetLastSynchronizedValue()
+        {
+            return Convert.ToString(LastSynchronizedValue, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         private void SetValue(T newValue, ValueChangeOrigin origin, ValueSource source)
         {
             bool valueChanged = CheckForChange(value, newValue);

@@ -1,10 +1,7 @@
 using System;
 using HMI.Core.DeviceAccess;
-using HMI.Runtime.DeviceModel.Model;
 using HMI.Runtime.DeviceModel.Utils;
 using LogLibrary;
-using HMI.Runtime.DeviceModel.Model.Base;
-using ModelEvaluation.DataModel;
 
 using HMI.Core.Services;
 

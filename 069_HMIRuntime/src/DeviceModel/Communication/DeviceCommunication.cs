@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HMI.Base.Communication;
+using Extensions = HMI.Runtime.DeviceModel.Utils.Extensions;
 
 namespace HMI.Runtime.DeviceModel.Communication
 {

@@ -1,5 +1,6 @@
 using System.Reflection;
 
+using TextResources;
 using TextResources.ResourceManager;
 
 #region ITSABLE

@@ -1,4 +1,3 @@
-using DeviceModel.SecurityModel;
 using System;
 using System.Linq;
 
@@ -37,11 +36,11 @@ namespace HMI.Runtime.DeviceModel.Utils
         }
 
         /// <summary>
-        /// Every input value maps to I2C; the argument is not read.
+        /// Every input value maps to Bluetooth; the argument is not read.
         /// </summary>
         public static HMI.Base.Communication.BusType ToHATBusType(this global::DeviceModel.BusType busType)
         {
-            return HMI.Base.Communication.BusType.I2C;
+            return HMI.Base.Communication.BusType.Bluetooth;
         }
     }
 }

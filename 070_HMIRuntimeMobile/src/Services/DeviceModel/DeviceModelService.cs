@@ -9,6 +9,7 @@ using LogLibrary;
 using System;
 using System.IO;
 using System.Threading.Tasks;
+using Environment = System.Environment;
 
 namespace HMI.Runtime.Mobile.Services.DeviceModel
 {

@@ -11,6 +11,22 @@ namespace BasicWizardService.Contract.Hmi
         private IServiceManager serviceManager;
 
         /// <summary>
+        /// Contract of a wizard page
+        /// </summary>
+        /// <param name="pageTitle">Headline of the page</param>
+        /// <param name="pageDescription">Description text below the headline</param>
+        /// <param name="pageId">Id of this page</param>
+        /// <param name="type">Page Type, defaults to GenericPage</param>
+        public PageContract(ITextResource pageTitle, ITextResource pageDescription, string pageId, PageType type = PageType.GenericPage)
+        {
+            this.title = pageTitle;
+            this.description = pageDescription;
+            this.id = pageId;
+            this.pageType = type;
+            this.isVisible = true;
+        }
+
+        /// <summary>
         /// Serviceprovider
         /// </summary>
         public IServiceManager ServiceManager

@@ -21,5 +21,17 @@ namespace BasicWizardService.Contract.Hmi
 		/// parameter is initiated with Viewmodel.Service as object instance.
 		/// </summary>
 		PageWithService,
+		Undefined,
+		DefaultPage,
+		Normal,
+		Execution,
+		Edit,
+		Dialog,
+		Configuration,
+		Content,
+		Control,
+		Summary,
+		ViewContent,
+		LineDiagram,
 	}
 }

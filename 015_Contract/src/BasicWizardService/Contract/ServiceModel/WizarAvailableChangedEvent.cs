@@ -1,4 +1,3 @@
-using ReferencesNetStandard.BasicWizardService.Contract.Hmi;
 using Prism.Events;
 
 namespace BasicWizardService.Contract.ServiceModel

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using DeviceBackupService.Contract.Common;
 using DeviceBackupService.Contract.ServiceModel;
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core;
+using HMI.Core.Services;
 using System.IO;
 
 namespace DeviceBackupService.Contract.Common

@@ -31,8 +31,8 @@ namespace DeviceIdentificationService.Contract.Common
         global::HMI.Core.TypedArgument<global::System.String> ReadFailedLoginEntry3 { get;  }
         global::HMI.Core.IArgument ClearLoginHistory { get;  }
         global::HMI.Core.TypedArgument<global::System.String> BleFirmwareVersion { get;  }
-        global::HMI.Core.IComboTypedArgument<global::System.Int32, global::Components.Contract.IStandardComboMember<global::System.Int32>> BluetoothAccessLevel { get;  }
-        global::System.Boolean InBTReadOnlyMode(global::HMI.Core.IComboTypedArgument<global::System.Int32, global::Components.Contract.IStandardComboMember<global::System.Int32>> bluetoothAccessLevel);
+        global::HMI.Core.IComboTypedArgument<global::System.Int32, global::HMI.Core.ContractGeneration.IStandardComboMember<global::System.Int32>> BluetoothAccessLevel { get;  }
+        global::System.Boolean InBTReadOnlyMode(global::HMI.Core.IComboTypedArgument<global::System.Int32, global::HMI.Core.ContractGeneration.IStandardComboMember<global::System.Int32>> bluetoothAccessLevel);
     }
 
     [global::System.Reflection.Obfuscation(Feature = "renaming", StripAfterObfuscation = true)]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using DeviceModel;
 using DeviceModel.CommunicationModel;
-using DeviceModel.CommunicationModel.Base.Transactions;
 using DeviceModel.CommunicationModel.Interfaces;
 using DeviceModel.GenericDeviceModel.Interfaces;
 using DeviceModel.LocalizationModel;
@@ -12,6 +11,7 @@ using DeviceModel.ParameterModel.Interfaces;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using LogLibrary;
+using RequestStatus = HMI.Core.DeviceAccess.RequestStatus;
 
 namespace HMI.Runtime.DeviceModel.Communication.Transactions;
 
@@ -58,15 +58,15 @@ internal class ArgumentTransaction(
     protected override void OnTransactionCompleted(CommunicationResultEventArgs args, bool raiseCompletedEvent = true)
     {
         List<ArgumentResult> argumentResults = [];
-        var requestStatus = RequestStatus.Error;
+        var requestStatus = RequestStatus.Failure;
 
         // If args is null, no results are built and the callback still receives an empty list with
-        // RequestStatus.Error.
+        // RequestStatus.Failure.
         if (args is not null)
         {
             requestStatus = args.Success
                 ? RequestStatus.Success
-                : RequestStatus.Failed;
+                : RequestStatus.Failure;
 
             foreach (var transmittedElement in args.TransmittedElements)
             {
@@ -94,7 +94,7 @@ internal class ArgumentTransaction(
 
                 if (args.DeviceErrors is not null)
                     foreach (var error in args.DeviceErrors)
-                        this.logger.Error($"Device error: {error?.ErrorCode} - {error?.Message?.GetText(TextType.Message)}");
+                        this.logger.Error($"Device error: {error?.ErrorCode} - {error?.Message?.GetText(TextType.LABEL)}");
             }
         }
 

@@ -111,10 +111,10 @@ namespace HMI.Runtime.DeviceModel.Communication.Transactions
             RequestStatus status;
             byte[] data;
             // When the object could not be addressed, the device is never contacted and the caller
-            // is told DeviceFailure with no data.
+            // is told Failure with no data.
             if (this.objectNumber == null)
             {
-                status = RequestStatus.DeviceFailure;
+                status = RequestStatus.Failure;
                 data = null;
 
                 this.logger.Error($"{nameof(DeviceObjectTransaction)}.Execute - device object is not defined!", null, ((Action)(() => { })).Method.DeclaringType.Namespace, 96);
@@ -184,7 +184,7 @@ namespace HMI.Runtime.DeviceModel.Communication.Transactions
 
         /// <summary>
         /// Translates the device-model status into this layer's status. Unrecognised values are
-        /// logged and treated as DeviceFailure, so callers only ever see the three known states.
+        /// logged and treated as Failure, so callers only ever see the three known states.
         /// </summary>
         private RequestStatus MapRequestStatus(global::DeviceModel.RequestStatus status)
         {
@@ -195,9 +195,9 @@ namespace HMI.Runtime.DeviceModel.Communication.Transactions
                         return RequestStatus.Success;
                     }
 
-                case global::DeviceModel.RequestStatus.DeviceFailure:
+                case global::DeviceModel.RequestStatus.Failure:
                     {
-                        return RequestStatus.DeviceFailure;
+                        return RequestStatus.Failure;
                     }
 
                 case global::DeviceModel.RequestStatus.Discarded:
@@ -208,7 +208,7 @@ namespace HMI.Runtime.DeviceModel.Communication.Transactions
                 default:
                     {
                         this.logger.Error($"{nameof(DeviceObjectTransaction)}.OnReadRequestCompleted - unknown result {status}", null, ((Action)(() => { })).Method.DeclaringType.Namespace, 128);
-                        return RequestStatus.DeviceFailure;
+                        return RequestStatus.Failure;
                     }
             }
         }

@@ -6,11 +6,9 @@ using System.Threading.Tasks;
 using DeviceModel;
 
 using HMI.Base.Communication;
-using HMI.Base.Texts;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
 using HMI.Runtime.DeviceModel.Communication;
-using HMI.Runtime.DeviceModel.Entities.Texts;
 
 using LogLibrary;
 
@@ -73,7 +71,7 @@ class DeviceWriteTransaction : ITransaction
   {
     // complete all parameters as canceled
     foreach (PendingWrite commParam in DeviceModelIds)
-      commParam.Completion.TrySetResult((RequestStatus.Canceled, null, null));
+      commParam.Completion.TrySetResult((RequestStatus.Cancelled, null, null));
   }
 
   public async Task Execute(IDataManager dataManger)
@@ -91,18 +89,18 @@ class DeviceWriteTransaction : ITransaction
     // completes, this never returns and _onCompleted is never called.
     await Task.WhenAll(tasks);
 
-    // Start at Ready and let any non-Ready status overwrite it, so the last failing or canceled
+    // Start at Success and let any non-Success status overwrite it, so the last failing or canceled
     // write in list order decides the overall result.
-    RequestStatus result = RequestStatus.Ready;
+    RequestStatus result = RequestStatus.Success;
     foreach (PendingWrite commParam in DeviceModelIds)
     {
       (RequestStatus status, _, DeviceErrorInformation error) = commParam.Completion.Task.Result;
 
-      if (status != RequestStatus.Ready)
+      if (status != RequestStatus.Success)
         result = status;
 
       if (error != null)
-        _logger.Error($"Error number: {commParam.ObjectNumber.ObjNo}, Err subindex: {commParam.ObjectNumber.SubNo}, code: {error.ErrorCode}, {error.Message?.GetText(global::DeviceModel.LocalizationModel.TextType.Description, null, "missing error message")}");
+        _logger.Error($"Error number: {commParam.ObjectNumber.ObjNo}, Err subindex: {commParam.ObjectNumber.SubNo}, code: {error.ErrorCode}, {error.Message?.GetText(global::DeviceModel.LocalizationModel.TextType.HELP, null, "missing error message")}");
     }
 
     // Called exactly once per Execute, after all writes have completed and all errors are logged.
@@ -118,17 +116,17 @@ class DeviceWriteTransaction : ITransaction
   {
     switch (value)
     {
-      case global::DeviceModel.RequestStatus.Canceled:
-        return RequestStatus.Canceled;
-      case global::DeviceModel.RequestStatus.Ready:
-        return RequestStatus.Ready;
-      case global::DeviceModel.RequestStatus.Failed:
-        return RequestStatus.Failed;
+      case global::DeviceModel.RequestStatus.Discarded:
+        return RequestStatus.Cancelled;
+      case global::DeviceModel.RequestStatus.Success:
+        return RequestStatus.Success;
+      case global::DeviceModel.RequestStatus.Failure:
+        return RequestStatus.Failure;
       default:
-        // Unknown statuses are logged and treated as Failed, so the overall result cannot stay
-        // Ready.
+        // Unknown statuses are logged and treated as Failure, so the overall result cannot stay
+        // Success.
         _logger.Error($"The RequestStatus {value} is invalid for the DataManager interface. 1 = failed will be used.");
-        return RequestStatus.Failed; // this should not happen
+        return RequestStatus.Failure; // this should not happen
     }
   }
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using DeviceModel;
 using DeviceModel.CommunicationModel;
 using DeviceModel.CommunicationModel.Interfaces;
-using HMI.Runtime.DeviceModel.Communication.Workflow;
 using HMI.Runtime.DeviceModel.Services;
 using HMI.Runtime.DeviceModel.Utils;
 using LogLibrary;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using DeviceModel;
 using DeviceModel.CommunicationModel;
 using DeviceModel.CommunicationModel.Interfaces;
-using HMI.Runtime.DeviceModel.Communication.Workflow;
 using LogLibrary;
 using TextResources;
 

@@ -10,7 +10,6 @@ using DeviceModel.MenuModel;
 using DeviceModel.MenuModel.Interfaces;
 using DeviceModel.ModelPlugins;
 using DeviceModel.ParameterModel.Interfaces;
-using DeviceModel.TextModel.Interfaces;
 using HMI.Core;
 using HMI.Core.IoCContainer;
 using HMI.Core.Services;
@@ -93,7 +92,7 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
                 : (true, mInfo);
         }
 
-        public override Task<(bool success, ReportContentProviderData)> GetReportContentAsync()
+        public override Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
         {
             return base.GetReportContentAsync();
         }
@@ -108,7 +107,7 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
         }
 
         /// <inheritdoc/>
-        public override async Task<(bool success, IEnumerable<IEnumerable<string>> data)> GetSnapshotDataAsync(CancellationToken ct)
+        public override async Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(CancellationToken ct)
         {
             Logger.Debug("Snapshot data requested.", "", 150, "C:\\buildagent\\work\\52e2b65e17239214\\RENTENOR\\Source\\Development\\HMI.Runtime.DeviceModel\\Services\\ModelInfo\\ModelInfoService.cs");
             var congiRoot = (MenuNode)environment.Model.ConfigurationRootMenu;
@@ -150,7 +149,7 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
                 // "", label].
                 var menuNodeText = Enumerable.Repeat<string>("", indentationLevel).ToList();
 
-                menuNodeText.Add(menuNode.TextProvider.GetText(TextType.Text, null, "No Text"));
+                menuNodeText.Add(menuNode.TextProvider.GetText(TextType.LABEL, null, "No Text"));
                 reportContentLines.Add(menuNodeText);
 
                 foreach (var child in menuNode.Children)
@@ -183,7 +182,7 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
                 (var formatedValue, var unit)
                     = FormatValue(parameter, Context.IoCContainer.Resolve<IRuntimeSettings>().FloatingPointDecimals);
 
-                menuEndPointContentLines.Add(menuEndPoint.ReferencedItem.TextProvider.GetText(TextType.Text, null, "No Text"));
+                menuEndPointContentLines.Add(menuEndPoint.ReferencedItem.TextProvider.GetText(TextType.LABEL, null, "No Text"));
                 // A null unit concatenates as empty, so 12.5 with no unit becomes "12.5 " with a
                 // trailing space.
                 menuEndPointContentLines.Add(formatedValue + " " + unit);
@@ -219,7 +218,7 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
                     return null;
                 }
 
-                menuInfo.Label = menuNode.TextProvider.GetText(TextType.Text, null, "No Text");
+                menuInfo.Label = menuNode.TextProvider.GetText(TextType.LABEL, null, "No Text");
                 foreach (var child in menuNode.Children)
                 {
                     if (tokenToCancel.IsCancellationRequested)
@@ -250,13 +249,13 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
                     return null;
                 }
 
-                menuInfo.Label = menuEndPoint.TextProvider?.GetText(TextType.Text, null, "No Text");
+                menuInfo.Label = menuEndPoint.ReferencedItem?.TextProvider?.GetText(TextType.LABEL, null, "No Text");
 
                 // When the endpoint has no label of its own, the referenced parameter's text is
                 // used instead.
                 if (string.IsNullOrEmpty(menuInfo.Label))
                 {
-                    menuInfo.Label = menuEndPoint.ReferencedItem?.TextProvider?.GetText(TextType.Text, null, "No Text");
+                    menuInfo.Label = menuEndPoint.ReferencedItem?.TextProvider?.GetText(TextType.LABEL, null, "No Text");
                 }
 
                 var transactionService = Context.IoCContainer.Resolve<DeviceTransactionService>();
@@ -276,7 +275,7 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
             if (item is MenuEndpoint menuEndpoint
                 && menuEndpoint.ReferencedItem is UIPlugin uiPlugin)
             {
-                menuInfo.Label = uiPlugin.TextProvider.GetText(TextType.Text, null, "No Text");
+                menuInfo.Label = uiPlugin.TextProvider.GetText(TextType.LABEL, null, "No Text");
             }
 
             return null;
@@ -286,9 +285,9 @@ namespace HMI.Runtime.DeviceModel.Services.ModelInfo
             var format = parameter.GenericFormatInfo.FormatType;
             // Boolean, enumeration and time values are shown through the parameter's own formatted
             // text rather than the numeric formatter.
-            if (format == global::DeviceModel.ParameterModel.ScalarParameter.FormatType.Boolean
-                || format == global::DeviceModel.ParameterModel.ScalarParameter.FormatType.Enumeration
-                || format == global::DeviceModel.ParameterModel.ScalarParameter.FormatType.Time)
+            if (format == global::DeviceModel.ParameterModel.ScalarParameter.FormatType.Toggle
+                || format == global::DeviceModel.ParameterModel.ScalarParameter.FormatType.ValueList
+                || format == global::DeviceModel.ParameterModel.ScalarParameter.FormatType.DateSelection)
             {
                 // Only byte, int and uint parameters are accepted for these formats. Any other
                 // type is logged and shown as empty value and unit.

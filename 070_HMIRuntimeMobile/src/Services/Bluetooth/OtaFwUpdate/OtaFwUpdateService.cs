@@ -399,7 +399,7 @@ namespace HMI.Runtime.Mobile.Services.Bluetooth.OtaFwUpdate
             var modelStream = compatibilityResolver.GetDeviceModelStream();
 
             // Load DeviceModel
-            var loadResult = await this.deviceModelService.LoadModel(modelStream, device);
+            var loadResult = await this.deviceModelService.LoadModel(modelStream, device, null);
 
             // Handle Result
             return loadResult == LoadError.NoError;

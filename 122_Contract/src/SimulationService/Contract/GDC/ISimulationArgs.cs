@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using HMI.Core;
 
 namespace SimulationService.Contract.GDC
