@@ -1,4 +1,4 @@
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using HMI.Core;
 using HMI.Core.StateMachine;
 using NE107.Lib.Config;

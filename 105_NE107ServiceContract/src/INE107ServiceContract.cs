@@ -2,7 +2,6 @@ using HMI.Base.Communication;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
-using HMI.Core.WellknownArguments;
 using NE107.Lib.Config;
 using System;
 

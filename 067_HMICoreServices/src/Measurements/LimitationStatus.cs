@@ -6,5 +6,9 @@ public enum LimitationStatus
     NotLimited = 0x1,
     LowLimited = 0x2,
     HighLimited = 0x3,
-    Constant = 0x4
+    Constant = 0x4,
+    Primary,
+    PrimaryAlarm,
+    Secondary,
+    SecondaryAlarm
 }

@@ -4,5 +4,8 @@ public enum MeasurementCategory
 {
     MeasuredValue,
     DiagnosticValue,
-    Totaliser
+    Totaliser,
+    Static,
+    Hpr,
+    Triggered
 }

@@ -414,13 +414,13 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable
             // the length units.
             switch (this.MapConversionTableValueToConversionTableType(this.ConversionTableType.Value))
             {
-                case Level.ConversionTable.ConversionTableType.Volume:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume:
                     return this.VolumeUnits;
-                case Level.ConversionTable.ConversionTableType.Flow:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow:
                     return this.VolumeFlowUnits;
-                case Level.ConversionTable.ConversionTableType.Length:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length:
                     return this.LengthUnitsArgument;
-                case Level.ConversionTable.ConversionTableType.Mass:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Mass:
                     return this.MassUnits;
             }
 
@@ -432,13 +432,13 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable
         {
             switch (this.MapConversionTableValueToConversionTableType(this.ConversionTableType.Value))
             {
-                case Level.ConversionTable.ConversionTableType.Volume:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume:
                     return this.VolumeUnits.Value;
-                case Level.ConversionTable.ConversionTableType.Flow:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow:
                     return this.VolumeFlowUnits.Value;
-                case Level.ConversionTable.ConversionTableType.Length:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length:
                     return this.LengthUnitsArgument.Value;
-                case Level.ConversionTable.ConversionTableType.Mass:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Mass:
                     return this.MassUnits.Value;
             }
 
@@ -446,33 +446,33 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable
             return this.LengthUnitsArgument.Value;
         }
 
-        public Level.ConversionTable.ConversionTableType MapConversionTableValueToConversionTableType(int tableType)
+        public LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType MapConversionTableValueToConversionTableType(int tableType)
         {
             switch (tableType)
             {
                 case 0:
-                    return Level.ConversionTable.ConversionTableType.Volume;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume;
 
                 case 5:
-                    return Level.ConversionTable.ConversionTableType.Volume;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume;
 
                 case 1:
-                    return Level.ConversionTable.ConversionTableType.Flow;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow;
 
                 case 10:
-                    return Level.ConversionTable.ConversionTableType.Flow;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow;
 
                 case 2:
-                    return Level.ConversionTable.ConversionTableType.Length;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length;
 
                 case 4:
-                    return Level.ConversionTable.ConversionTableType.Length;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length;
 
                 case 6:
-                    return Level.ConversionTable.ConversionTableType.Mass;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Mass;
 
                 default:
-                    return Level.ConversionTable.ConversionTableType.None;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.None;
             }
         }
 

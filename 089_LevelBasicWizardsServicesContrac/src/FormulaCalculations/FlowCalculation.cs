@@ -58,29 +58,29 @@ namespace LevelBasicWizardsServices.Contracts.FormulaCalculations
             // names that are not listed are ignored, and a missing side stays 0.
             foreach (var side in tankSides)
             {
-                if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Length))
+                if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.LowerH))
                     tankLength = unitLibraryService.Convert(side.SideValue, inputLengthUnit, meterInputUnitId);
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.RoundDiameter))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.M))
                     tankRoundDiameter = unitLibraryService.Convert(side.SideValue, inputLengthUnit, meterInputUnitId);
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Width))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.LowerB))
                     tankWidth = unitLibraryService.Convert(side.SideValue, inputLengthUnit, meterInputUnitId);
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Distance))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.A))
                     tankDistance = unitLibraryService.Convert(side.SideValue, inputLengthUnit, meterInputUnitId);
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Height))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.F))
                     tankHeight = unitLibraryService.Convert(side.SideValue, inputLengthUnit, meterInputUnitId);
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.RoundLevel))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.L))
                     tankRoundLevel = unitLibraryService.Convert(side.SideValue, inputLengthUnit, meterInputUnitId);
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Level))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.P))
                     tankLevel = side.SideValue;
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Angle))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.LowerM))
                     tankAngle = side.SideValue;
-                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Rournumber))
+                else if (side.SideName == EnumerableExtensions.GetEnumDescription(TankSideIdentificator.Hmax))
                     tankRournumber = side.SideValue;
             }
                 switch (tankShapeIdentificator)
                 {
                 //1-Rectangular in, rectangular out
-                case TankShapeIdentificator.RtRectangularWeir:
+                case TankShapeIdentificator.Parshall:
                     double amountTotal = 0.0;
                     double j = 0.0;
                     // The crest width in meters selects a coefficient and an exponent for Q =
@@ -215,7 +215,7 @@ namespace LevelBasicWizardsServices.Contracts.FormulaCalculations
                     }
                     break;
                 //2-V-Notch
-                case TankShapeIdentificator.VNotchWeir:
+                case TankShapeIdentificator.V_Notch:
                     amountTotal = 0.0;
                     var deltaH = 0.0;
                     // Rournumber is used here as the notch angle in degrees. The cubic gives a
@@ -245,7 +245,7 @@ namespace LevelBasicWizardsServices.Contracts.FormulaCalculations
                     }
                     break;
                 //3-SUTRO
-                case TankShapeIdentificator.SutroWeir:
+                case TankShapeIdentificator.Rectangular_Notch:
                     amountTotal = 0.0;
                     deltaH = 0.0;
                     var relation = 0.0;
@@ -298,7 +298,7 @@ namespace LevelBasicWizardsServices.Contracts.FormulaCalculations
                     }
                     break;
                 //4-Rectangular flume - BS3680
-                case TankShapeIdentificator.RectangularFlume:
+                case TankShapeIdentificator.Venturi_Rectangular:
                     double psi = 0.0, wettedPerimeter = 0.0, amountOfFlow = 0.0, crossArea = 0.0, y = 0.0, difference = 0.0;
                     int i = 0;
                     bool valuesLearned = false;
@@ -372,7 +372,7 @@ namespace LevelBasicWizardsServices.Contracts.FormulaCalculations
                     }
                     break;
                 //5-Venturi flume - BS3680
-                case TankShapeIdentificator.VenturiFlue:
+                case TankShapeIdentificator.Venturi_Trapezoidal:
                     deltaH = 0.0;
                     psi = 0.0;
                     y = 0.0;
@@ -467,7 +467,7 @@ namespace LevelBasicWizardsServices.Contracts.FormulaCalculations
                     }
                     break;
                 //6-Round flume - BS3680
-                case TankShapeIdentificator.RoundFlume:
+                case TankShapeIdentificator.Venturi_U:
                     psi = 0.0;
                     y = 0.0;
                     shapeCoefficient = 0.0;

@@ -80,89 +80,89 @@ public class MassAndVolumeCalculation
 		var sideN = 0.0;
 		foreach (TankSideDescriptor tankSide in tankSides)
 		{
-			if (tankSide.SideName == TankSideIdentificator.R.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.Hmax.GetEnumDescription())
 			{
 				// All sides are converted to metres, so every volume below is in cubic metres.
 				sideR = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 				continue;
 			}
-			if (tankSide.SideName == TankSideIdentificator.S.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.B.GetEnumDescription())
 			{
 				sideS = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 				continue;
 			}
-			if (tankSide.SideName == TankSideIdentificator.T.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.A.GetEnumDescription())
 			{
 				sideT = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 				continue;
 			}
-			if (tankSide.SideName == TankSideIdentificator.V.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.C.GetEnumDescription())
 			{
 				sideV = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 				continue;
 			}
-			if (tankSide.SideName == TankSideIdentificator.R1.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.D.GetEnumDescription())
 			{
 				sideR1 = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 				continue;
 			}
-			if (tankSide.SideName == TankSideIdentificator.R2.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.E.GetEnumDescription())
 			{
 				sideR2 = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 				continue;
 			}
-			if (tankSide.SideName == TankSideIdentificator.O.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.R1.GetEnumDescription())
 			{
 				sideO = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 				continue;
 			}
-			if (tankSide.SideName == TankSideIdentificator.N.GetEnumDescription())
+			if (tankSide.SideName == TankSideIdentificator.R2.GetEnumDescription())
 			{
 				sideN = unitLibraryService.Convert(tankSide.SideValue, inputLengthUnit, meterInputUnitId);
 			}
 		}
 		switch (tankShapeIdentificator)
 		{
-		case TankShapeIdentificator.I:
+		case TankShapeIdentificator.Cylindrical_Horizontal:
 			maxLevel = sideV;
 			InitializeCylinderGeometry(HeadType.Flat, HeadType.Flat, 0.0, 0.0, sideV / 2.0, sideR, 0.0);
 			break;
-		case TankShapeIdentificator.I1:
+		case TankShapeIdentificator.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal:
 			maxLevel = sideV;
 			InitializeCylinderGeometry(HeadType.Elliptical, HeadType.Elliptical, sideO, sideN, sideV / 2.0, sideR, 0.0);
 			break;
-		case TankShapeIdentificator.I2:
+		case TankShapeIdentificator.Cylindrical_Horizontal_Hemispherical_Hemispherical:
 			maxLevel = sideV;
 			InitializeCylinderGeometry(HeadType.Spherical, HeadType.Spherical, sideO, sideN, sideV / 2.0, sideR, 0.0);
 			break;
-		case TankShapeIdentificator.Y:
+		case TankShapeIdentificator.Cylindrical_Vertical:
 			maxLevel = sideR;
 			InitializeCylinderGeometry(HeadType.Flat, HeadType.Flat, 0.0, 0.0, sideV / 2.0, sideR, 90.0);
 			break;
-		case TankShapeIdentificator.Y1:
+		case TankShapeIdentificator.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal:
 			maxLevel = sideR + sideO + sideN;
 			InitializeCylinderGeometry(HeadType.Elliptical, HeadType.Elliptical, sideO, sideN, sideV / 2.0, sideR, 90.0);
 			break;
-		case TankShapeIdentificator.Y2:
+		case TankShapeIdentificator.Cylindrical_Vertical_Spherical_Spherical:
 			maxLevel = sideR + sideO + sideN;
 			InitializeCylinderGeometry(HeadType.Spherical, HeadType.Spherical, sideO, sideN, sideV / 2.0, sideR, 90.0);
 			break;
-		case TankShapeIdentificator.R:
+		case TankShapeIdentificator.Cylindrical_Vertical_Void_Conical:
 			maxLevel = sideR + sideS;
 			break;
-		case TankShapeIdentificator.R_1:
+		case TankShapeIdentificator.Cylindrical_Vertical_Void_SLant:
 			maxLevel = sideR;
 			break;
-		case TankShapeIdentificator.L:
+		case TankShapeIdentificator.Spherical:
 			maxLevel = sideV;
 			break;
-		case TankShapeIdentificator.B:
+		case TankShapeIdentificator.Rectangular_Vertical_Flat_Flat:
 			maxLevel = sideR;
 			break;
-		case TankShapeIdentificator.B_1:
+		case TankShapeIdentificator.Rectangular_Vertical_Flat_Conical:
 			maxLevel = sideR + sideS;
 			break;
-		case TankShapeIdentificator.C:
+		case TankShapeIdentificator.Rectangular_Vertical_Flat_Slant:
 			maxLevel = sideR;
 			break;
 		}
@@ -180,39 +180,39 @@ public class MassAndVolumeCalculation
 		{
 			switch (tankShapeIdentificator)
 			{
-			case TankShapeIdentificator.I:
+			case TankShapeIdentificator.Cylindrical_Horizontal:
 				value = CalculateCylinderWithHeadsVolume(level, HeadType.Flat, HeadType.Flat);
 				break;
-			case TankShapeIdentificator.I1:
+			case TankShapeIdentificator.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal:
 				value = CalculateCylinderWithHeadsVolume(level, HeadType.Elliptical, HeadType.Elliptical);
 				break;
-			case TankShapeIdentificator.I2:
+			case TankShapeIdentificator.Cylindrical_Horizontal_Hemispherical_Hemispherical:
 				value = CalculateCylinderWithHeadsVolume(level, HeadType.Spherical, HeadType.Spherical);
 				break;
-			case TankShapeIdentificator.Y:
+			case TankShapeIdentificator.Cylindrical_Vertical:
 				value = CalculateCylinderWithHeadsVolume(level, HeadType.Flat, HeadType.Flat);
 				break;
-			case TankShapeIdentificator.Y1:
+			case TankShapeIdentificator.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal:
 				value = CalculateCylinderWithHeadsVolume(level, HeadType.Elliptical, HeadType.Elliptical);
 				break;
-			case TankShapeIdentificator.Y2:
+			case TankShapeIdentificator.Cylindrical_Vertical_Spherical_Spherical:
 				value = CalculateCylinderWithHeadsVolume(level, HeadType.Spherical, HeadType.Spherical);
 				break;
-			case TankShapeIdentificator.R:
+			case TankShapeIdentificator.Cylindrical_Vertical_Void_Conical:
 				value = CalculateConicalBottomTankVolume(sideR, sideS, sideT, sideV, level);
 				break;
-			case TankShapeIdentificator.R_1:
+			case TankShapeIdentificator.Cylindrical_Vertical_Void_SLant:
 				value = CalculateRoundBottomTankVolume(sideR, sideS, sideT, sideV, level);
 				break;
-			case TankShapeIdentificator.L:
+			case TankShapeIdentificator.Spherical:
 				// This is the spherical cap volume π/3·h²(3r − h) with r = V/2, so 3r = 1.5·V. At
 				// h = V it gives the full sphere, πV³/6.
 				value = Math.PI / 3.0 * Math.Pow(level, 2.0) * (1.5 * sideV - level);
 				break;
-			case TankShapeIdentificator.B:
+			case TankShapeIdentificator.Rectangular_Vertical_Flat_Flat:
 				value = sideS * sideT * level;
 				break;
-			case TankShapeIdentificator.B_1:
+			case TankShapeIdentificator.Rectangular_Vertical_Flat_Conical:
 			{
 				var topWidth = 0.0;
 				var bottomWidth = 0.0;
@@ -235,7 +235,7 @@ public class MassAndVolumeCalculation
 				}
 				break;
 			}
-			case TankShapeIdentificator.C:
+			case TankShapeIdentificator.Rectangular_Vertical_Flat_Slant:
 				// S is capped at R, so R − S is never negative. Below R − S the section is a
 				// triangle whose area grows with the square of the level. Above it, the section is
 				// the full-width rectangle.

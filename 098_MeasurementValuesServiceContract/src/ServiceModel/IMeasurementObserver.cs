@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using HMI.Core.Services.Measurements;
 using MeasurementValuesService.Contract.ServiceModel;
 
 namespace MeasurementValuesService.Contract.ServiceModel

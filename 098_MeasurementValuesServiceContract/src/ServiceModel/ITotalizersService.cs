@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using HMI.Core.Services;
 using HMI.Base;
 using HMI.Base.Communication;
+using HMI.Core;
 
 namespace MeasurementValuesService.Contract.ServiceModel
 {

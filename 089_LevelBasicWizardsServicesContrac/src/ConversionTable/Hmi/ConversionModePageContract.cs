@@ -21,7 +21,7 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable.Hmi
         public ConversionModePageContract(ITextResource pageTitle, ITextResource pageDescription,
             string pageId, TypedArgument<int> tableSize,
             IComboTypedArgument<int, IStandardComboMember<int>> conversionMode)
-            : base(pageTitle, pageDescription, pageId)
+            : base(pageTitle, pageDescription, pageId, null)
         {
             m_conversionMode = conversionMode;
             this.TableSize = tableSize;

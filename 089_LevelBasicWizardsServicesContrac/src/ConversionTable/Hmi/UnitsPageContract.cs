@@ -52,7 +52,7 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable.Hmi
             IComboTypedArgument<int, IStandardComboMember<int>> conversionOptions,
             TypedArgument<double> levelMax,
             TypedArgument<double> levelMin)
-            : base(pageTitle, pageDescription, pageId)
+            : base(pageTitle, pageDescription, pageId, null)
         {
             // pageVisible may be null, and then IsVisible always returns true.
             this.pageVisible = pageVisible;

@@ -2,12 +2,10 @@ namespace LevelBasicWizardsServices.Contracts.QuickSetup.Hmi
 {
     using System.Collections.Generic;
     using BasicWizardService.Contract.Hmi;
-    using HMI.Base.Comparison;
     using HMI.Core;
     using HMI.Core.ContractGeneration;
     using LevelBasicWizardsServices.Contracts.FormulaCalculations;
     using LevelBasicWizardsServices.Contracts.Internationalization;
-    using LevelImportExport.Types;
     using TextResources;
 
     /// <summary>

@@ -173,10 +173,10 @@ namespace LevelBasicWizardsServices.Contracts.QuickSetup.Hmi
         public List<SummaryItem> GetItemsForReport()
         {
             List<SummaryItem> items = new List<SummaryItem>();
-            items.Add(new SummaryItem(deviceTag.Label.Value, deviceTag.DisplayValue));
-            items.Add(new SummaryItem(mediumType.Label.Value, mediumType.DisplayValue));
-            items.Add(new SummaryItem(appLicationType.Label.Value, appLicationType.DisplayValue));
-            items.Add(new SummaryItem(lengthUnit.Label.Value, lengthUnit.DisplayValue));
+            items.Add(new SummaryItem(deviceTag.Label.Value, deviceTag.DisplayValue, string.Empty));
+            items.Add(new SummaryItem(mediumType.Label.Value, mediumType.DisplayValue, string.Empty));
+            items.Add(new SummaryItem(appLicationType.Label.Value, appLicationType.DisplayValue, string.Empty));
+            items.Add(new SummaryItem(lengthUnit.Label.Value, lengthUnit.DisplayValue, string.Empty));
             items.Add(new FloatSummaryItem(distance3.Label.Value, distance3.Value, lengthUnit.DisplayValue));
             items.Add(new FloatSummaryItem(distance2.Label.Value, distance2.Value, lengthUnit.DisplayValue));
             items.Add(new FloatSummaryItem(conversionMax.Label.Value, conversionMax.Value, conversionMax.Unit));
@@ -206,10 +206,10 @@ namespace LevelBasicWizardsServices.Contracts.QuickSetup.Hmi
         private List<SummaryItem> GetConversionSummaryItems()
         {
             var items = new List<SummaryItem>();
-            items.Add(new SummaryItem(deviceTag.Label.Value, deviceTag.DisplayValue));
-            items.Add(new SummaryItem(mediumType.Label.Value, mediumType.DisplayValue));
-            items.Add(new SummaryItem(appLicationType.Label.Value, appLicationType.DisplayValue));
-            items.Add(new SummaryItem(lengthUnit.Label.Value, lengthUnit.DisplayValue));
+            items.Add(new SummaryItem(deviceTag.Label.Value, deviceTag.DisplayValue, string.Empty));
+            items.Add(new SummaryItem(mediumType.Label.Value, mediumType.DisplayValue, string.Empty));
+            items.Add(new SummaryItem(appLicationType.Label.Value, appLicationType.DisplayValue, string.Empty));
+            items.Add(new SummaryItem(lengthUnit.Label.Value, lengthUnit.DisplayValue, string.Empty));
             items.Add(new FloatSummaryItem(distance3.Label.Value, distance3.Value, lengthUnit.DisplayValue));
             items.Add(new FloatSummaryItem(distance2.Label.Value, distance2.Value, lengthUnit.DisplayValue));
             // Uses the first non-null member's name as the row label. If no member exists,
@@ -248,10 +248,10 @@ namespace LevelBasicWizardsServices.Contracts.QuickSetup.Hmi
         private List<BasicWizardService.Contract.Hmi.SummaryItem> CalculatedVolumeContracts()
         {
             var conversionsummarayItems = new List<SummaryItem>();
-            conversionsummarayItems.Add(new SummaryItem(deviceTag.Label.Value, deviceTag.DisplayValue));
-            conversionsummarayItems.Add(new SummaryItem(mediumType.Label.Value, mediumType.DisplayValue));
-            conversionsummarayItems.Add(new SummaryItem(appLicationType.Label.Value, appLicationType.DisplayValue));
-            conversionsummarayItems.Add(new SummaryItem(lengthUnit.Label.Value, lengthUnit.DisplayValue));
+            conversionsummarayItems.Add(new SummaryItem(deviceTag.Label.Value, deviceTag.DisplayValue, string.Empty));
+            conversionsummarayItems.Add(new SummaryItem(mediumType.Label.Value, mediumType.DisplayValue, string.Empty));
+            conversionsummarayItems.Add(new SummaryItem(appLicationType.Label.Value, appLicationType.DisplayValue, string.Empty));
+            conversionsummarayItems.Add(new SummaryItem(lengthUnit.Label.Value, lengthUnit.DisplayValue, string.Empty));
             conversionsummarayItems.Add(new FloatSummaryItem(distance3.Label.Value, distance3.Value, lengthUnit.DisplayValue));
             conversionsummarayItems.Add(new FloatSummaryItem(distance2.Label.Value, distance2.Value, lengthUnit.DisplayValue));
             conversionsummarayItems.Add(new FloatSummaryItem(percent100Label.AllValues.FirstOrDefault(member => member != null).Name.Value, conversionMax.Value, lengthUnit.DisplayValue));

@@ -51,101 +51,101 @@ namespace LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape {
                 // In the horizontal cylinders levelMax fills c and the converted side default
                 // fills Lvmax. The vertical shapes below do it the other way round. Swapping them
                 // here would change which field the user sees prefilled with the measuring range.
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Tank, TankShapeIdentificator.CylindricalHorizontalTank,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Tank, TankShapeIdentificator.Cylindrical_Horizontal,
                 new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
                 // The ellipsoidal and hemispherical ends add W and H, both filled from the same
                 // radius default, so they start equal, for example 0.4 and 0.4 when the radius
                 // converts to 0.4.
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.CylindricalHorizontalTankWithEllipsoidalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Hemispherical_Hemispherical_Tank, TankShapeIdentificator.CylindricalHorizontalTankWithHemisphericalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Hemispherical_Hemispherical_Tank, TankShapeIdentificator.Cylindrical_Horizontal_Hemispherical_Hemispherical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                ));
                 // From here on the vertical and rectangular shapes put levelMax into Lvmax and the
                 // converted side default into c or the other lettered sides.
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Tank, TankShapeIdentificator.CylindricalVerticalTank,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Tank, TankShapeIdentificator.Cylindrical_Vertical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.CylindricalVerticalTankWithEllipsoidalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Spherical_Spherical_Tank, TankShapeIdentificator.CylindricalVerticalTankWithSphericalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Spherical_Spherical_Tank, TankShapeIdentificator.Cylindrical_Vertical_Spherical_Spherical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
                 // The void conical shape fills a, b and c from one side default, so all three
                 // start at the same converted value.
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_Conical_Tank, TankShapeIdentificator.CylindricalVerticalTankWithVoidConical,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_Conical_Tank, TankShapeIdentificator.Cylindrical_Vertical_Void_Conical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a,unitService.Convert(sideValue,deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A,unitService.Convert(sideValue,deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_SLant_Tank, TankShapeIdentificator.CylindricalVerticalTankWithVoidSlant,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_SLant_Tank, TankShapeIdentificator.Cylindrical_Vertical_Void_SLant,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
                 // The spherical tank has a single descriptor, c, and it takes levelMax directly,
                 // with no device default involved.
-                tankShapesTemp.Add(new TankShapeModel(contract.Spherical_Tank, TankShapeIdentificator.SphericalTank, new List<TankSideDescriptor> {
-                    new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount)}));
-                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Flat_Tank, TankShapeIdentificator.RectangularVerticalTankWithFlatBottomFlatTop,
+                tankShapesTemp.Add(new TankShapeModel(contract.Spherical_Tank, TankShapeIdentificator.Spherical, new List<TankSideDescriptor> {
+                    new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount)}));
+                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Flat_Tank, TankShapeIdentificator.Rectangular_Vertical_Flat_Flat,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
                 // The conical top shape has the most fields of the tank shapes, five lettered
                 // sides besides Lvmax, all starting equal to the converted side default.
-                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Conical_Tank, TankShapeIdentificator.RectangularVerticalTankWithFlatBottomConicalTop, 
+                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Conical_Tank, TankShapeIdentificator.Rectangular_Vertical_Flat_Conical, 
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.d, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.e, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.D, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.E, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Slant_Tank, TankShapeIdentificator.RectangularVerticalTankWithFlatBottomSlantTop,
+                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Slant_Tank, TankShapeIdentificator.Rectangular_Vertical_Flat_Slant,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
             } else if (tableType == ConversionTableType.Flow) {
@@ -153,47 +153,47 @@ namespace LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape {
                 // Greek dimensions that follow are all prefilled from the same side default, so
                 // they start equal, for example 1.5 each when the default converts to 1.5 in the
                 // selected unit.
-                tankShapesTemp.Add(new TankShapeModel(contract.Venturi_Rectangular_Tank, TankShapeIdentificator.RectangularVenturiTank, new List<TankSideDescriptor> {
-                    new TankSideDescriptor(TankSideIdentificator.LHMaxMeasured, levelMax, unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.S, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.Tau, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.q, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                tankShapesTemp.Add(new TankShapeModel(contract.Venturi_Rectangular_Tank, TankShapeIdentificator.Venturi_Rectangular, new List<TankSideDescriptor> {
+                    new TankSideDescriptor(TankSideIdentificator.LowerH, levelMax, unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.LowerB, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.F, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.L, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
                 }));
-                tankShapesTemp.Add(new TankShapeModel(contract.Venturi_Trapezoidal_Tank, TankShapeIdentificator.TrapezoidalVenturiTank, new List<TankSideDescriptor>() {
-                    new TankSideDescriptor(TankSideIdentificator.LHMaxMeasured, levelMax, unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.S, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.Tau, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.q, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.eta, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.p, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                tankShapesTemp.Add(new TankShapeModel(contract.Venturi_Trapezoidal_Tank, TankShapeIdentificator.Venturi_Trapezoidal, new List<TankSideDescriptor>() {
+                    new TankSideDescriptor(TankSideIdentificator.LowerH, levelMax, unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.LowerB, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.F, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.L, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.LowerM, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.P, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
                 }));
-                tankShapesTemp.Add(new TankShapeModel(contract.Venturi_U_Tank, TankShapeIdentificator.CurveVenturiTank, new List<TankSideDescriptor>() {
-                    new TankSideDescriptor(TankSideIdentificator.LHMaxMeasured, levelMax, unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.S, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.Tau, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.q, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                tankShapesTemp.Add(new TankShapeModel(contract.Venturi_U_Tank, TankShapeIdentificator.Venturi_U, new List<TankSideDescriptor>() {
+                    new TankSideDescriptor(TankSideIdentificator.LowerH, levelMax, unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.LowerB, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.F, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.L, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
                 }));
                 // The V-notch shape carries its second descriptor with the fixed
                 // WeirSlopeWidthDifference of 90 and the empty
                 // WeirSlopeWidthDifferencePresentation as its symbol, so this value never passes
                 // through unitService.Convert and shows no length unit whichever unit is selected.
-                tankShapesTemp.Add(new TankShapeModel(contract.V_Notch_Tank, TankShapeIdentificator.VNotchTank, new List<TankSideDescriptor>() {
-                    new TankSideDescriptor(TankSideIdentificator.LHMaxMeasured, levelMax, unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.Lvmax, WeirSlopeWidthDifference, WeirSlopeWidthDifferencePresentation, defaultDecimalCount),
+                tankShapesTemp.Add(new TankShapeModel(contract.V_Notch_Tank, TankShapeIdentificator.V_Notch, new List<TankSideDescriptor>() {
+                    new TankSideDescriptor(TankSideIdentificator.LowerH, levelMax, unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.Hmax, WeirSlopeWidthDifference, WeirSlopeWidthDifferencePresentation, defaultDecimalCount),
                 }));
-                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Notch_Tank, TankShapeIdentificator.RectangularNotchTank, new List<TankSideDescriptor>() {
-                    new TankSideDescriptor(TankSideIdentificator.LHMaxMeasured, levelMax, unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.S, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.Tau, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Notch_Tank, TankShapeIdentificator.Rectangular_Notch, new List<TankSideDescriptor>() {
+                    new TankSideDescriptor(TankSideIdentificator.LowerH, levelMax, unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.LowerB, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.F, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
                 }));
                 // The Parshall flume asks only for the measured maximum and S.
-                tankShapesTemp.Add(new TankShapeModel(contract.Parshall_Tank, TankShapeIdentificator.ParshallFlume, new List<TankSideDescriptor>() {
-                    new TankSideDescriptor(TankSideIdentificator.LHMaxMeasured, levelMax , unitModel.Symbol, defaultDecimalCount),
-                    new TankSideDescriptor(TankSideIdentificator.S,unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                tankShapesTemp.Add(new TankShapeModel(contract.Parshall_Tank, TankShapeIdentificator.Parshall, new List<TankSideDescriptor>() {
+                    new TankSideDescriptor(TankSideIdentificator.LowerH, levelMax , unitModel.Symbol, defaultDecimalCount),
+                    new TankSideDescriptor(TankSideIdentificator.LowerB,unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
                 }));
             }
             // This is a separate if rather than part of the chain above, so it runs after the
@@ -204,90 +204,90 @@ namespace LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape {
                 // descriptor, in the same order. An edit to one branch is not seen in the other,
                 // so a shape added or changed for Volume must be made here too if Mass should
                 // match.
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Tank, TankShapeIdentificator.CylindricalHorizontalTank,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Tank, TankShapeIdentificator.Cylindrical_Horizontal,
                 new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.CylindricalHorizontalTankWithEllipsoidalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Hemispherical_Hemispherical_Tank, TankShapeIdentificator.CylindricalHorizontalTankWithHemisphericalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Horizontal_Hemispherical_Hemispherical_Tank, TankShapeIdentificator.Cylindrical_Horizontal_Hemispherical_Hemispherical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Tank, TankShapeIdentificator.CylindricalVerticalTank,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Tank, TankShapeIdentificator.Cylindrical_Vertical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.CylindricalVerticalTankWithEllipsoidalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal_Tank, TankShapeIdentificator.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Spherical_Spherical_Tank, TankShapeIdentificator.CylindricalVerticalTankWithSphericalEnds,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Spherical_Spherical_Tank, TankShapeIdentificator.Cylindrical_Vertical_Spherical_Spherical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.W, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.H, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R1, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.R2, unitService.Convert(radiusValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_Conical_Tank, TankShapeIdentificator.CylindricalVerticalTankWithVoidConical,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_Conical_Tank, TankShapeIdentificator.Cylindrical_Vertical_Void_Conical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a,unitService.Convert(sideValue,deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A,unitService.Convert(sideValue,deviceUnitId,selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_SLant_Tank, TankShapeIdentificator.CylindricalVerticalTankWithVoidSlant,
+                tankShapesTemp.Add(new TankShapeModel(contract.Cylindrical_Vertical_Void_SLant_Tank, TankShapeIdentificator.Cylindrical_Vertical_Void_SLant,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Spherical_Tank, TankShapeIdentificator.SphericalTank, new List<TankSideDescriptor> {
-                    new TankSideDescriptor(TankSideIdentificator.c, levelMax, unitModel.Symbol, defaultDecimalCount)}));
-                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Flat_Tank, TankShapeIdentificator.RectangularVerticalTankWithFlatBottomFlatTop,
+                tankShapesTemp.Add(new TankShapeModel(contract.Spherical_Tank, TankShapeIdentificator.Spherical, new List<TankSideDescriptor> {
+                    new TankSideDescriptor(TankSideIdentificator.C, levelMax, unitModel.Symbol, defaultDecimalCount)}));
+                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Flat_Tank, TankShapeIdentificator.Rectangular_Vertical_Flat_Flat,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Conical_Tank, TankShapeIdentificator.RectangularVerticalTankWithFlatBottomConicalTop,
+                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Conical_Tank, TankShapeIdentificator.Rectangular_Vertical_Flat_Conical,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.d, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.e, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.D, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.E, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
-                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Slant_Tank, TankShapeIdentificator.RectangularVerticalTankWithFlatBottomSlantTop,
+                tankShapesTemp.Add(new TankShapeModel(contract.Rectangular_Vertical_Flat_Slant_Tank, TankShapeIdentificator.Rectangular_Vertical_Flat_Slant,
                     new List<TankSideDescriptor> {
-                        new TankSideDescriptor(TankSideIdentificator.Lvmax, levelMax, unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.a, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.b, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
-                        new TankSideDescriptor(TankSideIdentificator.c, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
+                        new TankSideDescriptor(TankSideIdentificator.Hmax, levelMax, unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.A, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.B, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount),
+                        new TankSideDescriptor(TankSideIdentificator.C, unitService.Convert(sideValue, deviceUnitId, selectedLengthUnit), unitModel.Symbol, defaultDecimalCount)
                     }
                 ));
             }
