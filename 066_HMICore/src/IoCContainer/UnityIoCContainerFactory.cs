@@ -28,6 +28,9 @@ namespace HMI.Core.IoCContainer
         {
             this.container = container ?? throw new ArgumentNullException(nameof(container));
             Parent = parent;
+            // Each container resolves IIoCContainer as itself, so a type that takes the container
+            // gets the one that resolved it.
+            container.RegisterInstance<IIoCContainer>(this, new ExternallyControlledLifetimeManager());
         }
 
         public IIoCContainer Parent { get; }
@@ -57,7 +60,7 @@ namespace HMI.Core.IoCContainer
         public IIoCContainer RegisterFactory(Type t, FactoryFunc factoryFunc)
         {
             if (factoryFunc == null) throw new ArgumentNullException(nameof(factoryFunc));
-            container.RegisterFactory(t, unityContainer => factoryFunc(this));
+            container.RegisterFactory(t, unityContainer => factoryFunc(unityContainer.Resolve<IIoCContainer>()));
             return this;
         }
 
