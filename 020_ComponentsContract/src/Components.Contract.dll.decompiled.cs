@@ -53,6 +53,8 @@ namespace HMI.Core.ContractGeneration
 
 		T Value { get; }
 
+		string Image { get; }
+
 		string ExtraInformation { get; }
 	}
 }

@@ -32,6 +32,11 @@ namespace Components.Contract
             get; set;
         }
 
+        public string Image
+        {
+            get; set;
+        }
+
         public string ExtraInformation
         {
             get; set;

@@ -8,9 +8,7 @@ using HMI.Core.Services;
 using HMI.Core.Services.Events;
 using HMI.Core.Services.WriteLock.ServiceModel.Common;
 using HMI.Core.TransactionStaging;
-using HMI.Controls.Mobile.Controls.Messages;
 using HMI.Controls.Mobile.Controls.Popup;
-using HMI.Controls.Mobile.Controls.Popup.Messages;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Internationalization;
 using HMI.Controls.Mobile.Navigation.Infrastructure;
@@ -164,7 +162,7 @@ namespace HMI.Controls.Mobile.Navigation
         /// <returns>
         /// A task representing the asynchronous navigate back operation.
         /// </returns>
-        public async Task<bool> NavigateBackAsync(bool gotoFirstView, bool refreshView = false)
+        public async Task<bool> NavigateBackAsync(bool gotoFirstView = false, bool refreshView = false)
         {
             // With zero or one view there is nothing to go back to, so this returns false without
             // touching the history.
@@ -368,6 +366,35 @@ namespace HMI.Controls.Mobile.Navigation
             // Tracking of unwritten data starts here, before the plugin's own start logic runs.
             TransactionStage.StageChanged += OnStageChanged;
             await OnStarted();
+        }
+
+        /// <summary>
+        /// Starts the plugin without waiting for its start logic to finish.
+        /// </summary>
+        void IPlugin.Start()
+        {
+            _ = StartAsync();
+        }
+
+        /// <summary>
+        /// Starts closing the plugin. actionCompleted learns whether closing ended within
+        /// timeoutMilliseconds (0 means no limit).
+        /// </summary>
+        bool IPlugin.Close(Action<bool> actionCompleted, int timeoutMilliseconds)
+        {
+            if (pluginClosed)
+            {
+                return false;
+            }
+
+            Task closing = Close();
+            if (actionCompleted != null)
+            {
+                Task waiting = timeoutMilliseconds > 0 ? Task.WhenAny(closing, Task.Delay(timeoutMilliseconds)) : closing;
+                waiting.ContinueWith(_ => actionCompleted(closing.IsCompletedSuccessfully), TaskScheduler.Default);
+            }
+
+            return true;
         }
 
         public async Task Close()

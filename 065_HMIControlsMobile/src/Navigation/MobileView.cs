@@ -1,4 +1,3 @@
-using Prism.Mvvm;
 
 namespace HMI.Controls.Mobile.Navigation;
 

@@ -1,5 +1,6 @@
 using HMI.Base.Communication;
 using HMI.Controls.Mobile.Controls.NE107;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Controls.Toolbar;
 using HMI.Controls.Mobile.Internationalization;
@@ -56,8 +57,8 @@ public abstract class MobileViewModel : NotificationObject, IMobileViewModel, IA
         }
         else
         {
-            uiLocker.RequiredReadAccessRoleInfo = AccessRole.None;
-            uiLocker.RequiredWriteAccessRole = AccessRole.None;
+            uiLocker.RequiredReadAccessRoleInfo = AccessRole.User;
+            uiLocker.RequiredWriteAccessRole = AccessRole.User;
         }
 
         // Seeded from the locker's current mode because the change event only fires on later
@@ -254,7 +255,7 @@ public abstract class MobileViewModel : NotificationObject, IMobileViewModel, IA
             HMIControlsMobileTexts texts = this.Plugin.Context.IoCContainer.Resolve<HMIControlsTextResources>().Texts;
             IPopupService popupService = this.Plugin.Context.IoCContainer.Resolve<IPopupService>();
 
-            result = await popupService.ShowThreeButtonPopup(new()
+            result = await popupService.ShowThreeButtonPopup(new PopupViewModel()
             {
                 DialogTitle = texts.CommitUnwrittenData.Value,
                 DialogDescription = message?.Value,
@@ -297,7 +298,7 @@ public abstract class MobileViewModel : NotificationObject, IMobileViewModel, IA
             Category currentCategory = (DependencyService.Resolve<ISessionService>()).StatusData.GetRaisedCategories(true)?.FirstOrDefault();
             ImageSource iconSource = currentCategory != null
                 ? statusIconResolver.CircleStatusIconFromCategoryMask((NE107DeviceStatus)currentCategory.Mask)
-                : statusIconResolver.CircleStatusIconFromCategoryMask(NE107DeviceStatus.Ok); // Default icon if no category is set
+                : statusIconResolver.CircleStatusIconFromCategoryMask(NE107DeviceStatus.Information); // Default icon if no category is set
 
             this.ToolbarConfig.ConfigureSlot(ToolbarSlot.Namur, new Command(() =>
             {
@@ -355,8 +356,8 @@ public class MobileViewModel<T> : MobileViewModel
         else
         {
             // The OK icon is set on every event without a raised category, unlike the mask branch.
-            this.ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Namur, statusIconResolver.CircleStatusIconFromCategoryMask(NE107DeviceStatus.Ok));
-            this.lastCategoryMask = (ulong)NE107DeviceStatus.Ok;
+            this.ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Namur, statusIconResolver.CircleStatusIconFromCategoryMask(NE107DeviceStatus.Information));
+            this.lastCategoryMask = (ulong)NE107DeviceStatus.Information;
         }
     }
 }
@@ -577,11 +578,11 @@ class UILocker : IDisposable
                 {
                     (OperationResult<WriteLockStatus> result, var _) = await writeLockService.LogIn(requiredAccessRole.Role, passwordViewModel.Password);
                     // On success nothing is shown here; the role-change event refreshes the mode.
-                    if (result.Status is OperationStatus.Failure)
+                    if (result.Status is HMI.Core.DeviceAccess.RequestStatus.Failure)
                     {
                         // A wrong password and an existing login share one message; other failures
                         // get a generic one.
-                        if (result.ExtendedStatus is WriteLockStatus.InvalidPassword or WriteLockStatus.AlreadyLoggedIn)
+                        if (result.ExtendedStatus is WriteLockStatus.InvalidPassword or WriteLockStatus.FailureAnotherInterfaceLoggedIn)
                         {
                             string errorMessage = this.translations.Texts.InvalidPasswordMessage.Value;
                             this.notificationService.ShowNotification(errorMessage, NotificationLevel.Error);

@@ -18,8 +18,19 @@ namespace HMI.Controls.Mobile.Services
         IBusyPageService SetProgress(double progressValue);
         IBusyPageService SetShowProgress(bool showProgress);
         Task<IBusyPageService> Show();
-        Task Hide(bool skipEndAnimation);
+        /// <summary>
+        /// Passing true hides the overlay without playing its closing animation.
+        /// </summary>
+        Task Hide(bool skipEndAnimation = false);
         bool IsVisible { get; }
+    }
+
+    public enum BusyPageAnimationType
+    {
+        Connection,
+        BusyIndicator,
+        Snapshot,
+        Calibration
     }
 
 }

@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using HMI.Core.Services.WriteLock.ServiceModel.Common;
-using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace HMI.Controls.Mobile.Services;
 

@@ -1,5 +1,6 @@
 using DeviceModel.HelperMethods;
 using DeviceModel.ModelPlugins.Interfaces;
+using IPlugin = DeviceModel.ModelPlugins.Interfaces.IPlugin;
 using HMI.Controls.Mobile.Navigation.Infrastructure;
 using HMI.Core;
 using HMI.Runtime.DeviceModel;

@@ -20,9 +20,9 @@ public class ChartDataResources
     /// </summary>
     private readonly Dictionary<string, (string xTitle, string yTitle)> commonSeriesAxesTitleKeys = new()
     {
-        { "RawSpectrum", (nameof(HMIControlsTextResources.DistanceAxisTitle), nameof(HMIControlsTextResources.AmplitudeAxisTitle)) },
-        { "CorrectedSpectrum", (nameof(HMIControlsTextResources.DistanceAxisTitle), nameof(HMIControlsTextResources.AmplitudeAxisTitle)) },
-        { "EmptySpectrum", (nameof(HMIControlsTextResources.DistanceAxisTitle), nameof(HMIControlsTextResources.AmplitudeAxisTitle)) }
+        { "RawSpectrum", (nameof(Internationalization.HMIControlsMobileTexts.DistanceAxisTitle), nameof(Internationalization.HMIControlsMobileTexts.AmplitudeAxisTitle)) },
+        { "CorrectedSpectrum", (nameof(Internationalization.HMIControlsMobileTexts.DistanceAxisTitle), nameof(Internationalization.HMIControlsMobileTexts.AmplitudeAxisTitle)) },
+        { "EmptySpectrum", (nameof(Internationalization.HMIControlsMobileTexts.DistanceAxisTitle), nameof(Internationalization.HMIControlsMobileTexts.AmplitudeAxisTitle)) }
     };
 
     private readonly Dictionary<string, string> commonSeriesColors = new()
@@ -85,7 +85,7 @@ public class ChartDataResources
 
     private readonly Dictionary<string, string> commonAnnotationMarkerTitleKeys = new()
     {
-        { "CorrectedPeakDistance", nameof(HMIControlsTextResources.DistanceAxisTitle) },
+        { "CorrectedPeakDistance", nameof(Internationalization.HMIControlsMobileTexts.DistanceAxisTitle) },
     };
 
     /// <summary>

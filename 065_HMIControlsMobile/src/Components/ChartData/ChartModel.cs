@@ -10,7 +10,6 @@ using OxyPlot.Series;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HMI.Controls.Mobile.ViewModels.Components;
 using Axis = OxyPlot.Axes.Axis;
 
 namespace HMI.Controls.Mobile.Components.ChartData

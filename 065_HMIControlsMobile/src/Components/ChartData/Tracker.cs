@@ -1,6 +1,5 @@
 using OxyPlot;
 using OxyPlot.Annotations;
-using OxyPlot.Maui.Skia.Annotations;
 using OxyPlot.Series;
 using OxyPlot.Axes;
 using HMI.Runtime.DeviceModel.Utils;

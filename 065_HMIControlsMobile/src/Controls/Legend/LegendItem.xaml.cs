@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using HMI.Controls.Mobile.Controls.Diagram.OxyTrendView;
 
 namespace HMI.Controls.Mobile.Controls.Legend;
 

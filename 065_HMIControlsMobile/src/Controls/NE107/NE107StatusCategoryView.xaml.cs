@@ -1,8 +1,6 @@
 using System;
 using HMI.Runtime.Mobile.Services;
-using HMI.Runtime.Mobile.Services.RuntimeDosFilesModel;
 using Microsoft.Maui.Controls;
-using NE107.Lib.Category;
 using NE107.Lib.Utils;
 
 namespace HMI.Controls.Mobile.Controls.NE107;
@@ -30,7 +28,7 @@ public class DeviceStatusIconResolver
 
         switch (categoryMask)
         {
-            case NE107DeviceStatus.Good:
+            case NE107DeviceStatus.Information:
                 iconName = "namur_circle_ok";
                 break;
 
@@ -77,7 +75,7 @@ public class DeviceStatusIconResolver
 
         switch (categoryMask)
         {
-            case NE107DeviceStatus.Good:
+            case NE107DeviceStatus.Information:
                 // Good is shown as the information icon unless the caller asks for the OK icon.
                 iconName = useOkIconForInformation ? "namur_ok" : "namur_info";
                 break;
@@ -136,7 +134,7 @@ public class StatusCategoryViewModel
 
         switch (deviceStatus)
         {
-            case NE107DeviceStatus.Good:
+            case NE107DeviceStatus.Information:
                 this.NameResource = textResources.Texts.InfoName;
                 break;
 

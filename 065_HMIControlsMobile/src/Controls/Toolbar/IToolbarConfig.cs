@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using HMI.Controls.Mobile.Controls.Toolbar.Items;
-using HMI.Controls.Mobile.Controls.Toolbar.Items.ViewModels;
 using HMI.Controls.Mobile.Controls.Toolbar.ViewModels;
 using CommunityToolkit.Maui.Core;
 using Microsoft.Maui.Controls;

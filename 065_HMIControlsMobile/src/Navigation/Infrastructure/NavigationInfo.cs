@@ -1,5 +1,4 @@
 using HMI.Controls.Mobile.Navigation.Infrastructure;
-using HMI.Controls.Mobile.UI;
 
 namespace HMI.Controls.Mobile.Navigation.Infrastructure;
 

@@ -1,7 +1,6 @@
 using System;
 using HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
-using HMI.Runtime.Mobile.Dependency;
 using Microsoft.Maui.Controls;
 
 namespace HMI.Controls.Mobile.Parameters.Extensions

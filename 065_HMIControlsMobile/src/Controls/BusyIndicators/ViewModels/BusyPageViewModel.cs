@@ -142,7 +142,7 @@ public class BusyPageViewModel : NotificationObject
         // Cleared here so that the next Hide takes the stop path.
         IsAppSleeping = false;
 
-        AnimationController.Play("check_animation_start.json", looping: true);
+        AnimationController.Play("check_animation_start.json", loop: true);
 
         return Task.CompletedTask;
     }

@@ -1,5 +1,4 @@
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
-using HMI.Utilities;
 using System.Collections.Generic;
 
 namespace HMI.Controls.Mobile.Controls.Content.ViewModels

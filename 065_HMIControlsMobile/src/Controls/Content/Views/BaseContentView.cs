@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using HMI.Core.Compat;
 using HMI.Core.Services;
 using HMI.Controls.Mobile.Converters;
 using HMI.Controls.Mobile.Utils;

@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Converters;
-using CommunityToolkit.Maui.Core.Primitives;
 using CommunityToolkit.Maui.Views;
 using HMI.Controls.Mobile.Controls.Content.ViewModels;
 using Microsoft.Maui.Controls.Shapes;
@@ -7,7 +6,7 @@ using Microsoft.Maui.Layouts;
 
 namespace HMI.Controls.Mobile.Controls.Content.Views;
 
-public partial class CSVImportExportView : Popup
+public partial class CSVImportExportView : CommunityToolkit.Maui.Views.Popup
 {
     private CollectionView ColumnSeparatorsCollectionView = null!;
     private CollectionView DecimalSeparatorsCollectionView = null!;
@@ -228,6 +227,25 @@ public partial class CSVImportExportView : Popup
         layout.Children.Add(grid);
         border.Content = layout;
         Content = border;
+    }
+
+    private object LoadColumnSeparatorTemplate() => CreateSeparatorItemView();
+
+    private object LoadDecimalSeparatorTemplate() => CreateSeparatorItemView();
+
+    /// <summary>
+    /// One round tile per separator, its character in the middle; the styles highlight the
+    /// selected tile.
+    /// </summary>
+    private static View CreateSeparatorItemView()
+    {
+        var label = new Label();
+        label.SetDynamicResource(VisualElement.StyleProperty, "selectableLabel");
+        label.SetBinding(Label.TextProperty, nameof(SelectionItem.Text));
+
+        var tile = new Border { Content = label };
+        tile.SetDynamicResource(VisualElement.StyleProperty, "selectableBorder");
+        return tile;
     }
 
     private void OnColumnSeparatorsSelectionChanged(object? sender, SelectionChangedEventArgs e)

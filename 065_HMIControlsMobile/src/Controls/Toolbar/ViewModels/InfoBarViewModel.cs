@@ -2,10 +2,8 @@ using System;
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using HMI.Controls.Mobile.Controls.Diagnostics;
 using HMI.Controls.Mobile.Utils;
 using HMI.Runtime.Mobile;
-using HMI.Core.Util;
 
 namespace HMI.Controls.Mobile.Controls.Toolbar.ViewModels
 {

@@ -1,9 +1,7 @@
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
-using HMI.Controls.Mobile.Controls.Diagnostics;
 using HMI.Controls.Mobile.Utils;
 using HMI.Runtime.Mobile;
-using HMI.Core.Util;
 
 namespace HMI.Controls.Mobile.Controls.Toolbar.ViewModels
 {

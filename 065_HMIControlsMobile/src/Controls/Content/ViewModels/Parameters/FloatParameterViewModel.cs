@@ -4,7 +4,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters
 {
-    public class FloatParameterViewModel : HMI.Controls.Mobile.Parameters.ParameterViewModel<double>
+    public class FloatParameterViewModel : HMI.Controls.Mobile.Parameters.ParameterViewModel<double>, HMI.Controls.Mobile.Parameters.IInputValueParameter
     {
         public FloatParameterViewModel()
         {

@@ -1,6 +1,6 @@
 namespace HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters
 {
-    public class IntegerParameterViewModel : HMI.Controls.Mobile.Parameters.ParameterViewModel<int>
+    public class IntegerParameterViewModel : HMI.Controls.Mobile.Parameters.ParameterViewModel<int>, HMI.Controls.Mobile.Parameters.IInputValueParameter
     {
         public IntegerParameterViewModel()
         {

@@ -3,7 +3,7 @@ namespace HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters
     /// <summary>
     /// Parameter view model that holds an IP address as a plain string.
     /// </summary>
-    public class IpParameterViewModel : HMI.Controls.Mobile.Parameters.ParameterViewModel<string>
+    public class IpParameterViewModel : HMI.Controls.Mobile.Parameters.ParameterViewModel<string>, HMI.Controls.Mobile.Parameters.IInputValueParameter
     {
         public IpParameterViewModel()
         {

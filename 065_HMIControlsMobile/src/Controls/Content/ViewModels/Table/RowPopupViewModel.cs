@@ -1,6 +1,5 @@
 using FluentValidation.Results;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
-using HMI.Utilities;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Plugin.FluentValidationRules;
@@ -114,7 +113,7 @@ namespace HMI.Controls.Mobile.Controls.Content.ViewModels.Table
         /// </summary>
         public OverallValidationResult Validate(RowPopupViewModel model)
         {
-            ValidationResult result = Data.Validator.Validate(model.Data);
+            ValidationResult result = Data.Validator.Validate(new FluentValidation.ValidationContext<IRowData>(model.Data));
             OverallValidationResult overallResult = result.ApplyResultsTo(new Validatables(FirstValue, SecondValue));
             return overallResult;
         }

@@ -1,4 +1,3 @@
-using HMI.Controls.Mobile.Service.Popup;
 using HMI.Runtime.DeviceModel.Services;
 using HMI.Runtime.Mobile.Services;
 

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using FluentValidation;
 using FluentValidation.Results;
 using HMI.Controls.Mobile.DataValidators;
-using HMI.Controls.Mobile.Service.Popup;
 using HMI.Runtime.DeviceModel.Services;
 using HMI.Runtime.Mobile.Services;
 using Microsoft.Maui;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using HMI.Controls.Mobile.Service.Popup;
 using HMI.Runtime.DeviceModel.Services;
 using HMI.Runtime.Mobile.Services;
 using Plugin.FluentValidationRules;

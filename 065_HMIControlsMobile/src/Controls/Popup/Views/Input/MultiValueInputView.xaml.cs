@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 
 namespace HMI.Controls.Mobile.Controls.Popup.Views.Input;
 
-[XamlFilePath(@"Controls\Popup\Views\Input\MultiValueInputView.xaml")]
 public partial class MultiValueInputView : CommunityToolkit.Maui.Views.Popup
 {
 	/// <summary>
@@ -25,5 +24,14 @@ public partial class MultiValueInputView : CommunityToolkit.Maui.Views.Popup
 		// The view model becomes the binding context only after InitializeComponent, so XAML
 		// bindings resolve against it rather than the popup.
 		BindingContext = viewModel;
+	}
+
+	/// <summary>
+	/// Content, bindings and templates come only from the XAML; the binding context must be a
+	/// MultiInputPopupViewModel.
+	/// </summary>
+	public MultiValueInputView()
+	{
+		InitializeComponent();
 	}
 }
