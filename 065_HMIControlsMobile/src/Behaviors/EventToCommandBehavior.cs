@@ -8,7 +8,7 @@ namespace HMI.Controls.Mobile.Behaviors
 {
     /// <summary>
     /// Runs Command when the event named by EventName fires on the attached view. The parameter is
-    /// CommandParameter when it is set, otherwise the event arguments.
+    /// CommandParameter when it is not null, otherwise the event arguments.
     /// </summary>
     public class EventToCommandBehavior : BehaviorBase<VisualElement>
     {
@@ -63,7 +63,7 @@ namespace HMI.Controls.Mobile.Behaviors
 
         private void OnEvent(object sender, object eventArgs)
         {
-            object parameter = IsSet(CommandParameterProperty) ? CommandParameter : eventArgs;
+            object parameter = CommandParameter ?? eventArgs;
             if (Command?.CanExecute(parameter) == true)
             {
                 Command.Execute(parameter);

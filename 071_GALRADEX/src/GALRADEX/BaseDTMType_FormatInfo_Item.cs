@@ -3,7 +3,6 @@ using System.Text;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
-using HMI.Core.Services.Data;
 using TextResources;
 namespace GALRADEX
 {

@@ -7,7 +7,7 @@ namespace IFC400 {
 		/// One validity choice. Its fields are read lazily from enum data by id and field name.
 		/// </summary>
 		public class FrequencyOutDSimulationValid_FormatInfo_Item<T>
-			:Components.Contract.IStandardComboMember<T>
+			:HMI.Core.ContractGeneration.IStandardComboMember<T>
 		{
 			#region Ctors
 			/// <summary>
@@ -110,7 +110,7 @@ namespace IFC400 {
 			/// <summary>
 			/// Converts the cached integer to T for callers that use the interface.
 			/// </summary>
-			T Components.Contract.IStandardComboMember<T>.Value
+			T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 			{
 				get
 				{
@@ -122,7 +122,7 @@ namespace IFC400 {
 			/// The interface Name and Help convert the stored strings to text resources on every
 			/// read.
 			/// </summary>
-			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+			TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 			{
 				get
 				{
@@ -130,7 +130,7 @@ namespace IFC400 {
 				}
 			}
 			
-			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+			TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 			{
 				get
 				{
@@ -141,7 +141,7 @@ namespace IFC400 {
 			/// <summary>
 			/// Passes the cached string through the converter as a string.
 			/// </summary>
-			string Components.Contract.IStandardComboMember<T>.ExtraInformation
+			string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 			{
 				get
 				{

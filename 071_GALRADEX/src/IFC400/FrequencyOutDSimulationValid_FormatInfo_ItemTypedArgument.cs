@@ -9,7 +9,7 @@ namespace IFC400 {
 		/// member interface.
 		/// </summary>
 		public class FrequencyOutDSimulationValid_FormatInfo_ItemTypedArgument<T>
-			: ComboTypedArgument<T, FrequencyOutDSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+			: ComboTypedArgument<T, FrequencyOutDSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 		{
 			public FrequencyOutDSimulationValid_FormatInfo_ItemTypedArgument (
 				IArgument argument,
@@ -25,7 +25,7 @@ namespace IFC400 {
 			/// Exposes the base items as interface members. The sequence is enumerated again on
 			/// each read.
 			/// </summary>
-			IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+			IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 			{
 				get 
 				{
@@ -40,11 +40,11 @@ namespace IFC400 {
 			/// The setter accepts only this concrete item type. Any other type throws
 			/// InvalidCastException.
 			/// </summary>
-			Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo 
+			HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo 
 			{
 				get
 				{
-					return (Components.Contract.IStandardComboMember<T>)base.ValueAsCombo;
+					return (HMI.Core.ContractGeneration.IStandardComboMember<T>)base.ValueAsCombo;
 				}
 				set
 				{

@@ -7,7 +7,7 @@ namespace IFC400 {
 		/// One choice entry. Its fields are read lazily from enum data by id and field name.
 		/// </summary>
 		public class Gdc_10017_28_FO_D_Simulation_Control_FormatInfo_Item<T>
-			:Components.Contract.IStandardComboMember<T>
+			:HMI.Core.ContractGeneration.IStandardComboMember<T>
 		{
 			#region Ctors
 			/// <summary>
@@ -109,7 +109,7 @@ namespace IFC400 {
 			/// <summary>
 			/// Converts the cached integer to T for callers that use the interface.
 			/// </summary>
-			T Components.Contract.IStandardComboMember<T>.Value
+			T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 			{
 				get
 				{
@@ -120,7 +120,7 @@ namespace IFC400 {
 			/// <summary>
 			/// The interface Name and Help wrap the stored strings as text resources on every read.
 			/// </summary>
-			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+			TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 			{
 				get
 				{
@@ -128,7 +128,7 @@ namespace IFC400 {
 				}
 			}
 			
-			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+			TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 			{
 				get
 				{
@@ -139,7 +139,7 @@ namespace IFC400 {
 			/// <summary>
 			/// Passes the cached string through the converter as a string.
 			/// </summary>
-			string Components.Contract.IStandardComboMember<T>.ExtraInformation
+			string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 			{
 				get
 				{

@@ -7,7 +7,7 @@ namespace IFC400 {
 		/// One choice entry. Every field is read lazily from the enum data by id and field name.
 		/// </summary>
 		public class Gdc_10020_28_PO_D_Simulation_Control_FormatInfo_Item<T>
-			:Components.Contract.IStandardComboMember<T>
+			:HMI.Core.ContractGeneration.IStandardComboMember<T>
 		{
 			#region Ctors
 			/// <summary>
@@ -110,7 +110,7 @@ namespace IFC400 {
 			/// <summary>
 			/// Converts the cached integer to T for callers that use the interface.
 			/// </summary>
-			T Components.Contract.IStandardComboMember<T>.Value
+			T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 			{
 				get
 				{
@@ -121,7 +121,7 @@ namespace IFC400 {
 			/// <summary>
 			/// The interface Name and Help are text resources converted from the stored strings.
 			/// </summary>
-			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+			TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 			{
 				get
 				{
@@ -129,7 +129,7 @@ namespace IFC400 {
 				}
 			}
 			
-			TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+			TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 			{
 				get
 				{
@@ -140,7 +140,7 @@ namespace IFC400 {
 			/// <summary>
 			/// Passes the cached string through the converter as a string.
 			/// </summary>
-			string Components.Contract.IStandardComboMember<T>.ExtraInformation
+			string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 			{
 				get
 				{

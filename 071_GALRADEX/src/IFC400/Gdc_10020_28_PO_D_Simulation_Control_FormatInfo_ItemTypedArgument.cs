@@ -9,7 +9,7 @@ namespace IFC400 {
 		/// standard combo member interface.
 		/// </summary>
 		public class Gdc_10020_28_PO_D_Simulation_Control_FormatInfo_ItemTypedArgument<T>
-			: ComboTypedArgument<T, Gdc_10020_28_PO_D_Simulation_Control_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+			: ComboTypedArgument<T, Gdc_10020_28_PO_D_Simulation_Control_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 		{
 			public Gdc_10020_28_PO_D_Simulation_Control_FormatInfo_ItemTypedArgument (
 				IArgument argument,
@@ -25,7 +25,7 @@ namespace IFC400 {
 			/// Returns the same items as the base list, typed as the interface. Each read runs the
 			/// enumeration again.
 			/// </summary>
-			IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+			IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 			{
 				get 
 				{
@@ -40,11 +40,11 @@ namespace IFC400 {
 			/// The setter casts to the concrete item type, so an item of any other type throws
 			/// InvalidCastException.
 			/// </summary>
-			Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo 
+			HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo 
 			{
 				get
 				{
-					return (Components.Contract.IStandardComboMember<T>)base.ValueAsCombo;
+					return (HMI.Core.ContractGeneration.IStandardComboMember<T>)base.ValueAsCombo;
 				}
 				set
 				{

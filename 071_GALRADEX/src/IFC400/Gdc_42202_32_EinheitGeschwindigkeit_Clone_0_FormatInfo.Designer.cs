@@ -37,13 +37,13 @@ namespace IFC400 {
         }
 
         public class Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_ItemTypedArgument<T> : 
-            HMI.Core.ComboTypedArgument<T, Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument {
+            HMI.Core.ComboTypedArgument<T, Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument {
             
             public Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_Item<T>> allValues) : 
                     base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {
             }
 
-            Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+            HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
             {
                 get
                 {
@@ -55,7 +55,7 @@ namespace IFC400 {
                 }
             }
             
-            System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+            System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
                 get {
                     foreach (var w in base.AllValues) {
                         yield return w;
@@ -67,7 +67,7 @@ namespace IFC400 {
         /// <summary>
         ///Item for enumerator 'Gdc_42202_32_EinheitGeschwindigkeit_Clone_0'.
         /// </summary>
-        public class Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_Item<T>  : Components.Contract.IStandardComboMember<T>  {
+        public class Gdc_42202_32_EinheitGeschwindigkeit_Clone_0_FormatInfo_Item<T>  : HMI.Core.ContractGeneration.IStandardComboMember<T>  {
 
             private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 
@@ -167,25 +167,25 @@ namespace IFC400 {
                 }
             }
 
-            T Components.Contract.IStandardComboMember<T>.Value {
+            T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
                 get {
                     return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
                 }
             }
 
-            TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+            TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
                 get {
                     return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
                 }
             }
 
-            TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+            TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
                 get {
                     return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
                 }
             }
 
-            string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+            string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
                 get {
                     return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
                 }

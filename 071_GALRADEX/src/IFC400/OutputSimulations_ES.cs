@@ -461,7 +461,7 @@ namespace IFC400
 			}
 		}
 
-		public class Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_ItemTypedArgument<T>: ComboTypedArgument<T, Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_Item<T>>
+		public class Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_ItemTypedArgument<T>: ComboTypedArgument<T, Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
 		{
 			public Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T,Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_Item<T>,T> fromComboMember, IEnumerable<Gdc_05152_28_CO_A_Simulation_Control_FormatInfo_Item<T>> allValues) : 
 				base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}

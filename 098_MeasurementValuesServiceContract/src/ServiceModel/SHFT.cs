@@ -7,7 +7,8 @@ namespace MeasurementValuesService.Contract.ServiceModel
   public enum PlayMode
   {
     Continuous,
-    DataBlocks
+    DataBlocks,
+    StopPlayback
   }
 }
 

@@ -100,6 +100,30 @@ namespace HMI.Controls.Mobile.Controls.TextEditors
 		/// </summary>
 		public static readonly BindableProperty ReturnTypeProperty = BindableProperty.Create("ReturnType", typeof(ReturnType), typeof(ValidatableMaterialEntry), Entry.ReturnTypeProperty.DefaultValue, BindingMode.OneWay, null, null, null, null, null);
 
+		public new Color BackgroundColor { get => (Color)GetValue(BackgroundColorProperty); set => SetValue(BackgroundColorProperty, value); }
+		public bool IsInputValid { get => (bool)GetValue(IsInputValidProperty); set => SetValue(IsInputValidProperty, value); }
+		public Color PlaceholderColor { get => (Color)GetValue(PlaceholderColorProperty); set => SetValue(PlaceholderColorProperty, value); }
+		public string Placeholder { get => (string)GetValue(PlaceholderProperty); set => SetValue(PlaceholderProperty, value); }
+		public bool IsRangeHintVisible { get => (bool)GetValue(IsRangeHintVisibleProperty); set => SetValue(IsRangeHintVisibleProperty, value); }
+		public string MaxValueLabel { get => (string)GetValue(MaxValueLabelProperty); set => SetValue(MaxValueLabelProperty, value); }
+		public string MinValueLabel { get => (string)GetValue(MinValueLabelProperty); set => SetValue(MinValueLabelProperty, value); }
+		public Color TextColor { get => (Color)GetValue(TextColorProperty); set => SetValue(TextColorProperty, value); }
+		public Color InvalidTextColor { get => (Color)GetValue(InvalidTextColorProperty); set => SetValue(InvalidTextColorProperty, value); }
+		public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
+		public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
+		public TextAlignment HorizontalTextAlignment { get => (TextAlignment)GetValue(HorizontalTextAlignmentProperty); set => SetValue(HorizontalTextAlignmentProperty, value); }
+		public TextAlignment VerticalTextAlignment { get => (TextAlignment)GetValue(VerticalTextAlignmentProperty); set => SetValue(VerticalTextAlignmentProperty, value); }
+		public Color UnderlineColor { get => (Color)GetValue(UnderlineColorProperty); set => SetValue(UnderlineColorProperty, value); }
+		public Color InvalidUnderlineColor { get => (Color)GetValue(InvalidUnderlineColorProperty); set => SetValue(InvalidUnderlineColorProperty, value); }
+		public bool HasPasswordIndicator { get => (bool)GetValue(HasPasswordIndicatorProperty); set => SetValue(HasPasswordIndicatorProperty, value); }
+		public bool IsPassword { get => (bool)GetValue(IsPasswordProperty); set => SetValue(IsPasswordProperty, value); }
+		public int MaxLength { get => (int)GetValue(MaxLengthProperty); set => SetValue(MaxLengthProperty, value); }
+		public Keyboard Keyboard { get => (Keyboard)GetValue(KeyboardProperty); set => SetValue(KeyboardProperty, value); }
+		public ICommand ClearValidationCommand { get => (ICommand)GetValue(ClearValidationCommandProperty); set => SetValue(ClearValidationCommandProperty, value); }
+		public ICommand ValidateCommand { get => (ICommand)GetValue(ValidateCommandProperty); set => SetValue(ValidateCommandProperty, value); }
+		public object ValidateCommandParameter { get => GetValue(ValidateCommandParameterProperty); set => SetValue(ValidateCommandParameterProperty, value); }
+		public ReturnType ReturnType { get => (ReturnType)GetValue(ReturnTypeProperty); set => SetValue(ReturnTypeProperty, value); }
+
 		public ValidatableMaterialEntry()
 		{
 			InitializeComponent();

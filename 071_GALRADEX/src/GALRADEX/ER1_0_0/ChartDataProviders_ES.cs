@@ -33,15 +33,15 @@ namespace GALRADEX.ER1_0_0
             set => this._SpectrumServiceProviderId.Value = value.Value;
         }
         #endregion
-        public override int StructureLength => 1;
-        public override IEnumerable<IArgument> ClassArguments
+        public int StructureLength => 1;
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
                 yield return SpectrumServiceProviderId ;
             }
         }
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

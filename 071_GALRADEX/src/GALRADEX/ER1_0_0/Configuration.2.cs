@@ -20,8 +20,8 @@ namespace GALRADEX.ER1_0_0
       // use the same container type, so a value read and written back lands on the same item.
       // enumContainer.All is the full list the operator can pick from.
       return new Par_50024_SensorAlgoStatusDelay_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 18], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50024_SensorAlgoStatusDelay_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50024_SensorAlgoStatusDelay_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50024_SensorAlgoStatusDelay_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50024_SensorAlgoStatusDelay_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50024_SensorAlgoStatusDelay_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50024_SensorAlgoStatusDelay_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -54,8 +54,8 @@ namespace GALRADEX.ER1_0_0
       // The item list and both conversions come from the same container type, so the selectable
       // values and the round trip between raw int and item stay consistent.
       return new Par_50025_AntennaType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 19], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50025_AntennaType_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50025_AntennaType_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50025_AntennaType_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50025_AntennaType_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50025_AntennaType_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50025_AntennaType_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -216,8 +216,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50204_PeakLostAlarmChoice_FormatInfo<T>("par_50204", Environment, TextResourceManager);
       return new Par_50204_PeakLostAlarmChoice_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 29], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50204_PeakLostAlarmChoice_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50204_PeakLostAlarmChoice_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50204_PeakLostAlarmChoice_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50204_PeakLostAlarmChoice_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50204_PeakLostAlarmChoice_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50204_PeakLostAlarmChoice_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -238,8 +238,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50205_TempOutOfRangeAlarmChoice_FormatInfo<T>("par_50205", Environment, TextResourceManager);
       return new Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 30], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50205_TempOutOfRangeAlarmChoice_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50205_TempOutOfRangeAlarmChoice_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -258,8 +258,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50206_OverfillAlarmChoice_FormatInfo<T>("par_50206", Environment, TextResourceManager);
       return new Par_50206_OverfillAlarmChoice_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 31], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50206_OverfillAlarmChoice_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50206_OverfillAlarmChoice_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50206_OverfillAlarmChoice_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50206_OverfillAlarmChoice_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50206_OverfillAlarmChoice_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50206_OverfillAlarmChoice_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -278,8 +278,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50207_DirtyLensAlarmChoice_FormatInfo<T>("par_50207", Environment, TextResourceManager);
       return new Par_50207_DirtyLensAlarmChoice_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 32], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50207_DirtyLensAlarmChoice_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50207_DirtyLensAlarmChoice_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50207_DirtyLensAlarmChoice_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50207_DirtyLensAlarmChoice_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50207_DirtyLensAlarmChoice_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50207_DirtyLensAlarmChoice_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -299,8 +299,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50208_RFBandSelection_FormatInfo<T>("par_50208", Environment, TextResourceManager);
       return new Par_50208_RFBandSelection_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 33], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50208_RFBandSelection_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50208_RFBandSelection_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50208_RFBandSelection_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50208_RFBandSelection_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50208_RFBandSelection_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50208_RFBandSelection_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -319,8 +319,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50209_EventLogFilter_FormatInfo<T>("par_50209", Environment, TextResourceManager);
       return new Par_50209_EventLogFilter_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 34], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50209_EventLogFilter_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50209_EventLogFilter_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50209_EventLogFilter_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50209_EventLogFilter_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50209_EventLogFilter_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50209_EventLogFilter_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -611,8 +611,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50430_DebugConnectionSpeed_FormatInfo<T>("par_50430", Environment, TextResourceManager);
       return new Par_50430_DebugConnectionSpeed_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 54], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50430_DebugConnectionSpeed_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50430_DebugConnectionSpeed_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50430_DebugConnectionSpeed_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50430_DebugConnectionSpeed_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50430_DebugConnectionSpeed_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50430_DebugConnectionSpeed_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 
@@ -631,8 +631,8 @@ namespace GALRADEX.ER1_0_0
     {
       var enumContainer = new Par_50431_DebugData_FormatInfo<T>("par_50431", Environment, TextResourceManager);
       return new Par_50431_DebugData_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 55], TextResourceManager,
-                                           new HMI.Core.TypedArgumentConversion<T, Par_50431_DebugData_FormatInfo_Item<T>>(ConvertTo_enum<T,Par_50431_DebugData_FormatInfo<T>>),
-                                           new HMI.Core.TypedArgumentConversion<Par_50431_DebugData_FormatInfo_Item<T>, T>(ConvertFrom_enum<Par_50431_DebugData_FormatInfo<T>,T>),
+                                           new HMI.Core.TypedArgumentConversion<T, Par_50431_DebugData_FormatInfo_Item<T>>((a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                                           new HMI.Core.TypedArgumentConversion<Par_50431_DebugData_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value)),
                                            enumContainer.All);
     }
 

@@ -7,10 +7,6 @@ namespace GALRADEX.ER1_0_0
     using HMI.Core;
     using HMI.Core.Services;
     using HMI.Core.ContractGeneration;
-    using HMI.Core.InteractionGeneration.ServiceContracts;
-    using HMI.Core.InteractionGeneration.DataContracts;
-    using HMI.Core.InteractionGeneration.DataContracts.Metadata;
-    using Contracts = Configuration.Service.Contract;
     
     
 
@@ -125,7 +121,7 @@ namespace GALRADEX.ER1_0_0
             // throws InvalidOperationException when no option matches, so a device value outside
             // the option list fails here instead of returning null. The second delegate turns a
             // chosen option back into the int raw value.
-            return new Par_50600_Totaliser1Function_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 64], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50600_Totaliser1Function_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 64], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50600_Totaliser1Function_FormatInfo_ItemTypedArgument<int> Par_50600_Totaliser1Function
 		{
@@ -140,7 +136,7 @@ namespace GALRADEX.ER1_0_0
             // The resource key names this parameter's option texts. It must match the key used in
             // TextResourceManager, or the options lose their localised labels.
             var enumContainer = new UnitPar_50604_TemperatureUnit_FormatInfo<T>("unitPar_50604", Environment, TextResourceManager);
-            return new UnitPar_50604_TemperatureUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 65], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new UnitPar_50604_TemperatureUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 65], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public UnitPar_50604_TemperatureUnit_FormatInfo_ItemTypedArgument<int> UnitPar_50604_TemperatureUnit
 		{
@@ -165,7 +161,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_35003_QuicksetupMediumType_FormatInfo<T>("par_35003", Environment, TextResourceManager);
             // Same lookup contract as the other option parameters: an unknown raw code makes First
             // throw when the value is resolved.
-            return new Par_35003_QuicksetupMediumType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 67], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_35003_QuicksetupMediumType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 67], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_35003_QuicksetupMediumType_FormatInfo_ItemTypedArgument<int> Par_35003_QuicksetupMediumType
 		{
@@ -188,7 +184,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50634_ApplicationType_FormatInfo<T>("par_50634", Environment, TextResourceManager);
             // Application type uses the same int-to-option mapping. Its selectable values come
             // only from enumContainer.All.
-            return new Par_50634_ApplicationType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 69], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50634_ApplicationType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 69], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50634_ApplicationType_FormatInfo_ItemTypedArgument<int> Par_50634_ApplicationType
 		{
@@ -201,7 +197,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50635_BleTransmitPowerLevel_FormatInfo<T>("par_50635", Environment, TextResourceManager);
             // Transmit power is exposed as a coded option rather than a number, so only the listed
             // levels can be chosen through the option list.
-            return new Par_50635_BleTransmitPowerLevel_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 70], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50635_BleTransmitPowerLevel_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 70], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50635_BleTransmitPowerLevel_FormatInfo_ItemTypedArgument<int> Par_50635_BleTransmitPowerLevel
 		{
@@ -214,7 +210,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50636_BleStatusAvailblInScan_FormatInfo<T>("par_50636", Environment, TextResourceManager);
             // The scan availability flag is also mapped through an option list instead of a bool,
             // and it follows the same First lookup rule.
-            return new Par_50636_BleStatusAvailblInScan_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 71], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50636_BleStatusAvailblInScan_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 71], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50636_BleStatusAvailblInScan_FormatInfo_ItemTypedArgument<int> Par_50636_BleStatusAvailblInScan
 		{
@@ -254,7 +250,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50649_DefaultVolumeUnit_FormatInfo<T>("par_50649", Environment, TextResourceManager);
             // The volume unit is chosen from coded options. A raw code outside the list throws on
             // lookup.
-            return new Par_50649_DefaultVolumeUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 74], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50649_DefaultVolumeUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 74], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50649_DefaultVolumeUnit_FormatInfo_ItemTypedArgument<int> Par_50649_DefaultVolumeUnit
 		{
@@ -265,7 +261,7 @@ namespace GALRADEX.ER1_0_0
         private Par_50650_DefaultFlowUnit_FormatInfo_ItemTypedArgument<T> CreatePar_50650_DefaultFlowUnit<T>()
         {
             var enumContainer = new Par_50650_DefaultFlowUnit_FormatInfo<T>("par_50650", Environment, TextResourceManager);
-            return new Par_50650_DefaultFlowUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 75], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50650_DefaultFlowUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 75], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50650_DefaultFlowUnit_FormatInfo_ItemTypedArgument<int> Par_50650_DefaultFlowUnit
 		{
@@ -278,7 +274,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50700_LocDisp_Language_FormatInfo<T>("par_50700", Environment, TextResourceManager);
             // The local display language is a coded option. The labels for each code come from the
             // "par_50700" resources.
-            return new Par_50700_LocDisp_Language_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 76], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50700_LocDisp_Language_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 76], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50700_LocDisp_Language_FormatInfo_ItemTypedArgument<int> Par_50700_LocDisp_Language
 		{
@@ -289,7 +285,7 @@ namespace GALRADEX.ER1_0_0
         private Par_50701_LocDisp_LengthUnit_FormatInfo_ItemTypedArgument<T> CreatePar_50701_LocDisp_LengthUnit<T>()
         {
             var enumContainer = new Par_50701_LocDisp_LengthUnit_FormatInfo<T>("par_50701", Environment, TextResourceManager);
-            return new Par_50701_LocDisp_LengthUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 77], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50701_LocDisp_LengthUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 77], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50701_LocDisp_LengthUnit_FormatInfo_ItemTypedArgument<int> Par_50701_LocDisp_LengthUnit
 		{
@@ -300,7 +296,7 @@ namespace GALRADEX.ER1_0_0
         private Par_50703_LocDisp_TotaliserUnit_FormatInfo_ItemTypedArgument<T> CreatePar_50703_LocDisp_TotaliserUnit<T>()
         {
             var enumContainer = new Par_50703_LocDisp_TotaliserUnit_FormatInfo<T>("par_50703", Environment, TextResourceManager);
-            return new Par_50703_LocDisp_TotaliserUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 78], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50703_LocDisp_TotaliserUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 78], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50703_LocDisp_TotaliserUnit_FormatInfo_ItemTypedArgument<int> Par_50703_LocDisp_TotaliserUnit
 		{
@@ -311,7 +307,7 @@ namespace GALRADEX.ER1_0_0
         private Par_50704_LocDisp_TemperatureUnit_FormatInfo_ItemTypedArgument<T> CreatePar_50704_LocDisp_TemperatureUnit<T>()
         {
             var enumContainer = new Par_50704_LocDisp_TemperatureUnit_FormatInfo<T>("par_50704", Environment, TextResourceManager);
-            return new Par_50704_LocDisp_TemperatureUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 79], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50704_LocDisp_TemperatureUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 79], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50704_LocDisp_TemperatureUnit_FormatInfo_ItemTypedArgument<int> Par_50704_LocDisp_TemperatureUnit
 		{
@@ -324,7 +320,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50705_LocDisp_1stPage_Variable_FormatInfo<T>("par_50705", Environment, TextResourceManager);
             // The first-page variable and its display format are separate arguments. Changing one
             // does not update the other.
-            return new Par_50705_LocDisp_1stPage_Variable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 80], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50705_LocDisp_1stPage_Variable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 80], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50705_LocDisp_1stPage_Variable_FormatInfo_ItemTypedArgument<int> Par_50705_LocDisp_1stPage_Variable
 		{
@@ -335,7 +331,7 @@ namespace GALRADEX.ER1_0_0
         private Par_50706_LocDisp_1stPage_DisplayFormat_FormatInfo_ItemTypedArgument<T> CreatePar_50706_LocDisp_1stPage_DisplayFormat<T>()
         {
             var enumContainer = new Par_50706_LocDisp_1stPage_DisplayFormat_FormatInfo<T>("par_50706", Environment, TextResourceManager);
-            return new Par_50706_LocDisp_1stPage_DisplayFormat_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 81], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50706_LocDisp_1stPage_DisplayFormat_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 81], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50706_LocDisp_1stPage_DisplayFormat_FormatInfo_ItemTypedArgument<int> Par_50706_LocDisp_1stPage_DisplayFormat
 		{
@@ -362,7 +358,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50708_LocDisp_2ndPage_1stVariable_FormatInfo<T>("par_50708", Environment, TextResourceManager);
             // The second-page first variable uses slot Offset + 83. The display format that
             // follows it uses the next slot, 84.
-            return new Par_50708_LocDisp_2ndPage_1stVariable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 83], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50708_LocDisp_2ndPage_1stVariable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 83], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50708_LocDisp_2ndPage_1stVariable_FormatInfo_ItemTypedArgument<int> Par_50708_LocDisp_2ndPage_1stVariable
 		{
@@ -375,7 +371,7 @@ namespace GALRADEX.ER1_0_0
             var enumContainer = new Par_50709_LocDisp_2ndPage_1stDisplayFormat_FormatInfo<T>("par_50709", Environment, TextResourceManager);
             // The last slot in this section is Offset + 84. A parameter added after it would take
             // slot 85.
-            return new Par_50709_LocDisp_2ndPage_1stDisplayFormat_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 84], TextResourceManager, x => enumContainer.All.First(y => x.Equals(HMI.Core.Utilities.convert<long, int>(y.Value))), x => HMI.Core.Utilities.convert<int, long>(x.Value), enumContainer.All);
+            return new Par_50709_LocDisp_2ndPage_1stDisplayFormat_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 84], TextResourceManager, (a, x) => enumContainer.All.First(y => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(x, y.Value)), (a, x) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(x.Value), enumContainer.All);
         }
 		public Par_50709_LocDisp_2ndPage_1stDisplayFormat_FormatInfo_ItemTypedArgument<int> Par_50709_LocDisp_2ndPage_1stDisplayFormat
 		{

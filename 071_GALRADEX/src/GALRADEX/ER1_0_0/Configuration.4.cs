@@ -23,10 +23,10 @@ namespace GALRADEX.ER1_0_0
 			// whose Value is also an Int32 with the same number. If no item matches,
 			// FirstOrDefault returns the default of the item type rather than throwing. If two
 			// items share a value, the one that comes first in All wins.
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
 			// This maps a selected item back to its raw value and is the inverse of the lookup
 			// above. A round trip only holds for values present in All.
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50710_LocDisp_2ndPage_2ndVariable_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			// The slot index is fixed relative to Offset. With Offset 0 this reads Arguments[85],
 			// and with Offset 10 it reads Arguments[95]. The slots in this group run without gaps
 			// from Offset + 85 to Offset + 110, one per property. Reordering or reusing an index
@@ -57,8 +57,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_ItemTypedArgument<T> CreatePar_50711_LocDisp_2ndPage_2ndDisplayFormat<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo<T>("par_50711", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 86], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_50711_LocDisp_2ndPage_2ndDisplayFormat_FormatInfo_ItemTypedArgument<global::System.Int32> Par_50711_LocDisp_2ndPage_2ndDisplayFormat
@@ -78,8 +78,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_ItemTypedArgument<T> CreatePar_50712_LocDisp_2ndPage_3rdVariable<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo<T>("par_50712", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 87], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_50712_LocDisp_2ndPage_3rdVariable_FormatInfo_ItemTypedArgument<global::System.Int32> Par_50712_LocDisp_2ndPage_3rdVariable
@@ -100,8 +100,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_ItemTypedArgument<T> CreatePar_50713_LocDisp_2ndPage_3rtDisplayFormat<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo<T>("par_50713", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 88], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_50713_LocDisp_2ndPage_3rtDisplayFormat_FormatInfo_ItemTypedArgument<global::System.Int32> Par_50713_LocDisp_2ndPage_3rtDisplayFormat
@@ -121,8 +121,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_50714_LocDisp_Backlight_FormatInfo_ItemTypedArgument<T> CreatePar_50714_LocDisp_Backlight<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo<T>("par_50714", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 89], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_50714_LocDisp_Backlight_FormatInfo_ItemTypedArgument<global::System.Int32> Par_50714_LocDisp_Backlight
@@ -166,8 +166,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52000_CO_Output1Function_PV_FormatInfo_ItemTypedArgument<T> CreatePar_52000_CO_Output1Function_PV<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo<T>("par_52000", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 91], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52000_CO_Output1Function_PV_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52000_CO_Output1Function_PV
@@ -188,8 +188,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52001_CO_OutputFunction_SV_FormatInfo_ItemTypedArgument<T> CreatePar_52001_CO_OutputFunction_SV<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo<T>("par_52001", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 92], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52001_CO_OutputFunction_SV_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52001_CO_OutputFunction_SV
@@ -206,8 +206,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52002_CO_OutputFunction_TV_FormatInfo_ItemTypedArgument<T> CreatePar_52002_CO_OutputFunction_TV<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo<T>("par_52002", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 93], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52002_CO_OutputFunction_TV_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52002_CO_OutputFunction_TV
@@ -224,8 +224,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52003_CO_OutputFunction_FV_FormatInfo_ItemTypedArgument<T> CreatePar_52003_CO_OutputFunction_FV<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo<T>("par_52003", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 94], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52003_CO_OutputFunction_FV_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52003_CO_OutputFunction_FV
@@ -245,8 +245,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52004_CO_Output1Range_FormatInfo_ItemTypedArgument<T> CreatePar_52004_CO_Output1Range<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo<T>("par_52004", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 95], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52004_CO_Output1Range_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52004_CO_Output1Range
@@ -267,8 +267,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52005_CO_Output1ErrorDelay_FormatInfo_ItemTypedArgument<T> CreatePar_52005_CO_Output1ErrorDelay<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo<T>("par_52005", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 96], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52005_CO_Output1ErrorDelay_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52005_CO_Output1ErrorDelay
@@ -372,8 +372,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52014_HART_LoopCurrentMode_FormatInfo_ItemTypedArgument<T> CreatePar_52014_HART_LoopCurrentMode<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo<T>("par_52014", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 101], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52014_HART_LoopCurrentMode_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52014_HART_LoopCurrentMode
@@ -458,8 +458,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_52043_FastStartup_FormatInfo_ItemTypedArgument<T> CreatePar_52043_FastStartup<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo<T>("par_52043", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 106], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_52043_FastStartup_FormatInfo_ItemTypedArgument<global::System.Int32> Par_52043_FastStartup
@@ -480,8 +480,8 @@ namespace GALRADEX.ER1_0_0
 		private UnitPar_50603_TotaliserUnit_FormatInfo_ItemTypedArgument<T> CreateUnitPar_50603_TotaliserUnit<T>()
 		{
 			global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo<T>("unitPar_50603", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 107], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.UnitPar_50603_TotaliserUnit_FormatInfo_ItemTypedArgument<global::System.Int32> UnitPar_50603_TotaliserUnit
@@ -505,8 +505,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<T> CreatePar_50037_FrequencyEstimator<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo<T>("par_50037", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 108], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<global::System.Int32> Par_50037_FrequencyEstimator
@@ -527,8 +527,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_50217_SensorNoSignalAlarmChoice_FormatInfo_ItemTypedArgument<T> CreatePar_50217_SensorNoSignalAlarmChoice<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo<T>("par_50217", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 109], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_50217_SensorNoSignalAlarmChoice_FormatInfo_ItemTypedArgument<global::System.Int32> Par_50217_SensorNoSignalAlarmChoice
@@ -549,8 +549,8 @@ namespace GALRADEX.ER1_0_0
 		private Par_50218_SensorVoltageAlarmChoice_FormatInfo_ItemTypedArgument<T> CreatePar_50218_SensorVoltageAlarmChoice<T>()
 		{
 			global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo<T> enumContainer = new global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo<T>("par_50218", Environment, TextResourceManager);
-			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>>(value => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
-			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>, T>(item => item.Value);
+			HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>> EnumContainerConverter = new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>>((argument, value) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, item => Equals(item.Value, value)));
+			HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>, T> ValueConverter = new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_Item<T>, T>((argument, item) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(item.Value));
 			return new global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 110], TextResourceManager, EnumContainerConverter, ValueConverter, enumContainer.All);
 		}
 		public global::GALRADEX.ER1_0_0.Par_50218_SensorVoltageAlarmChoice_FormatInfo_ItemTypedArgument<global::System.Int32> Par_50218_SensorVoltageAlarmChoice

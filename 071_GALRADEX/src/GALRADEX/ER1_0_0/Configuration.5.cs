@@ -278,7 +278,7 @@ namespace GALRADEX.ER1_0_0
            // The option container is built once per call to this method and captured by the lambda
            // below, so every lookup made through the returned command reads the same container.
            // All is enumerated again on each lookup, and nothing here caches the result.
-           var enumContainer = new Par_50023_MeasuringMode_FormatInfo<T>(this); 
+           var enumContainer = new Par_50023_MeasuringMode_FormatInfo<T>("par_50023", Environment, TextResourceManager); 
            // Unlike the converting commands earlier in this class, this command maps a value back
            // to an option item rather than an item to a value, so it needs the full option list
            // from the container.
@@ -301,7 +301,7 @@ namespace GALRADEX.ER1_0_0
         {
            // One container per returned command, captured by the lookup lambda; a second call to
            // this method builds a separate container.
-           var enumContainer = new Par_50024_SensorAlgoStatusDelay_FormatInfo<T>(this); 
+           var enumContainer = new Par_50024_SensorAlgoStatusDelay_FormatInfo<T>("par_50024", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50024_SensorAlgoStatusDelay_FormatInfo_Item<T>
                         ,T
@@ -316,7 +316,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50025_AntennaType_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured once and read on every lookup made by the command returned below.
-           var enumContainer = new Par_50025_AntennaType_FormatInfo<T>(this); 
+           var enumContainer = new Par_50025_AntennaType_FormatInfo<T>("par_50025", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50025_AntennaType_FormatInfo_Item<T>
                         ,T
@@ -330,7 +330,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50204_PeakLostAlarmChoice_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // The container lives as long as the returned command, because the lambda holds it.
-           var enumContainer = new Par_50204_PeakLostAlarmChoice_FormatInfo<T>(this); 
+           var enumContainer = new Par_50204_PeakLostAlarmChoice_FormatInfo<T>("par_50204", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50204_PeakLostAlarmChoice_FormatInfo_Item<T>
                         ,T
@@ -344,7 +344,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Built once here and reused by every lookup through this command.
-           var enumContainer = new Par_50205_TempOutOfRangeAlarmChoice_FormatInfo<T>(this); 
+           var enumContainer = new Par_50205_TempOutOfRangeAlarmChoice_FormatInfo<T>("par_50205", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50205_TempOutOfRangeAlarmChoice_FormatInfo_Item<T>
                         ,T
@@ -359,7 +359,7 @@ namespace GALRADEX.ER1_0_0
                  Get_UnitPar_50601_LengthUnit_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // This unit list is captured once for the command's lifetime.
-           var enumContainer = new UnitPar_50601_LengthUnit_FormatInfo<T>(this); 
+           var enumContainer = new UnitPar_50601_LengthUnit_FormatInfo<T>("unitPar_50601", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         UnitPar_50601_LengthUnit_FormatInfo_Item<T>
                         ,T
@@ -373,7 +373,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50206_OverfillAlarmChoice_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured once per call; each lookup enumerates All again.
-           var enumContainer = new Par_50206_OverfillAlarmChoice_FormatInfo<T>(this); 
+           var enumContainer = new Par_50206_OverfillAlarmChoice_FormatInfo<T>("par_50206", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50206_OverfillAlarmChoice_FormatInfo_Item<T>
                         ,T
@@ -387,7 +387,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50207_DirtyLensAlarmChoice_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured by the lambda below and shared by all its lookups.
-           var enumContainer = new Par_50207_DirtyLensAlarmChoice_FormatInfo<T>(this); 
+           var enumContainer = new Par_50207_DirtyLensAlarmChoice_FormatInfo<T>("par_50207", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50207_DirtyLensAlarmChoice_FormatInfo_Item<T>
                         ,T
@@ -401,7 +401,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50208_RFBandSelection_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // One option container per returned command.
-           var enumContainer = new Par_50208_RFBandSelection_FormatInfo<T>(this); 
+           var enumContainer = new Par_50208_RFBandSelection_FormatInfo<T>("par_50208", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50208_RFBandSelection_FormatInfo_Item<T>
                         ,T
@@ -415,7 +415,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50209_EventLogFilter_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured once; every lookup reads the same container.
-           var enumContainer = new Par_50209_EventLogFilter_FormatInfo<T>(this); 
+           var enumContainer = new Par_50209_EventLogFilter_FormatInfo<T>("par_50209", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50209_EventLogFilter_FormatInfo_Item<T>
                         ,T
@@ -429,7 +429,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50430_DebugConnectionSpeed_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // The container is held by the lambda for the command's lifetime.
-           var enumContainer = new Par_50430_DebugConnectionSpeed_FormatInfo<T>(this); 
+           var enumContainer = new Par_50430_DebugConnectionSpeed_FormatInfo<T>("par_50430", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50430_DebugConnectionSpeed_FormatInfo_Item<T>
                         ,T
@@ -442,7 +442,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50431_DebugData_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Built once per call and shared by every lookup through the returned command.
-           var enumContainer = new Par_50431_DebugData_FormatInfo<T>(this); 
+           var enumContainer = new Par_50431_DebugData_FormatInfo<T>("par_50431", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50431_DebugData_FormatInfo_Item<T>
                         ,T
@@ -455,7 +455,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50600_Totaliser1Function_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured once; All is enumerated on each lookup.
-           var enumContainer = new Par_50600_Totaliser1Function_FormatInfo<T>(this); 
+           var enumContainer = new Par_50600_Totaliser1Function_FormatInfo<T>("par_50600", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50600_Totaliser1Function_FormatInfo_Item<T>
                         ,T
@@ -469,7 +469,7 @@ namespace GALRADEX.ER1_0_0
                  Get_UnitPar_50604_TemperatureUnit_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // This unit list is captured once for the command's lifetime.
-           var enumContainer = new UnitPar_50604_TemperatureUnit_FormatInfo<T>(this); 
+           var enumContainer = new UnitPar_50604_TemperatureUnit_FormatInfo<T>("unitPar_50604", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         UnitPar_50604_TemperatureUnit_FormatInfo_Item<T>
                         ,T
@@ -482,7 +482,7 @@ namespace GALRADEX.ER1_0_0
                  Get_35003_QuicksetupMediumType_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured by the lambda and reused by every lookup.
-           var enumContainer = new Par_35003_QuicksetupMediumType_FormatInfo<T>(this); 
+           var enumContainer = new Par_35003_QuicksetupMediumType_FormatInfo<T>("par_35003", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_35003_QuicksetupMediumType_FormatInfo_Item<T>
                         ,T
@@ -495,7 +495,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50634_ApplicationType_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // One container per returned command.
-           var enumContainer = new Par_50634_ApplicationType_FormatInfo<T>(this); 
+           var enumContainer = new Par_50634_ApplicationType_FormatInfo<T>("par_50634", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50634_ApplicationType_FormatInfo_Item<T>
                         ,T
@@ -508,7 +508,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50635_BleTransmitPowerLevel_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured once; each lookup reads the same container.
-           var enumContainer = new Par_50635_BleTransmitPowerLevel_FormatInfo<T>(this); 
+           var enumContainer = new Par_50635_BleTransmitPowerLevel_FormatInfo<T>("par_50635", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50635_BleTransmitPowerLevel_FormatInfo_Item<T>
                         ,T
@@ -521,7 +521,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50636_BleStatusAvailblInScan_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // The container is held by the lambda for the command's lifetime.
-           var enumContainer = new Par_50636_BleStatusAvailblInScan_FormatInfo<T>(this); 
+           var enumContainer = new Par_50636_BleStatusAvailblInScan_FormatInfo<T>("par_50636", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50636_BleStatusAvailblInScan_FormatInfo_Item<T>
                         ,T
@@ -534,7 +534,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50649_DefaultVolumeUnit_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured once and shared by every lookup.
-           var enumContainer = new Par_50649_DefaultVolumeUnit_FormatInfo<T>(this); 
+           var enumContainer = new Par_50649_DefaultVolumeUnit_FormatInfo<T>("par_50649", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50649_DefaultVolumeUnit_FormatInfo_Item<T>
                         ,T
@@ -547,7 +547,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50650_DefaultFlowUnit_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Built once per call to this method.
-           var enumContainer = new Par_50650_DefaultFlowUnit_FormatInfo<T>(this); 
+           var enumContainer = new Par_50650_DefaultFlowUnit_FormatInfo<T>("par_50650", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50650_DefaultFlowUnit_FormatInfo_Item<T>
                         ,T
@@ -560,7 +560,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50700_LocDisp_Language_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured by the lambda; the language list is enumerated on each lookup.
-           var enumContainer = new Par_50700_LocDisp_Language_FormatInfo<T>(this); 
+           var enumContainer = new Par_50700_LocDisp_Language_FormatInfo<T>("par_50700", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50700_LocDisp_Language_FormatInfo_Item<T>
                         ,T
@@ -573,7 +573,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50701_LocDisp_LengthUnit_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // One container per returned command.
-           var enumContainer = new Par_50701_LocDisp_LengthUnit_FormatInfo<T>(this); 
+           var enumContainer = new Par_50701_LocDisp_LengthUnit_FormatInfo<T>("par_50701", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50701_LocDisp_LengthUnit_FormatInfo_Item<T>
                         ,T
@@ -586,7 +586,7 @@ namespace GALRADEX.ER1_0_0
                  Get_50703_LocDisp_TotaliserUnit_FormatInfo_Item<T>(HMI.Core.HmiElementUserReference parameterUser)
         {
            // Captured once and reused for every lookup.
-           var enumContainer = new Par_50703_LocDisp_TotaliserUnit_FormatInfo<T>(this); 
+           var enumContainer = new Par_50703_LocDisp_TotaliserUnit_FormatInfo<T>("par_50703", Environment, TextResourceManager); 
            return new HMI.Core.ContractGeneration.BinderCommand<
                         Par_50703_LocDisp_TotaliserUnit_FormatInfo_Item<T>
                         ,T

@@ -199,7 +199,7 @@ namespace GALRADEX.ER1_0_0
         // through enumContainer.__fields and returns its Str, and the second casts an item back to
         // its proxy and returns its numeric Index. An unknown key makes the dictionary lookup
         // throw, so keys must match the names held by the container.
-        return new UnitPar_50601_LengthUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset], TextResourceManager, s => ((IFormatInfoItemProxy<UnitPar_50601_LengthUnit_FormatInfo_Item<T>>)enumContainer.__fields[s]).Str, f => ((IFormatInfoItemProxy<UnitPar_50601_LengthUnit_FormatInfo_Item<T>>)((UnitPar_50601_LengthUnit_FormatInfo_Item<T>)f)).Index.Index, enumContainer.All);
+        return new UnitPar_50601_LengthUnit_FormatInfo_ItemTypedArgument<T>(Arguments[Offset], TextResourceManager, (a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
       }
     }
     /// <summary>
@@ -291,7 +291,7 @@ namespace GALRADEX.ER1_0_0
         // The spacing inside "Offset + 12" differs from the plain setting methods, but the
         // numbering continues the same sequence: position 11 is the reference offset and 12 is the
         // tank type.
-        return new Par_50018_TankType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 12], TextResourceManager, s => ((IFormatInfoItemProxy<Par_50018_TankType_FormatInfo_Item<T>>)enumContainer.__fields[s]).Str, f => ((IFormatInfoItemProxy<Par_50018_TankType_FormatInfo_Item<T>>)((Par_50018_TankType_FormatInfo_Item<T>)f)).Index.Index, enumContainer.All);
+        return new Par_50018_TankType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 12], TextResourceManager, (a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
       }
     }
     /// <summary>
@@ -304,7 +304,7 @@ namespace GALRADEX.ER1_0_0
       {
         var enumContainer = new Par_50019_EmptySpectrumEnable_FormatInfo<T>("par_50019", Environment, TextResourceManager);
 
-        return new Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 13], TextResourceManager, s => ((IFormatInfoItemProxy<Par_50019_EmptySpectrumEnable_FormatInfo_Item<T>>)enumContainer.__fields[s]).Str, f => ((IFormatInfoItemProxy<Par_50019_EmptySpectrumEnable_FormatInfo_Item<T>>)((Par_50019_EmptySpectrumEnable_FormatInfo_Item<T>)f)).Index.Index, enumContainer.All);
+        return new Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 13], TextResourceManager, (a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
       }
     }
     public Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<int> Par_50019_EmptySpectrumEnable { get => _Par_50019_EmptySpectrumEnable ?? (_Par_50019_EmptySpectrumEnable = CreatePar_50019_EmptySpectrumEnable<int>()); set { ((TypedArgument<int>)_Par_50019_EmptySpectrumEnable).Value = ((TypedArgument<int>)value).Value; }}
@@ -313,7 +313,7 @@ namespace GALRADEX.ER1_0_0
       {
         var enumContainer = new Par_50020_TankBottomManagementEnable_FormatInfo<T>("par_50020", Environment, TextResourceManager);
 
-        return new Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 14], TextResourceManager, s => ((IFormatInfoItemProxy<Par_50020_TankBottomManagementEnable_FormatInfo_Item<T>>)enumContainer.__fields[s]).Str, f => ((IFormatInfoItemProxy<Par_50020_TankBottomManagementEnable_FormatInfo_Item<T>>)((Par_50020_TankBottomManagementEnable_FormatInfo_Item<T>)f)).Index.Index, enumContainer.All);
+        return new Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 14], TextResourceManager, (a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
       }
     }
     public Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<int> Par_50020_TankBottomManagementEnable { get => _Par_50020_TankBottomManagementEnable ?? (_Par_50020_TankBottomManagementEnable = CreatePar_50020_TankBottomManagementEnable<int>()); set { ((TypedArgument<int>)_Par_50020_TankBottomManagementEnable).Value = ((TypedArgument<int>)value).Value; }}
@@ -322,7 +322,7 @@ namespace GALRADEX.ER1_0_0
       {
         var enumContainer = new Par_50021_OverfillEnable_FormatInfo<T>("par_50021", Environment, TextResourceManager);
 
-        return new Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 15], TextResourceManager, s => ((IFormatInfoItemProxy<Par_50021_OverfillEnable_FormatInfo_Item<T>>)enumContainer.__fields[s]).Str, f => ((IFormatInfoItemProxy<Par_50021_OverfillEnable_FormatInfo_Item<T>>)((Par_50021_OverfillEnable_FormatInfo_Item<T>)f)).Index.Index, enumContainer.All);
+        return new Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 15], TextResourceManager, (a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
       }
     }
     public Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<int> Par_50021_OverfillEnable { get => _Par_50021_OverfillEnable ?? (_Par_50021_OverfillEnable = CreatePar_50021_OverfillEnable<int>()); set { ((TypedArgument<int>)_Par_50021_OverfillEnable).Value = ((TypedArgument<int>)value).Value; }}
@@ -331,7 +331,7 @@ namespace GALRADEX.ER1_0_0
       {
         var enumContainer = new Par_50022_MultipleReflectionEnable_FormatInfo<T>("par_50022", Environment, TextResourceManager);
 
-        return new Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 16], TextResourceManager, s => ((IFormatInfoItemProxy<Par_50022_MultipleReflectionEnable_FormatInfo_Item<T>>)enumContainer.__fields[s]).Str, f => ((IFormatInfoItemProxy<Par_50022_MultipleReflectionEnable_FormatInfo_Item<T>>)((Par_50022_MultipleReflectionEnable_FormatInfo_Item<T>)f)).Index.Index, enumContainer.All);
+        return new Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 16], TextResourceManager, (a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
       }
     }
     public Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<int> Par_50022_MultipleReflectionEnable { get => _Par_50022_MultipleReflectionEnable ?? (_Par_50022_MultipleReflectionEnable = CreatePar_50022_MultipleReflectionEnable<int>()); set { ((TypedArgument<int>)_Par_50022_MultipleReflectionEnable).Value = ((TypedArgument<int>)value).Value; }}
@@ -340,7 +340,7 @@ namespace GALRADEX.ER1_0_0
       {
         var enumContainer = new Par_50023_MeasuringMode_FormatInfo<T>("par_50023", Environment, TextResourceManager);
 
-        return new Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 17], TextResourceManager, s => ((IFormatInfoItemProxy<Par_50023_MeasuringMode_FormatInfo_Item<T>>)enumContainer.__fields[s]).Str, f => ((IFormatInfoItemProxy<Par_50023_MeasuringMode_FormatInfo_Item<T>>)((Par_50023_MeasuringMode_FormatInfo_Item<T>)f)).Index.Index, enumContainer.All);
+        return new Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 17], TextResourceManager, (a, v) => System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
       }
     }
     public Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<int> Par_50023_MeasuringMode { get => _Par_50023_MeasuringMode ?? (_Par_50023_MeasuringMode = CreatePar_50023_MeasuringMode<int>()); set { ((TypedArgument<int>)_Par_50023_MeasuringMode).Value = ((TypedArgument<int>)value).Value; }}

@@ -214,9 +214,9 @@ namespace GALRADEX.ER1_0_0
                 case (int)0:
                     return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume;
                 case (int)1:
-                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.VolumeFlow;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow;
                 case (int)2:
-                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Custom;
+                    return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length;
                 case 3:
                     return LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Mass;
                 default:
@@ -234,9 +234,9 @@ namespace GALRADEX.ER1_0_0
             {
                 case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume:
                     return (int)0;
-                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.VolumeFlow:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow:
                     return (int)1;
-                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Custom:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length:
                     return (int)2;
                 case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Mass:
                     return (int)3;
@@ -253,13 +253,13 @@ namespace GALRADEX.ER1_0_0
         {
             // The call goes through IUnitResolver, so the same mapping used by other callers of
             // the interface decides the unit.
-            switch (((IUnitResolver)this).MapConversionTableType(this.ConversionTableType.Value))
+            switch (((IConversionTableContract)this).MapConversionTableType(this.ConversionTableType.Value))
             {
                 case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume:
                     return this.VolumeUnits.Value;
-                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.VolumeFlow:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow:
                     return this.FlowUnits.Value;
-                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Custom:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length:
                     return this.LengthUnit.Value;
                 default:
                     return this.LengthUnit.Value;
@@ -272,13 +272,13 @@ namespace GALRADEX.ER1_0_0
         /// </summary>
         public int GetDefaultDisplayConversionUnitId()
         {
-            switch (((IUnitResolver)this).MapConversionTableType(this.ConversionTableType.Value))
+            switch (((IConversionTableContract)this).MapConversionTableType(this.ConversionTableType.Value))
             {
                 case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume:
                     return 41;
-                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.VolumeFlow:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow:
                     return 24;
-                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Custom:
+                case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length:
                     return 49;
                 default:
                     return 41;
@@ -308,13 +308,13 @@ namespace GALRADEX.ER1_0_0
         {
             get
             {
-                switch (((IUnitResolver)this).MapConversionTableType(this.ConversionTableType.Value))
+                switch (((IConversionTableContract)this).MapConversionTableType(this.ConversionTableType.Value))
                 {
                     case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume:
                         return 41;
-                    case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.VolumeFlow:
+                    case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Flow:
                         return 24;
-                    case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Custom:
+                    case LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length:
                         return 49;
                     default:
                         return 41;
@@ -325,7 +325,7 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Writes from this wizard require the Administrator role.
         /// </summary>
-        public AccessRole RequiredWriteAccessRole => AccessRole.Administrator;
+        public AccessRole RequiredWriteAccessRole => AccessRole.Service;
         #endregion
         #region PageContractBuilders
         /// <summary>

@@ -1,7 +1,5 @@
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Interfaces;
-using HMI.Core.Navigation;
 using System.Collections.Generic; 
 using System.Linq; 
 using TextResources;

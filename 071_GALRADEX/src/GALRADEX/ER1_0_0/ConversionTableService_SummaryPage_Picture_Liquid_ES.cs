@@ -71,7 +71,7 @@ namespace GALRADEX.ER1_0_0
         /// </summary>
         public int StructureLength => 2;
 
-        public override IEnumerable<IArgument> ClassArguments
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -82,7 +82,7 @@ namespace GALRADEX.ER1_0_0
         }
 
 
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

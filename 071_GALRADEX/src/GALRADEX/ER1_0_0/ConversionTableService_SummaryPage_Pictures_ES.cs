@@ -68,7 +68,7 @@ namespace GALRADEX.ER1_0_0
         /// </summary>
         public int StructureLength => 16;
 
-        public override IEnumerable<IArgument> ClassArguments
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -97,7 +97,7 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// No text resources of its own; none are gathered from the children either.
         /// </summary>
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

@@ -154,7 +154,7 @@ namespace GALRADEX.ER1_0_0
         /// Must equal the number of slots used, Offset+0 through Offset+5; a smaller value would
         /// let the next page overlap this one's entries.
         /// </summary>
-        public override int StructureLength { get { return 6; } } 
+        public int StructureLength { get { return 6; } } 
         
         
 
@@ -162,7 +162,7 @@ namespace GALRADEX.ER1_0_0
         /// Only the title is a text resource; the five typed values are listed in ClassArguments
         /// instead.
         /// </summary>
-        public override IEnumerable<TextResources.ITextResource> TextResources
+        public IEnumerable<TextResources.ITextResource> TextResources
         {
             get
             {
@@ -175,7 +175,7 @@ namespace GALRADEX.ER1_0_0
         /// Lists the typed values in slot order and leaves out the title at Offset+4, which is
         /// yielded by TextResources.
         /// </summary>
-        public override IEnumerable<IArgument> ClassArguments
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {

@@ -72,7 +72,7 @@ public class ConversionTable_ConversionTableType100PercentText_FormatInfo<T> : E
 /// <summary>
 /// A typed argument that allows the selected enumeration value of type ConversionTable_ConversionTableType100PercentText_FormatInfo to be accessed as a string.
 /// </summary>
-public class ConversionTable_ConversionTableType100PercentText_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, ConversionTable_ConversionTableType100PercentText_FormatInfo_Item<T>>
+public class ConversionTable_ConversionTableType100PercentText_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, ConversionTable_ConversionTableType100PercentText_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
 {
    /// <summary>
    /// Constructor
@@ -237,7 +237,7 @@ public class ConversionTable_ConversionTableType0PercentText_FormatInfo<T> : Enu
 /// <summary>
 /// A typed argument that allows the selected enumeration value of type ConversionTable_ConversionTableType0PercentText_FormatInfo to be accessed as a string.
 /// </summary>
-public class ConversionTable_ConversionTableType0PercentText_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, ConversionTable_ConversionTableType0PercentText_FormatInfo_Item<T>>
+public class ConversionTable_ConversionTableType0PercentText_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, ConversionTable_ConversionTableType0PercentText_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
 {
    /// <summary>
    /// Constructor

@@ -48,8 +48,8 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Write needs service access while read is open to all roles.
         /// </summary>
-        public HMI.Base.Communication.AccessRole RequiredWriteAccessRole { get { return HMI.Base.Communication.AccessRole.Service; } }
-        public HMI.Base.Communication.AccessRole RequiredReadAccessRole { get { return HMI.Base.Communication.AccessRole.AllAccess; } }
+        public HMI.Core.AccessRole RequiredWriteAccessRole { get { return HMI.Core.AccessRole.Service; } }
+        public HMI.Core.AccessRole RequiredReadAccessRole { get { return HMI.Core.AccessRole.User; } }
         public System.Collections.Generic.IEnumerable<TextResources.ITextResource> TextResources
         {
             get

@@ -5,7 +5,6 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
 using TextResources;
-using HMI.Runtime.Mobile.PlatformSpecific;
 using Microsoft.Maui.Controls;
 using NetGui=Microsoft.Maui.Controls;
 using NetMedia=Microsoft.Maui.Media;

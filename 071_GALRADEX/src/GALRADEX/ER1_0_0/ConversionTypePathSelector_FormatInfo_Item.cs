@@ -1,8 +1,6 @@
 using System;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Interfaces;
-using HMI.Core.Navigation;
 using TextResources;
 namespace GALRADEX.ER1_0_0
 {

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using HMI.Base.Communication;
-using HMI.Base.Common;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.OutputItem;
-using HMI.Core.OutputItem.BehaviorBased;
 using HMI.Core.ResourceManager;
 using TextResources;
-using Category = HMI.Base.Common.Category;
 using CurrentOutputBasic.UI.Contract;
 
 namespace GALRADEX.ER1_0_0
@@ -24,7 +20,7 @@ namespace GALRADEX.ER1_0_0
         /// </summary>
         public CurrentOutputBasic(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0) { }
         public AccessRole RequiredWriteAccessRole => AccessRole.Service;
-        public AccessRole RequiredReadAccessRole => AccessRole.Observer;
+        public AccessRole RequiredReadAccessRole => AccessRole.User;
         public static string ContractId = "CurrentOutputBasic.UI.Mobile.EntryPoint";
         public int Offset { get; }
 

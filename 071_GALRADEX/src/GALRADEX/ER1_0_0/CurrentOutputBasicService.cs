@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HMI.Base.Common;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.OutputItem;
-using HMI.Core.OutputItem.BehaviorBased;
 using HMI.Core.ResourceManager;
 using TextResources;
-using Category = HMI.Base.Common.Category;
 using CriticalArguments = HMI.Core.Services.CriticalArguments;
+using Range = CurrentOutputBasic.Service.Contract.Range;
 using CurrentOutputBasic.Service.Contract;
 using CurrentOutputBasic.Service.Contract.GDC;
 using HMI.Core.Services;
@@ -102,7 +99,7 @@ namespace GALRADEX.ER1_0_0
         /// </summary>
         public CurrentOutputBasicService(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
         {
-            CriticalArguments.Append(CriticalArguments.Trigger.Variable, CurrentOutputBasicService_CRITICALPARAMETERS_ES.ClassArguments);            
+            CriticalArguments.Append(CriticalArguments.Trigger.OnDemand, CurrentOutputBasicService_CRITICALPARAMETERS_ES.ClassArguments);            
         }
 
         public CurrentOutputBasicService(IArgument[] arguments, HMI.Core.IEnvironment environment, TextResources.ITextResourceManager textResourceManager, int offset) : base(arguments, environment, textResourceManager)

@@ -1,10 +1,8 @@
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Data;
 using HMI.Core.Services;
 using System;
 using System.Collections.Generic;
-using DeviceComplete.Modes;
 using TextResources;
 
 namespace GALRADEX.ER1_0_0

@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
-using HMI.Base.Common;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.OutputItem;
-using HMI.Core.OutputItem.BehaviorBased;
 using HMI.Core.ResourceManager;
 using TextResources;
-using Category = HMI.Base.Common.Category;
 using CurrentOutputTrim.Service.Contract.HART;
-using CurrentOutputBasic.UI.Contract;
 using HMI.Base.Communication;
 
 namespace GALRADEX.ER1_0_0
@@ -19,8 +14,8 @@ namespace GALRADEX.ER1_0_0
     /// </summary>
     public class CurrentOutputTrimPlugin : ContractBase, IAccessRoleRestrictedHmiContract
     {
-        public AccessRole RequiredWriteAccessRole => AccessRole.Diagnostician;
-        public AccessRole RequiredReadAccessRole => AccessRole.Observer;
+        public AccessRole RequiredWriteAccessRole => AccessRole.Service;
+        public AccessRole RequiredReadAccessRole => AccessRole.User;
         public ArgumentTextResource _Txt_Calibration_Text;            
 
         public CurrentOutputTrimPlugin(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0) { }

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using HMI.Base.Common;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.OutputItem;
-using HMI.Core.OutputItem.BehaviorBased;
 using HMI.Core.ResourceManager;
 using TextResources;
-using Category = HMI.Base.Common.Category;
 using CriticalArguments = HMI.Core.Services.CriticalArguments;
 using CurrentOutputBasic.Service.Contract;
 using CurrentOutputBasic.Service.Contract.GDC;

@@ -49,8 +49,8 @@ namespace GALRADEX.ER1_0_0
         /// This must match the two slots read above, or sibling views placed after this one will
         /// misalign.
         /// </summary>
-        public override int StructureLength => 2;
-        public override IEnumerable<IArgument> ClassArguments
+        public int StructureLength => 2;
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -58,7 +58,7 @@ namespace GALRADEX.ER1_0_0
                 yield return Measurement_UniqueId_CurrentOutput_mA ;
             }
         }
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

@@ -47,8 +47,8 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Two slots. The parent adds this length to the mA view's slots to get a total of 4.
         /// </summary>
-        public override int StructureLength => 2;
-        public override IEnumerable<IArgument> ClassArguments
+        public int StructureLength => 2;
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -56,7 +56,7 @@ namespace GALRADEX.ER1_0_0
                 yield return Measurement_UniqueId_CurrentOutput_pct ;
             }
         }
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

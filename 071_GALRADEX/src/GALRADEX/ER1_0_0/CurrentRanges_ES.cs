@@ -1,12 +1,8 @@
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Data;
 using HMI.Core.Services;
 using System.Collections.Generic;
-using Siemens.Pelrinia.ER.Common.CommandPipe;
 using TextResources;
-using static GALRADEX.ER1_0_0.Device;
-using static GALRADEX.ER1_0_0.TrimService;
 
 namespace GALRADEX.ER1_0_0
 {

@@ -255,7 +255,7 @@ namespace GALRADEX.ER1_0_0
 
 		public DeviceType BaseDeviceType
 		{
-			get { return DeviceMetaInfo.DeviceType.EasyPointLevelTransmitter; }
+			get { return DeviceMetaInfo.DeviceType.EntryLevelRadar; }
 		}
 
 		public TypedArgument<long> ElectronicSerialNumber

@@ -33,8 +33,8 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// 2 + 2 slots. Change this if either child's length changes.
         /// </summary>
-        public override int StructureLength => 4;
-        public override IEnumerable<IArgument> ClassArguments
+        public int StructureLength => 4;
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -42,7 +42,7 @@ namespace GALRADEX.ER1_0_0
                 foreach (var e in CurrentOutput_pct.ClassArguments){ yield return e; }
             }
         }
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

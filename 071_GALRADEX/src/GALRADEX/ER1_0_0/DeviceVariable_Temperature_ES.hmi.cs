@@ -5,7 +5,6 @@ namespace GALRADEX.ER1_0_0
     using HMI.Core;
     using HMI.Core.ContractGeneration;
     using HMI.Core.Services;
-    using HMI.Core.Services.Data;
     using TextResources;
 
     /// <summary>

@@ -3,12 +3,10 @@ using System.Linq;
 using System.Collections;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ComponentTree;
 using TextResources;
 using System.Collections.Generic;
 using LogLibrary;
 
-using Console = HMI.Core.ContractGeneration.ContractReaderConsole;
 
 
 namespace GALRADEX.ER1_0_0

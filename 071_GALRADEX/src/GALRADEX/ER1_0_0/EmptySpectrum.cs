@@ -1,6 +1,6 @@
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Window;
 using System.Collections.Generic;
 using System.Linq;
 using TextResources;
@@ -59,8 +59,8 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Visitor is enough to write; reading needs no role.
         /// </summary>
-        public AccessRole RequiredWriteAccessRole { get { return AccessRole.VISITOR; } }
-        public AccessRole RequiredReadAccessRole { get { return AccessRole.NONE; } }
+        public AccessRole RequiredWriteAccessRole { get { return AccessRole.Viewer; } }
+        public AccessRole RequiredReadAccessRole { get { return AccessRole.User; } }
         #endregion
 #pragma warning restore 1591
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HMI.Core;
-using HMI.CodeGeneration.Contracts;
 using HMI.Core.ContractGeneration;
 
 using Spectrum.Service.Contracts.GDC;
@@ -272,7 +271,7 @@ namespace GALRADEX.ER1_0_0
     {
       get
       {
-        return (int) HistoricOperationType.CreateEmptySpectr;
+        return (int) Par_44004_BleOperationRequest_FormatInfoEnum.eItem_OP_EMPTY_SPECT_CREATE_NEW_Text;
       }
     }
 
@@ -280,7 +279,7 @@ namespace GALRADEX.ER1_0_0
     {
       get
       {
-        return (int) HistoricOperationType.DeleteAllEmptyS;
+        return (int) Par_44004_BleOperationRequest_FormatInfoEnum.eItem_OP_EMPTY_SPECT_DELETE_ALL_Text;
       }
     }
 
@@ -288,7 +287,7 @@ namespace GALRADEX.ER1_0_0
     {
       get
       {
-        return (int) HistoricOperationType.DeletePartialEm;
+        return (int) Par_44004_BleOperationRequest_FormatInfoEnum.eItem_OP_EMPTY_SPECT_DELETE_PART_Text;
       }
     }
 
@@ -296,7 +295,7 @@ namespace GALRADEX.ER1_0_0
     {
       get
       {
-        return (int) HistoricOperationType.ExtendEmptyS;
+        return (int) Par_44004_BleOperationRequest_FormatInfoEnum.eItem_OP_EMPTY_SPECT_EXTEND_Text;
       }
     }
 

@@ -3,9 +3,7 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using EventLog.UI;
 using EventLog.UI.Contract;
-using HMI.Core.Window;
 using Level.EventLog.Service.Contract;
-using ELControl.LogList;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,8 +56,8 @@ namespace GALRADEX.ER1_0_0
         /// Writing needs the maintenance role, higher than the visitor role used by the other
         /// plugins.
         /// </summary>
-        public AccessRole RequiredWriteAccessRole { get { return AccessRole.MAINTENANCE; } }
-        public AccessRole RequiredReadAccessRole { get { return AccessRole.NONE; } }
+        public AccessRole RequiredWriteAccessRole { get { return AccessRole.Expert; } }
+        public AccessRole RequiredReadAccessRole { get { return AccessRole.User; } }
         #endregion
         /// <summary>
         /// Logs are read by iterating rather than all at once, and columns cannot be sorted.

@@ -4,22 +4,14 @@ using System.Collections.Generic;
 using HMIContracts.Internationalization;
 
 using EventLog.UI.Contract;
-using EventLog.UI.Contract.Adapter;
 using EventLog.Service.Contract;
 using EventLog.Service.Contract.Common;
 using Common;
-using HMI.EventLog.Service;
 
 namespace GALRADEX.ER1_0_0
 {
     internal partial class EventLogConfig
     {
-        /// <summary>
-        /// Maps each event item type to its EventResolver&lt;T&gt;; the value for a type must be an
-        /// EventResolver of that same type, or GetEvent fails on the cast.
-        /// </summary>
-        private Dictionary<Type, object> eventResolvers;
-
         /// <summary>
         /// Throws KeyNotFoundException when no resolver is registered for T, and
         /// InvalidCastException when the stored object is not an EventResolver&lt;T&gt;.

@@ -10,12 +10,11 @@ using NE107.Lib.Utils;
 using NE107.Lib;
 using global::EventLog.Service.Contract.Common;
 using HMI.Controls.Mobile.Controls.NE107;
+using TextResources;
 using global::HMI.Runtime.Mobile;
 using global::EventLog.Service.Contract;
-using GALRADEX.ER1_0_3_0;
 using HMI.Core.ContractGeneration;
 using System;
-using GALRADEX.DataModel.Core;
 using HMI.Base;
 
 namespace GALRADEX.ER1_0_0
@@ -283,9 +282,9 @@ namespace GALRADEX.ER1_0_0
             this.Ne107IndexMap = new Dictionary<NE107DeviceStatus, int>
             {
                 { NE107DeviceStatus.Failure, failureIndex },            //128
-                { NE107DeviceStatus.Maintenance, maintenanceReqIndex }, //4
+                { NE107DeviceStatus.MaintenanceRequired, maintenanceReqIndex }, //4
                 { NE107DeviceStatus.FunctionCheck, functCheckIndex },   //16
-                { NE107DeviceStatus.OutOfSpecification, outOfSpecIndex},//32
+                { NE107DeviceStatus.OutOfSpec, outOfSpecIndex},//32
                 { NE107DeviceStatus.Information, informationIndex }     //1
             };
 

@@ -1,5 +1,4 @@
 using FactoryDefaults.Service.Contract;
-using FactoryDefaults.Service.Contract.Common;
 using HMI.Base.Communication;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
@@ -11,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TextResources;
-using GALRADEX.ER1_0_3_0;
 
 namespace GALRADEX.ER1_0_0
 {
@@ -164,7 +162,7 @@ namespace GALRADEX.ER1_0_0
         /// </summary>
         public IEnumerable<IArgument> ParametersToSync => FactoryDefaults_SynchronizeParameters_ES.ClassArguments;
 
-        public AccessRole MinimumRequiredAccessRole => AccessRole.OPERATOR;
+        public AccessRole MinimumRequiredAccessRole => AccessRole.Operator;
 
         /// <summary>
         /// Delegates the mapping of the raw status value to GALRADEXUtils.MapOperationStatus.

@@ -120,11 +120,11 @@ public partial class NE107StatusService
 
     /// <inheritdoc />
     public AccessRole ChangeMappingMinimumRole
-        => AccessRole.ServiceAdmin;
+        => AccessRole.Service;
 
     /// <inheritdoc />
     public AccessRole ClearEventsMinimumRole
-        => AccessRole.ServiceAdmin;
+        => AccessRole.Service;
 
     /// <inheritdoc />
     public bool HasClearEventsFunctionality

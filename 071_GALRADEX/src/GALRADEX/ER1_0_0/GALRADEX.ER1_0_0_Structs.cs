@@ -715,7 +715,7 @@ namespace GALRADEX.ER1_0_0 {
         /// 31. With Offset = 64, the next block would start at 64 + 32 = 96. If arguments are added
         /// or removed, change this value along with them.
         /// </summary>
-        public override int StructureLength
+        public int StructureLength
         {
             get
             {
@@ -729,7 +729,7 @@ namespace GALRADEX.ER1_0_0 {
         /// sequence creates every argument. The iterator runs again on each enumeration but returns
         /// the same cached instances.
         /// </summary>
-        public override System.Collections.Generic.IEnumerable<HMI.Core.IArgument> ClassArguments
+        public System.Collections.Generic.IEnumerable<HMI.Core.IArgument> ClassArguments
         {
             get
             {
@@ -771,7 +771,7 @@ namespace GALRADEX.ER1_0_0 {
         /// <summary>
         /// This block contributes no text resources, so the sequence is always empty.
         /// </summary>
-        public override System.Collections.Generic.IEnumerable<TextResources.ITextResource> TextResources
+        public System.Collections.Generic.IEnumerable<TextResources.ITextResource> TextResources
         {
             get
             {

@@ -1,4 +1,3 @@
-using HMI.Base.Business;
 using LogLibrary;
 
 namespace GALRADEX.ER1_0_0

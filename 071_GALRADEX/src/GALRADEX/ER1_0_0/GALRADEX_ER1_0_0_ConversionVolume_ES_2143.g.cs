@@ -40,7 +40,7 @@ public global::GALRADEX.ER1_0_0.Measurements_ConversionVolume_Labels_FormatInfo_
     {
         var enumContainer = new global::GALRADEX.ER1_0_0.Measurements_ConversionVolume_Labels_FormatInfo<T>("Measurements_ConversionVolume_Labels", Environment, TextResourceManager);
         return new global::GALRADEX.ER1_0_0.Measurements_ConversionVolume_Labels_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 2], TextResourceManager,
-                new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Measurements_ConversionVolume_Labels_FormatInfo_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
+                new global::HMI.Core.TypedArgumentConversion<T, global::GALRADEX.ER1_0_0.Measurements_ConversionVolume_Labels_FormatInfo_Item<T>>((a, v) => global::System.Linq.Enumerable.FirstOrDefault(enumContainer.All, e => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))),
                 new global::HMI.Core.TypedArgumentConversion<global::GALRADEX.ER1_0_0.Measurements_ConversionVolume_Labels_FormatInfo_Item<T>, T>((a, e) => global::HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)),
                 enumContainer.All);
     }

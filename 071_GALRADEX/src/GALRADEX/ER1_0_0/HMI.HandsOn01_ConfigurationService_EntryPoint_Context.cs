@@ -35,7 +35,7 @@ namespace GALRADEX.ER1_0_0 {
 
             return new Par_35004_QuicksetupApplicationType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 111],
                                                                     this.TextResourceManager,
-                                                                    (a, e) => boxingEnum.enumContainer.valueFromIndex(Convert.ToInt32(e)),
+                                                                    (a, e) => System.Linq.Enumerable.FirstOrDefault(boxingEnum.enumContainer.All, i => EnumFieldConverter<T>.Equality(e, i.Value)),
                                                                     (a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value),
                                                                     boxingEnum.enumContainer.All);
         }
@@ -63,7 +63,7 @@ namespace GALRADEX.ER1_0_0 {
 
             return new Par_50448_ReflectionValueManual_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 112],
                                                                     this.TextResourceManager,
-                                                                    (a, e) => boxingEnum.enumContainer.valueFromIndex(Convert.ToInt32(e)),
+                                                                    (a, e) => System.Linq.Enumerable.FirstOrDefault(boxingEnum.enumContainer.All, i => EnumFieldConverter<T>.Equality(e, i.Value)),
                                                                     (a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value),
                                                                     boxingEnum.enumContainer.All);
         }
@@ -122,7 +122,7 @@ namespace GALRADEX.ER1_0_0 {
 
             return new Par_32602_DeviceCommunicationInterface_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 115],
                                                                     this.TextResourceManager,
-                                                                    (a, e) => boxingEnum.enumContainer.valueFromIndex(Convert.ToInt32(e)),
+                                                                    (a, e) => System.Linq.Enumerable.FirstOrDefault(boxingEnum.enumContainer.All, i => EnumFieldConverter<T>.Equality(e, i.Value)),
                                                                     (a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value),
                                                                     boxingEnum.enumContainer.All);
         }

@@ -58,7 +58,7 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Import always uses SaveEverything whatever the chosen blocks are.
         /// </summary>
-        public ImportExport.Service.Contract.Common.SerializationMode ImportSerializationMode => ImportExport.Service.Contract.Common.SerializationMode.SaveEverything;
+        public ImportExport.Service.Contract.Common.SerializationMode ImportSerializationMode => ImportExport.Service.Contract.Common.SerializationMode.LegacyAndEnhanced;
         public System.Collections.Generic.IEnumerable<BasicWizardService.Contract.Hmi.PageContract> Pages { get; }
         public CriticalArguments CriticalArguments { get; }
     }

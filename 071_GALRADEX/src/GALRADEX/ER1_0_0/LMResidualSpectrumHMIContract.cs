@@ -18,7 +18,6 @@ namespace GALRADEX.ER1_0_0
 
     using HMI.Core;
     using HMI.Core.ContractGeneration;
-    using HMI.Core.DiagnosticsManager;
     using HMI.Core.ResourceManager;
     using TextResources;
 

@@ -1,6 +1,5 @@
 using HMI.Core;
 using HMI.Core.Services.Measurements;
-using HMIContracts.Utilities;
 
 using MeasurementValuesService.Contract;
 using System;
@@ -20,7 +19,7 @@ namespace GALRADEX.ER1_0_0
         public MeasurementContract(string id)
         {
             Id = id;
-            Category = MeasurementCategory.Primary;
+            Category = MeasurementCategory.MeasuredValue;
         }
 
         public string Id { get; }

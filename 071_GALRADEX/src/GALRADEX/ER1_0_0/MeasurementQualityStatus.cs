@@ -29,22 +29,22 @@ namespace GALRADEX.ER1_0_0
             {
                 switch (qualityStatus.Id)
                 {
-                    case QualityStatus.Usable.Id:
+                    case UsableId:
                         qualityStatus.Name = hmiContractsTexts.QualityStatusUsable;
                         break;
-                    case QualityStatus.NotUsable.Id:
+                    case NotUsableId:
                         // Priorities set here: NotUsable 0, OutOfSpecification 1,
                         // ConditionallyUsable 2, NonProcessValue 3; Usable keeps the base value.
                         qualityStatus.StatusPriority = 0;
                         qualityStatus.Name = hmiContractsTexts.QualityStatusNotUsable;
                         break;
-                    case QualityStatus.ConditionallyUsable.Id:
+                    case ConditionallyUsableId:
                         qualityStatus.StatusPriority = 2;
                         qualityStatus.Name = hmiContractsTexts.QualityStatusConditionallyUsable;
                         qualityStatus.ColorName = Microsoft.Maui.Graphics.Colors.Blue.ToString();
-                        qualityStatus.ImageDetails = ("namur_maintenance.png", ImageType.File);
+                        qualityStatus.ImageDetails = ("namur_maintenance.png", ImageType.Png);
                         break;
-                    case QualityStatus.NonProcessValue.Id:
+                    case NonProcessValueId:
                         qualityStatus.StatusPriority = 3;
                         qualityStatus.Name = hmiContractsTexts.QualityStatusNonProcessValue;
                         break;
@@ -52,7 +52,7 @@ namespace GALRADEX.ER1_0_0
                         qualityStatus.StatusPriority = 1;
                         qualityStatus.Name = hmiContractsTexts.QualityStatusOutOfSpecification;
                         qualityStatus.ColorName = Microsoft.Maui.Graphics.Colors.Yellow.ToString();
-                        qualityStatus.ImageDetails = ("namur_out_of_spec.png", ImageType.File);
+                        qualityStatus.ImageDetails = ("namur_out_of_spec.png", ImageType.Png);
                         break;
                 }
             }

@@ -31,21 +31,21 @@ namespace GALRADEX.ER1_0_0
         switch (status.Id)
         {
           case "usable":
-            status.Name = texts.Measurements_QualityStatusUsable;
+            status.Name = texts.QualityStatusUsable;
             break;
           case "not_usable":
-            status.Name = texts.Measurements_QualityStatusNotUsable;
+            status.Name = texts.QualityStatusNotUsable;
             break;
           case "conditionally_usable":
-            status.Name = texts.Measurements_QualityStatusConditionallyUsable;
-            status.ImageDetails = ("Namur.namur_maintenance.svg", QualityStatus.ImageType.External);
+            status.Name = texts.QualityStatusConditionallyUsable;
+            status.ImageDetails = ("Namur.namur_maintenance.svg", QualityStatus.ImageType.Svg);
             break;
           case "non_process_value":
-            status.Name = texts.Measurements_QualityStatusNonProcessValue;
+            status.Name = texts.QualityStatusNonProcessValue;
             break;
           case outOfSpecificationId:
-            status.Name = texts.Measurements_QualityStatusOutOfSpecification;
-            status.ImageDetails = ("Namur.namur_out_of_spec.svg", QualityStatus.ImageType.External);
+            status.Name = texts.QualityStatusOutOfSpecification;
+            status.ImageDetails = ("Namur.namur_out_of_spec.svg", QualityStatus.ImageType.Svg);
             break;
         }
       }
@@ -62,23 +62,23 @@ namespace GALRADEX.ER1_0_0
 
       // Checks run in priority order, so a value with several bits set maps to the first match;
       // for example, Usable together with OutOfSpec returns Usable.
-      if ((measStatus & (int)OriginalQualityStatus.Usable) == (int)OriginalQualityStatus.Usable)
+      if ((measStatus & (int)QualityStatusRawValues.Usable) == (int)QualityStatusRawValues.Usable)
       {
         return Usable;
       }
-      else if ((measStatus & (int)OriginalQualityStatus.ConditionallyUsable) == (int)OriginalQualityStatus.ConditionallyUsable)
+      else if ((measStatus & (int)QualityStatusRawValues.ConditionallyUsable) == (int)QualityStatusRawValues.ConditionallyUsable)
       {
         return ConditionallyUsable;
       }
-      else if ((measStatus & (int)OriginalQualityStatus.NonProcessValue) == (int)OriginalQualityStatus.NonProcessValue)
+      else if ((measStatus & (int)QualityStatusRawValues.NonProcessValue) == (int)QualityStatusRawValues.NonProcessValue)
       {
         return NonProcessValue;
       }
-      else if ((measStatus & (int)OriginalQualityStatus.OutOfSpec) == (int)OriginalQualityStatus.OutOfSpec)
+      else if ((measStatus & (int)QualityStatusRawValues.OutOfSpecification) == (int)QualityStatusRawValues.OutOfSpecification)
       {
         return outOfSpecification;
       }
-      else if ((measStatus & (int)OriginalQualityStatus.NotUsable) == (int)OriginalQualityStatus.NotUsable)
+      else if ((measStatus & (int)QualityStatusRawValues.NotUsable) == (int)QualityStatusRawValues.NotUsable)
       {
         return NotUsable;
       }

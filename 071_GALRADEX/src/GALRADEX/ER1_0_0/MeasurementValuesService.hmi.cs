@@ -7,7 +7,6 @@ namespace GALRADEX.ER1_0_0
     using HMI.Core;
     using HMI.Core.ContractGeneration;
     using HMI.Core.Services;
-    using HMI.Core.Services.Data;
     using HMI.Core.Services.Measurements;
     using HMI.Runtime.Mobile;
     using TextResources;
@@ -471,12 +470,12 @@ namespace GALRADEX.ER1_0_0
                     new MeasurementContract(diagnostics.CurrentOutput_mA.Measurement_UniqueId_CurrentOutput_mA.Value)
                     {
                         Value = diagnostics.CurrentOutput_mA.MnuEp_Current_Output_mA_2887,
-                        Category = MeasurementCategory.Diagnostics,
+                        Category = MeasurementCategory.DiagnosticValue,
                     },
                     new MeasurementContract(diagnostics.CurrentOutput_pct.Measurement_UniqueId_CurrentOutput_pct.Value)
                     {
                         Value = diagnostics.CurrentOutput_pct.MnuEp_Current_Output_Percent_2888,
-                        Category = MeasurementCategory.Diagnostics,
+                        Category = MeasurementCategory.DiagnosticValue,
                     },
                 };
         }

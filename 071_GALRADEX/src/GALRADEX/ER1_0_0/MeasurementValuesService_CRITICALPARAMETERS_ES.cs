@@ -34,8 +34,8 @@ namespace GALRADEX.ER1_0_0
         /// 15 = 13 + 2, which leaves two slots for the on-demand view. Update this and the +13
         /// together if a child's length changes.
         /// </summary>
-        public override int StructureLength => 15;
-        public override IEnumerable<IArgument> ClassArguments
+        public int StructureLength => 15;
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -45,7 +45,7 @@ namespace GALRADEX.ER1_0_0
                 foreach (var e in MeasurementValuesService_CRITICALPARAMETERS_OnDemand.ClassArguments){ yield return e; }
             }
         }
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

@@ -249,13 +249,13 @@ namespace GALRADEX.ER1_0_0{public class MeasurementValuesService_CRITICALPARAMET
     /// This must equal the number of slots used, 0 through 12. Changing a parameter count means
     /// updating this value, the offsets and ClassArguments together.
     /// </summary>
-    public override int StructureLength { get { return  13; } }
+    public int StructureLength { get { return  13; } }
     /// <summary>
     /// Yields the parameters in slot order, so position n in this sequence is Arguments[Offset +
     /// n]. Reordering these lines breaks that match. Enumerating the full sequence forces all
     /// thirteen wrappers to be created.
     /// </summary>
-    public override IEnumerable<IArgument> ClassArguments {
+    public IEnumerable<IArgument> ClassArguments {
             get { 
             yield return Par_50605_ConversionTableType;
             yield return Par_31012_TotaliserMin;
@@ -278,7 +278,7 @@ namespace GALRADEX.ER1_0_0{public class MeasurementValuesService_CRITICALPARAMET
     /// This contract contributes no text resources of its own. Display texts come from the item
     /// containers through TextResourceManager.
     /// </summary>
-    public override IEnumerable<ITextResource> TextResources {
+    public IEnumerable<ITextResource> TextResources {
             get { 
             return Enumerable.Empty<ITextResource>(); 
         } 

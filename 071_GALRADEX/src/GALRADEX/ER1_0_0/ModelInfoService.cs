@@ -6,7 +6,6 @@ using LongElementValue = System.Int64;
 using ULongElementValue = System.UInt64;
 using LongElementValueStep = System.Int64;
 using ULongElementValueStep = System.UInt64;
-using HMI.Core.Exceptions;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using TextResources;

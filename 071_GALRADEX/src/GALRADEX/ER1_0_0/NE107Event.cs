@@ -104,6 +104,13 @@ namespace GALRADEX.ER1_0_0
         {
             fallbackLang = fallbackLanguageKey;
         }
+
+        public NE107EventGroup(int externalGroupNumber, int extendedParameterIndex, bool isMappingFixed)
+        {
+            ExternalGroupNumber = externalGroupNumber == ushort.MaxValue ? (int?)null : externalGroupNumber;
+            ExtendedParameterIndex = extendedParameterIndex == ushort.MaxValue ? (int?)null : extendedParameterIndex;
+            IsMappingFixed = isMappingFixed;
+        }
         public string GetMessageEventGroup(string lang)
         {
             return GetString(MessageEventGroup, lang);

@@ -1,15 +1,9 @@
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
-using HMI.Core.Services.Transformation.Provider.Contract;
-using HMI.Core.TextManager;
 using System.Collections.Generic;
 using System.Linq;
-using UnitLibrary.Shared.Base;
 using TextResources;
-using ValueTransformation;
-using ValueTransformation.Strategies;
-using ValueTransformation.Strategies.Code;
 
 namespace GALRADEX.ER1_0_0
 {

@@ -4,7 +4,6 @@ namespace GALRADEX.ER1_0_0
     using System.Collections.Generic;
     using HMI.Core;
     using HMI.Core.ContractGeneration;
-    using HMI.Core.Helpers;
     using TextResources;
 
     /// <summary>

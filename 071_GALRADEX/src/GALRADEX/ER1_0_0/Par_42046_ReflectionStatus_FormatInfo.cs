@@ -1,12 +1,10 @@
 using System;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ComponentTree;
 using TextResources;
 using System.Collections.Generic;
 using LogLibrary;
 
-using Console = HMI.Core.ContractGeneration.ContractReaderConsole;
 
 
 namespace GALRADEX.ER1_0_0
@@ -167,7 +165,7 @@ namespace GALRADEX.ER1_0_0
   }
 
   ///<summary> Data structure </summary>
-  public class Par_42046_ReflectionStatus_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Par_42046_ReflectionStatus_FormatInfo_Item<T>>
+  public class Par_42046_ReflectionStatus_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Par_42046_ReflectionStatus_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   {
 		/// <summary>
 		/// Both conversion delegates and the value list go straight to the base. toComboMember maps

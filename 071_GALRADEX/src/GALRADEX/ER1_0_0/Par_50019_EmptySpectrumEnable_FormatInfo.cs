@@ -62,7 +62,7 @@ namespace GALRADEX.ER1_0_0
 	/// <summary>
 	/// Combo argument for the empty spectrum switch, exposed through the general combo interface.
 	/// </summary>
-	public class Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Par_50019_EmptySpectrumEnable_FormatInfo_Item<T>>
+	public class Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Par_50019_EmptySpectrumEnable_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument,TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Par_50019_EmptySpectrumEnable_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Par_50019_EmptySpectrumEnable_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Par_50019_EmptySpectrumEnable_FormatInfo_Item< T>> allValues):
 		base(argument, textResourceManager, toComboMember, fromComboMember, allValues)

@@ -62,7 +62,7 @@ namespace GALRADEX.ER1_0_0
 	/// Combo argument for the tank bottom handling switch, exposed through the general combo
 	/// interface.
 	/// </summary>
-	public class Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Par_50020_TankBottomManagementEnable_FormatInfo_Item<T>>
+	public class Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Par_50020_TankBottomManagementEnable_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument,TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Par_50020_TankBottomManagementEnable_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Par_50020_TankBottomManagementEnable_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Par_50020_TankBottomManagementEnable_FormatInfo_Item< T>> allValues):
 		base(argument, textResourceManager, toComboMember, fromComboMember, allValues)

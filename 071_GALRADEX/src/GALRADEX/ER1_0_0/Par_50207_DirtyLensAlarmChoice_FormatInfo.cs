@@ -4,19 +4,10 @@ using System.Collections.Generic;
 
 using Microsoft.Extensions.Logging;
 
-using HMI.Logging;
 using TextResources;
 
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Instrument.Commons;
-using HMI.Instrument.Controls.Services;
-using HMI.Instrument.Logging;
-using HMI.Instrument.Services;
-using HMI.Instrument.Views;
-using HMI.Presentation;
-using HMI.Presentation.ViewModel;
-using HMI.Logging;
 
 namespace GALRADEX.ER1_0_0
 {

@@ -3,7 +3,6 @@ using System.Text;
 using HMI.Core;
 using TextResources;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Exceptions;
 
 namespace GALRADEX.ER1_0_0
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using HMI.Core;
 using TextResources;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Exceptions;
 
 namespace GALRADEX.ER1_0_0
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using TextResources;
 using HMI.Core;
-using HMI.Core.ArgumentValidators;
 using HMI.Core.ContractGeneration;
 
 namespace GALRADEX.ER1_0_0

@@ -30,7 +30,7 @@ namespace GALRADEX.ER1_0_0
                 if (!(_Name_isParsed))
                 { 
                     _Name_isParsed = true;
-                    _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name");
+                    _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
                 }
                 return _Name;
             }
@@ -44,7 +44,7 @@ namespace GALRADEX.ER1_0_0
                 if (!(_Help_isParsed))
                 { 
                     _Help_isParsed = true;
-                    _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help");
+                    _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
                 }
                 return _Help;
             }
@@ -62,7 +62,7 @@ namespace GALRADEX.ER1_0_0
                 if (!(_Value_isParsed))
                 { 
                     _Value_isParsed = true;
-                    _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value");
+                    _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
                 }
                 return _Value;
             }
@@ -76,7 +76,7 @@ namespace GALRADEX.ER1_0_0
                 if (!(_Image_isParsed))
                 { 
                     _Image_isParsed = true;
-                    _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image");
+                    _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
                 }
                 return _Image;
             }
@@ -90,7 +90,7 @@ namespace GALRADEX.ER1_0_0
                 if (!(_ExtraInformation_isParsed))
                 { 
                     _ExtraInformation_isParsed = true;
-                    _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation");
+                    _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
                 }
                 return _ExtraInformation;
             }

@@ -1,7 +1,6 @@
 namespace GALRADEX.ER1_0_0
 {
   using System.Collections.Generic;
-  using GALRADEX.ER1_0_0.Properties;
   using HMI.Core;
   using HMI.Core.ContractGeneration;
   using LogLibrary;

@@ -201,7 +201,7 @@ namespace GALRADEX.ER1_0_0
 					// The flag is set before the conversion runs. If Convert throws, later reads
 					// return the default (null) and do not retry the lookup.
 					_Name_isParsed = true;
-					_Name = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name");
+					_Name = EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
 				}
 				return _Name;
 			}
@@ -213,7 +213,7 @@ namespace GALRADEX.ER1_0_0
 				if (!_Help_isParsed)
 				{
 					_Help_isParsed = true;
-					_Help = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help");
+					_Help = EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
 				}
 				return _Help;
 			}
@@ -227,7 +227,7 @@ namespace GALRADEX.ER1_0_0
 					_Value_isParsed = true;
 					// Same read-once rule as Name. A failed conversion leaves Value at 0 from then
 					// on.
-					_Value = EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value");
+					_Value = EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
 				}
 				return _Value;
 			}
@@ -239,7 +239,7 @@ namespace GALRADEX.ER1_0_0
 				if (!_Image_isParsed)
 				{
 					_Image_isParsed = true;
-					_Image = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image");
+					_Image = EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
 				}
 				return _Image;
 			}
@@ -251,7 +251,7 @@ namespace GALRADEX.ER1_0_0
 				if (!_ExtraInformation_isParsed)
 				{
 					_ExtraInformation_isParsed = true;
-					_ExtraInformation = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation");
+					_ExtraInformation = EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
 				}
 				return _ExtraInformation;
 			}

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Contracts;
-using HMI.Core.Compat.ContractGeneration;
 using TextResources;
 using HMI.Core.ResourceManager;
 

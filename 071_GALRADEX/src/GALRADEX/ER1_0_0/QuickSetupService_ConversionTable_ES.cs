@@ -73,7 +73,7 @@ namespace GALRADEX.ER1_0_0
             return new Par_35004_QuicksetupApplicationType_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 2],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -96,7 +96,7 @@ namespace GALRADEX.ER1_0_0
             return new UnitPar_50601_LengthUnit_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 3],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -120,7 +120,7 @@ namespace GALRADEX.ER1_0_0
             return new ConversionTable_SourceTexts_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 4],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -139,7 +139,7 @@ namespace GALRADEX.ER1_0_0
             return new Par_50605_ConversionTableType_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 5],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -162,7 +162,7 @@ namespace GALRADEX.ER1_0_0
             return new Par_50649_DefaultVolumeUnit_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 6],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -181,7 +181,7 @@ namespace GALRADEX.ER1_0_0
             return new Par_50650_DefaultFlowUnit_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 7],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -200,7 +200,7 @@ namespace GALRADEX.ER1_0_0
             return new UnitPar_50602_ConversionTableUnit_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 8],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -222,7 +222,7 @@ namespace GALRADEX.ER1_0_0
             return new QuickSetup_Table_DestinationTexts_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 9],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -258,7 +258,7 @@ namespace GALRADEX.ER1_0_0
             return new Par_50702_LocDisp_ConversionTableUnit_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 11],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 
@@ -277,7 +277,7 @@ namespace GALRADEX.ER1_0_0
             return new Par_50701_LocDisp_LengthUnit_FormatInfo_ItemTypedArgument<T>(this.Arguments[Offset + 12],
                                 this.TextResourceManager,
                                 (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), 
-                                e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
+                                (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), 
                                 enumContainer.All);
         }
 

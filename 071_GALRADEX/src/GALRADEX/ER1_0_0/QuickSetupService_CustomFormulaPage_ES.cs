@@ -77,9 +77,9 @@ namespace GALRADEX.ER1_0_0
 		/// Four slots are reserved, the title included, although ClassArguments yields only three.
 		/// A parent placing the next contract at Offset+StructureLength depends on this count.
 		/// </summary>
-		public override int StructureLength => 4;
+		public int StructureLength => 4;
 		
-		public override IEnumerable<IArgument> ClassArguments
+		public IEnumerable<IArgument> ClassArguments
 		{
 			get
 			{
@@ -91,7 +91,7 @@ namespace GALRADEX.ER1_0_0
 		}
 		
 		
-		public override IEnumerable<ITextResource> TextResources
+		public IEnumerable<ITextResource> TextResources
 		{
 			get
 			{

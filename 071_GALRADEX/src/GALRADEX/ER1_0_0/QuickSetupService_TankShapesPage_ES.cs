@@ -67,9 +67,9 @@ namespace GALRADEX.ER1_0_0
 		/// <summary>
 		/// Three slots are reserved, title included, while ClassArguments yields two.
 		/// </summary>
-		public override int StructureLength => 3;
+		public int StructureLength => 3;
 		
-		public override IEnumerable<IArgument> ClassArguments
+		public IEnumerable<IArgument> ClassArguments
 		{
 			get
 			{
@@ -79,7 +79,7 @@ namespace GALRADEX.ER1_0_0
 		}
 		
 		
-		public override IEnumerable<ITextResource> TextResources
+		public IEnumerable<ITextResource> TextResources
 		{
 			get
 			{

@@ -83,7 +83,7 @@ namespace GALRADEX.ER1_0_0
         /// needs no role.
         /// </summary>
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessWrite; } }
-        public AccessRole RequiredReadAccessRole { get { return AccessRole.NONE; } }
+        public AccessRole RequiredReadAccessRole { get { return AccessRole.User; } }
         #endregion
     }
 }

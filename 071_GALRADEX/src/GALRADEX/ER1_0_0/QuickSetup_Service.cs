@@ -5,7 +5,6 @@ namespace GALRADEX.ER1_0_0
     using System.Collections.Generic;
     using System.Linq;
     using HMI.Base.Communication;
-    using HMI.Base.Math;
     using HMI.Core;
     using HMI.Core.ContractGeneration;
     using HMI.Core.IoCContainer;
@@ -19,7 +18,6 @@ namespace GALRADEX.ER1_0_0
     using LevelBasicWizardsServices.Contracts.ConversionTable;
     using LevelBasicWizardsServices.Contracts.QuickSetup;
     using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel;
-    using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.VersionAdapter.v2;
     using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.GDC;
     using LevelBasicWizardsServices.Contracts.QuickSetup.Hmi;
     using BasicWizardService.Contract.Hmi;
@@ -28,7 +26,7 @@ namespace GALRADEX.ER1_0_0
     /// <summary>This class has been automatically generated from XSD by a 
     /// ContractV2SystemContractGenerator. Should not be modified by hand!
     /// The class contains 8 pages.</summary>
-    public class QuickSetup_Service : ContractBase, IGdcQuickSetupServiceContract
+    public class QuickSetup_Service : ContractBase, IGdcQuickSetupServiceContract, IResourceResolver
     {
         public QuickSetupService_ApplicationMediumPage_ES _QuickSetupService_ApplicationMediumPage_ES;
 
@@ -543,7 +541,7 @@ namespace GALRADEX.ER1_0_0
             var resourceResolverService = this.context.IoCContainer.Resolve<IResourceResolverService>();
             // Result blocks the calling thread until the resource stream is available.
             return resourceResolverService
-                .GetResourceStream($"Wizards_{fileName}", Theme.Summer)
+                .GetResourceStream($"Wizards_{fileName}", Theme.Light)
                 .Result;
         }
 
@@ -556,7 +554,7 @@ namespace GALRADEX.ER1_0_0
             switch (value)
             {
                 case 1: 
-                    return QuickSetupOperationStatus.Success;
+                    return QuickSetupOperationStatus.Succeeded;
                 case 0:
                 case 2:
                 case 3: 
@@ -569,7 +567,7 @@ namespace GALRADEX.ER1_0_0
                 case 10:
                 case 11: 
                 case 12: 
-                    return QuickSetupOperationStatus.Error;
+                    return QuickSetupOperationStatus.Failed;
                 default:
                     return QuickSetupOperationStatus.InProgress;
             }
@@ -652,7 +650,7 @@ namespace GALRADEX.ER1_0_0
             {
                 case 0: return ConversionTableKind.Volume;
                 case 1: return ConversionTableKind.Flow;
-                case 2: return ConversionTableKind.Level;
+                case 2: return ConversionTableKind.Length;
                 case 3: return ConversionTableKind.None;
                 default:
                     return ConversionTableKind.Volume;

@@ -34,9 +34,9 @@ namespace GALRADEX.ER1_0_0
 		/// <summary>
 		/// Matches the child's length of 6, because the wrapper adds no slots of its own.
 		/// </summary>
-		public override int StructureLength => 6;
+		public int StructureLength => 6;
 		
-		public override IEnumerable<IArgument> ClassArguments
+		public IEnumerable<IArgument> ClassArguments
 		{
 			get
 			{
@@ -47,7 +47,7 @@ namespace GALRADEX.ER1_0_0
 		}
 		
 		
-		public override IEnumerable<ITextResource> TextResources
+		public IEnumerable<ITextResource> TextResources
 		{
 			get
 			{

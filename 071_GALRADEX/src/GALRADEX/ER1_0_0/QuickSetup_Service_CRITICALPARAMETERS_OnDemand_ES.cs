@@ -109,9 +109,9 @@ namespace GALRADEX.ER1_0_0
 		/// This must equal the number of slots used (0 to 5), since a containing contract reserves
 		/// this span.
 		/// </summary>
-		public override int StructureLength => 6;
+		public int StructureLength => 6;
 		
-		public override IEnumerable<IArgument> ClassArguments
+		public IEnumerable<IArgument> ClassArguments
 		{
 			get
 			{
@@ -127,7 +127,7 @@ namespace GALRADEX.ER1_0_0
 		}
 		
 		
-		public override IEnumerable<ITextResource> TextResources
+		public IEnumerable<ITextResource> TextResources
 		{
 			get
 			{

@@ -52,7 +52,7 @@ namespace GALRADEX.ER1_0_0
                 if ((this._Name_isParsed == false))
                 {
                     this._Name_isParsed = true;
-                    this._Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(this.dataGetter, this.id, "Name");
+                    this._Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(this.dataGetter, this.id, "Name");
                 }
                 return this._Name;
             }
@@ -65,7 +65,7 @@ namespace GALRADEX.ER1_0_0
                 if ((this._Help_isParsed == false))
                 {
                     this._Help_isParsed = true;
-                    this._Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(this.dataGetter, this.id, "Help");
+                    this._Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(this.dataGetter, this.id, "Help");
                 }
                 return this._Help;
             }
@@ -78,7 +78,7 @@ namespace GALRADEX.ER1_0_0
                 if ((this._Value_isParsed == false))
                 {
                     this._Value_isParsed = true;
-                    this._Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(this.dataGetter, this.id, "Value");
+                    this._Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(this.dataGetter, this.id, "Value");
                 }
                 return this._Value;
             }
@@ -91,7 +91,7 @@ namespace GALRADEX.ER1_0_0
                 if ((this._Image_isParsed == false))
                 {
                     this._Image_isParsed = true;
-                    this._Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(this.dataGetter, this.id, "Image");
+                    this._Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(this.dataGetter, this.id, "Image");
                 }
                 return this._Image;
             }
@@ -104,7 +104,7 @@ namespace GALRADEX.ER1_0_0
                 if ((this._ExtraInformation_isParsed == false))
                 {
                     this._ExtraInformation_isParsed = true;
-                    this._ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(this.dataGetter, this.id, "ExtraInformation");
+                    this._ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(this.dataGetter, this.id, "ExtraInformation");
                 }
                 return this._ExtraInformation;
             }

@@ -71,8 +71,8 @@ namespace GALRADEX.ER1_0_0
         /// This must equal the four slots read above. With Offset 20, this view covers slots 20
         /// through 23.
         /// </summary>
-        public override int StructureLength => 4;
-        public override IEnumerable<IArgument> ClassArguments
+        public int StructureLength => 4;
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -82,7 +82,7 @@ namespace GALRADEX.ER1_0_0
                 yield return DeviceIdentificationServiceProviderId ;
             }
         }
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

@@ -8,7 +8,6 @@ using TextResources;
 using HMI.Core.Services.WriteLock.Contract.DeviceSpecific;
 using HMI.Runtime.Mobile;
 using HMI.Base.Communication;
-using HMI.Base.DataAcquisition;
 
 namespace GALRADEX.ER1_0_0
 {

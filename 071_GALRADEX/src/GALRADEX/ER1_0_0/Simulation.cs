@@ -53,8 +53,8 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Visitor is enough to write, and reading needs no role.
         /// </summary>
-        public AccessRole RequiredWriteAccessRole { get { return AccessRole.VISITOR; } }
-        public AccessRole RequiredReadAccessRole { get { return AccessRole.NONE; } }
+        public AccessRole RequiredWriteAccessRole { get { return AccessRole.Viewer; } }
+        public AccessRole RequiredReadAccessRole { get { return AccessRole.User; } }
         #endregion
     }
 #pragma warning restore 1591

@@ -9,7 +9,6 @@ using ULongElementValue = System.UInt64;
 using LongElementValueStep = System.Int64;
 using ULongElementValueStep = System.UInt64;
 
-using HMI.Core.Exceptions;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using TextResources;

@@ -269,10 +269,10 @@ namespace GALRADEX.ER1_0_0
                 List<AvailableActionContract> list1 = new List<AvailableActionContract>
                 {
                     new AvailableActionContract(SpectrumActionType.ReadFromDevice, translations.EmptySpectrum_ReadFromDevice, null, null),
-                    new AvailableActionContract(SpectrumActionType.NewSpectrum, translations.EmptySpectrum_NewSpectrum, EmptySpectrumContract.NewEmptySpectrum, EmptySpectrumContract.NewEmptySpectrum),
-                    new AvailableActionContract(SpectrumActionType.ExtendSpectrum, translations.EmptySpectrum_ExtendSpectrum, EmptySpectrumContract.ExtendSpectrum, EmptySpectrumContract.ExtendSpectrum),
-                    new AvailableActionContract(SpectrumActionType.DeletePart, translations.EmptySpectrum_DeletePart, EmptySpectrumContract.DeletePartialSpectrum, EmptySpectrumContract.DeletePartialSpectrum),
-                    new AvailableActionContract(SpectrumActionType.DeleteALL, translations.EmptySpectrum_DeleteAll, null, null)
+                    new AvailableActionContract(SpectrumActionType.NewEmptySpectrum, translations.EmptySpectrum_NewSpectrum, EmptySpectrumContract.NewEmptySpectrum, EmptySpectrumContract.NewEmptySpectrum),
+                    new AvailableActionContract(SpectrumActionType.ExtendEmptySpectrum, translations.EmptySpectrum_ExtendSpectrum, EmptySpectrumContract.ExtendSpectrum, EmptySpectrumContract.ExtendSpectrum),
+                    new AvailableActionContract(SpectrumActionType.DeleteEmptySpectrumPart, translations.EmptySpectrum_DeletePart, EmptySpectrumContract.DeletePartialSpectrum, EmptySpectrumContract.DeletePartialSpectrum),
+                    new AvailableActionContract(SpectrumActionType.DeleteEmptySpectrumAll, translations.EmptySpectrum_DeleteAll, null, null)
                 };
                 this.availableActions.AddRange(list1);
             }

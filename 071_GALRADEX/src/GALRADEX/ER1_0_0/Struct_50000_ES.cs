@@ -6,16 +6,12 @@ using TextResources;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using HMI.Core;
-using HMI.Core.Factory;
 using HMI.Core.Services;
 using GALRADEX.ER1_0_0;
 #nullable enable
 #pragma warning disable CS0105
 using System.Resources;
-using UnitLibrary.Tools;
 using LogLibrary;
-using HMI.Core.ContractGeneration.Execution;
-using HMI.Core.ContractGeneration.ContractComparisonResult;
 namespace GALRADEX.ER1_0_0
 {
     /// <summary>
@@ -201,7 +197,7 @@ var enumContainer = new Par_50018_TankType_FormatInfo<T>("par_50018", Environmen
   // Reading maps the raw value to the first choice that EnumFieldConverter counts as equal. If the
   // device reports a value with no matching choice, FirstOrDefault gives the default, null for a
   // class entry. Writing converts the chosen entry's Value back to T.
-  return new Par_50018_TankType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 9], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50018_TankType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 9], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50018_TankType_FormatInfo_ItemTypedArgument<int> Par_50018_TankType
 {
@@ -219,7 +215,7 @@ Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T> CreatePar_50019_Em
 {
 // Same pattern as the tank type, with the "par_50019" key and entry Offset + 10.
 var enumContainer = new Par_50019_EmptySpectrumEnable_FormatInfo<T>("par_50019", Environment, TextResourceManager);
-  return new Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 10], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 10], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<int> Par_50019_EmptySpectrumEnable
 {
@@ -236,7 +232,7 @@ Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T> CreatePar_5
 {
 // Same pattern, with the "par_50020" key and entry Offset + 11.
 var enumContainer = new Par_50020_TankBottomManagementEnable_FormatInfo<T>("par_50020", Environment, TextResourceManager);
-  return new Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 11], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 11], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<int> Par_50020_TankBottomManagementEnable
 {
@@ -253,7 +249,7 @@ Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<T> CreatePar_50021_Overfil
 {
 // Same pattern, with the "par_50021" key and entry Offset + 12.
 var enumContainer = new Par_50021_OverfillEnable_FormatInfo<T>("par_50021", Environment, TextResourceManager);
-  return new Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 12], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 12], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<int> Par_50021_OverfillEnable
 {
@@ -270,7 +266,7 @@ Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<T> CreatePar_500
 {
 // Same pattern, with the "par_50022" key and entry Offset + 13.
 var enumContainer = new Par_50022_MultipleReflectionEnable_FormatInfo<T>("par_50022", Environment, TextResourceManager);
-  return new Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 13], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 13], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<int> Par_50022_MultipleReflectionEnable
 {
@@ -287,7 +283,7 @@ Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<T> CreatePar_50023_Measurin
 {
 // Same pattern, with the "par_50023" key and entry Offset + 14.
 var enumContainer = new Par_50023_MeasuringMode_FormatInfo<T>("par_50023", Environment, TextResourceManager);
-  return new Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 14], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 14], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<int> Par_50023_MeasuringMode
 {
@@ -304,7 +300,7 @@ Par_50024_SensorAlgoStatusDelay_FormatInfo_ItemTypedArgument<T> CreatePar_50024_
 {
 // Same pattern, with the "par_50024" key and entry Offset + 15.
 var enumContainer = new Par_50024_SensorAlgoStatusDelay_FormatInfo<T>("par_50024", Environment, TextResourceManager);
-  return new Par_50024_SensorAlgoStatusDelay_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 15], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50024_SensorAlgoStatusDelay_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 15], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50024_SensorAlgoStatusDelay_FormatInfo_ItemTypedArgument<int> Par_50024_SensorAlgoStatusDelay
 {
@@ -321,7 +317,7 @@ Par_50025_AntennaType_FormatInfo_ItemTypedArgument<T> CreatePar_50025_AntennaTyp
 {
 // Same pattern, with the "par_50025" key and entry Offset + 16.
 var enumContainer = new Par_50025_AntennaType_FormatInfo<T>("par_50025", Environment, TextResourceManager);
-  return new Par_50025_AntennaType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 16], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50025_AntennaType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 16], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50025_AntennaType_FormatInfo_ItemTypedArgument<int> Par_50025_AntennaType
 {
@@ -463,7 +459,7 @@ Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<T> CreatePar_50037_Fre
 {
 // Same pattern as the other selectable settings, with the "par_50037" key.
 var enumContainer = new Par_50037_FrequencyEstimator_FormatInfo<T>("par_50037", Environment, TextResourceManager);
-  return new Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 24], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), e => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
+  return new Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 24], TextResourceManager, (a,v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v,e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value),enumContainer.All);
 }
 public Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<int> Par_50037_FrequencyEstimator
 {

@@ -4,8 +4,6 @@ using System.Linq;
 
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Format;
-using HMI.Core.Format.Structures;
 
 using TextResources;
 

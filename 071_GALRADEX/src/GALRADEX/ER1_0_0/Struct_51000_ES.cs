@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using HMI.Core;
-using HMI.Core.Compat;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
 using HMI.Runtime.Mobile;
 using TextResources;
-using Environment = HMI.Core.Environment;
-using static HMI.Core.Compat.Functions;
 namespace GALRADEX.ER1_0_0
 {
     /// <summary>
@@ -310,7 +307,7 @@ namespace GALRADEX.ER1_0_0
         /// Enumerating it creates any wrappers not yet read, and stopping early leaves the rest
         /// uncreated.
         /// </summary>
-        public override IEnumerable<IArgument> ClassArguments
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -353,7 +350,7 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// This block contributes no text resources of its own. The sequence is always empty.
         /// </summary>
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

@@ -592,7 +592,7 @@ namespace GALRADEX.ER1_0_0
         /// is created only when the enumeration reaches it. A partial enumeration therefore creates
         /// only the first wrappers.
         /// </summary>
-        public override IEnumerable<IArgument> ClassArguments
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -635,7 +635,7 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// This structure has no text resources of its own. The sequence is always empty.
         /// </summary>
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

@@ -127,11 +127,11 @@ namespace GALRADEX.ER1_0_0
         /// This must equal the number of slots used (Offset+0 through Offset+6). A parent that
         /// places a block after this one relies on it.
         /// </summary>
-        public override int StructureLength => 7;
+        public int StructureLength => 7;
         /// <summary>
         /// Yields the arguments in slot order. Enumerating forces creation of every wrapper.
         /// </summary>
-        public override IEnumerable<IArgument> ClassArguments
+        public IEnumerable<IArgument> ClassArguments
         {
             get
             {
@@ -144,7 +144,7 @@ namespace GALRADEX.ER1_0_0
                 yield return Measurement_UniqueId_Totaliser1 ;
             }
         }
-        public override IEnumerable<ITextResource> TextResources
+        public IEnumerable<ITextResource> TextResources
         {
             get
             {

@@ -17,7 +17,7 @@ namespace GALRADEX.ER1_0_0
         {
             // Category is set after the base constructor assigns Primary, so totalizers end up as
             // Totalizing.
-            Category = MeasurementCategory.Totalizing;
+            Category = MeasurementCategory.Totaliser;
         }
 
         #region IMeasurementContract members

@@ -48,7 +48,7 @@ namespace GALRADEX.ER1_0_0
         /// </summary>
         private readonly Dictionary<int, int> unitToDecimal = new Dictionary<int, int>();
 
-        public JALDETO.UnitLibrary.UnitBusType UnitBusType => JALDETO.UnitLibrary.UnitBusType.None;
+        public JALDETO.UnitLibrary.UnitBusType UnitBusType => JALDETO.UnitLibrary.UnitBusType.Standard;
 
         public Stream UnitModelStream { get; }
 
@@ -58,7 +58,7 @@ namespace GALRADEX.ER1_0_0
         /// Returns id 0 and passes the unit through unchanged. Example: an input of 44 gives (0,
         /// 44).
         /// </summary>
-        public (int Id, int Unit) DecodeUnit(int inputUnit)
+        public (int stem, int exponent) DecodeUnit(int inputUnit)
         {
             return (0, inputUnit);
         }

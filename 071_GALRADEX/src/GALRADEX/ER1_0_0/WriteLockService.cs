@@ -7,27 +7,19 @@ using HMI.Core.ContractGeneration;
 using TextResources;
 using HMI.Runtime.Mobile;
 using HMI.Base.Communication;
-using HMI.Service.Contract.Configuration;
-using HMI.Core.ContractModel;
 using HMI.Core.Services.WriteLock.Contract;
 using LevelBasicWizardsServices.Contracts;
 using BasicWizardService.Contract;
 using Level.ConversionTable;
-using CurrentOutputBasic.UI.Contract;
 using CurrentOutputBasic.Service.Contract;
 using CurrentOutputTrim.Service.Contract;
 using DeviceMetaInfo;
-using DeviceInfo.Plugin.Contract;
-using DeviceSnapshotService.Contract;
 using EventLog.UI.Contract;
-using Simulation.Plugin.Contract;
 using MeasurementValuesService.Contract;
-using UnitLibrary.Shared;
 using FactoryDefaults.Service.Contract;
 using Level.EventLog.Service.Contract;
 using EventLog.Service.Contract;
 using NE107.Lib;
-using HMI.Controls.Mobile;
 using Spectrum.Service.Contracts;
 using Spectrum.Service.API;
 using NE107.Service.Contract;
@@ -250,9 +242,9 @@ namespace GALRADEX.ER1_0_0
       modelAccessRole switch
       {
         1 => AccessRole.Operator,
-        3 => AccessRole.ServiceTechnician,
-        4 => AccessRole.JaldetoTechnician,
-        _ => AccessRole.None,
+        3 => AccessRole.Service,
+        4 => AccessRole.Factory,
+        _ => AccessRole.User,
       };
 
     /// <summary>
@@ -263,10 +255,10 @@ namespace GALRADEX.ER1_0_0
     {
       return accessRole switch
       {
-        AccessRole.None => 0,
+        AccessRole.User => 0,
         AccessRole.Operator => 1,
-        AccessRole.ServiceTechnician => 3,
-        AccessRole.JaldetoTechnician => 4,
+        AccessRole.Service => 3,
+        AccessRole.Factory => 4,
         _ => 0,
       };
     }
@@ -276,7 +268,7 @@ namespace GALRADEX.ER1_0_0
     /// </summary>
     public bool IsPasswordProtected(AccessRole accessRole)
     {
-      return accessRole == AccessRole.Operator || accessRole == AccessRole.ServiceTechnician || accessRole == AccessRole.JaldetoTechnician;
+      return accessRole == AccessRole.Operator || accessRole == AccessRole.Service || accessRole == AccessRole.Factory;
     }
 
 
@@ -300,10 +292,10 @@ namespace GALRADEX.ER1_0_0
     {
       switch (role)
       {
-        case AccessRole.JaldetoTechnician:
+        case AccessRole.Factory:
           yield return AccessRole.Operator;
           break;
-        case AccessRole.ServiceTechnician:
+        case AccessRole.Service:
           yield return AccessRole.Operator;
           break;
         case AccessRole.Operator:
@@ -322,7 +314,7 @@ namespace GALRADEX.ER1_0_0
     /// With OnlyNumbers, a valid password is exactly 4 digits, for example 1234.
     /// </summary>
     public int RequiredPasswordLength => 4;
-    public PasswordType PasswordType => PasswordType.OnlyNumbers;
+    public PasswordType PasswordType => PasswordType.Int;
     public IReadOnlyDictionary<AccessRole, PasswordData> PasswordMap { get; }
 
     public bool AllowSpecialJaldetoPassword => false;
@@ -339,13 +331,13 @@ namespace GALRADEX.ER1_0_0
     /// Gets a value indicating whether operator can be logged in
     /// without physically password entering (in Level there is a switch in the configuration tool)
     /// </summary>
-    public PasswordDisablingMechanism PasswordDisablingType => PasswordDisablingMechanism.DisableWithoutPassword;
+    public PasswordDisablingMechanism PasswordDisablingType => PasswordDisablingMechanism.OnOffSwitch;
 
 
     /// <summary>
     /// Through the public member, Operator and ServiceTechnician are the roles offered offline.
     /// </summary>
-    public IEnumerable<AccessRole> OfflineAccessRoles => new AccessRole[] { AccessRole.Operator, AccessRole.ServiceTechnician };
+    public IEnumerable<AccessRole> OfflineAccessRoles => new AccessRole[] { AccessRole.Operator, AccessRole.Service };
 
     /// <summary>
     /// Through the IWriteLockContract interface, the list of offline role infos is empty. Callers

@@ -4,7 +4,7 @@ namespace GALRADEX.ER1_0_0
    using System.Collections.Generic;
    using HMI.Core;
    using HMI.Core.ContractGeneration;
-   using HMI.Core.ContractGeneration.EnumFieldConverter;
+   using static HMI.Core.ContractGeneration.EnumFieldConverter;
    using TextResources;
 
    /// <summary>

@@ -1,8 +1,6 @@
 using System.IO;
 using System.Reflection;
-using HMI.Runtime.Xamarin.Behaviors.DeviceState.Contracts;
-using HMI.Runtime.Xamarin.Services.Compatibility;
-using Xamarin.Forms;
+using HMI.Runtime.Mobile.Services.Compatibility;
 
 namespace HMIContracts.CompatibilityMatrix
 {

@@ -20,14 +20,14 @@ namespace HMIContracts.GALRADEX
             // Resolved in the constructor, so the HMI controls text resources must be registered
             // before this repository is created.
             var textResource = DependencyService.Resolve<HMIControlsTextResources>();
-            AddProperty("par_50637", MetaPropertyType.Precision, 4);
-            AddProperty("par_32600", MetaPropertyType.MaxValue, 63);
-            AddProperty("par_50212", MetaPropertyType.MaxValue, 65535);
-            AddProperty("par_50443", MetaPropertyType.MaxValue, 65535);
+            AddProperty("par_50637", MetaPropertyType.MinimumTextLength, 4);
+            AddProperty("par_32600", MetaPropertyType.MaxRange, 63);
+            AddProperty("par_50212", MetaPropertyType.MaxRange, 65535);
+            AddProperty("par_50443", MetaPropertyType.MaxRange, 65535);
             // par_50635 gets both an alert title and an alert description, added as two entries in
             // the same list.
-            AddProperty("par_50635", MetaPropertyType.YesNoAlertTitle, textResource.Texts.TurnOffBleTitle);
-            AddProperty("par_50635", MetaPropertyType.YesNoAlertDescription, textResource.Texts.TurnOffBleContent);
+            AddProperty("par_50635", MetaPropertyType.ConfirmTitle, textResource.Texts.TurnOffBleTitle);
+            AddProperty("par_50635", MetaPropertyType.ConfirmDescription, textResource.Texts.TurnOffBleContent);
         }
 
         /// <summary>

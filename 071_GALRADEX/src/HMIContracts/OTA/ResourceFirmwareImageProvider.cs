@@ -1,17 +1,15 @@
-using HMI.Runtime.Xamarin.Services.Base;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
-using Xamarin.Forms;
-using Xamarin.Forms.Internals;
+using Microsoft.Maui.Controls;
 
 namespace HMIContracts.OTA
 {
     /// <summary>
     /// Firmware images are read from this assembly's embedded resources.
     /// </summary>
-    public class ResourceFirmwareImageProvider : HMI.Runtime.Xamarin.Services.Bluetooth.OtaFwUpdate.IFirmwareProvider
+    public class ResourceFirmwareImageProvider : HMI.Runtime.Mobile.Services.Bluetooth.OtaFwUpdate.IFirmwareProvider
     {
          /// <summary>
          /// The list of paths comes from the resolver registered with DependencyService, so that
@@ -19,7 +17,7 @@ namespace HMIContracts.OTA
          /// </summary>
          public Task<IEnumerable<string>> GetFirmwareImagePaths()
             {
-                return Task.FromResult(DependencyService.Resolve<HMI.Runtime.Xamarin.Services.Compatibility.ICompatibilityResolver>().OTAFiles);
+                return Task.FromResult(DependencyService.Resolve<HMI.Runtime.Mobile.Services.Compatibility.ICompatibilityResolver>().OTAFiles);
              }
 
              /// <summary>

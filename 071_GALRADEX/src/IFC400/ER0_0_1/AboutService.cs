@@ -3,7 +3,6 @@ namespace IFC400.ER0_0_1
     using global::AboutService.Contract.Arguments;
     using HMI.Core;
     using HMI.Core.ContractGeneration;
-    using IFC400.ER0_0_1.Contracts.ArgumentValues;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;

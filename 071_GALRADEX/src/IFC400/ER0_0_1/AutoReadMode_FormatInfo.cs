@@ -46,7 +46,7 @@ namespace IFC400.ER0_0_1
     }
   }
 
-  public partial class AutoReadMode_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public partial class AutoReadMode_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter = null;
     string id = null;
@@ -61,7 +61,7 @@ namespace IFC400.ER0_0_1
       this.id = id;
       this.textResourceManager = textResourceManager;
     }
-    T Components.Contract.IStandardComboMember<T>.Value
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
       get
       {
@@ -69,21 +69,21 @@ namespace IFC400.ER0_0_1
         return EnumFieldConverter<T>.ConvertFrom<int>(this.Value);
       }
     }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
       get
       {
         return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Name);
       }
     }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
       get
       {
         return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Help);
       }
     }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
       get
       {

@@ -6,7 +6,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Item for BaseDTMType FormatInfo. Contains the properties of the items.
     /// </summary>
-    public class BaseDTMType_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class BaseDTMType_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Every field is read through dataGetter under this id, so two items built with the same
@@ -105,7 +105,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Each read converts the cached int again; nothing here caches the T result.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -117,7 +117,7 @@ namespace IFC400.ER0_0_1
         /// The raw Name string is turned into an ITextResource on every read, so the localized text
         /// follows whatever the converter resolves at that moment.
         /// </summary>
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -125,7 +125,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -137,7 +137,7 @@ namespace IFC400.ER0_0_1
         /// ExtraInformation passes through a string-to-string conversion, kept so all interface
         /// members go through EnumFieldConverter alike.
         /// </summary>
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

@@ -25,6 +25,7 @@ namespace IFC400.ER0_0_1
         /// Arguments[Offset] to exist.
         /// </summary>
         public AccessRole RequiredWriteAccessRole => AccessRole_Service_Fixed.RequiredAccessWrite;
+        public AccessRole RequiredReadAccessRole => AccessRole_Service_Fixed.RequiredAccessRead;
         public TextResources.ITextResource PluginTitle => resources.PluginTitle;
         public TextResources.ITextResource CalibrationName => resources.CalibrationName;
         /// <summary>

@@ -5,7 +5,6 @@ namespace IFC400.ER0_0_1
     using HMI.Core;
     using HMI.Core.ContractGeneration;
     using HMIContracts.IFC400.ER0_0_1.Contracts.GDC.CableResistanceCalibration.Internationalization;
-    using IFC400.ER0_0_1.Contracts.ArgumentValues;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -1153,7 +1153,7 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// This class implements a strongly typed argument for the items/members of the enum BaseDTMType_FormatInfo
   /// </summary>
-  public class @BaseDTMType_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, BaseDTMType_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class @BaseDTMType_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, BaseDTMType_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   {
     // All arguments are passed straight to the base class. The two conversion delegates translate
     // between a raw T value and an enumeration item, and allValues is the set of items the combo
@@ -1164,7 +1164,7 @@ namespace IFC400.ER0_0_1
     }
     // Explicit interface implementation that exposes the combo value through the general
     // IStandardComboMember<T> interface while the base class keeps the concrete item type.
-    Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+    HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
     {
       get
       {
@@ -1178,7 +1178,7 @@ namespace IFC400.ER0_0_1
         base.ValueAsCombo = (BaseDTMType_FormatInfo_Item<T>)value;
       }
     }
-    System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+    System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
     {
       get
       {

@@ -13,7 +13,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Represents the Provider for handling Change Log UI and functionality
     /// </summary>
-	public class ChangeLogService : ContractBase, global::ChangeLogService.Contract.GDC.IChangeLogContract, IHmiContract
+	public class ChangeLogService : ContractBase, global::ChangeLogService.Contract.SYSALIX.IChangeLogContract, IHmiContract
 	{
         /// <summary>
         /// The backing fields are public and may be assigned from outside. A non-null field is
@@ -147,7 +147,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Index for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogIndex(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogIndex(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             // Passes the blocks in First, Next, Previous, Last order. This is the reverse of their
             // positions in the argument list, where Last is at 0, Previous at 12, Next at 24 and
@@ -158,7 +158,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Year for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogYear(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogYear(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39161_28_Eventlog_Year, Gdc_39141_28_Eventlog_Year, Gdc_39121_28_Eventlog_Year, Gdc_39101_28_Eventlog_Year);
         }
@@ -166,7 +166,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Month for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogMonth(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogMonth(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39162_28_Eventlog_Month, Gdc_39142_28_Eventlog_Month, Gdc_39122_28_Eventlog_Month, Gdc_39102_28_Eventlog_Month);
         }
@@ -174,7 +174,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Day for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogDay(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogDay(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39163_28_Eventlog_Day, Gdc_39143_28_Eventlog_Day, Gdc_39123_28_Eventlog_Day, Gdc_39103_28_Eventlog_Day);
         }
@@ -182,7 +182,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Hour for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogHour(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogHour(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39164_28_Eventlog_Hour, Gdc_39144_28_Eventlog_Hour, Gdc_39124_28_Eventlog_Hour, Gdc_39104_28_Eventlog_Hour);
         }
@@ -190,7 +190,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Minute for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogMinute(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogMinute(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39165_28_Eventlog_Minute, Gdc_39145_28_Eventlog_Minute, Gdc_39125_28_Eventlog_Minute, Gdc_39105_28_Eventlog_Minute);
         }
@@ -198,7 +198,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Second for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogSecond(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogSecond(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39166_28_Eventlog_Second, Gdc_39146_28_Eventlog_Second, Gdc_39126_28_Eventlog_Second, Gdc_39106_28_Eventlog_Second);
         }
@@ -206,7 +206,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log HSecond for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogHSecond(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogHSecond(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39167_28_Eventlog_Hundredth_of_a_Second, Gdc_39147_28_Eventlog_Hundredth_of_a_Second, Gdc_39127_28_Eventlog_Hundredth_of_a_Second, Gdc_39107_28_Eventlog_Hundredth_of_a_Second);
         }
@@ -214,7 +214,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Text Object for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.LogTextObject(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.LogTextObject(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39168_28_Eventlog_TextObj, Gdc_39148_28_Eventlog_TextObj, Gdc_39128_28_Eventlog_TextObj, Gdc_39108_28_Eventlog_TextObj);
         }
@@ -222,7 +222,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Dataset Checksum for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.CRC16StoredDataset(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.CRC16StoredDataset(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39169_28_Eventlog_Dataset_Checksum, Gdc_39149_28_Eventlog_Dataset_Checksum, Gdc_39129_28_Eventlog_Dataset_Checksum, Gdc_39109_28_Eventlog_Dataset_Checksum);
         }
@@ -230,7 +230,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Designator to get Event Log Entry CRC for particular Document type
         /// </summary>
-        Base.TypedArgument<int> global::ChangeLogService.Contract.GDC.IChangeLogContract.CRC16ChangeLogEntry(global::ChangeLogService.Contract.GDC.DesignatorType a)
+        Base.TypedArgument<int> global::ChangeLogService.Contract.SYSALIX.IChangeLogContract.CRC16ChangeLogEntry(global::ChangeLogService.Contract.SYSALIX.DesignatorType a)
         {
             return GetLogArgument(a, Gdc_39170_28_Eventlog_Entry_CRC16, Gdc_39150_28_Eventlog_Entry_CRC16, Gdc_39130_28_Eventlog_Entry_CRC16, Gdc_39110_28_Eventlog_Entry_CRC16);
         }
@@ -238,7 +238,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Method Return the argument objects for current location based on the Designator Type
         /// </summary>
-        private Base.TypedArgument<T> GetLogArgument<T>(global::ChangeLogService.Contract.GDC.DesignatorType currentDesignatorType, Base.TypedArgument<T> first, Base.TypedArgument<T> next, Base.TypedArgument<T> previous, Base.TypedArgument<T> last)
+        private Base.TypedArgument<T> GetLogArgument<T>(global::ChangeLogService.Contract.SYSALIX.DesignatorType currentDesignatorType, Base.TypedArgument<T> first, Base.TypedArgument<T> next, Base.TypedArgument<T> previous, Base.TypedArgument<T> last)
         {
             // Maps a designator to one of four blocks, and the caller passes them in first, next,
             // previous, last order. Each interface method below follows that order with the 3916x,
@@ -246,13 +246,13 @@ namespace IFC400.ER0_0_1
             // without any error.
             switch (currentDesignatorType)
             {
-                case global::ChangeLogService.Contract.GDC.DesignatorType.FirstLogEntry:
+                case global::ChangeLogService.Contract.SYSALIX.DesignatorType.First:
                     return first;
-                case global::ChangeLogService.Contract.GDC.DesignatorType.NextLogEntry:
+                case global::ChangeLogService.Contract.SYSALIX.DesignatorType.Next:
                     return next;
-                case global::ChangeLogService.Contract.GDC.DesignatorType.PreviousLogEntry:
+                case global::ChangeLogService.Contract.SYSALIX.DesignatorType.Previous:
                     return previous;
-                case global::ChangeLogService.Contract.GDC.DesignatorType.LastLogEntry:
+                case global::ChangeLogService.Contract.SYSALIX.DesignatorType.Last:
                     return last;
                 // Any designator other than the four known ones returns null. Callers of the
                 // interface methods must expect null for such a value.

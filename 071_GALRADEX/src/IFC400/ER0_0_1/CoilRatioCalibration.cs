@@ -35,6 +35,8 @@ namespace IFC400.ER0_0_1
             }
         }
 
+        public AccessRole RequiredReadAccessRole => this.AccessRole_Service_Fixed.RequiredAccessRead;
+
         public ITextResource PluginTitle
         {
             get

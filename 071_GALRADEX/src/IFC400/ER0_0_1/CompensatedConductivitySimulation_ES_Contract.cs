@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ContractGeneration.EnumFieldConverter;
 
 using TextResources;
 

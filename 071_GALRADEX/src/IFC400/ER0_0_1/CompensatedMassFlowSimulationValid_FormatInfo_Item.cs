@@ -3,6 +3,7 @@ using TextResources;
 using System;
 using Components.Contract;
 using HMI.Core;
+using System.Diagnostics.CodeAnalysis;
 
 
 namespace IFC400.ER0_0_1
@@ -10,6 +11,8 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// One validity choice; fields are read lazily by id and field name and then cached.
   /// </summary>
+  [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1402:FileMayOnlyContainASingleClass", Justification = "Generated code.")]
+  [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1401:FieldsMustBePrivate", Justification = "Generated code.")]
   public class CompensatedMassFlowSimulationValid_FormatInfo_Item<T> : IStandardComboMember<T>
   {
     private EnumFieldConverter.ValuesGetter dataGetter;

@@ -232,7 +232,7 @@ namespace IFC400.ER0_0_1
   /// A combo argument that also exposes itself through the non-generic member interface used by the
   /// panel's selection controls.
   /// </summary>
-  public class Gdc_01900_28_SEO_PF_SIM_CORR_VOLUMEFLOW_CTRL_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_01900_28_SEO_PF_SIM_CORR_VOLUMEFLOW_CTRL_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+  public class Gdc_01900_28_SEO_PF_SIM_CORR_VOLUMEFLOW_CTRL_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_01900_28_SEO_PF_SIM_CORR_VOLUMEFLOW_CTRL_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
   {
       /// <summary>
       /// Constructor of arguments
@@ -242,7 +242,7 @@ namespace IFC400.ER0_0_1
       }
       #pragma warning disable 1591 // silence missing xml comments
       #pragma warning disable 108 // silence member hides inherited member
-      Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+      HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
       {
         get { return base.ValueAsCombo;}
         // The cast throws InvalidCastException if the passed member is a different item type, for
@@ -250,7 +250,7 @@ namespace IFC400.ER0_0_1
         set { base.ValueAsCombo = (Gdc_01900_28_SEO_PF_SIM_CORR_VOLUMEFLOW_CTRL_FormatInfo_Item<T>)value; }
       }
 
-      IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+      IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
       {
         // Re-yields the base list typed as the interface. The list is enumerated lazily on each
         // call and no copy is kept.
@@ -264,7 +264,7 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// One list entry. Every field is read from dataGetter on first access and then cached.
   /// </summary>
-  public class Gdc_01900_28_SEO_PF_SIM_CORR_VOLUMEFLOW_CTRL_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class Gdc_01900_28_SEO_PF_SIM_CORR_VOLUMEFLOW_CTRL_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
       private EnumFieldConverter.ValuesGetter dataGetter;
       private string id;
@@ -371,24 +371,24 @@ namespace IFC400.ER0_0_1
             return _ExtraInformation;
         }
     } 
-      T Components.Contract.IStandardComboMember<T>.Value
+      T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
       {
         // Converts the cached raw int into the argument's type T for the combo interface.
         get { return EnumFieldConverter<T>.ConvertFrom(Value); }
       }
-      TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+      TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
       {
         // Name and Help are passed on as text resources so the selection list can show localised
         // texts.
         get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom (Name); }
       }
 
-      TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+      TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
       {
         get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom (Help); }
       }
 
-      string Components.Contract.IStandardComboMember<T>.ExtraInformation
+      string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
       {
         get { return EnumFieldConverter<string>.ConvertFrom (ExtraInformation); }
       }
@@ -448,7 +448,7 @@ namespace IFC400.ER0_0_1
       }
   }
 
-  public class CompensatedVolumeFlowSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, CompensatedVolumeFlowSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+  public class CompensatedVolumeFlowSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, CompensatedVolumeFlowSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
   {
       /// <summary>
       /// Constructor of arguments
@@ -458,14 +458,14 @@ namespace IFC400.ER0_0_1
       }
       #pragma warning disable 1591 // silence missing xml comments
       #pragma warning disable 108 // silence member hides inherited member
-      Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+      HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
       {
         get { return base.ValueAsCombo;}
         // The cast throws InvalidCastException for a member that is not of this item type.
         set { base.ValueAsCombo = (CompensatedVolumeFlowSimulationValid_FormatInfo_Item<T>)value; }
       }
 
-      IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+      IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
       {
         // Re-exposes the base list as the interface type. It is enumerated lazily on each call.
         get { foreach(var i in base.AllValues) yield return i; }
@@ -478,7 +478,7 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// A list entry whose fields are read lazily from dataGetter by id and then cached.
   /// </summary>
-  public class ConductivitySimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class ConductivitySimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
       private EnumFieldConverter.ValuesGetter dataGetter;
       private string id;
@@ -583,21 +583,21 @@ namespace IFC400.ER0_0_1
             return _ExtraInformation;
         }
     } 
-      T Components.Contract.IStandardComboMember<T>.Value
+      T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
       {
         get { return EnumFieldConverter<T>.ConvertFrom(Value); }
       }
-      TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+      TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
       {
         get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom (Name); }
       }
 
-      TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+      TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
       {
         get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom (Help); }
       }
 
-      string Components.Contract.IStandardComboMember<T>.ExtraInformation
+      string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
       {
         get { return EnumFieldConverter<string>.ConvertFrom (ExtraInformation); }
       }

@@ -42,7 +42,7 @@ namespace IFC400.ER0_0_1
     }
     
     public class ConductivitySimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, ConductivitySimulationValid_FormatInfo_Item<T>>,
-            IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+            IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public ConductivitySimulationValid_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, 
                                                      TypedArgumentConversion<T, ConductivitySimulationValid_FormatInfo_Item<T>> toComboMember, 
@@ -56,8 +56,8 @@ namespace IFC400.ER0_0_1
         /// The setter accepts only this enum's item type; any other IStandardComboMember throws on
         /// the cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (ConductivitySimulationValid_FormatInfo_Item<T>)value; }
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues 
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (ConductivitySimulationValid_FormatInfo_Item<T>)value; }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues 
         {
             get
             {

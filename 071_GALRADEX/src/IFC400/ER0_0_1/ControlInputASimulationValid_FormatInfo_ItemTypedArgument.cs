@@ -9,7 +9,7 @@ namespace IFC400.ER0_0_1
     /// Combo argument for the validity list, bridged to IStandardComboMember for callers that do
     /// not know the item type.
     /// </summary>
-    public class ControlInputASimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T,ControlInputASimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class ControlInputASimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T,ControlInputASimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
 #region Constructors
         public ControlInputASimulationValid_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument,
@@ -21,9 +21,9 @@ namespace IFC400.ER0_0_1
 
 #endregion
  #region IComboTypedArguments
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         { get { return base.ValueAsCombo;} set { base.ValueAsCombo = (ControlInputASimulationValid_FormatInfo_Item<T>)value; } }
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             // Lazy re-yield; each enumeration walks base.AllValues again.
             get { foreach (ControlInputASimulationValid_FormatInfo_Item<T> e in base.AllValues) yield return e; } }
 #endregion

@@ -6,7 +6,7 @@ namespace IFC400.ER0_0_1
     /// One option of an enum, looked up by id. Each field is read through dataGetter on first
     /// access and then cached, so the same data is never read twice.
     /// </summary>
-    public class Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Fields
 
@@ -107,14 +107,14 @@ namespace IFC400.ER0_0_1
         /// Converts the cached int to the combo's value type T on every read; only the int itself
         /// is cached.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
             }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -123,14 +123,14 @@ namespace IFC400.ER0_0_1
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
             }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
             }
         }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {
@@ -192,7 +192,7 @@ namespace IFC400.ER0_0_1
     /// Exposes the typed combo argument through the interface typed on IStandardComboMember, so the
     /// interface can handle every option type the same way.
     /// </summary>
-    public class LimitSwitchBSimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class LimitSwitchBSimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         public LimitSwitchBSimulationValid_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, LimitSwitchBSimulationValid_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<LimitSwitchBSimulationValid_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<LimitSwitchBSimulationValid_FormatInfo_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -200,7 +200,7 @@ namespace IFC400.ER0_0_1
         }
         #region IComboTypedArgument
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -214,7 +214,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -235,7 +235,7 @@ namespace IFC400.ER0_0_1
     /// Same lazy, cache-once field lookup as the other item types; see the notes on the first item
     /// class above.
     /// </summary>
-    public class LimitSwitchBSimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class LimitSwitchBSimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Fields
 
@@ -327,7 +327,7 @@ namespace IFC400.ER0_0_1
 
         #region IStandardComboMember
 
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -335,21 +335,21 @@ namespace IFC400.ER0_0_1
                 return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
             }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
             }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
             }
         }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {
@@ -572,7 +572,7 @@ namespace IFC400.ER0_0_1
     /// Interface view of this enum's typed argument, used in the same way as the other
     /// ItemTypedArgument types.
     /// </summary>
-    public class Gdc_07968_28_Control_B_Simulation_control_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_07968_28_Control_B_Simulation_control_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class Gdc_07968_28_Control_B_Simulation_control_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_07968_28_Control_B_Simulation_control_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         public Gdc_07968_28_Control_B_Simulation_control_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_07968_28_Control_B_Simulation_control_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_07968_28_Control_B_Simulation_control_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_07968_28_Control_B_Simulation_control_FormatInfo_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -580,7 +580,7 @@ namespace IFC400.ER0_0_1
         }
         #region IComboTypedArgument
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -594,7 +594,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IFC400.ER0_0_1
 {	
-	using Components.Contract;
+	using HMI.Core.ContractGeneration;
 	using HMI.Core;
 	using TextResources;
 	

@@ -19,6 +19,8 @@ namespace IFC400.ER0_0_1 {
                 return this.AccessRole_Expert_Fixed.RequiredAccessWrite;
             }
         }
+
+        public HMI.Core.AccessRole RequiredReadAccessRole => this.AccessRole_Expert_Fixed.RequiredAccessRead;
         
         public HMI.Core.TypedArgument<int> _AccessRole_Expert_Fixed;
         

@@ -26,6 +26,8 @@ namespace IFC400.ER0_0_1
             get { return AccessRole_Service_Fixed.RequiredAccessWrite; }
         }
 
+        public AccessRole RequiredReadAccessRole => AccessRole_Service_Fixed.RequiredAccessRead;
+
         /// <summary>Offset of the contract arguments.</summary>
         public int Offset { get; }
 

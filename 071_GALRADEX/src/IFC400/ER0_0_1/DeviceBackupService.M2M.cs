@@ -2,9 +2,11 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
+using HMI.Core.Services;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
 using TextResources;
 using DeviceBackupService.Contract.Common;
-using Xamarin.Forms;
 namespace IFC400.ER0_0_1
 {
     /// <summary>Represents the context for the contract.</summary>
@@ -30,26 +32,26 @@ namespace IFC400.ER0_0_1
         {
             // Both services must be registered with DependencyService before construction, or
             // resolution fails here.
-            BackupFolderPath = DependencyService.Resolve<HMI.Controls.Xamarin.Services.IFileService>().BackupFolderPath;
-            AppVersion = DependencyService.Resolve<HMI.Controls.Xamarin.Services.IAppSettingsService>().AppVersion;
+            BackupFolderPath = DependencyService.Resolve<HMI.Runtime.Mobile.Services.IFileService>().BackupFolderPath;
+            AppVersion = AppInfo.VersionString;
         }
 
         /// <summary>Implements the callback for the given electronic revision.</summary>
-        public System.IO.Stream GetDeviceBackupFileStream(string electronicRevision, HMI.Base.Logging.ILogger logger)
+        public System.IO.Stream GetDeviceBackupFileStream(string electronicRevision, LogLibrary.ILogger logger)
         {
             // Ignores the electronic revision and logger; the stream always comes from the
             // compatibility resolver.
-            return Xamarin.Forms.DependencyService.Resolve<HMI.Runtime.Xamarin.Services.Compatibility.ICompatibilityResolver>().GetDeviceBackupStream();
+            return DependencyService.Resolve<HMI.Runtime.Mobile.Services.Compatibility.ICompatibilityResolver>().GetDeviceBackupStream();
         }
 
         /// <summary>Implements the callback to execute warm start.</summary>
         public System.Threading.Tasks.Task<CustomStepResult> ExecuteWarmStartStep()
         {
-            return Task.FromResult(CustomStepResult.Continue);
+            return Task.FromResult(CustomStepResult.Success);
         }
 
         /// <summary>Initializes device operations.</summary>
-        public void Initialize(HMI.Core.DeviceOperation read, HMI.Core.DeviceOperation write)
+        public void Initialize(DeviceOperation read, DeviceOperation write)
         {
         }
 
@@ -65,7 +67,7 @@ namespace IFC400.ER0_0_1
         /// <returns>The custom step containing text and result.</returns>
         public System.Threading.Tasks.Task<CustomStepResult> OnStartRestoringBatch(string batchName)
         {
-            return Task.FromResult(CustomStepResult.Continue);
+            return Task.FromResult(CustomStepResult.Success);
         }
 
         /// <summary>Callback for backup category.</summary>
@@ -73,7 +75,7 @@ namespace IFC400.ER0_0_1
         /// <returns>The custom step containing text and result.</returns>
         public System.Threading.Tasks.Task<CustomStepResult> OnEndRestoringBatch(string batchName)
         {
-            return Task.FromResult(CustomStepResult.Continue);
+            return Task.FromResult(CustomStepResult.Success);
         }
 
         /// <summary>Current backup folder.</summary>
@@ -185,6 +187,8 @@ namespace IFC400.ER0_0_1
 
         /// <summary>Offset of the contract arguments.</summary>
         public int Offset { get; }
+
+        public CriticalArguments CriticalArguments { get; } = new CriticalArguments();
 
         public DeviceBackupService(IArgument[] arguments, IEnvironment environment, ITextResourceManager textResourceManager, int offset)
             : base(arguments, environment, textResourceManager)

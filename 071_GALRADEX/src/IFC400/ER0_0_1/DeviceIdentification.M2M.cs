@@ -29,6 +29,8 @@ namespace IFC400.ER0_0_1
             get { return AccessRole_Operator_Fixed.RequiredAccessWrite; }
         }
 
+        public AccessRole RequiredReadAccessRole => AccessRole_Operator_Fixed.RequiredAccessRead;
+
         /// <summary>Offset of the contract arguments.</summary>
         public int Offset { get; }
 

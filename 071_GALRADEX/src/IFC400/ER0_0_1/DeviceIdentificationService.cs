@@ -7,15 +7,11 @@ using DeviceIdentificationService.Contract.ServiceModel;
 using DeviceMetaInfo;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.CommonContracts.Runtime;
-using HMI.Core.StatusInfo;
-using HMI.Core.StatusInfo.Generation;
-using HMI.Core.StatusInfo.InternalContracts;
 using TextResources;
 
 namespace IFC400.ER0_0_1
 {
-  public class DeviceIdentificationService: ContractBase, IBleDeviceIdentificationServiceContract
+  public class DeviceIdentificationService: ContractBase, IBleDeviceIdentificationServiceContract, IDeviceIdentificationServiceContract
   {
     
     /// <summary>
@@ -137,7 +133,7 @@ namespace IFC400.ER0_0_1
     /// before reading ValueAsCombo. A new two-element array is built on every get, but both entries
     /// come from cached lazy properties, so no new arguments are created after the first call.
     /// </summary>
-    public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> BluetoothAccessLevel { get { return new HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>>[] { Gdc_26130_32_BLE_AccessLevel_HW_SW_READ, Gdc_26131_32_BLE_AccessLevel_HW_SW_FULL }.FirstOrDefault(arg => arg.IsValid); } }
+    public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> BluetoothAccessLevel { get { return new HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>>[] { Gdc_26130_32_BLE_AccessLevel_HW_SW_READ, Gdc_26131_32_BLE_AccessLevel_HW_SW_FULL }.FirstOrDefault(arg => arg.IsValid); } }
     
     
     /// <summary>
@@ -177,7 +173,7 @@ namespace IFC400.ER0_0_1
     /// give false. The argument and its ValueAsCombo must be non-null; pass the result of
     /// BluetoothAccessLevel only after checking it.
     /// </summary>
-    public bool InBTReadOnlyMode(IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> bluetoothAccessLevel)
+    public bool InBTReadOnlyMode(IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> bluetoothAccessLevel)
     {
       return bluetoothAccessLevel.ValueAsCombo.Value == ((int) BTAccess.ReadOnly);  
     }

@@ -38,6 +38,8 @@ namespace IFC400.ER0_0_1
         /// arguments are dropped; with all six invalid the result is an empty array.
         /// </summary>
         public string[] MeasurementsIDs => ClassArguments.Where(arg => arg.IsValid).Select(arg => arg.Id).ToArray();
+        public ITextResource QuickActionPluginName => null;
+        public PluginNavigationID QuickActionPluginID => null;
         public int Offset { get; }
         /// <summary>
         /// Each backing field stays null until its property is first read, then holds one

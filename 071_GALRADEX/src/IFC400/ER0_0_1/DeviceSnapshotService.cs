@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
+using HMI.Core.IoCContainer;
+using HMI.Runtime.Mobile.Services;
 using TextResources;
 using DeviceSnapshotService.Contract;
 
@@ -17,7 +19,10 @@ namespace IFC400.ER0_0_1
         /// </summary>
         public DeviceSnapshotService(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
         {
+            PathToKey = context.IoCContainer.Resolve<IPlatformService>().BaseFolderPath;
         }
+
+        public string PathToKey { get; private set; }
         /// <summary>
         ///     The constructor requires IArgument's.
         /// </summary>

@@ -41,26 +41,26 @@ namespace IFC400.ER0_0_1
   /// Wrapper for the simulation control argument. The explicit interface members let generic combo
   /// views use it.
   /// </summary>
-  public class Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   { 
     public Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_ItemTypedArgument(IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
     /// <summary>
     /// The setter casts to this list's item type. Items from another list throw
     /// InvalidCastException, and null passes the cast.
     /// </summary>
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T>)value; } }
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T>)value; } }
     /// <summary>
     /// Yields the base items one by one as the interface type. Each enumeration walks the base list
     /// again.
     /// </summary>
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
   }
 
   /// <summary>
   /// A simulation control choice. Name, Help, Value, Image and ExtraInformation are each read from
   /// the description data once, using the id.
   /// </summary>
-  public class Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class Gdc_06688_28_SOLS_A_Simulation_control_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private EnumFieldConverter.ValuesGetter dataGetter; private string id;
     private TextResources.ITextResourceManager textResourceManager;
@@ -81,13 +81,13 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Converts the cached int to T on every access.
     /// </summary>
-    T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
     /// <summary>
     /// Converts the raw Name string to a text resource on every call.
     /// </summary>
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
   }
 
   /// <summary>
@@ -124,20 +124,20 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// Wrapper for the validity argument, also exposed through the generic combo interface.
   /// </summary>
-  public class LimitSwitchASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, LimitSwitchASimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class LimitSwitchASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, LimitSwitchASimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   { 
     public LimitSwitchASimulationValid_FormatInfo_ItemTypedArgument(IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, LimitSwitchASimulationValid_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<LimitSwitchASimulationValid_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<LimitSwitchASimulationValid_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
     /// <summary>
     /// The cast admits only this list's items. Anything else throws InvalidCastException.
     /// </summary>
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (LimitSwitchASimulationValid_FormatInfo_Item<T>)value; } }
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (LimitSwitchASimulationValid_FormatInfo_Item<T>)value; } }
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
   }
 
   /// <summary>
   /// A validity choice whose fields are read once from the description data by its id.
   /// </summary>
-  public class LimitSwitchASimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class LimitSwitchASimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private EnumFieldConverter.ValuesGetter dataGetter; private string id;
     private TextResources.ITextResourceManager textResourceManager;
@@ -154,10 +154,10 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Converts to T on each call, with no cache.
     /// </summary>
-    T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
   }
 
   /// <summary>
@@ -186,20 +186,20 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// Wrapper for the write-access argument, also exposed through the generic combo interface.
   /// </summary>
-  public class SimulationReadOnlyFalse_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, SimulationReadOnlyFalse_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class SimulationReadOnlyFalse_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, SimulationReadOnlyFalse_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   { 
     public SimulationReadOnlyFalse_FormatInfo_ItemTypedArgument(IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, SimulationReadOnlyFalse_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<SimulationReadOnlyFalse_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<SimulationReadOnlyFalse_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
     /// <summary>
     /// The cast admits only this list's item type.
     /// </summary>
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (SimulationReadOnlyFalse_FormatInfo_Item<T>)value; } }
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (SimulationReadOnlyFalse_FormatInfo_Item<T>)value; } }
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
   }
 
   /// <summary>
   /// The only write-access choice. Its fields are read once from the description data by its id.
   /// </summary>
-  public class SimulationReadOnlyFalse_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class SimulationReadOnlyFalse_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private EnumFieldConverter.ValuesGetter dataGetter; private string id;
     private TextResources.ITextResourceManager textResourceManager;
@@ -215,10 +215,10 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Converts the cached int to T on every call.
     /// </summary>
-    T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
   }
   #endregion Components
 }

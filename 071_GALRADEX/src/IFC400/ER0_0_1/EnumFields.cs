@@ -24,11 +24,11 @@ namespace IFC400.ER0_0_1
             }
         }
     }
-    public class Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+    public class Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_ItemTypedArgument(global::HMI.Core.IArgument argument, global::TextResources.ITextResourceManager textResourceManager, global::HMI.Core.TypedArgumentConversion<T, Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T>> toComboMember, global::HMI.Core.TypedArgumentConversion<Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
-        global::Components.Contract.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T>)value; }
-        System.Collections.Generic.IEnumerable<global::Components.Contract.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+        global::HMI.Core.ContractGeneration.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T>)value; }
+        System.Collections.Generic.IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -39,7 +39,7 @@ namespace IFC400.ER0_0_1
             }
         }
     }
-    public class Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T> : global::Components.Contract.IStandardComboMember<T>
+    public class Gdc_01157_28_SE_CAL_SENSOR_ZERO_FormatInfo_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Fields
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -133,28 +133,28 @@ namespace IFC400.ER0_0_1
         /// <returns>
         /// The value.
         /// </returns>
-        T global::Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<global::System.Int32>(this.Value);
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<global::System.Int32>(this.Value);
         /// <summary>
         /// Get the textresource of the enumeration field.
         /// </summary>
         /// <returns>
         /// The text resource.
         /// </returns>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Name);
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Name);
         /// <summary>
         /// Get the textresource of the enumeration field.
         /// </summary>
         /// <returns>
         /// The text resource.
         /// </returns>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Help);
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Help);
         /// <summary>
         /// Get the ExtraInformation.
         /// </summary>
         /// <returns>
         /// The Extrainformation.
         /// </returns>
-        global::System.String global::Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<global::System.String>.ConvertFrom(this.ExtraInformation);
+        global::System.String global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<global::System.String>.ConvertFrom(this.ExtraInformation);
         #endregion
     }
     public class Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo<T> : global::HMI.Core.ContractGeneration.EnumBase, global::TextResources.ILocalizable
@@ -176,11 +176,11 @@ namespace IFC400.ER0_0_1
             }
         }
     }
-    public class Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+    public class Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_ItemTypedArgument(global::HMI.Core.IArgument argument, global::TextResources.ITextResourceManager textResourceManager, global::HMI.Core.TypedArgumentConversion<T, Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T>> toComboMember, global::HMI.Core.TypedArgumentConversion<Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
-        global::Components.Contract.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T>)value; }
-        System.Collections.Generic.IEnumerable<global::Components.Contract.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+        global::HMI.Core.ContractGeneration.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T>)value; }
+        System.Collections.Generic.IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -191,7 +191,7 @@ namespace IFC400.ER0_0_1
             }
         }
     }
-    public class Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T> : global::Components.Contract.IStandardComboMember<T>
+    public class Gdc_01154_28_SE_CAL_SENSOR_RE_CABLE_FormatInfo_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Fields
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -285,28 +285,28 @@ namespace IFC400.ER0_0_1
         /// <returns>
         /// The value.
         /// </returns>
-        T global::Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<global::System.Int32>(this.Value);
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<global::System.Int32>(this.Value);
         /// <summary>
         /// Get the textresource of the enumeration field.
         /// </summary>
         /// <returns>
         /// The text resource.
         /// </returns>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Name);
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Name);
         /// <summary>
         /// Get the textresource of the enumeration field.
         /// </summary>
         /// <returns>
         /// The text resource.
         /// </returns>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Help);
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom(this.Help);
         /// <summary>
         /// Get the ExtraInformation.
         /// </summary>
         /// <returns>
         /// The Extrainformation.
         /// </returns>
-        global::System.String global::Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<global::System.String>.ConvertFrom(this.ExtraInformation);
+        global::System.String global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<global::System.String>.ConvertFrom(this.ExtraInformation);
         #endregion
     }
     #endregion

@@ -25,6 +25,8 @@ namespace IFC400.ER0_0_1
          // argument's RequiredAccessWrite, not from a constant.
          get { return AccessRole_Service_Fixed.RequiredAccessWrite; }
       }
+
+      public AccessRole RequiredReadAccessRole => AccessRole_Service_Fixed.RequiredAccessRead;
       
       /// <summary>Offset in argument array of event log.</summary>
       public int

@@ -1,5 +1,4 @@
 using ComponentsGC = Components;
-using HMI = HMI;
 using System.Collections.Generic;
 using TextResources;
 

@@ -4,7 +4,7 @@ using HMI.Core;
 using Contract = HMI.Core.ContractGeneration;
 
 using TextResources;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 
 namespace IFC400.ER0_0_1
 {

@@ -1,5 +1,4 @@
 using ComponentsGC = Components;
-using HMI = HMI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,9 +2,7 @@ namespace IFC400.ER0_0_1 {
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using HMI.CI.Contract;
     using Components = Components.Contract;
-    using DeviceInfo.PlugIn.Contract;
     using NE107.Plugin.Contract;
     using TextResources;
     using HMI.Core;
@@ -50,7 +48,7 @@ namespace IFC400.ER0_0_1 {
     }
     
     /// <summary>Component enum item container <c>IFC400.ER0_0_1.FrequencyOutASimulationValid_FormatInfo`1Item</c></summary>
-    public class FrequencyOutASimulationValid_FormatInfo_Item<T> : Components.IStandardComboMember<T> {
+    public class FrequencyOutASimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> {
         /// <summary>
         /// Source of the raw field data for this item. Every property below looks up its own field
         /// through it, keyed by id.
@@ -134,7 +132,7 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// Interface view of the value: the cached int is converted to T.
         /// </summary>
-        T Components.IStandardComboMember<T>.Value {
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 return EnumFieldConverter<T>.ConvertFrom<int>(Value);
             }
@@ -143,17 +141,17 @@ namespace IFC400.ER0_0_1 {
         /// Interface view of the name: the cached string is wrapped as a text resource for the
         /// interface.
         /// </summary>
-        ITextResource Components.IStandardComboMember<T>.Name {
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name);
             }
         }
-        ITextResource Components.IStandardComboMember<T>.Help {
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help);
             }
         }
-        string Components.IStandardComboMember<T>.ExtraInformation {
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
             }
@@ -161,7 +159,7 @@ namespace IFC400.ER0_0_1 {
     }
     
     /// <summary>Component type safe combo <c>IFC400.ER0_0_1.FrequencyOutASimulationValid_FormatInfo_ItemTypedArgument`1</c> - type safe converter class for combo type <c>IFC400.ER0_0_1.FrequencyOutASimulationValid_FormatInfo_Item</c></summary>
-    public class FrequencyOutASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, FrequencyOutASimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.IStandardComboMember<T>> {
+    public class FrequencyOutASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, FrequencyOutASimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>> {
         /// <summary>
         /// All conversion logic comes from the caller. toComboMember maps a raw value to an item
         /// and may return null when nothing matches; fromComboMember maps an item back to its raw
@@ -173,7 +171,7 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// Exposes the typed selection through the general combo interface.
         /// </summary>
-        Components.IStandardComboMember<T> IComboTypedArgument<T, Components.IStandardComboMember<T>>.ValueAsCombo { 
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { 
             get {
                 return base.ValueAsCombo;
             } 
@@ -187,7 +185,7 @@ namespace IFC400.ER0_0_1 {
         /// Re-yields the typed options one by one so they can be returned as the interface type.
         /// The order of the options is kept.
         /// </summary>
-        IEnumerable<Components.IStandardComboMember<T>> IComboTypedArgument<T, Components.IStandardComboMember<T>>.AllValues { 
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { 
             get {
                 foreach (var e in AllValues) {
                     yield return e;

@@ -32,24 +32,24 @@ namespace IFC400.ER0_0_1
     /// Combo-bound argument that also exposes itself through the standard combo interface, so
     /// generic panel code can bind it without knowing this type.
     /// </summary>
-    public class FrequencyOutBSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, FrequencyOutBSimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class FrequencyOutBSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, FrequencyOutBSimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public FrequencyOutBSimulationValid_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FrequencyOutBSimulationValid_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<FrequencyOutBSimulationValid_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<FrequencyOutBSimulationValid_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
         /// <summary>
         /// Setting through the interface casts back to the concrete item, so a combo member from
         /// another format info throws an invalid cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (FrequencyOutBSimulationValid_FormatInfo_Item<T>)value; } 
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (FrequencyOutBSimulationValid_FormatInfo_Item<T>)value; } 
         /// <summary>
         /// Re-yields each item to widen the element type, since this enumerable cannot be returned
         /// directly as the interface's enumerable.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var item in AllValues){ yield return item; } } } 
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var item in AllValues){ yield return item; } } } 
     }
     /// <summary>
     /// One selectable option; its fields are read lazily from the values getter under its id.
     /// </summary>
-    public class FrequencyOutBSimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FrequencyOutBSimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         ValuesGetter dataGetter;
         string id;
@@ -83,9 +83,9 @@ namespace IFC400.ER0_0_1
         /// The interface view converts the int value to the argument type on every read instead of
         /// caching it.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
-        ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name); } }
-        ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name); } }
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
     }
 }

@@ -43,24 +43,24 @@ namespace IFC400.ER0_0_1
     /// Adapts the typed argument to the generic IStandardComboMember interface used by drop-down
     /// controls.
     /// </summary>
-    public class Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {          
         public Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues){}
         /// <summary>
         /// The setter accepts only this file's item type. Any other member type throws
         /// InvalidCastException, and null passes through the cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T>)value; }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T>)value; }
         /// <summary>
         /// Yields the base values lazily. The sequence is walked anew on each enumeration.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
     }      
 
     /// <summary>
     /// A single option whose fields come from device metadata on first read.
     /// </summary>
-    public class Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_01161_28_SE_CAL_SENSOR_EF_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -99,9 +99,9 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Converted on every access. Only the underlying string and int fields are cached.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
     }
 }

@@ -42,24 +42,24 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Wraps the parameter argument so generic combo code sees IStandardComboMember values.
     /// </summary>
-    public class Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {          
         public Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues){}
         /// <summary>
         /// Casting in the setter means only this list's item type is accepted. Other
         /// implementations throw InvalidCastException, and null is let through.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>)value; }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T>)value; }
         /// <summary>
         /// Lazy re-yield of the base collection, repeated on every enumeration.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
     }      
 
     /// <summary>
     /// One selectable entry whose metadata fields are parsed on first use.
     /// </summary>
-    public class Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_01163_28_SE_CAL_SENSOR_RSP20_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -98,9 +98,9 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Not cached. Each interface read converts from the stored field again.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
     }
 }

@@ -41,24 +41,24 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Exposes the typed argument through the shared combo-member interface for generic drop-downs.
     /// </summary>
-    public class Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {          
         public Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues){}
         /// <summary>
         /// The setter cast rejects members of any other type with InvalidCastException. A null
         /// value passes through the cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T>)value; }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T>)value; }
         /// <summary>
         /// Enumerates the base values lazily, again on every enumeration.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
     }      
 
     /// <summary>
     /// A single entry reading its fields from device metadata on demand.
     /// </summary>
-    public class Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_01165_28_SE_CAL_SENSOR_COIL_RATIO_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -97,9 +97,9 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// The interface views run ConvertFrom on each call. Only the raw fields are cached.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
     }
 }

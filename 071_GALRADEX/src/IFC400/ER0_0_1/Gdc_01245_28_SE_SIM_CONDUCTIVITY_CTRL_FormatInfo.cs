@@ -44,7 +44,7 @@ namespace IFC400.ER0_0_1
     }
     
     public class Gdc_01245_28_SE_SIM_CONDUCTIVITY_CTRL_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_01245_28_SE_SIM_CONDUCTIVITY_CTRL_FormatInfo_Item<T>>,
-            IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+            IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_01245_28_SE_SIM_CONDUCTIVITY_CTRL_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, 
                                                      TypedArgumentConversion<T, Gdc_01245_28_SE_SIM_CONDUCTIVITY_CTRL_FormatInfo_Item<T>> toComboMember, 
@@ -58,8 +58,8 @@ namespace IFC400.ER0_0_1
         /// Setting through the interface casts to the concrete item type, so an entry of another
         /// combo member type throws InvalidCastException.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_01245_28_SE_SIM_CONDUCTIVITY_CTRL_FormatInfo_Item<T>)value; }
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues 
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_01245_28_SE_SIM_CONDUCTIVITY_CTRL_FormatInfo_Item<T>)value; }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues 
         {
             get
             {

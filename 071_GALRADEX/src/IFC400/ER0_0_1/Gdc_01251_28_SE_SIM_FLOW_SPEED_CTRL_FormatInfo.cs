@@ -1,5 +1,4 @@
 using ComponentsGC = Components;
-using HMI = HMI;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -62,13 +61,13 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Exposes this combo argument through the shared combo-member interface.
     /// </summary>
-    public class Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, ComponentsGC.Contract.IStandardComboMember<T>>
+    public class Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_Item<T>> toComboMember,HMI.Core.TypedArgumentConversion<Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_Item<T>, T> fromComboMember,IEnumerable<Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
 
-        ComponentsGC.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, ComponentsGC.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -81,7 +80,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        IEnumerable<ComponentsGC.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, ComponentsGC.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -94,7 +93,7 @@ namespace IFC400.ER0_0_1
         }
     }
 
-    public class Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_Item<T> : ComponentsGC.Contract.IStandardComboMember<T>
+    public class Gdc_01251_28_SE_SIM_FLOW_SPEED_CTRL_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Private fields
 
@@ -214,7 +213,7 @@ namespace IFC400.ER0_0_1
                 return this._ExtraInformation;
             }
         }
-        T ComponentsGC.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -223,7 +222,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource ComponentsGC.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -231,14 +230,14 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource ComponentsGC.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(this.Help);
             }
         }
-        string ComponentsGC.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

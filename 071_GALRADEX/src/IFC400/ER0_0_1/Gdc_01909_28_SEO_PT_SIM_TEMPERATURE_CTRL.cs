@@ -92,7 +92,7 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// One choice, whose fields are looked up by id through dataGetter.
   /// </summary>
-  public class Gdc_01909_28_SEO_PT_SIM_TEMPERATURE_CTRL_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T> 
+  public class Gdc_01909_28_SEO_PT_SIM_TEMPERATURE_CTRL_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> 
   {
     private EnumFieldConverter.ValuesGetter dataGetter;
     private string id;
@@ -197,12 +197,12 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Converts the stored int to the combo's value type T on every call, without caching.
     /// </summary>
-    T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
     /// <summary>
     /// Name and Help are converted from their text keys into text resources on every call.
     /// </summary>
-    ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Name); } }
-    ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Help); } }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Name); } }
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Help); } }
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
   }
 } /*end of generated code*/

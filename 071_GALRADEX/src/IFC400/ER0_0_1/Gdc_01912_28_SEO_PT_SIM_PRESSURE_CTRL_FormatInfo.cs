@@ -44,7 +44,7 @@ namespace IFC400.ER0_0_1
         }
     }
     /// <summary/>
-    public class Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         /// <summary>
         /// The two conversions map between the raw argument value and an option item. The caller
@@ -54,7 +54,7 @@ namespace IFC400.ER0_0_1
         {
         }
         /// <summary/>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get => base.ValueAsCombo;
             // This cast goes through object and only succeeds when the item is this generated item
@@ -62,7 +62,7 @@ namespace IFC400.ER0_0_1
             set => base.ValueAsCombo = (Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_Item<T>)(object)value;
         }
         /// <summary/>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -78,7 +78,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Tipo de elemento: Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_Item
     /// </summary>
-    public class Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_01912_28_SEO_PT_SIM_PRESSURE_CTRL_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter = null;
         private string id = null;
@@ -173,12 +173,12 @@ namespace IFC400.ER0_0_1
             }
         }
         /// <summary/>
-        T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
         /// <summary/>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
         /// <summary/>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
         /// <summary/>
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
     }
 }

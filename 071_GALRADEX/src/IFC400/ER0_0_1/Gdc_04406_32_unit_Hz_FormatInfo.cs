@@ -2,9 +2,7 @@ namespace IFC400.ER0_0_1 {
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using HMI.CI.Contract;
     using Components = Components.Contract;
-    using DeviceInfo.PlugIn.Contract;
     using NE107.Plugin.Contract;
     using TextResources;
     using HMI.Core;
@@ -40,14 +38,14 @@ namespace IFC400.ER0_0_1 {
     }
     
     /// <summary>Component type safe combo <c>IFC400.ER0_0_1.Gdc_04406_32_unit_Hz_FormatInfo_ItemTypedArgument`1</c> - type safe converter class for combo type <c>IFC400.ER0_0_1.Gdc_04406_32_unit_Hz_FormatInfo_Item</c></summary>
-    public class Gdc_04406_32_unit_Hz_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_04406_32_unit_Hz_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.IStandardComboMember<T>> {
+    public class Gdc_04406_32_unit_Hz_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_04406_32_unit_Hz_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>> {
         public Gdc_04406_32_unit_Hz_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_04406_32_unit_Hz_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_04406_32_unit_Hz_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_04406_32_unit_Hz_FormatInfo_Item<T>> allValues) : 
                 base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {
         }
         /// <summary>
         /// Exposes the typed selection through the general combo interface.
         /// </summary>
-        Components.IStandardComboMember<T> IComboTypedArgument<T, Components.IStandardComboMember<T>>.ValueAsCombo { 
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { 
             get {
                 return base.ValueAsCombo;
             } 
@@ -59,7 +57,7 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// Re-yields the typed options so they can be returned as the interface type.
         /// </summary>
-        IEnumerable<Components.IStandardComboMember<T>> IComboTypedArgument<T, Components.IStandardComboMember<T>>.AllValues { 
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { 
             get {
                 foreach (var e in AllValues) {
                     yield return e;
@@ -69,7 +67,7 @@ namespace IFC400.ER0_0_1 {
     }
     
     /// <summary>Component enum item container <c>IFC400.ER0_0_1.Gdc_04406_32_unit_Hz_FormatInfo`1Item</c></summary>
-    public class Gdc_04406_32_unit_Hz_FormatInfo_Item<T> : Components.IStandardComboMember<T> {
+    public class Gdc_04406_32_unit_Hz_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> {
         /// <summary>
         /// Source of the raw field data for this item. Every property below looks up its own field
         /// through it, keyed by id.
@@ -152,7 +150,7 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// Interface view of the value: the cached int is converted to T.
         /// </summary>
-        T Components.IStandardComboMember<T>.Value {
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 return EnumFieldConverter<T>.ConvertFrom<int>(Value);
             }
@@ -160,17 +158,17 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// Interface view of the name: the cached string is wrapped as a text resource.
         /// </summary>
-        ITextResource Components.IStandardComboMember<T>.Name {
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name);
             }
         }
-        ITextResource Components.IStandardComboMember<T>.Help {
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help);
             }
         }
-        string Components.IStandardComboMember<T>.ExtraInformation {
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
             }

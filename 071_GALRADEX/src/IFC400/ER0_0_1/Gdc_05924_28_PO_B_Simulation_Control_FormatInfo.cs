@@ -31,23 +31,23 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Exposes the control argument through the standard combo interface for generic binding.
     /// </summary>
-    public class Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
         /// <summary>
         /// Assigning a member that is not this format's item type through the interface throws an
         /// invalid cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T>)value; } 
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T>)value; } 
         /// <summary>
         /// Yields item by item to present the list under the interface element type.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var item in AllValues){ yield return item; } } } 
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var item in AllValues){ yield return item; } } } 
     }
     /// <summary>
     /// One control mode option, with all fields parsed on demand from the values getter.
     /// </summary>
-    public class Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_05924_28_PO_B_Simulation_Control_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         ValuesGetter dataGetter;
         string id;
@@ -82,9 +82,9 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Converted to the argument type on every read rather than stored.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
-        ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name); } }
-        ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name); } }
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
     }
 }

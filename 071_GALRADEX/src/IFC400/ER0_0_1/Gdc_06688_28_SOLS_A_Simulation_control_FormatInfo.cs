@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Converters;
 using HMI.Core;
 using TextResources;
 using Components.Contract;

@@ -40,25 +40,25 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// Typed wrapper that also exposes the argument through the generic combo interface.
   /// </summary>
-  public class Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   { 
     public Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_ItemTypedArgument(IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
     /// <summary>
     /// The setter casts to this file's item type. A member of another choice type throws
     /// InvalidCastException, while null passes the cast.
     /// </summary>
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T>)value; } }
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T>)value; } }
     /// <summary>
     /// Yields the items lazily, typed as the interface, without copying the list.
     /// </summary>
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
   }
 
   /// <summary>
   /// A single choice. Each field is read from the description data on first access and then cached.
   /// A separate flag means a null result is also cached and not read again.
   /// </summary>
-  public class Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class Gdc_06689_28_SOLS_A_Simulation_Value_Clone_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private EnumFieldConverter.ValuesGetter dataGetter; private string id;
     private TextResources.ITextResourceManager textResourceManager;
@@ -78,10 +78,10 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// The interface view converts the cached int to T on every call, and the result is not cached.
     /// </summary>
-    T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
   }
   #endregion Components
 }

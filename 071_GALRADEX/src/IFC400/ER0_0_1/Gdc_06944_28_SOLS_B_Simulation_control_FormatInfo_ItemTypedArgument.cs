@@ -14,7 +14,7 @@ namespace IFC400.ER0_0_1
         public Gdc_06944_28_SOLS_B_Simulation_control_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_06944_28_SOLS_B_Simulation_control_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_06944_28_SOLS_B_Simulation_control_FormatInfo_Item<T>,T> fromComboMember, IEnumerable<Gdc_06944_28_SOLS_B_Simulation_control_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
-        IStandardComboMember<T> IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+        IStandardComboMember<T> IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
             get
             {
                 return ValueAsCombo;
@@ -26,7 +26,7 @@ namespace IFC400.ER0_0_1
                 ValueAsCombo = (Gdc_06944_28_SOLS_B_Simulation_control_FormatInfo_Item<T>)value;
             }
         }
-        IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.AllValues {
+        IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             get {
                 // Re-yields the items lazily as the interface type. Nothing is copied, so each
                 // enumeration walks the underlying list again.

@@ -14,7 +14,7 @@ namespace IFC400.ER0_0_1
         public Gdc_06945_28_SOLS_B_Simulation_Value_Clone_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_06945_28_SOLS_B_Simulation_Value_Clone_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_06945_28_SOLS_B_Simulation_Value_Clone_FormatInfo_Item<T>,T> fromComboMember, IEnumerable<Gdc_06945_28_SOLS_B_Simulation_Value_Clone_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
-        IStandardComboMember<T> IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+        IStandardComboMember<T> IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
             get
             {
                 return ValueAsCombo;
@@ -25,7 +25,7 @@ namespace IFC400.ER0_0_1
                 ValueAsCombo = (Gdc_06945_28_SOLS_B_Simulation_Value_Clone_FormatInfo_Item<T>)value;
             }
         }
-        IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.AllValues {
+        IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             get {
                 // Adapts the item sequence to the interface type lazily. No list is materialized.
                 foreach (var item in AllValues)

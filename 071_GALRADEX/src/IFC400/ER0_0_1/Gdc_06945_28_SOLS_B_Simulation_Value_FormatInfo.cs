@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using HMI.Core;
 using TextResources;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Controls.Contracts;
 using G = Components;
 
 namespace IFC400.ER0_0_1
@@ -57,12 +56,12 @@ namespace IFC400.ER0_0_1
     /// Typed argument that backs a combo box with these entries and also satisfies the standard
     /// combo interface.
     /// </summary>
-    public class Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_Item<T>>, IComboTypedArgument<T, G.Contract.IStandardComboMember<T>>
+    public class Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_06945_28_SOLS_B_Simulation_Value_FormatInfo_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
 
-        G.Contract.IStandardComboMember<T> IComboTypedArgument<T, G.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -76,7 +75,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        IEnumerable<G.Contract.IStandardComboMember<T>> IComboTypedArgument<T, G.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

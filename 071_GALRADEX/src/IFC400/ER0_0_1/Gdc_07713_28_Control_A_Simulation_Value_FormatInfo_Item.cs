@@ -10,7 +10,7 @@ namespace IFC400.ER0_0_1
     /// One entry of a selection list, keyed by id; each field is read from dataGetter by that id
     /// and a field name, on first use only.
     /// </summary>
-    public class Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_Item<T> :  Components.Contract.IStandardComboMember <T>
+    public class Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_Item<T> :  HMI.Core.ContractGeneration.IStandardComboMember <T>
     {
         EnumFieldConverter.ValuesGetter dataGetter;
         string id;

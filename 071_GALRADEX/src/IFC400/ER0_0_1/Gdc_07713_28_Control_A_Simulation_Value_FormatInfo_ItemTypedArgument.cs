@@ -9,7 +9,7 @@ namespace IFC400.ER0_0_1
     /// Combo argument whose members are Gdc_07713_28 items, also exposed through the shared
     /// IStandardComboMember view.
     /// </summary>
-    public class Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T,Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T,Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
 #region Constructors
         public Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument,
@@ -21,9 +21,9 @@ namespace IFC400.ER0_0_1
 
 #endregion
  #region IComboTypedArguments
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         { get { return base.ValueAsCombo;} set { base.ValueAsCombo = (Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_Item<T>)value; } }
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             // Re-yields the base list lazily, one item at a time, so the order matches
             // base.AllValues.
             get { foreach (Gdc_07713_28_Control_A_Simulation_Value_FormatInfo_Item<T> e in base.AllValues) yield return e; } }

@@ -43,7 +43,7 @@ namespace IFC400.ER0_0_1
 			     // null and never read again.
 			     if (!this._Name_isParsed) {
 			         this._Name_isParsed = true;
-			         this._Name = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "Name");
+			         this._Name = EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
 			     }
 			     return this._Name;
          
@@ -57,7 +57,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._Help_isParsed) {
 			         this._Help_isParsed = true;
-			         this._Help = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "Help");
+			         this._Help = EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
 			     }
 			     return this._Help;
          
@@ -75,7 +75,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._Value_isParsed) {
 			         this._Value_isParsed = true;
-			         this._Value = (EnumFieldConverter<int>.Convert).Invoke(dataGetter, id, "Value");
+			         this._Value = EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
 			     }
 			     return this._Value;
          
@@ -89,7 +89,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._Image_isParsed) {
 			         this._Image_isParsed = true;
-			         this._Image = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "Image");
+			         this._Image = EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
 			     }
 			     return this._Image;
          
@@ -103,7 +103,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._ExtraInformation_isParsed) {
 			         this._ExtraInformation_isParsed = true;
-			         this._ExtraInformation = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "ExtraInformation");
+			         this._ExtraInformation = EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
 			     }
 			     return this._ExtraInformation;
          

@@ -41,7 +41,7 @@ namespace IFC400.ER0_0_1
 			     // The flag is set before the read, so a null result is cached and not retried.
 			     if (!this._Name_isParsed) {
 			         this._Name_isParsed = true;
-			         this._Name = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "Name");
+			         this._Name = EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
 			     }
 			     return this._Name;
          
@@ -55,7 +55,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._Help_isParsed) {
 			         this._Help_isParsed = true;
-			         this._Help = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "Help");
+			         this._Help = EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
 			     }
 			     return this._Help;
          
@@ -72,7 +72,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._Value_isParsed) {
 			         this._Value_isParsed = true;
-			         this._Value = (EnumFieldConverter<int>.Convert).Invoke(dataGetter, id, "Value");
+			         this._Value = EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
 			     }
 			     return this._Value;
          
@@ -86,7 +86,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._Image_isParsed) {
 			         this._Image_isParsed = true;
-			         this._Image = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "Image");
+			         this._Image = EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
 			     }
 			     return this._Image;
          
@@ -100,7 +100,7 @@ namespace IFC400.ER0_0_1
 			 {
 			     if (!this._ExtraInformation_isParsed) {
 			         this._ExtraInformation_isParsed = true;
-			         this._ExtraInformation = (EnumFieldConverter<string>.Convert).Invoke(dataGetter, id, "ExtraInformation");
+			         this._ExtraInformation = EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
 			     }
 			     return this._ExtraInformation;
          

@@ -69,7 +69,7 @@ namespace IFC400.ER0_0_1
         Gdc_11041_28_SOLS_D_Simulation_Value_FormatInfo_ItemTypedArgument<T> :
             HMI.Core.ComboTypedArgument<T,
                 Gdc_11041_28_SOLS_D_Simulation_Value_FormatInfo_Item<T>>
-        , HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        , HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_11041_28_SOLS_D_Simulation_Value_FormatInfo_ItemTypedArgument(
             HMI.Core.IArgument argument,
@@ -91,9 +91,9 @@ namespace IFC400.ER0_0_1
                 allValues)
         { }
 
-        Components.Contract.IStandardComboMember<T>
+        HMI.Core.ContractGeneration.IStandardComboMember<T>
             HMI.Core.IComboTypedArgument<
-                    T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+                    T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get => ValueAsCombo;
             // The cast throws InvalidCastException if the member is another IStandardComboMember
@@ -101,9 +101,9 @@ namespace IFC400.ER0_0_1
             set => ValueAsCombo = (Gdc_11041_28_SOLS_D_Simulation_Value_FormatInfo_Item<T>)value;
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>>
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>>
             HMI.Core.IComboTypedArgument<
-                T, Components.Contract.IStandardComboMember<T>>.AllValues
+                T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -124,7 +124,7 @@ namespace IFC400.ER0_0_1
     /// </summary>
     public class
         Gdc_11041_28_SOLS_D_Simulation_Value_FormatInfo_Item<T> :
-            Components.Contract.IStandardComboMember<T>
+            HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
 #pragma warning disable RCS1170 // Use read-only auto-implemented property.
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -236,22 +236,22 @@ namespace IFC400.ER0_0_1
         /// </summary>
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
             => EnumFieldConverter<T>.ConvertFrom(Value);
 
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
             => EnumFieldConverter<ITextResource>.ConvertFrom(Name);
 
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
             => EnumFieldConverter<ITextResource>.ConvertFrom(Help);
 
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
             => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 
     }

@@ -1,6 +1,6 @@
 using HMI.Core;
 using TextResources;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using System;
 
 namespace IFC400.ER0_0_1

@@ -6,7 +6,6 @@ namespace IFC400.ER0_0_1
     using HMI.Core.ContractGeneration;
     using TextResources;
     using Components.Contract;
-    using HMI.Core.Compat.ContractGeneration;
 
 
     public partial class Gdc_32367_32_unit_class_volume_flow_FormatInfo_ItemTypedArgument<T>

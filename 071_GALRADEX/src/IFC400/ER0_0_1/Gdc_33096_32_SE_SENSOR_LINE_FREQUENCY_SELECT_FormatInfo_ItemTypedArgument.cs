@@ -1,4 +1,4 @@
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using HMI.Core;
 using System.Collections.Generic;
 

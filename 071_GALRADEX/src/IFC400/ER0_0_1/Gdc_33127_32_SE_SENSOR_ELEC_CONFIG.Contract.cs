@@ -51,25 +51,25 @@ namespace IFC400.ER0_0_1
     /// Binds the parameter to this option list. It also exposes the list through the shared
     /// IStandardComboMember interface so generic drop-down code can use it.
     /// </summary>
-    public class Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {          
         public Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues){}
         /// <summary>
         /// The setter casts to this file's item type. A member from another list or implementation
         /// throws InvalidCastException, and null passes through the cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T>)value; }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => this.ValueAsCombo; set => this.ValueAsCombo = (Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T>)value; }
         /// <summary>
         /// Re-yields the base list one element at a time rather than caching it, so each
         /// enumeration walks AllValues again.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T> e in this.AllValues) yield return e; } }
     }      
 
     /// <summary>
     /// One option. Its fields are read lazily from metadata and held after the first read.
     /// </summary>
-    public class Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_33127_32_SE_SENSOR_ELEC_CONFIG_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -109,9 +109,9 @@ namespace IFC400.ER0_0_1
         /// The interface members convert on every call instead of caching, so each read of them
         /// runs ConvertFrom again.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);
     }
 }

@@ -10,7 +10,7 @@ namespace IFC400.ER0_0_1
     /// One selectable entry. Each field is read from the values getter by this item's id and a
     /// field name, the first time it is accessed.
     /// </summary>
-    public class Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -100,7 +100,7 @@ namespace IFC400.ER0_0_1
 				return _ExtraInformation; 
 			} 
 		}
-		T Components.Contract.IStandardComboMember<T>.Value 
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value 
 		{ 
 			get 
 			{ 
@@ -108,7 +108,7 @@ namespace IFC400.ER0_0_1
 				return EnumFieldConverter<T>.ConvertFrom(Value);
 			} 
 		}
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name 
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name 
 		{ 
 			get 
 			{ 
@@ -116,14 +116,14 @@ namespace IFC400.ER0_0_1
 				return EnumFieldConverter<ITextResource>.ConvertFrom(Name);
 			} 
 		}
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help 
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help 
 		{ 
 			get 
 			{ 
 				return EnumFieldConverter<ITextResource>.ConvertFrom(Help);
 			} 
 		}
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation 
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation 
 		{ 
 			get 
 			{ 

@@ -9,7 +9,7 @@ namespace IFC400.ER0_0_1
 	/// Wraps the flow-direction combo argument so it can also serve the generic
 	/// standard-combo-member interface.
 	/// </summary>
-	public class Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+	public class Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
 	{
         
         public Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_33137_32_SE_SENSOR_FLOWDIRECTION_FormatInfo_Item<T>> allValues) : 
@@ -17,7 +17,7 @@ namespace IFC400.ER0_0_1
 		{
 		}
 
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get
 			{
@@ -31,7 +31,7 @@ namespace IFC400.ER0_0_1
 			}
 		}
 
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

@@ -49,7 +49,7 @@ yield return Gdc_38138_36_1_Text;
 	/// standard combo interface.
 	/// </summary>
 	public class Gdc_38138_32_SCO_Alarm_Code_FormatInfo_ItemTypedArgument<T>
-		: HMI.Core.ComboTypedArgument<T, Gdc_38138_32_SCO_Alarm_Code_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+		: HMI.Core.ComboTypedArgument<T, Gdc_38138_32_SCO_Alarm_Code_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Gdc_38138_32_SCO_Alarm_Code_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument,
 			TextResources.ITextResourceManager textResourceManager,
@@ -60,7 +60,7 @@ yield return Gdc_38138_36_1_Text;
 		{
 		}
 		
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get { return this.ValueAsCombo; }
 			// The cast throws InvalidCastException if a member of any other list is assigned
@@ -68,7 +68,7 @@ yield return Gdc_38138_36_1_Text;
 			set { this.ValueAsCombo = (Gdc_38138_32_SCO_Alarm_Code_FormatInfo_Item<T>)value; }
 		}
 		
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

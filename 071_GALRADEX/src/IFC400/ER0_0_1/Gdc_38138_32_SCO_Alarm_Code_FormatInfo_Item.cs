@@ -3,7 +3,7 @@ namespace IFC400.ER0_0_1
 	/// <summary>
 	/// One option in the alarm code choice list. Fields are read lazily by id and then cached.
 	/// </summary>
-	public class Gdc_38138_32_SCO_Alarm_Code_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Gdc_38138_32_SCO_Alarm_Code_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -89,7 +89,7 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Not cached, so a change in how T is converted takes effect without creating a new item.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
@@ -99,14 +99,14 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Converts the cached string into a text resource for localized display, on every read.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
 	    }
     }
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
@@ -116,7 +116,7 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Returns the converted string, not the cached field itself.
 		/// </summary>
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);

@@ -55,7 +55,7 @@ yield return Gdc_38141_36_2_Text;
 	}
 
 	public class Gdc_38141_32_Stromausgang_C_Fehlererkennung_FormatInfo_ItemTypedArgument<T>
-		: HMI.Core.ComboTypedArgument<T, Gdc_38141_32_Stromausgang_C_Fehlererkennung_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+		: HMI.Core.ComboTypedArgument<T, Gdc_38141_32_Stromausgang_C_Fehlererkennung_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		/// <summary>
 		/// Passes the conversions and the full list through to the base unchanged, and adds no
@@ -70,7 +70,7 @@ yield return Gdc_38141_36_2_Text;
 		{
 		}
 		
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get { return this.ValueAsCombo; }
 			// Assigning an item from another list through the interface throws
@@ -78,7 +78,7 @@ yield return Gdc_38141_36_2_Text;
 			set { this.ValueAsCombo = (Gdc_38141_32_Stromausgang_C_Fehlererkennung_FormatInfo_Item<T>)value; }
 		}
 		
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

@@ -3,7 +3,7 @@ namespace IFC400.ER0_0_1
 	/// <summary>
 	/// One option in the fault detection choice list. Each field is read once by id and then held.
 	/// </summary>
-	public class Gdc_38141_32_Stromausgang_C_Fehlererkennung_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Gdc_38141_32_Stromausgang_C_Fehlererkennung_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -88,7 +88,7 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Recomputed on every access, not stored.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(this.Value);
@@ -98,21 +98,21 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// The interface gets a text resource converted from the cached Name string.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name);
 	    }
     }
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help);
 	    }
     }
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
 	    get {
 		    return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation);

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using HMI.Core;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using TextResources;
 
 namespace IFC400.ER0_0_1

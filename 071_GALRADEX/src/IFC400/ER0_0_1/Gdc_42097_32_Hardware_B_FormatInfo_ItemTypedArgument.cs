@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using HMI.Core;
 using TextResources;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 
 namespace IFC400.ER0_0_1
 {

@@ -6,7 +6,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Item for Gdc_42098_32_Hardware_C FormatInfo. Contains the properties of the items.
     /// </summary>
-    public class Gdc_42098_32_Hardware_C_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_42098_32_Hardware_C_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Each item keeps the getter and id it was built with and reads its fields through them on
@@ -104,7 +104,7 @@ namespace IFC400.ER0_0_1
         /// The T seen through the interface is derived from the int Value on each read, for example
         /// an int 3 converted to whatever T the form uses.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -112,7 +112,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -122,7 +122,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -130,7 +130,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

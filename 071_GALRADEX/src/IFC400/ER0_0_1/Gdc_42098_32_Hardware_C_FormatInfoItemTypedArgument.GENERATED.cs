@@ -6,7 +6,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// TypedArgument for Gdc_42098_32_Hardware_C FormatInfo. Handles the different types for the Values.
     /// </summary>
-    public class Gdc_42098_32_Hardware_C_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_42098_32_Hardware_C_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_42098_32_Hardware_C_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_42098_32_Hardware_C_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         /// <summary>
         /// The conversions map between the raw T and the typed item in both directions; allValues
@@ -17,7 +17,7 @@ namespace IFC400.ER0_0_1
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -33,7 +33,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

@@ -179,7 +179,7 @@ namespace IFC400.ER0_0_1
         Gdc_42099_32_Hardware_D_FormatInfo_ItemTypedArgument<T> :
             HMI.Core.ComboTypedArgument<T,
                 Gdc_42099_32_Hardware_D_FormatInfo_Item<T>>
-        , HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        , HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_42099_32_Hardware_D_FormatInfo_ItemTypedArgument(
             HMI.Core.IArgument argument,
@@ -201,9 +201,9 @@ namespace IFC400.ER0_0_1
                 allValues)
         { }
 
-        Components.Contract.IStandardComboMember<T>
+        HMI.Core.ContractGeneration.IStandardComboMember<T>
             HMI.Core.IComboTypedArgument<
-                    T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+                    T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get => ValueAsCombo;
             // The cast fails with InvalidCastException unless the assigned member is a
@@ -211,9 +211,9 @@ namespace IFC400.ER0_0_1
             set => ValueAsCombo = (Gdc_42099_32_Hardware_D_FormatInfo_Item<T>)value;
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>>
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>>
             HMI.Core.IComboTypedArgument<
-                T, Components.Contract.IStandardComboMember<T>>.AllValues
+                T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -233,7 +233,7 @@ namespace IFC400.ER0_0_1
     /// </summary>
     public class
         Gdc_42099_32_Hardware_D_FormatInfo_Item<T> :
-            Components.Contract.IStandardComboMember<T>
+            HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
 #pragma warning disable RCS1170 // Use read-only auto-implemented property.
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -344,22 +344,22 @@ namespace IFC400.ER0_0_1
         /// </summary>
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
             => EnumFieldConverter<T>.ConvertFrom(Value);
 
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
             => EnumFieldConverter<ITextResource>.ConvertFrom(Name);
 
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
             => EnumFieldConverter<ITextResource>.ConvertFrom(Help);
 
         [SuppressMessage(
             "ReSharper", "UnassignedGetOnlyAutoProperty")]
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
             => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 
     }

@@ -39,21 +39,21 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// Typed wrapper exposing the argument through the generic combo interface.
   /// </summary>
-  public class StatusOutASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, StatusOutASimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class StatusOutASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, StatusOutASimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   { 
     public StatusOutASimulationValid_FormatInfo_ItemTypedArgument(IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, StatusOutASimulationValid_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<StatusOutASimulationValid_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<StatusOutASimulationValid_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
     /// <summary>
     /// The cast accepts only this list's item type. Any other member throws InvalidCastException.
     /// </summary>
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (StatusOutASimulationValid_FormatInfo_Item<T>)value; } }
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (StatusOutASimulationValid_FormatInfo_Item<T>)value; } }
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var e in base.AllValues) yield return e; } }
   }
 
   /// <summary>
   /// A single choice whose fields are read lazily from the description data by its id and then
   /// cached.
   /// </summary>
-  public class StatusOutASimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class StatusOutASimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private EnumFieldConverter.ValuesGetter dataGetter; private string id;
     private TextResources.ITextResourceManager textResourceManager;
@@ -69,10 +69,10 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Converts the int to T on each call.
     /// </summary>
-    T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom<System.Int32>(Value); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Name); } }
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<System.String>(Help); } }
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<System.String>.ConvertFrom<System.String>(ExtraInformation); } }
   }
   #endregion Components
 }

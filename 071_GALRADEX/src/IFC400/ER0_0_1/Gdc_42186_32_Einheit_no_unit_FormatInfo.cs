@@ -12,7 +12,7 @@ namespace IFC400.ER0_0_1
 	/// Generic combo view over the unit list's items. A set through the interface must pass an item
 	/// of this exact class, or the cast throws.
 	/// </summary>
-	public class Gdc_42186_32_Einheit_no_unit_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_42186_32_Einheit_no_unit_FormatInfo_Item<T>>, IStandardComboTypedArgument<T>
+	public class Gdc_42186_32_Einheit_no_unit_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_42186_32_Einheit_no_unit_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
 	{
 		public Gdc_42186_32_Einheit_no_unit_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager,TypedArgumentConversion<T, Gdc_42186_32_Einheit_no_unit_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_42186_32_Einheit_no_unit_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_42186_32_Einheit_no_unit_FormatInfo_Item<T>> allValues)
 			: base(argument, textResourceManager, toComboMember, fromComboMember, allValues)

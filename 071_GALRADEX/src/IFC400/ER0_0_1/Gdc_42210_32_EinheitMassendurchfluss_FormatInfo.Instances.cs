@@ -6,7 +6,6 @@ namespace IFC400.ER0_0_1
     using HMI.Core.ContractGeneration;
     using TextResources;
     using Components.Contract;
-    using HMI.Core.Compat.ContractGeneration;
 
 
     public partial class Gdc_42210_32_EinheitMassendurchfluss_FormatInfo<T>

@@ -1,6 +1,6 @@
 namespace IFC400.ER0_0_1
 {
-	public partial class Gdc_42490_32_Current_Span_C_HART_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T> {
+	public partial class Gdc_42490_32_Current_Span_C_HART_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> {
 		
 /// <summary>
 /// Same lazy field cache as the other items, keyed by the id given at construction.
@@ -17,8 +17,8 @@ private int _Value;
 private bool _Value_isParsed;
 private string _Image;
 private bool _Image_isParsed;
-private string _ExtraIxtaniation;
-private bool _ExtraIxtaniation_isParsed;
+private string _ExtraInformation;
+private bool _ExtraInformation_isParsed;
 
 public Gdc_42490_32_Current_Span_C_HART_FormatInfo_Item(HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter, string id, TextResources.ITextResourceManager textResourceManager) {
 			this.dataGetter = dataGetter;
@@ -30,7 +30,7 @@ public string Name {
 				if (!_Name_isParsed) {
 					// Marks the field parsed first, so a failing conversion is never repeated.
 					_Name_isParsed = true;
-					_Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name");
+					_Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
 				}
 				return _Name;
 			}
@@ -39,7 +39,7 @@ public string Help {
 			get {
 				if (!_Help_isParsed) {
 					_Help_isParsed = true;
-					_Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help");
+					_Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
 				}
 				return _Help;
 			}
@@ -49,7 +49,7 @@ public int Value {
 				if (!_Value_isParsed) {
 					_Value_isParsed = true;
 					// The parsed int is kept; later reads skip the lookup.
-					_Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value");
+					_Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
 				}
 				return _Value;
 			}
@@ -58,18 +58,18 @@ public string Image {
 			get {
 				if (!_Image_isParsed) {
 					_Image_isParsed = true;
-					_Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image");
+					_Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
 				}
 				return _Image;
 			}
 		}
-public string ExtraIxtaniation {
+public string ExtraInformation {
 			get {
-				if (!_ExtraIxtaniation_isParsed) {
-					_ExtraIxtaniation_isParsed = true;
-					_ExtraIxtaniation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraIxtaniation");
+				if (!_ExtraInformation_isParsed) {
+					_ExtraInformation_isParsed = true;
+					_ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
 				}
-				return _ExtraIxtaniation;
+				return _ExtraInformation;
 			}
 		}
 	}

@@ -111,13 +111,13 @@ namespace IFC400.ER0_0_1
     /// Adapts the generic combo argument so callers that only know IStandardComboMember can read
     /// and set the value without knowing this concrete item type.
     /// </summary>
-    public class Gdc_43333_32_Communication_Select_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_43333_32_Communication_Select_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+    public class Gdc_43333_32_Communication_Select_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_43333_32_Communication_Select_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
     {
         public Gdc_43333_32_Communication_Select_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_43333_32_Communication_Select_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_43333_32_Communication_Select_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_43333_32_Communication_Select_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get { return base.ValueAsCombo; }
             // Setting through the interface casts to the concrete item type, so assigning a combo
@@ -125,7 +125,7 @@ namespace IFC400.ER0_0_1
             set { base.ValueAsCombo = (Gdc_43333_32_Communication_Select_FormatInfo_Item<T>)value; }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -143,7 +143,7 @@ namespace IFC400.ER0_0_1
     /// One format entry. Its fields are read from the values getter by id and field name only when
     /// first requested, so an entry that is never shown costs no lookups.
     /// </summary>
-    public class Gdc_43333_32_Communication_Select_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_43333_32_Communication_Select_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -243,12 +243,12 @@ namespace IFC400.ER0_0_1
         /// The interface value is derived from the integer Value on every call, not cached, so the
         /// conversion to T runs each time the combo reads it.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<ITextResource>.ConvertFrom(Name);
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<ITextResource>.ConvertFrom(Name);
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<ITextResource>.ConvertFrom(Help);
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<ITextResource>.ConvertFrom(Help);
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
     }
 }

@@ -6,7 +6,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Item for Gdc_44000_32_DevVar_A_analog FormatInfo. Contains the properties of the items.
     /// </summary>
-    public class Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Values come from dataGetter under this id and load one field at a time on first read.
@@ -104,7 +104,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// The T result is rebuilt from the cached int on every read.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -116,7 +116,7 @@ namespace IFC400.ER0_0_1
         /// Name and Help are converted from their strings to text resources on each read, not
         /// cached.
         /// </summary>
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -124,7 +124,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -136,7 +136,7 @@ namespace IFC400.ER0_0_1
         /// A string-to-string conversion keeps every interface member routed through
         /// EnumFieldConverter.
         /// </summary>
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

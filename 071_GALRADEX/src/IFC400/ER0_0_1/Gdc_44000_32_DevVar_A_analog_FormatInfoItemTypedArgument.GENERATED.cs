@@ -6,7 +6,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// TypedArgument for Gdc_44000_32_DevVar_A_analog FormatInfo. Handles the different types for the Values.
     /// </summary>
-    public class Gdc_44000_32_DevVar_A_analog_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class Gdc_44000_32_DevVar_A_analog_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         /// <summary>
         /// toComboMember and fromComboMember convert between raw T and items of this list;
@@ -17,7 +17,7 @@ namespace IFC400.ER0_0_1
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -32,7 +32,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

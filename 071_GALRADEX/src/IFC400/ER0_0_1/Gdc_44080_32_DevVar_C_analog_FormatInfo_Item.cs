@@ -1,6 +1,6 @@
 namespace IFC400.ER0_0_1
 {
-	public partial class Gdc_44080_32_DevVar_C_analog_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T> {
+	public partial class Gdc_44080_32_DevVar_C_analog_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> {
 		
 /// <summary>
 /// Fetches this option's raw fields from the device description; every property below passes it the
@@ -18,8 +18,8 @@ private int _Value;
 private bool _Value_isParsed;
 private string _Image;
 private bool _Image_isParsed;
-private string _ExtraIxtaniation;
-private bool _ExtraIxtaniation_isParsed;
+private string _ExtraInformation;
+private bool _ExtraInformation_isParsed;
 
 public Gdc_44080_32_DevVar_C_analog_FormatInfo_Item(HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter, string id, TextResources.ITextResourceManager textResourceManager) {
 			this.dataGetter = dataGetter;
@@ -34,7 +34,7 @@ public string Name {
 					_Name_isParsed = true;
 					// The result is cached even when null, so a missing field is looked up once
 					// and not again.
-					_Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name");
+					_Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
 				}
 				return _Name;
 			}
@@ -43,7 +43,7 @@ public string Help {
 			get {
 				if (!_Help_isParsed) {
 					_Help_isParsed = true;
-					_Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help");
+					_Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
 				}
 				return _Help;
 			}
@@ -54,7 +54,7 @@ public int Value {
 					_Value_isParsed = true;
 					// The int is cached once parsed; the typed contract Value below converts from
 					// this copy on every read.
-					_Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value");
+					_Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
 				}
 				return _Value;
 			}
@@ -63,18 +63,18 @@ public string Image {
 			get {
 				if (!_Image_isParsed) {
 					_Image_isParsed = true;
-					_Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image");
+					_Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
 				}
 				return _Image;
 			}
 		}
-public string ExtraIxtaniation {
+public string ExtraInformation {
 			get {
-				if (!_ExtraIxtaniation_isParsed) {
-					_ExtraIxtaniation_isParsed = true;
-					_ExtraIxtaniation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraIxtaniation");
+				if (!_ExtraInformation_isParsed) {
+					_ExtraInformation_isParsed = true;
+					_ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
 				}
-				return _ExtraIxtaniation;
+				return _ExtraInformation;
 			}
 		}
 	}

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using HMI.Core;
 using TextResources;
 
@@ -10,7 +10,7 @@ namespace IFC400.ER0_0_1
 	/// </summary>
 	public class Gdc_44080_32_DevVar_C_analog_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_44080_32_DevVar_C_analog_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>> {
 		public Gdc_44080_32_DevVar_C_analog_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_44080_32_DevVar_C_analog_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_44080_32_DevVar_C_analog_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_44080_32_DevVar_C_analog_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
-		IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+		IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
 			get {
 				return base.ValueAsCombo;
 			}
@@ -20,7 +20,7 @@ namespace IFC400.ER0_0_1
 			}
 		}
 
-		IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+		IEnumerable<IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
 			get {
 				// Re-yields each item so the list can be seen as the interface type without
 				// copying it.

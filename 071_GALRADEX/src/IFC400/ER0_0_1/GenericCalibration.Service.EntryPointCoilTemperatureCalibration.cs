@@ -91,12 +91,12 @@ namespace IFC400.ER0_0_1 {
         
         /// <summary>
         /// <b>Name:</b> InitAutomaticCalibration <br/>
-        /// <b>Type:</b> HMI.Core.ITypedArgument<Components.Contract.IStandardComboMember<int>><br/>
+        /// <b>Type:</b> HMI.Core.ITypedArgument<HMI.Core.ContractGeneration.IStandardComboMember<int>><br/>
         /// <b>Description:</b> <br/>
         /// The action argument exposed in the interface part. 
         /// <br/>
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int,Components.Contract.IStandardComboMember<int>> InitAutomaticCalibration {
+        public HMI.Core.IComboTypedArgument<int,HMI.Core.ContractGeneration.IStandardComboMember<int>> InitAutomaticCalibration {
             get {
                 return this.Gdc_01163_28_SE_CAL_SENSOR_RSP20;
             }
@@ -116,7 +116,7 @@ namespace IFC400.ER0_0_1 {
         }
         /// <summary>
         /// <b>Name:</b> Gdc_01163_28_SE_CAL_SENSOR_RSP20 <br/>
-        /// <b>Type:</b> HMI.Core.ITypedArgument<Components.Contract.IStandardComboMember<int>><br/>
+        /// <b>Type:</b> HMI.Core.ITypedArgument<HMI.Core.ContractGeneration.IStandardComboMember<int>><br/>
         /// <b>Description:</b> <br/>
         /// "GDC argument" used to build up the contract. Mapping to external argument using catalog. This
         /// GDC argument is never supposed to be directly used in client code, it just forms the basis
@@ -414,12 +414,12 @@ namespace IFC400.ER0_0_1 {
         
         /// <summary>
         /// <b>Name:</b> ExpertMode <br/>
-        /// <b>Type:</b> HMI.Core.ITypedArgument<Components.Contract.IStandardComboMember<int>><br/>
+        /// <b>Type:</b> HMI.Core.ITypedArgument<HMI.Core.ContractGeneration.IStandardComboMember<int>><br/>
         /// <b>Description:</b> <br/>
         /// The contract argument providing information about the expert mode.
         /// <br/>
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int,Components.Contract.IStandardComboMember<int>> ExpertMode {
+        public HMI.Core.IComboTypedArgument<int,HMI.Core.ContractGeneration.IStandardComboMember<int>> ExpertMode {
             get {
                 return this.Gdc_42005_32_Menu_Display;
             }
@@ -435,7 +435,7 @@ namespace IFC400.ER0_0_1 {
         }
         /// <summary>
         /// <b>Name:</b> Gdc_42005_32_Menu_Display <br/>
-        /// <b>Type:</b> HMI.Core.ITypedArgument<Components.Contract.IStandardComboMember<int>><br/>
+        /// <b>Type:</b> HMI.Core.ITypedArgument<HMI.Core.ContractGeneration.IStandardComboMember<int>><br/>
         /// <b>Description:</b> <br/>
         /// "GDC argument" used to build up the contract. Mapping to external argument using catalog. This
         /// GDC argument is never supposed to be directly used in client code, it just forms the basis
@@ -486,13 +486,13 @@ namespace IFC400.ER0_0_1 {
         
         /// <summary>
         /// <b>Name:</b> ParameterDeterminingCalibrationAvailability <br/>
-        /// <b>Type:</b> HMI.Core.ITypedArgument<Components.Contract.IStandardComboMember<int>><br/>
+        /// <b>Type:</b> HMI.Core.ITypedArgument<HMI.Core.ContractGeneration.IStandardComboMember<int>><br/>
         /// <b>Description:</b> <br/>
         /// The contract argument providing information about the parameter which allows calibration (if
         /// IsAvailabilityDeterminedByParameter == true).
         /// <br/>
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int,Components.Contract.IStandardComboMember<int>> ParameterDeterminingCalibrationAvailability {
+        public HMI.Core.IComboTypedArgument<int,HMI.Core.ContractGeneration.IStandardComboMember<int>> ParameterDeterminingCalibrationAvailability {
             get {
                 throw new System.NotSupportedException();
             }

@@ -55,7 +55,7 @@ namespace IFC400.ER0_0_1 {
      * To customize the implementations please inherit from the generated abstract base classes.
      */
 
-    public class Gdc_11041_28_SOLS_D_Simulation_Value_Clone_FormatInfo_ItemTypedArgument<T>: HMI.Core.ComboTypedArgument<T, Gdc_11041_28_SOLS_D_Simulation_Value_Clone_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>> , HMI.Core.IArgument {
+    public class Gdc_11041_28_SOLS_D_Simulation_Value_Clone_FormatInfo_ItemTypedArgument<T>: HMI.Core.ComboTypedArgument<T, Gdc_11041_28_SOLS_D_Simulation_Value_Clone_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>> , HMI.Core.IArgument {
         /// <summary>
         /// Wraps a device argument so it can be read and written as one of the option items. The
         /// conversions and the option list are passed straight to the base class.
@@ -79,7 +79,7 @@ namespace IFC400.ER0_0_1 {
         /// back to the concrete item type, so an IStandardComboMember of any other class throws
         /// InvalidCastException, while null passes through the cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
             get {
                 return base.ValueAsCombo;
             }
@@ -91,7 +91,7 @@ namespace IFC400.ER0_0_1 {
         /// Re-yields the base option list typed as the interface. It adds no filtering and keeps
         /// the same order.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             get {
                 foreach (Gdc_11041_28_SOLS_D_Simulation_Value_Clone_FormatInfo_Item<T> e in base.AllValues) {
                     yield return e;
@@ -107,7 +107,7 @@ namespace IFC400.ER0_0_1 {
      * To customize the implementations please inherit from the generated abstract base classes.
      */
 
-    public class Gdc_11041_28_SOLS_D_Simulation_Value_Clone_FormatInfo_Item<T>: Components.Contract.IStandardComboMember<T> {
+    public class Gdc_11041_28_SOLS_D_Simulation_Value_Clone_FormatInfo_Item<T>: HMI.Core.ContractGeneration.IStandardComboMember<T> {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
         private TextResources.ITextResourceManager textResourceManager;
@@ -193,7 +193,7 @@ namespace IFC400.ER0_0_1 {
         /// The interface value converts the cached int to T on each read. Only the int itself is
         /// cached.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value {
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
             }
@@ -202,17 +202,17 @@ namespace IFC400.ER0_0_1 {
         /// The text-resource form of Name and Help is produced from the cached strings on every
         /// access.
         /// </summary>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
             }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
             }
         }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
             }
@@ -276,7 +276,7 @@ namespace IFC400.ER0_0_1 {
      * To customize the implementations please inherit from the generated abstract base classes.
      */
 
-    public class StatusOutDSimulationValid_FormatInfo_ItemTypedArgument<T>: HMI.Core.ComboTypedArgument<T, StatusOutDSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>> , HMI.Core.IArgument {
+    public class StatusOutDSimulationValid_FormatInfo_ItemTypedArgument<T>: HMI.Core.ComboTypedArgument<T, StatusOutDSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>> , HMI.Core.IArgument {
         public StatusOutDSimulationValid_FormatInfo_ItemTypedArgument(
             HMI.Core.IArgument argument,
             TextResources.ITextResourceManager textResourceManager,
@@ -295,7 +295,7 @@ namespace IFC400.ER0_0_1 {
         /// Setting the selection casts to the concrete item type, so an interface instance of
         /// another class throws InvalidCastException, while null passes through the cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
             get {
                 return base.ValueAsCombo;
             }
@@ -306,7 +306,7 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// Re-yields the base option list typed as the interface, in the same order.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             get {
                 foreach (StatusOutDSimulationValid_FormatInfo_Item<T> e in base.AllValues) {
                     yield return e;
@@ -322,7 +322,7 @@ namespace IFC400.ER0_0_1 {
      * To customize the implementations please inherit from the generated abstract base classes.
      */
 
-    public class StatusOutDSimulationValid_FormatInfo_Item<T>: Components.Contract.IStandardComboMember<T> {
+    public class StatusOutDSimulationValid_FormatInfo_Item<T>: HMI.Core.ContractGeneration.IStandardComboMember<T> {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
         private TextResources.ITextResourceManager textResourceManager;
@@ -399,22 +399,22 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// Converts the cached int to T on each access.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value {
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
             }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
             }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
             }
         }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
             }

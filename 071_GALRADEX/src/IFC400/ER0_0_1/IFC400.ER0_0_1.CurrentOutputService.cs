@@ -66,7 +66,7 @@ namespace IFC400.ER0_0_1
 
         public IEnumerable<TypedArgument<int>> MeasurementUnits { get; }
 
-        public IEnumerable<(IComboTypedArgument<int, IStandardComboMember<int>> Output, global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs Data)> HardwareOutputs { get; }
+        public IEnumerable<(IComboTypedArgument<int, IStandardComboMember<int>>, global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs)> HardwareOutputs { get; }
 
         /// <summary>
         /// Index of this block's first entry in Arguments. It is added to every relative position

@@ -54,7 +54,7 @@ namespace IFC400.ER0_0_1
 	/// once.
 	/// </summary>
 	public class CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T> : 
-		global::Components.Contract.IStandardComboMember<T>
+		global::HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		/// <summary>
 		/// dataGetter and id together locate the option's data. textResourceManager is only stored
@@ -173,27 +173,27 @@ namespace IFC400.ER0_0_1
 		// Get converted value of the enum prop,but the unparsed value remains in the source file.
 		// </summary>
 
-		T global::Components.Contract.IStandardComboMember<T>.Value { get => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(this.Value); }
+		T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(this.Value); }
 
 		/// <summary>
 		/// The explicit interface members convert the cached raw string into a text resource each
 		/// time they are read. Only the raw string is cached.
 		/// </summary>
-		global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Name); }
+		global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Name); }
 
-		global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Help); }
+		global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Help); }
 
 		/// <summary>
 		/// Goes through the same converter as the other members, even though the source and target
 		/// types are both string.
 		/// </summary>
-		string global::Components.Contract.IStandardComboMember<T>.ExtraInformation { get => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(this.ExtraInformation); }
+		string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(this.ExtraInformation); }
 	}
 	#endregion
 
 	#region CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T>
 	public class CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, global::IFC400.ER0_0_1.CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>, 
-		global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+		global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument(global::HMI.Core.IArgument argument, global::TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, global::IFC400.ER0_0_1.CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<global::IFC400.ER0_0_1.CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<global::IFC400.ER0_0_1.CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>> allValues): base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -206,9 +206,9 @@ namespace IFC400.ER0_0_1
 		/// The setter casts to this item type, so assigning any other IStandardComboMember&lt;T&gt;
 		/// throws InvalidCastException.
 		/// </summary>
-		global::Components.Contract.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (global::IFC400.ER0_0_1.CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>)value; }
+		global::HMI.Core.ContractGeneration.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (global::IFC400.ER0_0_1.CorrMassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>)value; }
 
-		IEnumerable<global::Components.Contract.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{
@@ -228,7 +228,7 @@ namespace IFC400.ER0_0_1
 	/// mask item.
 	/// </summary>
 	public class Gdc_42210_32_EinheitMassendurchfluss_Clone_0_FormatInfo_Item<T> : 
-		global::Components.Contract.IStandardComboMember<T>
+		global::HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private global::HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -342,13 +342,13 @@ namespace IFC400.ER0_0_1
 		// Get converted value of the enum prop,but the unparsed value remains in the source file.
 		// </summary>
 
-		T global::Components.Contract.IStandardComboMember<T>.Value { get => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(this.Value); }
+		T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(this.Value); }
 
-		global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Name); }
+		global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Name); }
 
-		global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Help); }
+		global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Help); }
 
-		string global::Components.Contract.IStandardComboMember<T>.ExtraInformation { get => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(this.ExtraInformation); }
+		string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(this.ExtraInformation); }
 	}
 	#endregion
 
@@ -397,7 +397,7 @@ namespace IFC400.ER0_0_1
 	/// before each conversion.
 	/// </summary>
 	public class MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T> : 
-		global::Components.Contract.IStandardComboMember<T>
+		global::HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private global::HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -507,19 +507,19 @@ namespace IFC400.ER0_0_1
 		// Get converted value of the enum prop,but the unparsed value remains in the source file.
 		// </summary>
 
-		T global::Components.Contract.IStandardComboMember<T>.Value { get => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(this.Value); }
+		T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(this.Value); }
 
-		global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Name); }
+		global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Name); }
 
-		global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Help); }
+		global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(this.Help); }
 
-		string global::Components.Contract.IStandardComboMember<T>.ExtraInformation { get => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(this.ExtraInformation); }
+		string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(this.ExtraInformation); }
 	}
 	#endregion
 
 	#region MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T>
 	public class MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, global::IFC400.ER0_0_1.MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>, 
-		global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>> 
+		global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>> 
 	{
 		public MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument(global::HMI.Core.IArgument argument, global::TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, global::IFC400.ER0_0_1.MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<global::IFC400.ER0_0_1.MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<global::IFC400.ER0_0_1.MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>> allValues): base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -532,9 +532,9 @@ namespace IFC400.ER0_0_1
 		/// The cast accepts only MassFlow items. Items from the CorrMassFlow list throw
 		/// InvalidCastException here.
 		/// </summary>
-		global::Components.Contract.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (global::IFC400.ER0_0_1.MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>)value; }
+		global::HMI.Core.ContractGeneration.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (global::IFC400.ER0_0_1.MassFlow_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>)value; }
 
-		IEnumerable<global::Components.Contract.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

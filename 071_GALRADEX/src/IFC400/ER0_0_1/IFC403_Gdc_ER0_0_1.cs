@@ -2,11 +2,9 @@ namespace IFC400.ER0_0_1
 {
   using System.Collections.Generic;
   using Communication;
-  using DataDecorator;
   using HMI.Core;
   using HMI.Core.ContractGeneration;
   using HMI.Base;
-  using HMI.Runtime.Xamarin;
   using TextResources;
   using Components.Contract;
   using ValuesGetter = HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter;

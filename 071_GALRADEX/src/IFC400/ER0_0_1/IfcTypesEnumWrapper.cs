@@ -7,7 +7,7 @@ namespace IFC400.ER0_0_1
 	/// on first access, under the key given by id plus the field name, and then cached for the life
 	/// of the instance.
 	/// </summary>
-	public class Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -94,7 +94,7 @@ namespace IFC400.ER0_0_1
 		/// The typed value is recomputed from the cached int on every read and is never stored.
 		/// Each read pays for ConvertFrom, but Value itself is parsed once.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value {
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
 			}
@@ -104,19 +104,19 @@ namespace IFC400.ER0_0_1
 		/// Wraps the cached label string into a text resource on each read, so every call may
 		/// produce a new wrapper object.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
 		
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 			}
@@ -180,11 +180,11 @@ namespace IFC400.ER0_0_1
 	/// Adapts the typed combo argument for span items to the general combo-member interface, so the
 	/// panel can bind it without knowing the concrete item type.
 	/// </summary>
-	public class Gdc_42484_32_Current_Span_A_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Gdc_42484_32_Current_Span_A_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Gdc_42484_32_Current_Span_A_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
 		
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
 			get {
 				return ValueAsCombo;
 			}
@@ -200,7 +200,7 @@ namespace IFC400.ER0_0_1
 		/// Re-yields the base class list under the interface element type. Each enumeration walks
 		/// the base AllValues again rather than a stored copy.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
 			get {
 				foreach (var e in AllValues)
 					yield return e;
@@ -212,7 +212,7 @@ namespace IFC400.ER0_0_1
 	/// One selectable option of the current span setting. It follows the same rule as the polarity
 	/// item: each field is looked up once, then cached even if the lookup failed.
 	/// </summary>
-	public class Gdc_42484_32_Current_Span_A_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Gdc_42484_32_Current_Span_A_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -298,25 +298,25 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Converted from the cached int on every read and not stored.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value {
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
 		
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 			}
@@ -368,11 +368,11 @@ namespace IFC400.ER0_0_1
 	/// <summary>
 	/// Exposes the alarm code combo argument through the general combo-member interface.
 	/// </summary>
-	public class Gdc_38038_32_Alarm_Code_A_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Gdc_38038_32_Alarm_Code_A_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Gdc_38038_32_Alarm_Code_A_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
 		
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
 			get {
 				return ValueAsCombo;
 			}
@@ -386,7 +386,7 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Walks the base AllValues anew on each enumeration.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
 			get {
 				foreach (var e in AllValues)
 					yield return e;
@@ -398,7 +398,7 @@ namespace IFC400.ER0_0_1
 	/// One alarm code option. Each field is read once from the description data and cached,
 	/// including a default left by a failed read.
 	/// </summary>
-	public class Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -482,25 +482,25 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Recomputed from the cached int on each read.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value {
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
 		
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 			}
@@ -551,11 +551,11 @@ namespace IFC400.ER0_0_1
 	/// <summary>
 	/// Exposes the fault detection combo argument through the general combo-member interface.
 	/// </summary>
-	public class Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
 		
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
 			get {
 				return ValueAsCombo;
 			}
@@ -569,7 +569,7 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Re-enumerates the base AllValues on every enumeration.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
 			get {
 				foreach (var e in AllValues)
 					yield return e;
@@ -580,7 +580,7 @@ namespace IFC400.ER0_0_1
 	/// <summary>
 	/// One fault detection option. Each field is read once and cached, even when the read failed.
 	/// </summary>
-	public class Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -663,25 +663,25 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Recomputed from the cached int on each read.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value {
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
 		
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 			}
@@ -741,11 +741,11 @@ namespace IFC400.ER0_0_1
 	/// <summary>
 	/// Exposes the control mode combo argument through the general combo-member interface.
 	/// </summary>
-	public class Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
 		
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
 			get {
 				return ValueAsCombo;
 			}
@@ -759,7 +759,7 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Walks the base AllValues again on each enumeration.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
 			get {
 				foreach (var e in AllValues)
 					yield return e;
@@ -771,7 +771,7 @@ namespace IFC400.ER0_0_1
 	/// One control mode option. Each field is read once and cached, including a default left by a
 	/// failed read.
 	/// </summary>
-	public class Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -855,25 +855,25 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Recomputed from the cached int on each read.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value {
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
 		
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
 		
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
 			get {
 				return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 			}

@@ -1,5 +1,4 @@
 using ComponentsGC = Components;
-using HMI = HMI;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -69,13 +68,13 @@ namespace IFC400.ER0_0_1
     /// Adapts the typed combo argument to the shared combo-member interface so generic screens can
     /// read and write it.
     /// </summary>
-    public class MassFlowSimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, MassFlowSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, ComponentsGC.Contract.IStandardComboMember<T>>
+    public class MassFlowSimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, MassFlowSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public MassFlowSimulationValid_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, MassFlowSimulationValid_FormatInfo_Item<T>> toComboMember,HMI.Core.TypedArgumentConversion<MassFlowSimulationValid_FormatInfo_Item<T>, T> fromComboMember,IEnumerable<MassFlowSimulationValid_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
 
-        ComponentsGC.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, ComponentsGC.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -89,7 +88,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        IEnumerable<ComponentsGC.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, ComponentsGC.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -107,7 +106,7 @@ namespace IFC400.ER0_0_1
     /// One enumerated choice whose fields are read lazily from the values getter by id and field
     /// name.
     /// </summary>
-    public class MassFlowSimulationValid_FormatInfo_Item<T> : ComponentsGC.Contract.IStandardComboMember<T>
+    public class MassFlowSimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Private fields
 
@@ -233,7 +232,7 @@ namespace IFC400.ER0_0_1
         /// Converts the stored int value to T so the combo member carries the same type as the
         /// argument.
         /// </summary>
-        T ComponentsGC.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -241,7 +240,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource ComponentsGC.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -249,14 +248,14 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource ComponentsGC.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(this.Help);
             }
         }
-        string ComponentsGC.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

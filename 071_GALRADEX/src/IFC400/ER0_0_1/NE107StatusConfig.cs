@@ -1,7 +1,6 @@
 using NE107.Lib.Config;
-using NE107.Lib.Repository;
 using NE107.Lib;
-using NE107.Lib.Helper;
+using System.Linq;
 
 namespace IFC400.ER0_0_1
 {
@@ -42,5 +41,50 @@ namespace IFC400.ER0_0_1
 		/// the configuration for every later caller.
 		/// </summary>
 		public INE107EventGroup[] GetEventGroups() => groups;
+
+        public NE107EventGroup[] EventGroups
+        {
+            get
+            {
+                return this.groups;
+            }
+        }
+
+        /// <summary>
+        /// Constant for this device revision; consumers cannot switch the mapping at runtime.
+        /// </summary>
+        public bool IsGDCMapping
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Constant; this configuration never reports compression.
+        /// </summary>
+        public bool IsCompressionEnabled
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Explicit interface member: returns the same array as the public property, so callers
+        /// share one instance and can change its elements.
+        /// </summary>
+        INE107EventGroup[] INE107StatusConfig.EventGroups
+        {
+            get
+            {
+                var result = this.EventGroups;
+                return result;
+            }
+        }
+
+        public string[] AvailableLanguageKeys => groups.Where(g => g.MessageEventGroup != null).SelectMany(g => g.MessageEventGroup.Keys).Distinct().ToArray();
 	}
 }

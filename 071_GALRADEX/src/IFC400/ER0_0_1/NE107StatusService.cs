@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using TextResources;
 using Communication;
-using Queue;
 using NE107.Contract;
 
 namespace IFC400.ER0_0_1
@@ -856,6 +855,8 @@ namespace IFC400.ER0_0_1
                 yield return Gdc_32552_28_event_block31;
             }
         }
+
+        public IArgument[] GetReadableArguments() => ClassArguments.Where(arg => arg.IsReadable).ToArray();
 
         /// <summary>
         /// List of all texts referenced by arguments of this service.

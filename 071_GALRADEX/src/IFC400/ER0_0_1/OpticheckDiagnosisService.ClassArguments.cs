@@ -1,12 +1,10 @@
 using HMI.Base.Communication;
-using HMI.Controls.Xamarin.Services;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using Components.Contract;
 using System;
 using System.Collections.Generic;
 using TextResources;
-using Xamarin.Forms;
 namespace IFC400.ER0_0_1
 {
     /// <summary>
@@ -42,20 +40,20 @@ namespace IFC400.ER0_0_1
     /// Puts the typed combo behind the shared IStandardComboMember interface so generic UI can bind
     /// without knowing this item type.
     /// </summary>
-    public class Gdc_32531_32_Verification_Feature_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T,Gdc_32531_32_Verification_Feature_FormatInfo_Item<T>>, IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>
+    public class Gdc_32531_32_Verification_Feature_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T,Gdc_32531_32_Verification_Feature_FormatInfo_Item<T>>, IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
 	    public Gdc_32531_32_Verification_Feature_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T,Gdc_32531_32_Verification_Feature_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_32531_32_Verification_Feature_FormatInfo_Item<T>,T> fromComboMember, IEnumerable<Gdc_32531_32_Verification_Feature_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
         /// <summary>
         /// The cast throws if a combo member of another type is assigned through the interface.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_32531_32_Verification_Feature_FormatInfo_Item<T>)value; }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_32531_32_Verification_Feature_FormatInfo_Item<T>)value; }
         /// <summary>
         /// Re-yields lazily on each enumeration rather than copying, so it follows AllValues as it
         /// is.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_32531_32_Verification_Feature_FormatInfo_Item<T> each in AllValues) { yield return each;} } }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (Gdc_32531_32_Verification_Feature_FormatInfo_Item<T> each in AllValues) { yield return each;} } }
 	}
-    public class Gdc_32531_32_Verification_Feature_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_32531_32_Verification_Feature_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         public Gdc_32531_32_Verification_Feature_FormatInfo_Item(EnumFieldConverter.ValuesGetter dataGetter, string id, ITextResourceManager textResourceManager)
         {
@@ -93,9 +91,9 @@ namespace IFC400.ER0_0_1
         /// Double cast through object lets the generic converter's result be handed back as T
         /// without a compile-time conversion from its declared type.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value => (T)(object)EnumFieldConverter<T>.ConvertFrom(Value);
-        ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<ITextResource>.ConvertFrom(Name);
-        ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<ITextResource>.ConvertFrom(Help);
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => (string)(object)EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => (T)(object)EnumFieldConverter<T>.ConvertFrom(Value);
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<ITextResource>.ConvertFrom(Name);
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<ITextResource>.ConvertFrom(Help);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => (string)(object)EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
     }
 }

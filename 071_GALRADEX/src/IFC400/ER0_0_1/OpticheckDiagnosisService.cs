@@ -1,5 +1,4 @@
 using HMI.Base.Communication;
-using HMI.Controls.Xamarin.Services;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using Components.Contract;
@@ -8,11 +7,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TextResources;
-using Xamarin.Forms;
 using System.IO;
 using System.Reflection;
 using DeviceMetaInfo;
 using Communication;
+using HMI.Runtime.Mobile.Services;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
 
 namespace IFC400.ER0_0_1
 {
@@ -30,7 +31,9 @@ namespace IFC400.ER0_0_1
 
         public System.Reflection.Assembly[] TestsAssemblies { get; } = Enumerable.Empty<System.Reflection.Assembly>().ToArray();
 
-        public IDeviceObjectId VerificationFeature { get; } = new GdcDeviceObjectId("32531.33");
+        public IDeviceObject VerificationFeature { get; } = new GdcDeviceObjectId("32531.33");
+
+        public IDeviceObject ConnectionEnsurer { get; } = new GdcDeviceObjectId("32516.29");
 
         public OpticheckDiagnosisService(IArgument[] arguments, HMI.Core.IEnvironment environment, ITextResourceManager textResourceManager, int offset)
             : base(arguments, environment, textResourceManager)
@@ -115,15 +118,15 @@ namespace IFC400.ER0_0_1
                 context.Environment.Logger.Error("Failed to load OpticheckTests.dll",e);
             }
             // Read after the test load so a failed load cannot keep the version from being set.
-            AppVersion = DependencyService.Resolve<IAppSettingsService>().AppVersion;
+            AppVersion = AppInfo.VersionString;
         }
         #region Properties
         public string DatabaseFilePath { get; }
         public string ReportFolderPath { get; }
         public string AppVersion { get; }
         public bool KeepBLEConnectionAlive => false;
-        public IDeviceObjectId BLEConnection => null;
-        public IDeviceObjectId ActiveConnection => null;
+        public IDeviceObject BLEConnection => null;
+        public IDeviceObject ActiveConnection => null;
         #endregion
         #region Methods
         /// <summary>

@@ -299,7 +299,7 @@ namespace IFC400.ER0_0_1
 		/// Yields the arguments in slot order. Each yield goes through a property getter, so
 		/// enumerating this also creates any argument not yet built.
 		/// </summary>
-		public override IEnumerable<IArgument> ClassArguments
+		public IEnumerable<IArgument> ClassArguments
 		{
 			get
 			{
@@ -333,7 +333,7 @@ namespace IFC400.ER0_0_1
 		/// This class supplies no text resources of its own; the choice items carry their own
 		/// texts.
 		/// </summary>
-		public override IEnumerable<ITextResource> TextResources
+		public IEnumerable<ITextResource> TextResources
 		{
 			get
 			{

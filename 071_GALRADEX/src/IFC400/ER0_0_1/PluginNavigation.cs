@@ -206,6 +206,7 @@ private readonly HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Inter
         /// into this class.
         /// </summary>
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_Service_Fixed.RequiredAccessWrite; } }
+        public AccessRole RequiredReadAccessRole { get { return this.AccessRole_Service_Fixed.RequiredAccessRead; } }
 
         public ITextResource PluginTitle => this.resources.PluginTitle;
 
@@ -310,6 +311,7 @@ private readonly HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Inter
         /// without changing this class.
         /// </summary>
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_User_Fixed.RequiredAccessWrite; } }
+        public AccessRole RequiredReadAccessRole { get { return this.AccessRole_User_Fixed.RequiredAccessRead; } }
     }
     /// <summary>
     /// The pick screen has no arguments and no texts of its own.
@@ -426,6 +428,7 @@ private readonly HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Inter
         }
 
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessWrite; } }
+        public AccessRole RequiredReadAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessRead; } }
 
         /// <summary>
         /// Each event may be mapped to only one status, and events cannot be masked on this device.
@@ -650,6 +653,7 @@ private readonly HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Inter
         }
 
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessWrite; } }
+        public AccessRole RequiredReadAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessRead; } }
     }
     /// <summary>
     /// The simulation screen. Its single argument at Offset holds the operator access role that
@@ -725,6 +729,7 @@ private readonly HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Inter
         }
 
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessWrite; } }
+        public AccessRole RequiredReadAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessRead; } }
     }
     /// <summary>
     /// The start screen has no arguments and no texts. It shares the "EntryPoint" id with other
@@ -1009,6 +1014,7 @@ private readonly HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Inter
         }
 
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessWrite; } }
+        public AccessRole RequiredReadAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessRead; } }
     }
     /// <summary>
     /// The diagnosis screen. Its single argument at Offset holds the operator access role that
@@ -1084,6 +1090,7 @@ private readonly HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Inter
         }
 
         public AccessRole RequiredWriteAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessWrite; } }
+        public AccessRole RequiredReadAccessRole { get { return this.AccessRole_Operator_Fixed.RequiredAccessRead; } }
     }
     #endregion
 }

@@ -1,6 +1,4 @@
-using HMI.Base.Contracts.Technology;
 using HMI.Core.Services.PluginNavigation.Contract;
-using HMI.Core.TypeSystem.Manager;
 
 namespace IFC400.ER0_0_1
 {

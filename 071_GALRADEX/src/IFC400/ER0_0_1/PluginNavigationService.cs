@@ -22,6 +22,8 @@ namespace IFC400.ER0_0_1
         /// <summary> Gets identifier of the contract, i.e. instance 'EntryPointPluginNavigation' </summary>
         public int Offset { get; }
 
+        public HMI.Core.Services.CriticalArguments CriticalArguments { get; } = new HMI.Core.Services.CriticalArguments();
+
         /// <summary>
         /// Construct instance of type PluginNavigationService
         /// </summary>

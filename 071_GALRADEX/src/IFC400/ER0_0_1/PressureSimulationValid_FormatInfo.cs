@@ -43,7 +43,7 @@ namespace IFC400.ER0_0_1
         }
     }
     /// <summary/>
-    public class PressureSimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PressureSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class PressureSimulationValid_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PressureSimulationValid_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         /// <summary>
         /// The two conversions passed in by the caller map between the raw value and an option
@@ -53,7 +53,7 @@ namespace IFC400.ER0_0_1
         {
         }
         /// <summary/>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get => base.ValueAsCombo;
             // This cast through object succeeds only for
@@ -62,7 +62,7 @@ namespace IFC400.ER0_0_1
             set => base.ValueAsCombo = (PressureSimulationValid_FormatInfo_Item<T>)(object)value;
         }
         /// <summary/>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -78,7 +78,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Tipo de elemento: PressureSimulationValid_FormatInfo_Item
     /// </summary>
-    public class PressureSimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class PressureSimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter = null;
         private string id = null;
@@ -172,12 +172,12 @@ namespace IFC400.ER0_0_1
             }
         }
         /// <summary/>
-        T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
         /// <summary/>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
         /// <summary/>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
         /// <summary/>
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using HMI.Core;
-using HMI.Core.Compat;
 using TextResources;
 using HMI.Base;
 using Components.Contract;
@@ -57,9 +56,9 @@ namespace IFC400.ER0_0_1
 			// Slot Offset + 1 holds the unit code as an int, shown as a combo entry.
 			return new Gdc_42185_32_unit_pressure_Clone_0_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 1], TextResourceManager,
 				// to combo member
-				new HMI.Core.TypedArgumentConversion<T, Gdc_42185_32_unit_pressure_Clone_0_FormatInfo_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => ContractGeneration.EnumFieldConverter<T>.Equality<int>(v, e.Value))),
+				new HMI.Core.TypedArgumentConversion<T, Gdc_42185_32_unit_pressure_Clone_0_FormatInfo_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality<int>(v, e.Value))),
 				// from combo member
-				new HMI.Core.TypedArgumentConversion<Gdc_42185_32_unit_pressure_Clone_0_FormatInfo_Item<T>, T>((a, e) => ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)),
+				new HMI.Core.TypedArgumentConversion<Gdc_42185_32_unit_pressure_Clone_0_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)),
 				enumContainer.All);
 		}
 		public Gdc_42185_32_unit_pressure_Clone_0_FormatInfo_ItemTypedArgument<int> Gdc_42185_32_unit_pressure_Clone_0 {
@@ -78,9 +77,9 @@ namespace IFC400.ER0_0_1
 			// Slot Offset + 2 holds the forwarding switch.
 			return new Pressure_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 2], TextResourceManager,
 				// to combo member
-				new HMI.Core.TypedArgumentConversion<T, Pressure_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => ContractGeneration.EnumFieldConverter<T>.Equality<int>(v, e.Value))),
+				new HMI.Core.TypedArgumentConversion<T, Pressure_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality<int>(v, e.Value))),
 				// from combo member
-				new HMI.Core.TypedArgumentConversion<Pressure_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>, T>((a, e) => ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)),
+				new HMI.Core.TypedArgumentConversion<Pressure_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>, T>((a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)),
 				enumContainer.All);
 		}
 		public Pressure_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<int> Pressure_Measurement_Forward_Cyclic_Telegram_Mask {
@@ -95,12 +94,12 @@ namespace IFC400.ER0_0_1
 		/// Must equal the number of slots this structure takes (Offset + 0 to Offset + 2) and the
 		/// count yielded by ClassArguments.
 		/// </summary>
-		public override int StructureLength { get { return 3; } }
+		public int StructureLength { get { return 3; } }
 		
 		/// <summary>
 		/// Yields in slot order; reading these properties also creates the cached wrappers.
 		/// </summary>
-		public override IEnumerable<HMI.Core.IArgument> ClassArguments {
+		public IEnumerable<HMI.Core.IArgument> ClassArguments {
 			get {
 				yield return Pressure_Measurement;
 				yield return Gdc_42185_32_unit_pressure_Clone_0;
@@ -110,7 +109,7 @@ namespace IFC400.ER0_0_1
 		/// <summary>
 		/// Declares no text resources of its own.
 		/// </summary>
-		public override IEnumerable<TextResources.ITextResource> TextResources {
+		public IEnumerable<TextResources.ITextResource> TextResources {
 			get {
 				yield break;
 			}

@@ -3,10 +3,9 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using HMI.Core;
-using HMI.Core.Compat;
 using TextResources;
 using HMI.Base;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 namespace IFC400.ER0_0_1
 {
 	#region Enums
@@ -164,9 +163,9 @@ namespace IFC400.ER0_0_1
 		/// Converts the int code to T for the generic combo interface.
 		/// </summary>
 		T IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
-		TextResources.ITextResource IStandardComboMember<T>.Name { get { return ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
-		TextResources.ITextResource IStandardComboMember<T>.Help { get { return ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
-		string IStandardComboMember<T>.ExtraInformation { get { return ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
+		TextResources.ITextResource IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
+		TextResources.ITextResource IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
+		string IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
 	}
 	#endregion Structure
 }

@@ -12,7 +12,7 @@ namespace IFC400.ER0_0_1
 	/// Exposes the simulation-valid items as generic combo members. The interface setter accepts
 	/// only this item class; other implementations throw on the cast.
 	/// </summary>
-	public class PulseOutASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutASimulationValid_FormatInfo_Item<T>>, IStandardComboTypedArgument<T>
+	public class PulseOutASimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutASimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
 	{
 		public PulseOutASimulationValid_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager,TypedArgumentConversion<T, PulseOutASimulationValid_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<PulseOutASimulationValid_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<PulseOutASimulationValid_FormatInfo_Item<T>> allValues)
 			: base(argument, textResourceManager, toComboMember, fromComboMember, allValues)

@@ -3,9 +3,7 @@ namespace IFC400.ER0_0_1 {
     using System.Collections;
     using System.Linq;
     using System.Collections.Generic;
-    using HMI.CI.Contract;
     using Components = Components.Contract;
-    using DeviceInfo.PlugIn.Contract;
     using NE107.Plugin.Contract;
     using TextResources;
     using HMI.Core;

@@ -29,13 +29,13 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Lets generic panel code bind this flag through the standard combo interface.
     /// </summary>
-    public class PulseOutBSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutBSimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class PulseOutBSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutBSimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public PulseOutBSimulationValid_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, PulseOutBSimulationValid_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<PulseOutBSimulationValid_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<PulseOutBSimulationValid_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {}
         /// <summary>
         /// A combo member of another type assigned here throws an invalid cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (PulseOutBSimulationValid_FormatInfo_Item<T>)value; } 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var item in AllValues){ yield return item; } } } 
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (PulseOutBSimulationValid_FormatInfo_Item<T>)value; } 
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var item in AllValues){ yield return item; } } } 
     }
 }

@@ -3,8 +3,6 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using System.Collections.Generic;
 using System.Linq;
-using HMI.Core.Measure;
-using HMI.Core.Value;
 using Contract= IFC400.ER0_0_1;
 using TextResources;
 
@@ -53,7 +51,7 @@ public class PulseOutDSimulationValid_FormatInfo<T> : EnumBase, ILocalizable
 }
 
 
-public class PulseOutDSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutDSimulationValid_FormatInfo_Item<T>>
+public class PulseOutDSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutDSimulationValid_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 {
 
     public PulseOutDSimulationValid_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, PulseOutDSimulationValid_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<PulseOutDSimulationValid_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<PulseOutDSimulationValid_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
@@ -62,28 +60,28 @@ public class PulseOutDSimulationValid_FormatInfo_ItemTypedArgument<T> : ComboTyp
     /// The setter needs an item of this FormatInfo type; any other member type fails the cast with
     /// an InvalidCastException.
     /// </summary>
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
     {
         get
         {
-            return (Components.Contract.IStandardComboMember<T>)ValueAsCombo;
+            return (HMI.Core.ContractGeneration.IStandardComboMember<T>)ValueAsCombo;
         }
         set
         {
           ValueAsCombo = (PulseOutDSimulationValid_FormatInfo_Item<T>)value;
         }
     }
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
     {
         get
         {
             // Upcasts each choice lazily. The sequence is rebuilt on every enumeration.
-            foreach (var e in this.AllValues) yield return (Components.Contract.IStandardComboMember<T>)e;
+            foreach (var e in this.AllValues) yield return (HMI.Core.ContractGeneration.IStandardComboMember<T>)e;
         }
     }
 }
 
-public class PulseOutDSimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+public class PulseOutDSimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 {
     /// <summary>
     /// Supplies the raw fields of this choice, looked up by id and field name.
@@ -178,7 +176,7 @@ public class PulseOutDSimulationValid_FormatInfo_Item<T> : Components.Contract.I
             return _ExtraInformation;
         }
     }
-    T Components.Contract.IStandardComboMember<T>.Value
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
         get
         {
@@ -188,7 +186,7 @@ public class PulseOutDSimulationValid_FormatInfo_Item<T> : Components.Contract.I
         }
     }
 
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
         get
         {
@@ -197,7 +195,7 @@ public class PulseOutDSimulationValid_FormatInfo_Item<T> : Components.Contract.I
         }
     }
 
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
         get
         {
@@ -205,7 +203,7 @@ public class PulseOutDSimulationValid_FormatInfo_Item<T> : Components.Contract.I
         }
     }
 
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
         get
         {
@@ -391,35 +389,35 @@ public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo<T> : EnumBase, IL
 }
 
 
-public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T>>
+public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 {
 
     public Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
     /// <summary>
     /// The setter accepts only items of this FormatInfo type; any other member type fails the cast.
     /// </summary>
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
     {
         get
         {
-            return (Components.Contract.IStandardComboMember<T>)ValueAsCombo;
+            return (HMI.Core.ContractGeneration.IStandardComboMember<T>)ValueAsCombo;
         }
         set
         {
           ValueAsCombo = (Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T>)value;
         }
     }
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
     {
         get
         {
             // The sequence is lazy and is rebuilt on every enumeration.
-            foreach (var e in this.AllValues) yield return (Components.Contract.IStandardComboMember<T>)e;
+            foreach (var e in this.AllValues) yield return (HMI.Core.ContractGeneration.IStandardComboMember<T>)e;
         }
     }
 }
 
-public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 {
     private EnumFieldConverter.ValuesGetter dataGetter;
     private string id;
@@ -509,7 +507,7 @@ public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T> : Compone
             return _ExtraInformation;
         }
     }
-    T Components.Contract.IStandardComboMember<T>.Value
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
         get
         {
@@ -518,7 +516,7 @@ public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T> : Compone
         }
     }
 
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
         get
         {
@@ -526,7 +524,7 @@ public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T> : Compone
         }
     }
 
-    TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+    TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
         get
         {
@@ -534,7 +532,7 @@ public class Gdc_11040_28_SOLS_D_Simulation_Control_FormatInfo_Item<T> : Compone
         }
     }
 
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
         get
         {

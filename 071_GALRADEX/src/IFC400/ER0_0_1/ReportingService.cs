@@ -23,6 +23,8 @@ namespace IFC400.ER0_0_1
         /// <summary> Gets identifier of the contract, i.e. instance 'EntryPointReporting' </summary>
         public int Offset { get; }
 
+        public HMI.Core.Services.CriticalArguments CriticalArguments { get; } = new HMI.Core.Services.CriticalArguments();
+
         /// <summary>
         /// Construct instance of type ReportingService
         /// </summary>

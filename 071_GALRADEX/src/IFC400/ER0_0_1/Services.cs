@@ -519,7 +519,7 @@ namespace IFC400.ER0_0_1
   /// Typed argument whose value is shown as one of the forwarding mode items. The explicit
   /// interface members let generic UI code use it through IStandardComboMember&lt;T&gt;.
   /// </summary>
-  public class Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+  public class Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
   {
     
     public Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_Item<T>> allValues) : 
@@ -527,7 +527,7 @@ namespace IFC400.ER0_0_1
     {
     }
     
-    global::Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+    global::HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
     {
         get
         {
@@ -540,7 +540,7 @@ namespace IFC400.ER0_0_1
         }
     }
     
-    global::System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T,Components.Contract.IStandardComboMember<T>>.AllValues
+    global::System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T,HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
     {
         get
         {
@@ -558,7 +558,7 @@ namespace IFC400.ER0_0_1
   /// One entry of the forwarding mode list. Each field is read by id through the values getter on
   /// first use and then cached.
   /// </summary>
-  public class Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_Item<T> : global::Components.Contract.IStandardComboMember<T>
+  public class Gdc_26497_28_BLE_CyclicForwardMode_FormatInfo_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     
     private global::HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -681,7 +681,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Converts the stored int to T when the list is used with a T other than int.
     /// </summary>
-    T global::Components.Contract.IStandardComboMember<T>.Value
+    T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
         get
         {
@@ -692,7 +692,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Turns the Name key into a text resource so the caller can show the localized name.
     /// </summary>
-    TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name
+    TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
         get
         {
@@ -700,7 +700,7 @@ namespace IFC400.ER0_0_1
         }
     }
     
-    TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help
+    TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
         get
         {
@@ -708,7 +708,7 @@ namespace IFC400.ER0_0_1
         }
     }
     
-    string global::Components.Contract.IStandardComboMember<T>.ExtraInformation
+    string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
         get
         {

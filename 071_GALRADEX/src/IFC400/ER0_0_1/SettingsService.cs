@@ -106,10 +106,13 @@ namespace IFC400.ER0_0_1
         return false;
       }
     }
+    public bool CanUIPluginsAllwaysWriteToDeviceInSilSafeOperation => false;
+    public bool WarnPossibleMeasurementDataSuspending => true;
+    public HMI.Core.Services.CriticalArguments CriticalArguments { get; } = new HMI.Core.Services.CriticalArguments();
     /// <summary>
     /// Exposes the cached argument through the settings interface.
     /// </summary>
-    IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> ISettingsServiceContract.AutoReadMode
+    IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ISettingsServiceContract.AutoReadMode
     {
       get
       {

@@ -1,6 +1,6 @@
 using HMI.Core;
 using System.Collections.Generic;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using SimulationService.Contract.GDC;
 
 namespace IFC400.ER0_0_1

@@ -12,7 +12,7 @@ namespace IFC400.ER0_0_1
 	/// Generic combo adapter for the read-only list. A value of a foreign IStandardComboMember type
 	/// set through the interface throws InvalidCastException.
 	/// </summary>
-	public class SimulationReadOnlyTrue_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, SimulationReadOnlyTrue_FormatInfo_Item<T>>, IStandardComboTypedArgument<T>
+	public class SimulationReadOnlyTrue_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, SimulationReadOnlyTrue_FormatInfo_Item<T>>, IComboTypedArgument<T, IStandardComboMember<T>>
 	{
 		public SimulationReadOnlyTrue_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager,TypedArgumentConversion<T, SimulationReadOnlyTrue_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<SimulationReadOnlyTrue_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<SimulationReadOnlyTrue_FormatInfo_Item<T>> allValues)
 			: base(argument, textResourceManager, toComboMember, fromComboMember, allValues)

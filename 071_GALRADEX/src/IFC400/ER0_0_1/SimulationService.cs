@@ -5,17 +5,8 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using TextResources;
 using Components.Contract;
-using DeviceModel.Contract;
 using GenericCalibration.Service.Contract;
 using NE107.Lib;
-using Communication.Core;
-using Communication.Core.CommunicationCollector;
-using Communication.Core.CommunicationTargets;
-using Communication.Core.DataDictionaryStorage;
-using Communication.Core.Formatter.Interface;
-using Communication.Core.Operations.ResultWithValue;
-using Communication.Core.ParameterGroup;
-using Communication.Core.TelegramTargets;
 namespace IFC400.ER0_0_1
 {
   /// <summary>

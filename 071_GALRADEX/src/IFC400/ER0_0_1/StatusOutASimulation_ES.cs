@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Converters;
 using Components.Contract;
 using HMI.Core;
 using TextResources;

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using HMI.Core;
 using TextResources;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Controls.Contracts;
 using G = Components;
 
 namespace IFC400.ER0_0_1
@@ -12,7 +11,7 @@ namespace IFC400.ER0_0_1
     /// Combo entry whose fields are read lazily from the item data under this item's id. It is also
     /// exposed as a standard combo member.
     /// </summary>
-    public class StatusOutBSimulationValid_FormatInfo_Item<T> : G.Contract.IStandardComboMember<T>
+    public class StatusOutBSimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
         EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -109,7 +108,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// Converts the cached int to T on every access. This conversion is not cached.
         /// </summary>
-        T G.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -120,7 +119,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// The cached name string is wrapped as a text resource again on each access.
         /// </summary>
-        ITextResource G.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -128,7 +127,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource G.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -139,7 +138,7 @@ namespace IFC400.ER0_0_1
         /// <summary>
         /// The cached string is passed through the converter on each access.
         /// </summary>
-        string G.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

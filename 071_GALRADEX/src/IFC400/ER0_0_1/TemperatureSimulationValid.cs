@@ -91,7 +91,7 @@ namespace IFC400.ER0_0_1
   /// <summary>
   /// One validity choice, whose fields are looked up by id.
   /// </summary>
-  public class TemperatureSimulationValid_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T> 
+  public class TemperatureSimulationValid_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> 
   {
     private EnumFieldConverter.ValuesGetter dataGetter;
     private string id;
@@ -196,9 +196,9 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Converted to T on every call; only the underlying int is cached.
     /// </summary>
-    T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
-    ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Name); } }
-    ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Help); } }
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Name); } }
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<ITextResource>.ConvertFrom(Help); } }
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
   }
 } /*end of generated code*/

@@ -200,8 +200,8 @@ namespace IFC400.ER0_0_1 {
     /// Exposes the strongly typed combo under the generic IStandardComboMember interface so that
     /// standard UI controls can bind to it.
     /// </summary>
-    public class Temperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Temperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>> {
-        global::Components.Contract.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+    public class Temperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Temperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>> {
+        global::HMI.Core.ContractGeneration.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
             get {
                 return base.ValueAsCombo;
             }
@@ -215,7 +215,7 @@ namespace IFC400.ER0_0_1 {
         /// Re-yields the base items one by one because IEnumerable of the concrete item type is
         /// handed over as the interface type.
         /// </summary>
-        System.Collections.Generic.IEnumerable<global::Components.Contract.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues {
+        System.Collections.Generic.IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             get {
                 foreach(var item in base.AllValues) {
                     yield return item;
@@ -228,7 +228,7 @@ namespace IFC400.ER0_0_1 {
     /// A single choice whose fields are read lazily from the enum data by id. Each field is parsed
     /// once and then cached.
     /// </summary>
-    public class Temperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T> : global::Components.Contract.IStandardComboMember<T> {
+    public class Temperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T> {
         private global::HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
         private global::TextResources.ITextResourceManager textResourceManager;
@@ -297,7 +297,7 @@ namespace IFC400.ER0_0_1 {
             }
         }
 
-        T global::Components.Contract.IStandardComboMember<T>.Value {
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 // Converts the cached int to the argument's value type T, so the int must be
                 // representable as T.
@@ -308,17 +308,17 @@ namespace IFC400.ER0_0_1 {
         /// The interface members wrap the cached strings as text resources; the public Name and
         /// Help return the raw strings.
         /// </summary>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name {
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return global::HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom<string>(Name);
             }
         }
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help {
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return global::HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom<string>(Help);
             }
         }
-        string global::Components.Contract.IStandardComboMember<T>.ExtraInformation {
+        string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
             }

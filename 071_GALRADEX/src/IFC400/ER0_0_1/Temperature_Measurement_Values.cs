@@ -67,11 +67,11 @@ namespace IFC400.ER0_0_1
     /// Typed wrapper for the unit combo. It exposes the specific item type through the interface's
     /// IStandardComboMember view so that generic UI code can bind to it.
     /// </summary>
-    public class Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+    public class Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
     {
         public Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -85,7 +85,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -103,7 +103,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// One unit choice. Every field is read from the getter on first access and cached afterwards.
     /// </summary>
-    public class Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_42214_32_EinheitTemperatur_Clone_0_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -195,7 +195,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -204,7 +204,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -214,7 +214,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -222,7 +222,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {
@@ -268,11 +268,11 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Same combo wrapper pattern as the unit argument, but bound to the forwarding-switch items.
     /// </summary>
-    public class CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+    public class CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument<T> : ComboTypedArgument<T, CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
     {
         public CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -286,7 +286,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -302,7 +302,7 @@ namespace IFC400.ER0_0_1
     /// One forwarding-switch choice. Its lazy, flag-guarded fields behave the same way as the unit
     /// items: a failed conversion is not retried.
     /// </summary>
-    public class CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class CoilTemperature_Measurement_Forward_Cyclic_Telegram_Mask_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -392,7 +392,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -400,7 +400,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -408,7 +408,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -416,7 +416,7 @@ namespace IFC400.ER0_0_1
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

@@ -8,7 +8,7 @@ namespace IFC400.ER0_0_1
 	/// + 0 through Offset + 49 must line up with StructureLength and with the order of
 	/// ClassArguments.
 	/// </summary>
-	public class TerminalA_ES : HMI.Core.ContractGeneration.ContractBase, CurrentOutputService.Contract.GDC.ICurrentOutputArgs
+	public class TerminalA_ES : HMI.Core.ContractGeneration.ContractBase, global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs
 	{
 		public Gdc_44000_32_DevVar_A_analog_FormatInfo_ItemTypedArgument<int> _Gdc_44000_83_DevVar_A_analog;
 		/// <summary>
@@ -20,12 +20,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_44000_32_DevVar_A_analog_FormatInfo<T>("gdc_44000_32_DevVar_A_analog", this.Environment, this.TextResourceManager);
 			return new Gdc_44000_32_DevVar_A_analog_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 0], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_44000_32_DevVar_A_analog_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -225,12 +225,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_38016_32_CO_A_Polarity_FormatInfo<T>("gdc_38016_32_CO_A_Polarity", this.Environment, this.TextResourceManager);
 			return new Gdc_38016_32_CO_A_Polarity_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 26], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -248,12 +248,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_38016_32_CO_A_Polarity_FormatInfo<T>("gdc_38016_32_CO_A_Polarity", this.Environment, this.TextResourceManager);
 			return new Gdc_38016_32_CO_A_Polarity_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 27], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -270,12 +270,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_38016_32_CO_A_Polarity_FormatInfo<T>("gdc_38016_32_CO_A_Polarity", this.Environment, this.TextResourceManager);
 			return new Gdc_38016_32_CO_A_Polarity_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 28], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_38016_32_CO_A_Polarity_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -289,12 +289,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_42484_32_Current_Span_A_FormatInfo<T>("gdc_42484_32_Current_Span_A", this.Environment, this.TextResourceManager);
 			return new Gdc_42484_32_Current_Span_A_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 29], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_42484_32_Current_Span_A_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -385,12 +385,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_38038_32_Alarm_Code_A_FormatInfo<T>("gdc_38038_32_Alarm_Code_A", this.Environment, this.TextResourceManager);
 			return new Gdc_38038_32_Alarm_Code_A_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 40], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -404,12 +404,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_38038_32_Alarm_Code_A_FormatInfo<T>("gdc_38038_32_Alarm_Code_A", this.Environment, this.TextResourceManager);
 			return new Gdc_38038_32_Alarm_Code_A_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 41], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_38038_32_Alarm_Code_A_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -433,12 +433,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo<T>("gdc_38041_32_Stromausgang_A_Fehlererkennung", this.Environment, this.TextResourceManager);
 			return new Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 43], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_38041_32_Stromausgang_A_Fehlererkennung_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -469,12 +469,12 @@ namespace IFC400.ER0_0_1
 		{
 			var enumContainer = new Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo<T>("gdc_38017_32_Stromausgang_A_Ctrl_BU", this.Environment, this.TextResourceManager);
 			return new Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 46], TextResourceManager,
-			conversion: new HMI.Core.TypedArgumentConversion<T, Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>>(
+			toComboMember: new HMI.Core.TypedArgumentConversion<T, Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>>(
 				(a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value))
 			),
-			conversionBack: new HMI.Core.TypedArgumentConversion<Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>, T>(
+			fromComboMember: new HMI.Core.TypedArgumentConversion<Gdc_38017_32_Stromausgang_A_Ctrl_BU_FormatInfo_Item<T>, T>(
 				(a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(e.Value)
-			), elements: enumContainer.All
+			), allValues: enumContainer.All
 			);
 		}
 
@@ -659,13 +659,13 @@ namespace IFC400.ER0_0_1
 		/// This exposes slot 0 as the measured-value selection. It is the same cached instance as
 		/// Gdc_44000_83_DevVar_A_analog.
 		/// </summary>
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> MeasurementSelection => this.Gdc_44000_83_DevVar_A_analog;
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> MeasurementSelection => this.Gdc_44000_83_DevVar_A_analog;
 		/// <summary>
 		/// A new Range and list are built on every read, but they wrap the same cached arguments.
 		/// The list order differs from the slot order: temperature_1 and conductivity_1 come last.
 		/// Keep this order, since it is the order handed to the service.
 		/// </summary>
-		public CurrentOutputService.Contract.GDC.IRange MeasurementRanges => new Range
+		public global::CurrentOutputService.Contract.GDC.IRange MeasurementRanges => new Range
 		{
 			Ranges = new System.Collections.Generic.List<System.Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>
 			{
@@ -685,7 +685,7 @@ namespace IFC400.ER0_0_1
 		/// second and third share CurrentMax20 as their upper end, with CurrentMin4 and CurrentMin0
 		/// as the lower ends.
 		/// </summary>
-		public CurrentOutputService.Contract.GDC.IRange CurrentInterval => new Range
+		public global::CurrentOutputService.Contract.GDC.IRange CurrentInterval => new Range
 		{
 			Ranges = new System.Collections.Generic.List<System.Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>
 			{
@@ -699,7 +699,7 @@ namespace IFC400.ER0_0_1
 		/// configurable extended range, then fixed minima for HART and non-HART, both paired with
 		/// the single fixed maximum.
 		/// </summary>
-		public CurrentOutputService.Contract.GDC.IRange ExtendedInterval => new Range
+		public global::CurrentOutputService.Contract.GDC.IRange ExtendedInterval => new Range
 		{
 			Ranges = new System.Collections.Generic.List<System.Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>
 			{
@@ -724,7 +724,7 @@ namespace IFC400.ER0_0_1
 		/// Alarm_Code_A (slot 40) is preferred over Alarm_Code_A_1 (slot 41). The first one
 		/// reporting IsValid wins. If neither is valid, the result is null.
 		/// </summary>
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> ErrorCurrentSelection => new Gdc_38038_32_Alarm_Code_A_FormatInfo_ItemTypedArgument<int>[] { Gdc_38038_83_Alarm_Code_A, Gdc_38038_83_Alarm_Code_A_1 }.FirstOrDefault(x => x.IsValid);
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ErrorCurrentSelection => new Gdc_38038_32_Alarm_Code_A_FormatInfo_ItemTypedArgument<int>[] { Gdc_38038_83_Alarm_Code_A, Gdc_38038_83_Alarm_Code_A_1 }.FirstOrDefault(x => x.IsValid);
 		/// <summary>
 		/// The threshold at slot 47 takes priority over the external-range threshold at slot 49. If
 		/// both are invalid, the result is null.
@@ -753,7 +753,7 @@ namespace IFC400.ER0_0_1
 		/// ICurrentOutputArgs. Slot 26 is preferred, then 27, then 28. The result is null when none
 		/// is valid.
 		/// </summary>
-		HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> CurrentOutputService.Contract.GDC.ICurrentOutputArgs.Polarity => new Gdc_38016_32_CO_A_Polarity_FormatInfo_ItemTypedArgument<int>[] { Gdc_38016_83_CO_A_Polarity, Gdc_38016_83_CO_A_Polarity_1, Gdc_38016_83_CO_A_Polarity_2 }.FirstOrDefault(x => x.IsValid);
+		HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs.Polarity => new Gdc_38016_32_CO_A_Polarity_FormatInfo_ItemTypedArgument<int>[] { Gdc_38016_83_CO_A_Polarity, Gdc_38016_83_CO_A_Polarity_1, Gdc_38016_83_CO_A_Polarity_2 }.FirstOrDefault(x => x.IsValid);
 		/// <summary>
 		/// These aliases return the cached arguments for slots 32, 33 and 34 under the interface
 		/// names.

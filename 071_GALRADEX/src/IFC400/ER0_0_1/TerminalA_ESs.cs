@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using Device;
-using NE107.Contract.Services;
 using NE107.Contract;
 using Components.Contract;
-using Highlighting;
 using static HMI.Core.ContractGeneration.EnumFieldConverter;
 using TextResources;
 namespace IFC400.ER0_0_1

@@ -6,7 +6,7 @@ using HMI.Core.ContractGeneration;
 
 namespace IFC400.ER0_0_1
 {
-  public class TerminalB_ES : HMI.Core.ContractGeneration.ContractBase, CurrentOutputService.Contract.GDC.ICurrentOutputArgs
+  public class TerminalB_ES : HMI.Core.ContractGeneration.ContractBase, global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs
   {
 
     #region Properties
@@ -65,14 +65,14 @@ namespace IFC400.ER0_0_1
 
     #region ICurrentOutputArgs IMPLEMENTATION
 
-    public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> MeasurementSelection => Gdc_44050_83_DevVar_B_analog;
+    public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> MeasurementSelection => Gdc_44050_83_DevVar_B_analog;
 
     /// <summary>
     /// A new Range and list are built on every read, so callers must not rely on getting the same
     /// instance back. Each tuple pairs an ep_0 lower end with an ep_1 upper end for one
     /// measurement. The order of the list is the order the service sees the measurements in.
     /// </summary>
-    public CurrentOutputService.Contract.GDC.IRange MeasurementRanges => new Range
+    public global::CurrentOutputService.Contract.GDC.IRange MeasurementRanges => new Range
                                                                   {
                                                                     Ranges = new List<Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>
                                                                              {
@@ -92,7 +92,7 @@ namespace IFC400.ER0_0_1
     /// There are three candidate current intervals: the device's 0_100 range, a fixed-minimum-4
     /// range and a fixed-minimum-0 range. Both fixed pairs share CurrentMax20 as their upper end.
     /// </summary>
-    public CurrentOutputService.Contract.GDC.IRange CurrentInterval => new Range
+    public global::CurrentOutputService.Contract.GDC.IRange CurrentInterval => new Range
                                                                 {
                                                                   Ranges = new List<Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>
                                                                            {
@@ -106,7 +106,7 @@ namespace IFC400.ER0_0_1
     /// The extended interval uses the device's own range first, then fixed bounds with a HART
     /// minimum or a non-HART minimum. Both fixed pairs share one fixed maximum.
     /// </summary>
-    public CurrentOutputService.Contract.GDC.IRange ExtendedInterval => new Range
+    public global::CurrentOutputService.Contract.GDC.IRange ExtendedInterval => new Range
                                                                  {
                                                                    Ranges = new List<Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>
                                                                             {
@@ -138,7 +138,7 @@ namespace IFC400.ER0_0_1
     /// handle a missing selection. The cast to TypedArgument&lt;int&gt; is needed to reach IsValid
     /// through the combo argument type.
     /// </summary>
-    public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> ErrorCurrentSelection => new Gdc_38734_32_Alarm_Code_B_FormatInfo_ItemTypedArgument<int>[] { Gdc_38734_83_Alarm_Code_B, Gdc_38734_83_Alarm_Code_B_1 }.FirstOrDefault(x => ((HMI.Core.TypedArgument<int>)x).IsValid);
+    public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ErrorCurrentSelection => new Gdc_38734_32_Alarm_Code_B_FormatInfo_ItemTypedArgument<int>[] { Gdc_38734_83_Alarm_Code_B, Gdc_38734_83_Alarm_Code_B_1 }.FirstOrDefault(x => ((HMI.Core.TypedArgument<int>)x).IsValid);
 
     /// <summary>
     /// Prefers the ep_0 threshold and falls back to the ExternalRange variant when ep_0 is not
@@ -172,7 +172,7 @@ namespace IFC400.ER0_0_1
     /// ICurrentOutputArgs. It selects the first valid argument from the base, _1 and _2 variants,
     /// or null if none is valid.
     /// </summary>
-    HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> CurrentOutputService.Contract.GDC.ICurrentOutputArgs.Polarity => new Gdc_38716_32_CO_B_Polarity_FormatInfo_ItemTypedArgument<int>[] { Gdc_38716_83_CO_B_Polarity, Gdc_38716_83_CO_B_Polarity_1, Gdc_38716_83_CO_B_Polarity_2 }.FirstOrDefault(x => ((HMI.Core.TypedArgument<int>)x).IsValid);
+    HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs.Polarity => new Gdc_38716_32_CO_B_Polarity_FormatInfo_ItemTypedArgument<int>[] { Gdc_38716_83_CO_B_Polarity, Gdc_38716_83_CO_B_Polarity_1, Gdc_38716_83_CO_B_Polarity_2 }.FirstOrDefault(x => ((HMI.Core.TypedArgument<int>)x).IsValid);
 
     public HMI.Core.TypedArgument<double> CurrentMin0 => TerminalB_CurrentMin0;
 

@@ -5,7 +5,6 @@ namespace IFC400.ER0_0_1 {
     using TextResources;
     using HMI.Core;
     using HMI.Core.ContractGeneration;
-    using HMI.Core.ContractGeneration.Contracts;
     using Components.Contract;
 
 

@@ -5,9 +5,6 @@ namespace IFC400.ER0_0_1 {
     using TextResources;
     using HMI.Core;
     using HMI.Core.ContractGeneration;
-    using HMI.Core.ContractGeneration.Contracts;
-    using MeasurementValuesService.Contract.MainMeasurementValues.Sensor.Meter.Totaliser._1.PeriodVolume;
-    using MeasurementValuesService.Contract.MainMeasurementValues.Sensor.Meter.Totaliser._1;
     using Components.Contract;
 
 

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Logging;
 using Components.Contract;
 using TextResources;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using HMI.Base.Extension;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services.WriteLockService.Contract.GDC;
@@ -58,7 +57,7 @@ namespace IFC400.ER0_0_1
     /// contract can expose it without its concrete item type.
     /// </summary>
     public class Gdc_32705_28_WAA_Status_FormatInfo_ItemTypedArgument<T>
-        : ComboTypedArgument<T, Gdc_32705_28_WAA_Status_FormatInfo_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        : ComboTypedArgument<T, Gdc_32705_28_WAA_Status_FormatInfo_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Gdc_32705_28_WAA_Status_FormatInfo_ItemTypedArgument(IArgument argument,
                                                                      ITextResourceManager textResourceManager,
@@ -75,14 +74,14 @@ namespace IFC400.ER0_0_1
         /// Setting the value through the interface casts it to the concrete item type. Any other
         /// IStandardComboMember implementation throws an InvalidCastException.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_32705_28_WAA_Status_FormatInfo_Item<T>)value; }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => ValueAsCombo; set => ValueAsCombo = (Gdc_32705_28_WAA_Status_FormatInfo_Item<T>)value; }
 
 
         /// <summary>
         /// This re-yields the base values one by one so the sequence can be read as the interface
         /// type.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -101,7 +100,7 @@ namespace IFC400.ER0_0_1
     /// This is one status entry. Its fields are read by id from the values getter, and each is
     /// parsed on first access and then cached.
     /// </summary>
-    public class Gdc_32705_28_WAA_Status_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class Gdc_32705_28_WAA_Status_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -191,10 +190,10 @@ namespace IFC400.ER0_0_1
         /// The interface members convert the cached fields on each call and do not cache the
         /// converted result.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom<int>(Value);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name);
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help);
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom<int>(Value);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<ITextResource>.ConvertFrom<string>(Name);
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<ITextResource>.ConvertFrom<string>(Help);
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
     
     }
 }

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 
-using HMI.Base.Extension;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ContractGeneration.Definition;
 
 using HMIContracts;
 
@@ -291,12 +289,12 @@ namespace IFC400.ER0_0_1
         {
             switch (role)
             {
-                case AccessRole.NoUser:
+                case AccessRole.User:
                     return false;
                 case AccessRole.Operator:
                 case AccessRole.Expert:
                 case AccessRole.Service:
-                case AccessRole.System:
+                case AccessRole.Factory:
                 default:
                     return true;
             }
@@ -351,7 +349,7 @@ namespace IFC400.ER0_0_1
         /// </summary>
         public int RequiredPasswordLength => 4;
 
-        public PasswordType PasswordType => PasswordType.Decimal;
+        public PasswordType PasswordType => PasswordType.Int;
 
         public bool AllowSpecialJaldetoPassword => false;
 
@@ -366,7 +364,7 @@ namespace IFC400.ER0_0_1
                 {
                     { AccessRole.Operator, new PasswordData(Gdc_32701_32_WAA_Operator_Password, Gdc_32704_32_WAA_Disable_Operator_Password) },
                     { AccessRole.Expert, new PasswordData(Gdc_32702_32_WAA_Expert_Password, Gdc_32707_32_WAA_Disable_Expert_Password) },
-                    { AccessRole.Service, new PasswordData(Gdc_32703_32_WAA_Service_Password) },
+                    { AccessRole.Service, new PasswordData(Gdc_32703_32_WAA_Service_Password, null) },
                 };
         }
 
@@ -377,18 +375,18 @@ namespace IFC400.ER0_0_1
         {
             switch ((AccessLevel)accessLevelId)
             {
-                case AccessLevel.NoAccess:
-                    return AccessRole.NoUser;
-                case AccessLevel.HasOperatorRights:
+                case AccessLevel.USER:
+                    return AccessRole.User;
+                case AccessLevel.OPERATOR:
                     return AccessRole.Operator;
-                case AccessLevel.HasExpertRights:
+                case AccessLevel.EXPERT:
                     return AccessRole.Expert;
-                case AccessLevel.HasServiceRights:
+                case AccessLevel.SERVICE:
                     return AccessRole.Service;
-                case AccessLevel.HasSystemRights:
-                    return AccessRole.System;
+                case AccessLevel.FACTORY:
+                    return AccessRole.Factory;
                 default:
-                    return AccessRole.NoUser;
+                    return AccessRole.User;
             }
         }
     }

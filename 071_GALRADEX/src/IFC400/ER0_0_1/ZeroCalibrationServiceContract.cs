@@ -33,7 +33,7 @@ namespace IFC400.ER0_0_1
         /// Gets the initial automatic calibration.
         /// </summary>
         /// <value>The init automatic calibration.</value>
-        public global::HMI.Core.IComboTypedArgument<int, global::Components.Contract.IStandardComboMember<int>>
+        public global::HMI.Core.IComboTypedArgument<int, global::HMI.Core.ContractGeneration.IStandardComboMember<int>>
             InitAutomaticCalibration
         => this.Gdc_01157_28_SE_CAL_SENSOR_ZERO;
 
@@ -133,7 +133,7 @@ namespace IFC400.ER0_0_1
         /// Gets the expert mode.
         /// </summary>
         /// <returns>The expert mode.</returns>
-        public global::HMI.Core.IComboTypedArgument<int, global::Components.Contract.IStandardComboMember<int>>
+        public global::HMI.Core.IComboTypedArgument<int, global::HMI.Core.ContractGeneration.IStandardComboMember<int>>
             ExpertMode
         => this.Gdc_42005_32_Menu_Display;
 
@@ -153,7 +153,7 @@ namespace IFC400.ER0_0_1
         /// Gets the parameter determining calibration availability.
         /// </summary>
         /// <returns>The parameter determining calibration availability.</returns>
-        public global::HMI.Core.IComboTypedArgument<int, global::Components.Contract.IStandardComboMember<int>>
+        public global::HMI.Core.IComboTypedArgument<int, global::HMI.Core.ContractGeneration.IStandardComboMember<int>>
             ParameterDeterminingCalibrationAvailability
         => throw new System.NotSupportedException();
 

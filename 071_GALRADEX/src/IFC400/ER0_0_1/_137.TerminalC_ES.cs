@@ -12,7 +12,7 @@ namespace IFC400.ER0_0_1 {
     /// instance. The ICurrentOutputArgs members further down turn these raw slots into ranges,
     /// picks and fixed values.
     /// </summary>
-    public class TerminalC_ES : HMI.Core.ContractGeneration.ContractBase, CurrentOutputService.Contract.GDC.ICurrentOutputArgs {
+    public class TerminalC_ES : HMI.Core.ContractGeneration.ContractBase, global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs {
         
         /// <summary>
         /// Backing fields stay null until the matching property getter runs. Code that reads a
@@ -133,7 +133,7 @@ namespace IFC400.ER0_0_1 {
         /// Exposes slot 0 as the combo that selects the measured quantity. Reading this property
         /// creates the wrapper if it does not exist yet.
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> MeasurementSelection {
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> MeasurementSelection {
             get {
                 return this.Gdc_44079_83_DevVar_C_analog_SIL_1_Clone;
             }
@@ -146,7 +146,7 @@ namespace IFC400.ER0_0_1 {
         /// them pairs a quantity with another quantity's scale. Every call also forces creation of
         /// all eighteen wrappers, slots 1 to 18.
         /// </summary>
-        public CurrentOutputService.Contract.GDC.IRange MeasurementRanges {
+        public global::CurrentOutputService.Contract.GDC.IRange MeasurementRanges {
             get {
                 return new Range() {
                         Ranges = new List<Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>() {
@@ -169,7 +169,7 @@ namespace IFC400.ER0_0_1 {
         /// argument (slot 37), so changing CurrentMax20 moves both intervals. Like the other range
         /// properties, this returns a new Range object on each read.
         /// </summary>
-        public CurrentOutputService.Contract.GDC.IRange CurrentInterval {
+        public global::CurrentOutputService.Contract.GDC.IRange CurrentInterval {
             get {
                 return new Range() {
                         Ranges = new List<Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>() {
@@ -188,7 +188,7 @@ namespace IFC400.ER0_0_1 {
         /// non-HART entry, because the two lists line up position by position with the current-span
         /// kinds.
         /// </summary>
-        public CurrentOutputService.Contract.GDC.IRange ExtendedInterval {
+        public global::CurrentOutputService.Contract.GDC.IRange ExtendedInterval {
             get {
                 return new Range() {
                         Ranges = new List<Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>() {
@@ -197,6 +197,14 @@ namespace IFC400.ER0_0_1 {
                                 Tuple.Create(this.Extended_Range_CO_C_Fixed_Min_HART, this.Extended_Range_CO_C_Fixed_Max),
                                 Tuple.Create(this.Extended_Range_CO_C_Fixed_Min_Non_HART, this.Extended_Range_CO_C_Fixed_Max)}
                     };
+            }
+        }
+        
+        public double ErrorCurrent {
+            get {
+                return (new HMI.Core.TypedArgument<double>[] {
+                        this.Gdc_38133_83_Custom_Error_Current_Clone,
+                        this.Gdc_38133_83_Custom_Error_Current_1_Clone}.FirstOrDefault(x => x.IsValid) ?? this.Gdc_38133_83_Custom_Error_Current_Clone).Value;
             }
         }
         
@@ -227,7 +235,7 @@ namespace IFC400.ER0_0_1 {
         /// array is rebuilt on every read, and building it creates all three wrappers (slots 45–47)
         /// even when the first one already matches.
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> ErrorCurrentSelection {
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ErrorCurrentSelection {
             get {
                 return new Gdc_38138_32_SCO_Alarm_Code_FormatInfo_ItemTypedArgument<int>[] {
                         this.Gdc_38138_83_Alarm_Code_C_Clone,
@@ -291,7 +299,7 @@ namespace IFC400.ER0_0_1 {
         /// The result is null if none of them is valid. All three share one enumeration type, so
         /// callers cannot tell from the returned type which variant was picked.
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> Polarity {
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> Polarity {
             get {
                 return new Gdc_38091_32_SCO_Polarity_FormatInfo_ItemTypedArgument<int>[] {
                         this.Gdc_38091_83_Polarity,
@@ -1164,7 +1172,7 @@ namespace IFC400.ER0_0_1 {
         /// wrapper, so it also reads every index up to Offset + 52. Because it is an iterator,
         /// nothing is created until enumeration reaches each item.
         /// </summary>
-        public override IEnumerable<HMI.Core.IArgument> ClassArguments {
+        public IEnumerable<HMI.Core.IArgument> ClassArguments {
             get {
                 yield return Gdc_44079_83_DevVar_C_analog_SIL_1_Clone;
                 yield return Gdc_42416_83_Range_C_FSpeed_ep_0;
@@ -1225,7 +1233,7 @@ namespace IFC400.ER0_0_1 {
         /// <summary>
         /// This contract contributes no text resources of its own, so the sequence is always empty.
         /// </summary>
-        public override IEnumerable<TextResources.ITextResource> TextResources {
+        public IEnumerable<TextResources.ITextResource> TextResources {
             get {
                 yield break;
             }

@@ -9,7 +9,7 @@ namespace IFC400.ER0_0_1
     /// <summary>
     /// Validity list entry; fields are fetched by id and field name on first read and cached.
     /// </summary>
-    public class ControlInputASimulationValid_FormatInfo_Item<T> :  Components.Contract.IStandardComboMember <T>
+    public class ControlInputASimulationValid_FormatInfo_Item<T> :  HMI.Core.ContractGeneration.IStandardComboMember <T>
     {
         EnumFieldConverter.ValuesGetter dataGetter;
         string id;

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using HMI.Core.ContractGeneration;
 using HMI.Core;
-using HMI.Core.Runtime.Comp;
-using Xamarin.Forms;
 using TextResources;
-using Plugins;
-using Communication.Contract.DataAggregation;
 
 namespace MFC400S.ER2_0_2
 {
@@ -138,7 +134,7 @@ namespace MFC400S.ER2_0_2
                 /// interface, so shared combo controls can use it without knowing the concrete item
                 /// type.
                 /// </summary>
-                public class FmtInfgdc_42210_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_42210_32_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+                public class FmtInfgdc_42210_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_42210_32_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
         {
             public FmtInfgdc_42210_32_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FmtInfgdc_42210_32_Item<T>> toComboMember, TypedArgumentConversion<FmtInfgdc_42210_32_Item<T>, T> fromComboMember, IEnumerable<FmtInfgdc_42210_32_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues){}
 
@@ -147,7 +143,7 @@ namespace MFC400S.ER2_0_2
             /// The setter casts to the concrete item type, so assigning an IStandardComboMember of
             /// any other class throws InvalidCastException.
             /// </summary>
-            Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get=> base.ValueAsCombo; set=> base.ValueAsCombo = (FmtInfgdc_42210_32_Item<T>)value;}
+            HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get=> base.ValueAsCombo; set=> base.ValueAsCombo = (FmtInfgdc_42210_32_Item<T>)value;}
 
             #region Methods chosen by user
 
@@ -158,7 +154,7 @@ namespace MFC400S.ER2_0_2
             /// Re-yields the base values one by one so the concrete items appear as the interface
             /// type. The sequence is lazy and is evaluated again on each enumeration.
             /// </summary>
-            IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+            IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
             {
                     get {
                 foreach (var item in base.AllValues)
@@ -174,7 +170,7 @@ namespace MFC400S.ER2_0_2
     /// One choice entry. Each text or number field is read through dataGetter under this item's id
     /// the first time it is requested and then cached.
     /// </summary>
-    public class FmtInfgdc_42210_32_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FmtInfgdc_42210_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         EnumFieldConverter.ValuesGetter  dataGetter;
         string id;
@@ -346,16 +342,16 @@ namespace MFC400S.ER2_0_2
                 /// The device value is kept as int and converted to T on every interface access,
                 /// and the result is not cached.
                 /// </summary>
-                T Components.Contract.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
+                T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
         
                 /// <summary>
                 /// The name string is turned into a text resource on each access. Only the raw
                 /// string is cached.
                 /// </summary>
-                TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+                TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
 
 
-                TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+                TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
 
     
 
@@ -365,7 +361,7 @@ namespace MFC400S.ER2_0_2
                 /// <summary>
                 /// The cached string is passed through ConvertFrom again on each access.
                 /// </summary>
-                string Components.Contract.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+                string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 
     
         #endregion

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using HMI.Core.ContractGeneration;
 using HMI.Core;
-using HMI.Core.Runtime.Comp;
-using Xamarin.Forms;
 using TextResources;
-using Plugins;
-using Communication.Contract.DataAggregation;
 
 namespace MFC400S.ER2_0_2
 {
@@ -55,7 +51,7 @@ namespace MFC400S.ER2_0_2
                 /// Adapter that presents the two entries as generic combo members for shared
                 /// controls.
                 /// </summary>
-                public class MassFlowCyclicDataEnabled_ItemTypedArgument<T> : ComboTypedArgument<T, MassFlowCyclicDataEnabled_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+                public class MassFlowCyclicDataEnabled_ItemTypedArgument<T> : ComboTypedArgument<T, MassFlowCyclicDataEnabled_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
         {
             public MassFlowCyclicDataEnabled_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, MassFlowCyclicDataEnabled_Item<T>> toComboMember, TypedArgumentConversion<MassFlowCyclicDataEnabled_Item<T>, T> fromComboMember, IEnumerable<MassFlowCyclicDataEnabled_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues){}
 
@@ -64,7 +60,7 @@ namespace MFC400S.ER2_0_2
             /// The setter throws InvalidCastException for any member that is not a
             /// MassFlowCyclicDataEnabled_Item&lt;T&gt;.
             /// </summary>
-            Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get=> base.ValueAsCombo; set=> base.ValueAsCombo = (MassFlowCyclicDataEnabled_Item<T>)value;}
+            HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get=> base.ValueAsCombo; set=> base.ValueAsCombo = (MassFlowCyclicDataEnabled_Item<T>)value;}
 
             #region Methods chosen by user
 
@@ -75,7 +71,7 @@ namespace MFC400S.ER2_0_2
             /// Lazy re-yield of the base values as the interface type, evaluated again on each
             /// enumeration.
             /// </summary>
-            IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+            IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
             {
                     get {
                 foreach (var item in base.AllValues)
@@ -91,7 +87,7 @@ namespace MFC400S.ER2_0_2
     /// Entry whose fields are fetched through dataGetter by id and field name on first use, then
     /// kept.
     /// </summary>
-    public class MassFlowCyclicDataEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class MassFlowCyclicDataEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         EnumFieldConverter.ValuesGetter  dataGetter;
         string id;
@@ -249,22 +245,22 @@ namespace MFC400S.ER2_0_2
                 /// <summary>
                 /// The int is converted to T on each access, while only the raw int is cached.
                 /// </summary>
-                T Components.Contract.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
+                T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
         
                 /// <summary>
                 /// Name and Help become text resources through ConvertFrom on every access.
                 /// </summary>
-                TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+                TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
 
 
-                TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+                TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
 
     
 
 
 
 
-                string Components.Contract.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+                string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 
     
         #endregion

@@ -189,7 +189,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public IComboTypedArgument<Int32, Components.Contract.IStandardComboMember<Int32>> SimulationEnabled
+        public IComboTypedArgument<Int32, HMI.Core.ContractGeneration.IStandardComboMember<Int32>> SimulationEnabled
         { get { return VarSimEnable; } }
 
         /// <summary>
@@ -205,10 +205,10 @@ namespace MFC400S.ER2_0_2
         public TypedArgument<Double> SimulationMaxRange
         { get { return VarMaxRange; } }
 
-        public IComboTypedArgument<Int32, Components.Contract.IStandardComboMember<Int32>> SimulationUnit
+        public IComboTypedArgument<Int32, HMI.Core.ContractGeneration.IStandardComboMember<Int32>> SimulationUnit
         { get { return VarUnit; } }
 
-        public IComboTypedArgument<Int32, Components.Contract.IStandardComboMember<Int32>> SimulationValid
+        public IComboTypedArgument<Int32, HMI.Core.ContractGeneration.IStandardComboMember<Int32>> SimulationValid
         { get { return VarValid; } }
 
         /// <summary>
@@ -223,13 +223,13 @@ namespace MFC400S.ER2_0_2
         /// Implemented explicitly because the public VarReadOnly property already uses this name
         /// with a more specific type.
         /// </summary>
-        IComboTypedArgument<Int32, Components.Contract.IStandardComboMember<Int32>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
+        IComboTypedArgument<Int32, HMI.Core.ContractGeneration.IStandardComboMember<Int32>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
         { get { return VarReadOnly; } }
 
         /// <summary>
         /// Nothing in this class assigns it, so it keeps its default value.
         /// </summary>
-        public IComboTypedArgument<Int64, Components.Contract.IStandardComboMember<Int64>> SimulatedComboValue { get; }
+        public IComboTypedArgument<Int64, HMI.Core.ContractGeneration.IStandardComboMember<Int64>> SimulatedComboValue { get; }
     }
 
     /// <summary>
@@ -268,21 +268,21 @@ namespace MFC400S.ER2_0_2
         }
     }
 
-    public class FreqOutASimfmtInfEnabled_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutASimfmtInfEnabled_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+    public class FreqOutASimfmtInfEnabled_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutASimfmtInfEnabled_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
     {
         public FreqOutASimfmtInfEnabled_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FreqOutASimfmtInfEnabled_Item<T>> toComboMember, TypedArgumentConversion<FreqOutASimfmtInfEnabled_Item<T>, T> fromComboMember, IEnumerable<FreqOutASimfmtInfEnabled_Item<T>> allValues) : 
                 base (argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get { return this.ValueAsCombo; }
             // The cast throws if the caller passes a member of any other choice type.
             set { this.ValueAsCombo = (FreqOutASimfmtInfEnabled_Item<T>)value; }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             // Re-yields each entry as the interface type, because the concrete sequence cannot be
             // returned as that type directly.
@@ -294,7 +294,7 @@ namespace MFC400S.ER2_0_2
     /// One choice entry. Each field is read through the data getter on first access and then cached
     /// with its own parsed flag.
     /// </summary>
-    public class FreqOutASimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FreqOutASimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Private Fields
         private EnumFieldConverter.ValuesGetter dataGetter;
@@ -393,10 +393,10 @@ namespace MFC400S.ER2_0_2
         /// Converts the cached Int32 Value to T for the interface; it reads the data the same way
         /// as the typed property.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(this.Value); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(this.Value); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation); } }
         #endregion
     }
 }

@@ -48,21 +48,21 @@ namespace MFC400S.ER2_0_2
         }
     }
 
-    public class FreqOutASimfmtInfValid_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutASimfmtInfValid_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+    public class FreqOutASimfmtInfValid_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutASimfmtInfValid_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
     {
         public FreqOutASimfmtInfValid_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FreqOutASimfmtInfValid_Item<T>> toComboMember, TypedArgumentConversion<FreqOutASimfmtInfValid_Item<T>, T> fromComboMember, IEnumerable<FreqOutASimfmtInfValid_Item<T>> allValues) : 
                 base (argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get { return this.ValueAsCombo; }
             // The cast throws if the value is a member of any other choice type.
             set { this.ValueAsCombo = (FreqOutASimfmtInfValid_Item<T>)value; }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             // Re-yields each entry as the interface type, so callers that know only the interface
             // can list the choices.
@@ -73,7 +73,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// One validity choice. Each field is parsed from the data getter at most once.
     /// </summary>
-    public class FreqOutASimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FreqOutASimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Private Fields
         private EnumFieldConverter.ValuesGetter dataGetter;
@@ -172,10 +172,10 @@ namespace MFC400S.ER2_0_2
         /// The interface Value is converted from the cached Int32, so changing how the typed
         /// property parses also changes this result.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(this.Value); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(this.Value); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Name); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(this.Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(this.ExtraInformation); } }
         #endregion
     }
 }

@@ -40,21 +40,21 @@ namespace MFC400S.ER2_0_2
         }
     }
 
-    public class FreqOutASimReadOnly_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutASimReadOnly_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+    public class FreqOutASimReadOnly_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutASimReadOnly_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
     {
         public FreqOutASimReadOnly_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FreqOutASimReadOnly_Item<T>> toComboMember, TypedArgumentConversion<FreqOutASimReadOnly_Item<T>, T> fromComboMember, IEnumerable<FreqOutASimReadOnly_Item<T>> allValues) : 
                 base (argument, textResourceManager, toComboMember, fromComboMember, allValues)
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get { return this.ValueAsCombo; }
             // The cast throws if the value is a member of any other choice type.
             set { this.ValueAsCombo = (FreqOutASimReadOnly_Item<T>)value; }
         }
 
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             // Re-yields each entry as the interface type.
             get { foreach (FreqOutASimReadOnly_Item<T> e in this.AllValues) { yield return e; } }

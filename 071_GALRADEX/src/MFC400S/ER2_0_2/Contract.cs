@@ -8,7 +8,7 @@ namespace MFC400S.ER2_0_2
     /// concrete item type.
     /// </summary>
     public class LimitSwitchASimReadOnly_ItemTypedArgument<T>
-        : HMI.Core.ComboTypedArgument<T, LimitSwitchASimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        : HMI.Core.ComboTypedArgument<T, LimitSwitchASimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public LimitSwitchASimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, LimitSwitchASimReadOnly_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<LimitSwitchASimReadOnly_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<LimitSwitchASimReadOnly_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
@@ -17,7 +17,7 @@ namespace MFC400S.ER2_0_2
         /// The setter casts directly, so assigning a combo member of any other concrete type throws
         /// InvalidCastException instead of being ignored.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get { return ValueAsCombo; }
             set { ValueAsCombo = (LimitSwitchASimReadOnly_Item<T>)value; }
@@ -27,7 +27,7 @@ namespace MFC400S.ER2_0_2
         /// Re-yields each item lazily on every enumeration; the cast in the foreach cannot fail
         /// because the base list holds only this item type.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -44,7 +44,7 @@ namespace MFC400S.ER2_0_2
     /// One entry of a selectable list, identified by its id; every field is read through dataGetter
     /// on first access and then kept.
     /// </summary>
-    public class LimitSwitchASimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class LimitSwitchASimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -150,7 +150,7 @@ namespace MFC400S.ER2_0_2
         /// Conversion from the cached int to T happens per call, so items with different T share
         /// the same stored code.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -161,7 +161,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Name and Help are cached as raw strings and turned into text resources on every read.
         /// </summary>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -169,7 +169,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -177,7 +177,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

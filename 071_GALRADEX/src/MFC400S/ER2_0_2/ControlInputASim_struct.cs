@@ -168,7 +168,7 @@ namespace MFC400S.ER2_0_2
 
 
         // global::SimulationService.Contract.GDC.ISimulationArgs Properties implementing for Metadata
-            public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled
+            public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled
             {
                 get { return VarSimEnable; }
             }
@@ -186,11 +186,11 @@ namespace MFC400S.ER2_0_2
             {
                 get { return VarMaxRange; }
             }
-            public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit
+            public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit
             {
                 get { return VarUnit; }
             }
-            public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid
+            public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid
             {
                 get { return VarValid; }
             }
@@ -201,7 +201,7 @@ namespace MFC400S.ER2_0_2
             return ClassArguments;
         }
 
-        HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
+        HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
         {
             get { return VarReadOnly; }
         }
@@ -209,7 +209,7 @@ namespace MFC400S.ER2_0_2
         /// Widens the cached int combo to long for callers that expect long codes; it wraps
         /// VarSimValue, so it shares its cache.
         /// </summary>
-        public HMI.Core.IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue
+        public HMI.Core.IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue
         { get { return Components.Contract.ComboTypedArgumentExtensions.Cast<int,long>(VarSimValue); } }
 
     }

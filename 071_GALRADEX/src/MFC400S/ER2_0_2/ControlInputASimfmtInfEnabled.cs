@@ -51,12 +51,12 @@ namespace MFC400S.ER2_0_2
     /// simulation interface.
     /// </summary>
     public class ControlInputASimfmtInfEnabled_ItemTypedArgument<T>
-        : HMI.Core.ComboTypedArgument<T, ControlInputASimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        : HMI.Core.ComboTypedArgument<T, ControlInputASimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public ControlInputASimfmtInfEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, ControlInputASimfmtInfEnabled_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<ControlInputASimfmtInfEnabled_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<ControlInputASimfmtInfEnabled_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get { return ValueAsCombo; }
             // Only ControlInputASimfmtInfEnabled_Item instances are accepted; any other member
@@ -64,7 +64,7 @@ namespace MFC400S.ER2_0_2
             set { ValueAsCombo = (ControlInputASimfmtInfEnabled_Item<T>)value; }
         }
 
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -81,7 +81,7 @@ namespace MFC400S.ER2_0_2
     /// Single enable state; fields are read lazily through dataGetter by id and cached after the
     /// first read.
     /// </summary>
-    public class ControlInputASimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class ControlInputASimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -178,7 +178,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Converted to T on each read; the stored code itself is always an int.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -186,7 +186,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -194,7 +194,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -202,7 +202,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

@@ -60,7 +60,7 @@ namespace MFC400S.ER2_0_2
 	/// Like the validity wrapper, it lists no direct IArgument interface. The owning record still
 	/// yields it as an argument.
 	/// </summary>
-	public class ControlInputBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, ControlInputBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class ControlInputBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, ControlInputBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public ControlInputBSimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, ControlInputBSimReadOnly_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<ControlInputBSimReadOnly_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<ControlInputBSimReadOnly_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -69,17 +69,17 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Assigning a member of a different choice set fails at the cast.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (ControlInputBSimReadOnly_Item<T>)value; } }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (ControlInputBSimReadOnly_Item<T>)value; } }
 		/// <summary>
 		/// Re-yields the cached items lazily.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
 	}
 
 	/// <summary>
 	/// One read-only choice, with lazily loaded and cached fields.
 	/// </summary>
-	public class ControlInputBSimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class ControlInputBSimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -173,9 +173,9 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Converts the int to the interface's T.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 	}
 }

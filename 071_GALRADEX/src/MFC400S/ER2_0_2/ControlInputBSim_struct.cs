@@ -211,7 +211,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled => VarSimEnable;
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled => VarSimEnable;
 
 		/// <summary>
 		/// Creates a new double-typed wrapper over slot Offset + 1 on every read, without caching.
@@ -223,18 +223,18 @@ namespace MFC400S.ER2_0_2
 
 		public HMI.Core.TypedArgument<double> SimulationMaxRange => VarMaxRange;
 
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit => VarUnit;
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit => VarUnit;
 
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid => VarValid;
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid => VarValid;
 		public System.Collections.Generic.IEnumerable<HMI.Core.IArgument> GetReadableArgs() => this.ClassArguments;
 		/// <summary>
 		/// Explicit so the interface sees the read-only member only as a generic combo argument.
 		/// </summary>
-		HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly => VarReadOnly;
+		HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly => VarReadOnly;
 		/// <summary>
 		/// Widens the int combo over slot Offset + 1 to long values for callers that expect long
 		/// keys.
 		/// </summary>
-		public HMI.Core.IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue => Components.Contract.ComboTypedArgumentExtensions.Cast<int, long>((HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>>)this.VarSimValue);
+		public HMI.Core.IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue => Components.Contract.ComboTypedArgumentExtensions.Cast<int, long>((HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>>)this.VarSimValue);
 	}
 }

@@ -52,7 +52,7 @@ namespace MFC400S.ER2_0_2
 	/// Adapts the typed combo to the standard combo interface, so the simulation contract can treat
 	/// every choice list alike.
 	/// </summary>
-	public class ControlInputBSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, ControlInputBSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+	public class ControlInputBSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, ControlInputBSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
 	{
 		public ControlInputBSimfmtInfEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, ControlInputBSimfmtInfEnabled_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<ControlInputBSimfmtInfEnabled_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<ControlInputBSimfmtInfEnabled_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -62,18 +62,18 @@ namespace MFC400S.ER2_0_2
 		/// The setter casts, so assigning a member of another choice set throws
 		/// InvalidCastException.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (ControlInputBSimfmtInfEnabled_Item<T>)value; } }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (ControlInputBSimfmtInfEnabled_Item<T>)value; } }
 		/// <summary>
 		/// Re-yields the items as the interface type. Nothing is copied or cached.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
 	}
 
 	/// <summary>
 	/// One choice. Each field is read from the data on first access and then kept, including a null
 	/// or default result.
 	/// </summary>
-	public class ControlInputBSimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class ControlInputBSimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -170,9 +170,9 @@ namespace MFC400S.ER2_0_2
 		/// Converts the stored int to T, so an int combo and a long or double combo share one item
 		/// definition.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 	}
 }

@@ -62,7 +62,7 @@ namespace MFC400S.ER2_0_2
 	/// Unlike the enabled and simulated-value wrappers, this one does not list IArgument directly
 	/// among its interfaces.
 	/// </summary>
-	public class ControlInputBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, ControlInputBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class ControlInputBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, ControlInputBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public ControlInputBSimfmtInfValid_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, ControlInputBSimfmtInfValid_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<ControlInputBSimfmtInfValid_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<ControlInputBSimfmtInfValid_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -71,18 +71,18 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// The setter casts, so a standard combo member that is not a validity item throws.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (ControlInputBSimfmtInfValid_Item<T>)value; } }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (ControlInputBSimfmtInfValid_Item<T>)value; } }
 		/// <summary>
 		/// Re-yields the items as the interface type without copying them.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
 	}
 
 	/// <summary>
 	/// One validity choice. Its Name, Help, Value, Image and extra information are each read on
 	/// first access.
 	/// </summary>
-	public class ControlInputBSimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class ControlInputBSimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -178,9 +178,9 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Converts the stored int to the combo's T, so callers can see long or other numeric keys.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using HMI.Core;
-using HMI.Core.TextId;
 using Components.Contract;
 using HMI.Core.ContractGeneration;
 using TextResources;
@@ -78,7 +77,7 @@ namespace MFC400S.ER2_0_2
     /// Typed argument whose combo members are CurrentOutBSimReadOnly_Item&lt;T&gt;. The explicit
     /// members below expose it through the general IStandardComboMember&lt;T&gt; interface.
     /// </summary>
-    public class CurrentOutBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, CurrentOutBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class CurrentOutBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, CurrentOutBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         
         public CurrentOutBSimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, CurrentOutBSimReadOnly_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<CurrentOutBSimReadOnly_Item<T>, T> fromComboMember, IEnumerable<CurrentOutBSimReadOnly_Item<T>> allValues) : 
@@ -86,7 +85,7 @@ namespace MFC400S.ER2_0_2
         {
         }
         
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -100,7 +99,7 @@ namespace MFC400S.ER2_0_2
             }
         }
         
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -118,7 +117,7 @@ namespace MFC400S.ER2_0_2
     /// One selectable entry. Every field is read on first use through dataGetter under this entry's
     /// id, then cached.
     /// </summary>
-    public class CurrentOutBSimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class CurrentOutBSimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Field Definitions
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -234,7 +233,7 @@ namespace MFC400S.ER2_0_2
         
         #region implement IStandardComboMember.Value
         
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -246,7 +245,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.Name
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -258,7 +257,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.Help
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -269,7 +268,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.ExtraInformation
         
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

@@ -184,7 +184,7 @@ namespace MFC400S.ER2_0_2
         
         #region ISimulationArgs Member
 
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled { get { return VarSimEnable; } }
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled { get { return VarSimEnable; } }
         /// <summary>
         /// Returns a new wrapper on every read instead of the cached VarSimValue. Reads and writes
         /// still go to the same argument slot.
@@ -192,8 +192,8 @@ namespace MFC400S.ER2_0_2
         public TypedArgument<double> SimulatedValue { get { return CreateVarSimValue<double>(); } }
         public TypedArgument<double> SimulationMinRange { get { return VarMinRange; } }
         public TypedArgument<double> SimulationMaxRange { get { return VarMaxRange; } }
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit { get { return VarUnit; } }
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid { get { return VarValid; } }
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit { get { return VarUnit; } }
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid { get { return VarValid; } }
         /// <summary>
         /// The simulation service reads all seven arguments. The result is identical to
         /// ClassArguments, including its order.
@@ -202,13 +202,13 @@ namespace MFC400S.ER2_0_2
         {
             return ClassArguments;
         }
-        IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> ISimulationArgs.VarReadOnly { get { return VarReadOnly; } }
+        IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ISimulationArgs.VarReadOnly { get { return VarReadOnly; } }
 
         /// <summary>
         /// Has no setter and is never assigned here, so it always stays null. This output offers no
         /// long-valued combo for simulation.
         /// </summary>
-        public IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue { get; }
+        public IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue { get; }
         #endregion
 
     }
@@ -265,7 +265,7 @@ namespace MFC400S.ER2_0_2
 
         #endregion
     }
-    public class CurrentOutCSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, CurrentOutCSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class CurrentOutCSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, CurrentOutCSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public CurrentOutCSimfmtInfEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, CurrentOutCSimfmtInfEnabled_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<CurrentOutCSimfmtInfEnabled_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<CurrentOutCSimfmtInfEnabled_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -273,7 +273,7 @@ namespace MFC400S.ER2_0_2
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -287,7 +287,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -304,7 +304,7 @@ namespace MFC400S.ER2_0_2
     /// Enable-list entry. Its texts and value are read lazily from the enumeration data under its
     /// id, and each is converted at most once per instance.
     /// </summary>
-    public class CurrentOutCSimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class CurrentOutCSimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Fields
 
@@ -409,24 +409,24 @@ namespace MFC400S.ER2_0_2
 
         #region IEnumItem<T> Member
 
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             // Performs the int-to-T conversion used when the combo compares or returns typed
             // values.
             get { return EnumFieldConverter<T>.ConvertFrom<int>(Value); }
         }
 
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); }
         }
 
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get { return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); }
         }

@@ -89,7 +89,7 @@ namespace MFC400S.ER2_0_2
                     global::MFC400S.ER2_0_2.CurrentOutASimfmtInfEnabled_Item<T>>,
                 HMI.Core.IComboTypedArgument<
                     T,
-                    global::Components.Contract.IStandardComboMember<T>>,
+                    global::HMI.Core.ContractGeneration.IStandardComboMember<T>>,
                 HMI.Core.IArgument
     {
     
@@ -104,7 +104,7 @@ namespace MFC400S.ER2_0_2
         {
         }
 
-        global::Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        global::HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -118,7 +118,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        IEnumerable<global::Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

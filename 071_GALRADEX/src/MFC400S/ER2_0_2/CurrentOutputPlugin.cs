@@ -17,6 +17,7 @@ namespace MFC400S.ER2_0_2
 		/// Uses the role from slot Offset+0, so reading this property also creates that argument.
 		/// </summary>
 		public AccessRole RequiredWriteAccessRole => AccessRole_Operator_Fixed.RequiredAccessWrite;
+		public AccessRole RequiredReadAccessRole => AccessRole_Operator_Fixed.RequiredAccessRead;
 		public CurrentOutputPlugin(IHmiContractContext context)
 			: this(context.Arguments, context.Environment, context.TextResourceManager, 0)
 		{

@@ -51,7 +51,7 @@ namespace MFC400S.ER2_0_2
 
 		public IEnumerable<TypedArgument<int>> MeasurementUnits => Enumerable.Empty<TypedArgument<int>>();
 
-		public IEnumerable<(IComboTypedArgument<int, IStandardComboMember<int>> ComboArg, ICurrentOutputArgs CurrentOutputArgs)> HardwareOutputs { get; }
+		public IEnumerable<(IComboTypedArgument<int, IStandardComboMember<int>>, ICurrentOutputArgs)> HardwareOutputs { get; }
 
 		/// <summary>
 		/// Offset is the index of Hardware_Select_A in arguments; the array must hold at least

@@ -22,6 +22,7 @@ namespace MFC400S.ER2_0_2
                 return this.AccessRole_Operator_Fixed.RequiredAccessWrite;
             }
         }
+        public AccessRole RequiredReadAccessRole => this.AccessRole_Operator_Fixed.RequiredAccessRead;
         
         /// <summary>
         /// A contract built from a context always starts reading its arguments at slot 0.

@@ -74,7 +74,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Represents the value of the type DensitySimReadOnly
     /// </summary>
-    public class DensitySimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, DensitySimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class DensitySimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, DensitySimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         /// <summary>
         /// Initializes the enum
@@ -86,7 +86,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets and sets the value of the current argument as its display member
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -106,7 +106,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets all values of the current argument as its display members
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

@@ -51,13 +51,13 @@ namespace MFC400S.ER2_0_2
     /// Combo wrapper that also presents itself through the interface typed on IStandardComboMember,
     /// for consumers that do not know the concrete item type.
     /// </summary>
-    public class VolumeFlowSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, VolumeFlowSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class VolumeFlowSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, VolumeFlowSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         public VolumeFlowSimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, VolumeFlowSimReadOnly_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<VolumeFlowSimReadOnly_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<VolumeFlowSimReadOnly_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         { }
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -70,7 +70,7 @@ namespace MFC400S.ER2_0_2
                 this.ValueAsCombo = (VolumeFlowSimReadOnly_Item<T>)value;
             }
         }
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -90,7 +90,7 @@ namespace MFC400S.ER2_0_2
     /// One entry of a localized choice list. Each field is looked up by id and field name through
     /// dataGetter on first read and then cached for the life of the instance.
     /// </summary>
-    public class VolumeFlowSimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class VolumeFlowSimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -185,7 +185,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -195,7 +195,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -205,7 +205,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -215,7 +215,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {
@@ -453,7 +453,7 @@ namespace MFC400S.ER2_0_2
         /// Exposes the cached switch wrapper through the simulation interface type. Callers share
         /// that instance with VarSimEnable.
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled
         {
             get
             {
@@ -490,7 +490,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit
         {
             get
             {
@@ -498,7 +498,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid
         {
             get
             {
@@ -506,7 +506,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public HMI.Core.IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue
+        public HMI.Core.IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue
         {
             get;
         }
@@ -523,7 +523,7 @@ namespace MFC400S.ER2_0_2
         /// Explicit interface implementation, so the public VarReadOnly can keep its concrete type
         /// while the interface sees the combo view of the same cached instance.
         /// </summary>
-        HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
+        HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
         {
             get
             {
@@ -577,13 +577,13 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Switch wrapper with the same interface view as the other combo wrappers.
     /// </summary>
-    public class DensitySimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, DensitySimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class DensitySimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, DensitySimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         public DensitySimfmtInfEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, DensitySimfmtInfEnabled_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<DensitySimfmtInfEnabled_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<DensitySimfmtInfEnabled_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         { }
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -596,7 +596,7 @@ namespace MFC400S.ER2_0_2
                 this.ValueAsCombo = (DensitySimfmtInfEnabled_Item<T>)value;
             }
         }
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -613,7 +613,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Switch list entry. Each field is resolved from dataGetter once, on first read.
     /// </summary>
-    public class DensitySimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class DensitySimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         string id;
@@ -704,7 +704,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -714,7 +714,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -724,7 +724,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -734,7 +734,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit implementation for IStandardComboMember<T>
         /// </summary>
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {
@@ -795,13 +795,13 @@ namespace MFC400S.ER2_0_2
     /// Validity wrapper with the same interface view and the same cast requirement as the other
     /// combo wrappers.
     /// </summary>
-    public class DensitySimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, DensitySimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class DensitySimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, DensitySimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         public DensitySimfmtInfValid_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, DensitySimfmtInfValid_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<DensitySimfmtInfValid_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<DensitySimfmtInfValid_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
         { }
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -813,7 +813,7 @@ namespace MFC400S.ER2_0_2
                 this.ValueAsCombo = (DensitySimfmtInfValid_Item<T>)value;
             }
         }
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

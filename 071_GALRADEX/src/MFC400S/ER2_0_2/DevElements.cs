@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using HMI.Controls.Common;
 namespace MFC400S.ER2_0_2
 {
     /// <summary>

@@ -22,6 +22,7 @@ namespace MFC400S.ER2_0_2
                 return this.AccessRole_Service_Fixed.RequiredAccessWrite;
             }
         }
+        public AccessRole RequiredReadAccessRole => this.AccessRole_Service_Fixed.RequiredAccessRead;
         
         /// <summary>
         /// A contract built from a context always starts at argument slot 0.

@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using DeviceBackupService.Contract.Common;
-using HMI.Base.Logging;
-using HMI.Controls.Xamarin.Services;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Runtime.Xamarin.Services.Compatibility;
+using HMI.Core.Services;
+using HMI.Runtime.Mobile.Services;
+using HMI.Runtime.Mobile.Services.Compatibility;
+using LogLibrary;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
 using TextResources;
-using Xamarin.Forms;
 
 namespace MFC400S.ER2_0_2
 {
@@ -39,7 +41,7 @@ namespace MFC400S.ER2_0_2
             // Both services are resolved once at construction; a missing registration fails here
             // rather than on later use.
             BackupFolderPath = DependencyService.Resolve<IFileService>().BackupFolderPath;
-            AppVersion = DependencyService.Resolve<IAppSettingsService>().AppVersion;
+            AppVersion = AppInfo.VersionString;
         }
 
         public Stream GetDeviceBackupFileStream(string electronicRevision, ILogger logger)
@@ -70,7 +72,7 @@ namespace MFC400S.ER2_0_2
         /// </summary>
         public Task<CustomStepResult> ExecuteWarmStartStep()
         {
-            return Task.FromResult(CustomStepResult.Done);
+            return Task.FromResult(CustomStepResult.Success);
         }
 
         public void Initialize(DeviceOperation read, DeviceOperation write)
@@ -84,14 +86,16 @@ namespace MFC400S.ER2_0_2
         /// </summary>
         public Int32 TotalRetriesOnTimeout => 0;
 
+        public CriticalArguments CriticalArguments { get; } = new CriticalArguments();
+
         public Task<CustomStepResult> OnStartRestoringBatch(string batchName)
         {
-            return Task.FromResult(CustomStepResult.Done);
+            return Task.FromResult(CustomStepResult.Success);
         }
 
         public Task<CustomStepResult> OnEndRestoringBatch(string batchName)
         {
-            return Task.FromResult(CustomStepResult.Done);
+            return Task.FromResult(CustomStepResult.Success);
         }
 
         public bool HasFactoryResetFeature => true;
@@ -151,9 +155,9 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public AccessRole FactoryRestoreAccessLevel => AccessRole.ServiceAdvanced;
+        public AccessRole FactoryRestoreAccessLevel => AccessRole.Service;
 
-        public AccessRole RestoreAccessLevel => AccessRole.ServiceAdvanced;
+        public AccessRole RestoreAccessLevel => AccessRole.Service;
 
         /// <summary>
         /// The offset of the first argument of this contract. Needed for using this contract as a part of another contract.

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using HMI.Base.Logging;
-using HMI.Controls.Xamarin;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using TextResources;
-using Xamarin.Forms;
 
 namespace MFC400S.ER2_0_2
 {
@@ -23,6 +20,7 @@ namespace MFC400S.ER2_0_2
         /// argument's RequiredAccessWrite.
         /// </summary>
         public AccessRole RequiredWriteAccessRole => AccessRole_Operator_Fixed.RequiredAccessWrite;
+        public AccessRole RequiredReadAccessRole => AccessRole_Operator_Fixed.RequiredAccessRead;
 
         /// <summary>
         /// Constructor to use when contract is used as top level contract.

@@ -28,6 +28,13 @@ namespace MFC400S.ER2_0_2
     public string[] MeasurementsIDs => AllMeasurementStructures.Select(measurement => measurement.Value.CommunicationId.ToString()).ToArray();
 
     /// <summary>
+    /// This device offers no quick action on the device info page.
+    /// </summary>
+    public ITextResource QuickActionPluginName => null;
+
+    public PluginNavigationID QuickActionPluginID => null;
+
+    /// <summary>
     /// The context entry point always starts at position 0; the offset constructor lets this block
     /// sit inside a larger structure.
     /// </summary>

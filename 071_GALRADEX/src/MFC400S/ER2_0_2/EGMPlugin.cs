@@ -17,6 +17,7 @@ namespace MFC400S.ER2_0_2
     /// position Offset + 0.
     /// </summary>
     public AccessRole RequiredWriteAccessRole => AccessRole_Operator_Fixed.RequiredAccessWrite;
+    public AccessRole RequiredReadAccessRole => AccessRole_Operator_Fixed.RequiredAccessRead;
 
     public EGMPlugin(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0) { }
 

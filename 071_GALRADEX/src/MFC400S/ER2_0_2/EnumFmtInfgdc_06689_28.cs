@@ -4,7 +4,7 @@ namespace MFC400S.ER2_0_2
 	/// Combo argument bound to FmtInfgdc_06689_28 entries. It also exposes them through the generic
 	/// IStandardComboMember interface, so callers can use it without knowing the item type.
 	/// </summary>
-	public class FmtInfgdc_06689_28_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_06689_28_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class FmtInfgdc_06689_28_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_06689_28_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public FmtInfgdc_06689_28_ItemTypedArgument
 		(
@@ -24,7 +24,7 @@ namespace MFC400S.ER2_0_2
 		)
 		{
 		}
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get 
 			{
@@ -38,7 +38,7 @@ namespace MFC400S.ER2_0_2
 				base.ValueAsCombo = (FmtInfgdc_06689_28_Item<T>)value;
 			}
 		}
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{
@@ -56,7 +56,7 @@ namespace MFC400S.ER2_0_2
 	/// One choice-list entry. Each public field is read from device data on first access, using
 	/// this entry's id and a fixed field key, and then cached for the life of the instance.
 	/// </summary>
-	public class FmtInfgdc_06689_28_Item<T> : Components.Contract.IStandardComboMember<T> 
+	public class FmtInfgdc_06689_28_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> 
 	{ 
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -152,7 +152,7 @@ namespace MFC400S.ER2_0_2
 		/// The cached int is converted to T on every read, and the result is not cached. If the int
 		/// read failed, T is built from 0.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
@@ -163,21 +163,21 @@ namespace MFC400S.ER2_0_2
 		/// The cached string is converted to a text resource on every read. A null Name goes
 		/// through this conversion unchanged in form.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
 					return (TextResources.ITextResource)HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
 					return (TextResources.ITextResource)HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{
@@ -245,7 +245,7 @@ namespace MFC400S.ER2_0_2
 	/// Combo argument for StatusOutputASimfmtInfValid entries. It also exposes them as generic
 	/// combo members.
 	/// </summary>
-	public class StatusOutputASimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputASimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class StatusOutputASimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputASimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public StatusOutputASimfmtInfValid_ItemTypedArgument
 		(
@@ -265,7 +265,7 @@ namespace MFC400S.ER2_0_2
 		)
 		{
 		}
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get 
 			{
@@ -278,7 +278,7 @@ namespace MFC400S.ER2_0_2
 				base.ValueAsCombo = (StatusOutputASimfmtInfValid_Item<T>)value;
 			}
 		}
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{
@@ -296,7 +296,7 @@ namespace MFC400S.ER2_0_2
 	/// One validity choice. Its fields are read lazily from device data by id and cached once read;
 	/// a failed read is not retried.
 	/// </summary>
-	public class StatusOutputASimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T> 
+	public class StatusOutputASimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> 
 	{ 
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -383,28 +383,28 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Converted to T on every read, not cached.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
 					return (T)HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
 			}
 		}
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
 					return (TextResources.ITextResource)HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
 					return (TextResources.ITextResource)HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{
@@ -462,7 +462,7 @@ namespace MFC400S.ER2_0_2
 	/// Combo argument for StatusOutputASimReadOnly entries. It also exposes them as generic combo
 	/// members.
 	/// </summary>
-	public class StatusOutputASimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputASimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class StatusOutputASimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputASimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public StatusOutputASimReadOnly_ItemTypedArgument
 		(
@@ -482,7 +482,7 @@ namespace MFC400S.ER2_0_2
 		)
 		{
 		}
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get 
 			{
@@ -495,7 +495,7 @@ namespace MFC400S.ER2_0_2
 				base.ValueAsCombo = (StatusOutputASimReadOnly_Item<T>)value;
 			}
 		}
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{
@@ -513,7 +513,7 @@ namespace MFC400S.ER2_0_2
 	/// One read-only-state choice. Its fields are read lazily by id and cached; a failed read is
 	/// not retried.
 	/// </summary>
-	public class StatusOutputASimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T> 
+	public class StatusOutputASimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> 
 	{ 
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -600,28 +600,28 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Converted to T on every read, not cached.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
 					return (T)HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
 			}
 		}
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
 					return (TextResources.ITextResource)HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
 			}
 		}
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
 					return (TextResources.ITextResource)HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
 			}
 		}
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{

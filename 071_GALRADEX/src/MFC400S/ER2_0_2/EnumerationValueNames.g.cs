@@ -40,13 +40,13 @@ namespace MFC400S.ER2_0_2 {
         }
     }
 
-    public class StatusOutputBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>> {
+    public class StatusOutputBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>> {
 
         public StatusOutputBSimfmtInfValid_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, StatusOutputBSimfmtInfValid_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<StatusOutputBSimfmtInfValid_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<StatusOutputBSimfmtInfValid_Item<T>> allValues) : 
                 base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {
         }
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
             get {
                 return base.ValueAsCombo;
             }
@@ -55,7 +55,7 @@ namespace MFC400S.ER2_0_2 {
             }
         }
 
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             get {
                 foreach (var item in base.AllValues) {
                     yield return item;
@@ -64,7 +64,7 @@ namespace MFC400S.ER2_0_2 {
         }
     }
     
-    public class StatusOutputBSimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T> {
+    public class StatusOutputBSimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> {
         
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         
@@ -148,25 +148,25 @@ namespace MFC400S.ER2_0_2 {
             }
         }
         
-        T Components.Contract.IStandardComboMember<T>.Value {
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
             }
         }
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
             }
         }
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
             }
         }
         
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
             }
@@ -203,13 +203,13 @@ namespace MFC400S.ER2_0_2 {
         }
     }
 
-    public class StatusOutputBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>> {
+    public class StatusOutputBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, StatusOutputBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>> {
 
         public StatusOutputBSimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, StatusOutputBSimReadOnly_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<StatusOutputBSimReadOnly_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<StatusOutputBSimReadOnly_Item<T>> allValues) : 
                 base(argument, textResourceManager, toComboMember, fromComboMember, allValues) {
         }
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo {
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo {
             get {
                 return base.ValueAsCombo;
             }
@@ -218,7 +218,7 @@ namespace MFC400S.ER2_0_2 {
             }
         }
 
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues {
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues {
             get {
                 foreach (var item in base.AllValues) {
                     yield return item;
@@ -227,7 +227,7 @@ namespace MFC400S.ER2_0_2 {
         }
     }
     
-    public class StatusOutputBSimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T> {
+    public class StatusOutputBSimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T> {
         
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         
@@ -311,25 +311,25 @@ namespace MFC400S.ER2_0_2 {
             }
         }
         
-        T Components.Contract.IStandardComboMember<T>.Value {
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
             }
         }
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
             }
         }
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help {
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
             }
         }
         
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation {
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
             }

@@ -62,7 +62,7 @@ namespace MFC400S.ER2_0_2 {
     /// <summary>
     /// Exposes the contact-type argument through the generic combo contract.
     /// </summary>
-    public class LimitSwitchBSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class LimitSwitchBSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public LimitSwitchBSimfmtInfEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, LimitSwitchBSimfmtInfEnabled_Item<T>> toComboMember, TypedArgumentConversion<LimitSwitchBSimfmtInfEnabled_Item<T>, T> fromComboMember, IEnumerable<LimitSwitchBSimfmtInfEnabled_Item<T>> allValues)
             :base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -73,14 +73,14 @@ namespace MFC400S.ER2_0_2 {
         /// A value of another IStandardComboMember&lt;T&gt; implementation makes this cast throw
         /// InvalidCastException.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get{ return base.ValueAsCombo; } set{ base.ValueAsCombo = (LimitSwitchBSimfmtInfEnabled_Item<T>)value; } }
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get{ foreach (LimitSwitchBSimfmtInfEnabled_Item<T> item in base.AllValues){ yield return item; } } }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get{ return base.ValueAsCombo; } set{ base.ValueAsCombo = (LimitSwitchBSimfmtInfEnabled_Item<T>)value; } }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get{ foreach (LimitSwitchBSimfmtInfEnabled_Item<T> item in base.AllValues){ yield return item; } } }
     }
     
     /// <summary>
     /// One contact-type option. Its fields are loaded once each, on first access.
     /// </summary>
-    public class LimitSwitchBSimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class LimitSwitchBSimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -258,7 +258,7 @@ namespace MFC400S.ER2_0_2 {
     /// Adapts the typed combo argument to the generic IStandardComboMember&lt;T&gt; contract, so a
     /// screen can bind to it without knowing the concrete item type.
     /// </summary>
-    public class LimitSwitchBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class LimitSwitchBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public LimitSwitchBSimfmtInfValid_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, LimitSwitchBSimfmtInfValid_Item<T>> toComboMember, TypedArgumentConversion<LimitSwitchBSimfmtInfValid_Item<T>, T> fromComboMember, IEnumerable<LimitSwitchBSimfmtInfValid_Item<T>> allValues)
             :base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -270,19 +270,19 @@ namespace MFC400S.ER2_0_2 {
         /// IStandardComboMember&lt;T&gt; type throws InvalidCastException, while null passes
         /// through the cast unchanged.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get{ return base.ValueAsCombo; } set{ base.ValueAsCombo = (LimitSwitchBSimfmtInfValid_Item<T>)value; } }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get{ return base.ValueAsCombo; } set{ base.ValueAsCombo = (LimitSwitchBSimfmtInfValid_Item<T>)value; } }
         /// <summary>
         /// Re-yields the base values one by one as the contract type. Each enumeration walks
         /// base.AllValues again rather than keeping a copy.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get{ foreach (LimitSwitchBSimfmtInfValid_Item<T> item in base.AllValues){ yield return item; } } }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get{ foreach (LimitSwitchBSimfmtInfValid_Item<T> item in base.AllValues){ yield return item; } } }
     }
     
     /// <summary>
     /// One option of the valid-state list. Every field is read from the device-description data on
     /// first access and kept afterwards.
     /// </summary>
-    public class LimitSwitchBSimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class LimitSwitchBSimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -447,7 +447,7 @@ namespace MFC400S.ER2_0_2 {
     }
     
     
-    public class LimitSwitchBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class LimitSwitchBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, LimitSwitchBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public LimitSwitchBSimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, TypedArgumentConversion<T, LimitSwitchBSimReadOnly_Item<T>> toComboMember, TypedArgumentConversion<LimitSwitchBSimReadOnly_Item<T>, T> fromComboMember, IEnumerable<LimitSwitchBSimReadOnly_Item<T>> allValues)
             :base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -458,11 +458,11 @@ namespace MFC400S.ER2_0_2 {
         /// The setter accepts only LimitSwitchBSimReadOnly_Item&lt;T&gt; or null. Any other member
         /// type throws InvalidCastException.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get{ return base.ValueAsCombo; } set{ base.ValueAsCombo = (LimitSwitchBSimReadOnly_Item<T>)value; } }
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get{ foreach (LimitSwitchBSimReadOnly_Item<T> item in base.AllValues){ yield return item; } } }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get{ return base.ValueAsCombo; } set{ base.ValueAsCombo = (LimitSwitchBSimReadOnly_Item<T>)value; } }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get{ foreach (LimitSwitchBSimReadOnly_Item<T> item in base.AllValues){ yield return item; } } }
     }
     
-    public class LimitSwitchBSimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class LimitSwitchBSimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         private string id;

@@ -17,6 +17,7 @@ namespace MFC400S.ER2_0_2
     /// creates the argument on first use.
     /// </summary>
     public AccessRole RequiredWriteAccessRole => AccessRole_Service_Fixed.RequiredAccessWrite;
+    public AccessRole RequiredReadAccessRole => AccessRole_Service_Fixed.RequiredAccessRead;
 
     public EventLogPlugin(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0) { }
 

@@ -43,12 +43,12 @@ namespace MFC400S.ER2_0_2
 
     
     public class FmtInfgdc_07713_28_ItemTypedArgument<T>
-        : HMI.Core.ComboTypedArgument<T, FmtInfgdc_07713_28_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        : HMI.Core.ComboTypedArgument<T, FmtInfgdc_07713_28_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public FmtInfgdc_07713_28_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, FmtInfgdc_07713_28_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<FmtInfgdc_07713_28_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<FmtInfgdc_07713_28_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues) { }
 
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get { return ValueAsCombo; }
             // The cast goes through object first, but an unrelated member type still throws
@@ -56,7 +56,7 @@ namespace MFC400S.ER2_0_2
             set { ValueAsCombo = (FmtInfgdc_07713_28_Item<T>)(object)value; }
         }
 
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

@@ -16,7 +16,7 @@ namespace MFC400S.ER2_0_2
 	/// One category entry. Each field is fetched from device data once, then cached even when the
 	/// result is null.
 	/// </summary>
-	public class FmtInf_EGM_NE107_Category_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInf_EGM_NE107_Category_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private global::HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private global::System.String id;

@@ -14,13 +14,13 @@ namespace MFC400S.ER2_0_2
 	/// Exposes the argument's value as a category entry and through the shared combo member
 	/// interface.
 	/// </summary>
-	public class FmtInf_EGM_NE107_Category_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, FmtInf_EGM_NE107_Category_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+	public class FmtInf_EGM_NE107_Category_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, FmtInf_EGM_NE107_Category_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public FmtInf_EGM_NE107_Category_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FmtInf_EGM_NE107_Category_Item<T>> toComboMember, TypedArgumentConversion<FmtInf_EGM_NE107_Category_Item<T>, T> fromComboMember, IEnumerable<FmtInf_EGM_NE107_Category_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
 		}
 
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo 
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo 
 		{
 			get
 			{
@@ -33,7 +33,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using TextResources;
-using HMI.Core.TypeConversion;
 using System.Collections;
-using HMIContracts.Enum.DataAccess;
 using Components.Contract;
 
 namespace MFC400S.ER2_0_2

@@ -4,9 +4,7 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using System.Text;
 using TextResources;
-using HMI.Core.TypeConversion;
 using System.Collections;
-using HMIContracts.Enum.DataAccess;
 using Components.Contract;
 
 namespace MFC400S.ER2_0_2
@@ -58,7 +56,7 @@ namespace MFC400S.ER2_0_2
     /// </summary>
     public class FmtInf_LogStatusCategory_Item<T> : IStandardComboMember<T>
     {
-        ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
+        HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         string id;
         ITextResourceManager textResourceManager;
 
@@ -72,7 +70,7 @@ namespace MFC400S.ER2_0_2
         bool _Image_isParsed = false;
         string _ExtraInformation;
         bool _ExtraInformation_isParsed = false;
-        public FmtInf_LogStatusCategory_Item(ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter, string id, ITextResourceManager textResourceManager)
+        public FmtInf_LogStatusCategory_Item(HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter, string id, ITextResourceManager textResourceManager)
         {
             this.dataGetter = dataGetter;
             this.id = id;
@@ -87,7 +85,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Name_isParsed)
                 {
                     _Name_isParsed = true;
-                    _Name = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
+                    _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
                 }
                 return _Name;
             }
@@ -99,7 +97,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Help_isParsed)
                 {
                     _Help_isParsed = true;
-                    _Help = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
+                    _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
                 }
                 return _Help;
             }
@@ -111,7 +109,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Value_isParsed)
                 {
                     _Value_isParsed = true;
-                    _Value = ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
+                    _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
                 }
                 return _Value;
             }
@@ -123,7 +121,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Image_isParsed)
                 {
                     _Image_isParsed = true;
-                    _Image = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
+                    _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
                 }
                 return _Image;
             }
@@ -135,7 +133,7 @@ namespace MFC400S.ER2_0_2
                 if (!_ExtraInformation_isParsed)
                 {
                     _ExtraInformation_isParsed = true;
-                    _ExtraInformation = ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
+                    _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
                 }
                 return _ExtraInformation;
             }
@@ -147,22 +145,22 @@ namespace MFC400S.ER2_0_2
         /// </summary>
         T IStandardComboMember<T>.Value
         {
-            get { return ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value); }
+            get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value); }
         }
 
         ITextResource IStandardComboMember<T>.Name
         {
-            get { return ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(Name); }
+            get { return HMI.Core.ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(Name); }
         }
 
         ITextResource IStandardComboMember<T>.Help
         {
-            get { return ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(Help); }
+            get { return HMI.Core.ContractGeneration.EnumFieldConverter<ITextResource>.ConvertFrom(Help); }
         }
 
         string IStandardComboMember<T>.ExtraInformation
         {
-            get { return ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation); }
+            get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation); }
         }
     }
 }

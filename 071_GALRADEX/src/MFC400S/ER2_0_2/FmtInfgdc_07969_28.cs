@@ -51,7 +51,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// Bridges the typed combo to the standard combo interface, which SimulatedComboValue casts to.
 	/// </summary>
-	public class FmtInfgdc_07969_28_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_07969_28_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+	public class FmtInfgdc_07969_28_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_07969_28_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
 	{
 		public FmtInfgdc_07969_28_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, FmtInfgdc_07969_28_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<FmtInfgdc_07969_28_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<FmtInfgdc_07969_28_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -60,17 +60,17 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Assigning a member from any other choice set fails at the cast.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (FmtInfgdc_07969_28_Item<T>)value; } }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return this.ValueAsCombo; } set { this.ValueAsCombo = (FmtInfgdc_07969_28_Item<T>)value; } }
 		/// <summary>
 		/// Lazily re-yields the same item instances.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var a in this.AllValues) yield return a; } }
 	}
 
 	/// <summary>
 	/// One choice of the simulated value. Its fields are loaded on demand and cached once loaded.
 	/// </summary>
-	public class FmtInfgdc_07969_28_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_07969_28_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -166,9 +166,9 @@ namespace MFC400S.ER2_0_2
 		/// Converts the int to T. For SimulatedValue, T is double, so the double wrapper compares
 		/// against these same integers.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
 	}
 }

@@ -4,7 +4,7 @@ namespace MFC400S.ER2_0_2
 {
     using TextResources;
     using HMI.Core;
-    using Components.Contract;
+    using HMI.Core.ContractGeneration;
     using System.Collections.Generic;
 
     /// <summary>

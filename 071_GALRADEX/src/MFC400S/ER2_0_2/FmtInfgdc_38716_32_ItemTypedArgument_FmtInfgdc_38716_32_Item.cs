@@ -55,7 +55,7 @@ namespace MFC400S.ER2_0_2
     /// </summary>
     public class FmtInfgdc_38716_32_ItemTypedArgument<T>
         : ComboTypedArgument<T, FmtInfgdc_38716_32_Item<T>>
-        , IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        , IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public FmtInfgdc_38716_32_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FmtInfgdc_38716_32_Item<T>> toComboMember, TypedArgumentConversion<FmtInfgdc_38716_32_Item<T>, T> fromComboMember, IEnumerable<FmtInfgdc_38716_32_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -64,11 +64,11 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Assigning a member that is not this item type throws InvalidCastException at the cast.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (FmtInfgdc_38716_32_Item<T>) value; } }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (FmtInfgdc_38716_32_Item<T>) value; } }
         /// <summary>
         /// Wraps the base list lazily, element by element; no snapshot is taken.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var t in this.AllValues) yield return t; } }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var t in this.AllValues) yield return t; } }
     }
     
     /// <summary>
@@ -76,7 +76,7 @@ namespace MFC400S.ER2_0_2
     /// the default value cached.
     /// </summary>
     public class FmtInfgdc_38716_32_Item<T>
-        : Components.Contract.IStandardComboMember<T>
+        : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -112,9 +112,9 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// The interface Value converts the cached int into T on every read.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
     }
 }

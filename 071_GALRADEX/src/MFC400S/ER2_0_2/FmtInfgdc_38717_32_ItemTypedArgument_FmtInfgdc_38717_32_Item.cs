@@ -51,7 +51,7 @@ namespace MFC400S.ER2_0_2
     /// </summary>
     public class FmtInfgdc_38717_32_ItemTypedArgument<T>
         : ComboTypedArgument<T, FmtInfgdc_38717_32_Item<T>>
-        , IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        , IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public FmtInfgdc_38717_32_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FmtInfgdc_38717_32_Item<T>> toComboMember, TypedArgumentConversion<FmtInfgdc_38717_32_Item<T>, T> fromComboMember, IEnumerable<FmtInfgdc_38717_32_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -60,11 +60,11 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// The cast in the setter throws InvalidCastException for a member of another item type.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (FmtInfgdc_38717_32_Item<T>) value; } }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (FmtInfgdc_38717_32_Item<T>) value; } }
         /// <summary>
         /// Re-enumerates the base list on each pass without copying it.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var t in this.AllValues) yield return t; } }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var t in this.AllValues) yield return t; } }
     }
     
     /// <summary>
@@ -72,7 +72,7 @@ namespace MFC400S.ER2_0_2
     /// retried.
     /// </summary>
     public class FmtInfgdc_38717_32_Item<T>
-        : Components.Contract.IStandardComboMember<T>
+        : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -104,9 +104,9 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Converts the cached int into T on each call; only the raw lookup is cached.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
     }
 }

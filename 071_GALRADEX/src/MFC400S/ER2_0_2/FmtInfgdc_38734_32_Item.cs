@@ -11,7 +11,7 @@ namespace MFC400S.ER2_0_2
     /// first read and then kept for the life of the object.
     /// </summary>
     public class FmtInfgdc_38734_32_Item<T>
-        : Components.Contract.IStandardComboMember<T>
+        : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -52,9 +52,9 @@ namespace MFC400S.ER2_0_2
         /// Explicit interface members convert the cached raw fields on every call; only the raw
         /// lookup is kept.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
     }
 }

@@ -51,7 +51,7 @@ namespace MFC400S.ER2_0_2
     /// </summary>
     public class FmtInfgdc_38741_32_ItemTypedArgument<T>
         : ComboTypedArgument<T, FmtInfgdc_38741_32_Item<T>>
-        , IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+        , IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public FmtInfgdc_38741_32_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FmtInfgdc_38741_32_Item<T>> toComboMember, TypedArgumentConversion<FmtInfgdc_38741_32_Item<T>, T> fromComboMember, IEnumerable<FmtInfgdc_38741_32_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -61,12 +61,12 @@ namespace MFC400S.ER2_0_2
         /// The setter casts, so assigning a member of another item type throws InvalidCastException
         /// rather than being converted.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (FmtInfgdc_38741_32_Item<T>) value; } }
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get { return base.ValueAsCombo; } set { base.ValueAsCombo = (FmtInfgdc_38741_32_Item<T>) value; } }
         /// <summary>
         /// Re-yields the base list lazily; nothing is copied, so each enumeration walks the base
         /// sequence again.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var t in this.AllValues) yield return t; } }
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var t in this.AllValues) yield return t; } }
     }
     
     /// <summary>
@@ -74,7 +74,7 @@ namespace MFC400S.ER2_0_2
     /// failed conversion is not retried.
     /// </summary>
     public class FmtInfgdc_38741_32_Item<T>
-        : Components.Contract.IStandardComboMember<T>
+        : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -106,9 +106,9 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Converted on each call from the cached int; the int itself is looked up only once.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return EnumFieldConverter<T>.ConvertFrom(Value); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name); } }
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help); } }
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); } }
     }
 }

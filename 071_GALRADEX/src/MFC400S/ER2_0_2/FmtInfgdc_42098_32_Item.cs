@@ -1,10 +1,7 @@
 using System;
 using HMI.Core;
-using HMI.Core.BaseTypes;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
-using HMI.Core.SimpleTypeParser;
-using HMI.Core.TypeConversion;
 
 using TextResources;
 using Components.Contract;

@@ -1,7 +1,6 @@
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
-using HMI.Core.Services.ConfigScope;
 using System.Collections.Generic;
 using TextResources;
 using Components.Contract;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using HMI.Core;
 using TextResources;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 #pragma warning disable
 
 namespace MFC400S.ER2_0_2 {

@@ -4,6 +4,7 @@ namespace MFC400S.ER2_0_2
 	using HMI.Core.ContractGeneration;
 	using System;
 	using System.Collections.Generic;
+	using TextResources;
 
 	
 	/// <summary>
@@ -68,7 +69,7 @@ namespace MFC400S.ER2_0_2
 	/// Adapts a device setting of type T to this list's choices so the setting can be shown and
 	/// edited as one of them.
 	/// </summary>
-	public class FmtInfgdc_42489_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_42489_32_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+	public class FmtInfgdc_42489_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_42489_32_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
 	{	
 		public FmtInfgdc_42489_32_ItemTypedArgument(
 			IArgument argument, 
@@ -86,8 +87,8 @@ namespace MFC400S.ER2_0_2
 		{
 		}
 		
-		//Components.Contract.IStandardComboMember<T>
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		//HMI.Core.ContractGeneration.IStandardComboMember<T>
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get { return base.ValueAsCombo; }
 			// Throws InvalidCastException if given a member of another list. Null is passed on
@@ -97,14 +98,14 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Relies on IEnumerable covariance, which holds because the item is a reference type.
 		/// </summary>
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues => AllValues;
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues => AllValues;
 	}
 
 
 	/// <summary>
 	/// One choice. Each of its fields is looked up by id and field name the first time it is read.
 	/// </summary>
-	public class FmtInfgdc_42489_32_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_42489_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private EnumFieldConverter.ValuesGetter dataGetter;
 
@@ -205,10 +206,10 @@ namespace MFC400S.ER2_0_2
 		/// Converted to T from the cached int on every call; the conversion result itself is not
 		/// stored.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 		#endregion IStandardComboMember
 	}
 }

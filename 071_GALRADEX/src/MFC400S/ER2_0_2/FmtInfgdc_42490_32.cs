@@ -4,6 +4,7 @@ namespace MFC400S.ER2_0_2
 	using HMI.Core.ContractGeneration;
 	using System;
 	using System.Collections.Generic;
+	using TextResources;
 
 	
 	/// <summary>
@@ -60,7 +61,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// Maps a device setting of type T to and from this list's two choices for display and editing.
 	/// </summary>
-	public class FmtInfgdc_42490_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_42490_32_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+	public class FmtInfgdc_42490_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_42490_32_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
 	{	
 		public FmtInfgdc_42490_32_ItemTypedArgument(
 			IArgument argument, 
@@ -78,22 +79,22 @@ namespace MFC400S.ER2_0_2
 		{
 		}
 		
-		//Components.Contract.IStandardComboMember<T>
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		//HMI.Core.ContractGeneration.IStandardComboMember<T>
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get { return base.ValueAsCombo; }
 			// A member from any other list fails this cast with InvalidCastException. Null goes
 			// through.
 			set { base.ValueAsCombo = (FmtInfgdc_42490_32_Item<T>)value; }
 		}
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues => AllValues;
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues => AllValues;
 	}
 
 
 	/// <summary>
 	/// One choice. Its fields come from the device description and each is looked up only once.
 	/// </summary>
-	public class FmtInfgdc_42490_32_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_42490_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private EnumFieldConverter.ValuesGetter dataGetter;
 
@@ -193,10 +194,10 @@ namespace MFC400S.ER2_0_2
 		/// Recomputed from the cached int on each read. For example, a stored 1 is converted to T
 		/// anew every time.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 		#endregion IStandardComboMember
 	}
 }

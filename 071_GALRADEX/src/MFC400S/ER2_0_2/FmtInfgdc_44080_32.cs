@@ -4,6 +4,7 @@ namespace MFC400S.ER2_0_2
 	using HMI.Core.ContractGeneration;
 	using System;
 	using System.Collections.Generic;
+	using TextResources;
 
 	
 	/// <summary>
@@ -164,7 +165,7 @@ namespace MFC400S.ER2_0_2
 	/// Lets a device setting of type T be shown and edited as one of this list's choices. The base
 	/// class does the mapping in both directions.
 	/// </summary>
-	public class FmtInfgdc_44080_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_44080_32_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+	public class FmtInfgdc_44080_32_ItemTypedArgument<T> : ComboTypedArgument<T, FmtInfgdc_44080_32_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
 	{	
 		public FmtInfgdc_44080_32_ItemTypedArgument(
 			IArgument argument, 
@@ -182,8 +183,8 @@ namespace MFC400S.ER2_0_2
 		{
 		}
 		
-		//Components.Contract.IStandardComboMember<T>
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		//HMI.Core.ContractGeneration.IStandardComboMember<T>
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			// Exposes the typed choice through the general combo interface. The item class
 			// implements IStandardComboMember<T>, so no conversion is needed.
@@ -196,7 +197,7 @@ namespace MFC400S.ER2_0_2
 		/// Works because IEnumerable&lt;out T&gt; is covariant and the item type is a class
 		/// implementing the interface.
 		/// </summary>
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues => AllValues;
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues => AllValues;
 	}
 
 
@@ -204,7 +205,7 @@ namespace MFC400S.ER2_0_2
 	/// One choice. Its five fields are read from the device description under the id given at
 	/// construction, each at most once.
 	/// </summary>
-	public class FmtInfgdc_44080_32_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_44080_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private EnumFieldConverter.ValuesGetter dataGetter;
 
@@ -313,16 +314,16 @@ namespace MFC400S.ER2_0_2
 		/// Converted from the cached int on every call; the result is not cached. For example, a
 		/// stored 3 becomes T through EnumFieldConverter&lt;T&gt; each time it is read.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => EnumFieldConverter<T>.ConvertFrom(Value);
 		/// <summary>
 		/// Turns the cached name string into a text resource on every read.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
 		/// <summary>
 		/// Passed through the converter with string as both source and target type.
 		/// </summary>
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 		#endregion IStandardComboMember
 	}
 }

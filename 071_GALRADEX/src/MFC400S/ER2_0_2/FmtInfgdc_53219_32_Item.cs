@@ -15,7 +15,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// One entry whose fields are fetched lazily by id and cached after the first read.
 	/// </summary>
-	public class FmtInfgdc_53219_32_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_53219_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private global::HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private global::System.String id;

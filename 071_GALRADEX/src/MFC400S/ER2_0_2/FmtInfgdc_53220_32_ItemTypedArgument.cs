@@ -14,13 +14,13 @@ namespace MFC400S.ER2_0_2
 	/// Exposes the argument's value as an entry of this setting, both typed and through the shared
 	/// interface.
 	/// </summary>
-	public class FmtInfgdc_53220_32_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, FmtInfgdc_53220_32_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+	public class FmtInfgdc_53220_32_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, FmtInfgdc_53220_32_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public FmtInfgdc_53220_32_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, FmtInfgdc_53220_32_Item<T>> toComboMember, TypedArgumentConversion<FmtInfgdc_53220_32_Item<T>, T> fromComboMember, IEnumerable<FmtInfgdc_53220_32_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
 		}
 
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo 
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo 
 		{
 			get
 			{
@@ -33,7 +33,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

@@ -6,7 +6,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// Element Fmt_waaStatus_Item of enum Fmt_waaStatus_Item
 	/// </summary>
-	public class Fmt_waaStatus_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Fmt_waaStatus_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		/// <summary>
 		/// Source from which each field is read on demand, keyed by id and field name.
@@ -137,18 +137,18 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Implicit cast on strings.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(Value);
 		/// <summary>
 		/// Implicit cast on strings.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Name);
 		/// <summary>
 		/// Implicit cast on strings.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help => HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom(Help);
 		/// <summary>
 		/// Implicit cast on strings.
 		/// </summary>
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation => HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom(ExtraInformation);
 	}
 }

@@ -3,7 +3,7 @@ using System.Text;
 using Components.Contract;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ContractGeneration.EnumFieldConverter;
+using static HMI.Core.ContractGeneration.EnumFieldConverter;
 using TextResources;
 
 namespace MFC400S.ER2_0_2

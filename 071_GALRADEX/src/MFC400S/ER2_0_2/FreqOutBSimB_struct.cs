@@ -6,158 +6,6 @@ using System.Collections.Generic;
 namespace MFC400S.ER2_0_2
 {
     /// <summary>
-    /// Selection-list entry whose texts and numeric value are read lazily from device-supplied
-    /// enumeration data, keyed by this entry's id. Each field is converted at most once per
-    /// instance.
-    /// </summary>
-    public class FreqOutBSimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
-    {
-        #region Fields
-
-        /// <summary>
-        /// Supplies the raw enumeration fields. It is stored as given, so a null getter only
-        /// surfaces when a property is first read.
-        /// </summary>
-        private EnumFieldConverter.ValuesGetter dataGetter;
-        private string id;
-        /// <summary>
-        /// Kept for the entry's lifetime but not read by any member shown here.
-        /// </summary>
-        private TextResources.ITextResourceManager textResourceManager;
-        private string _Name;
-        private bool _Name_isParsed;
-        private string _Help;
-        private bool _Help_isParsed;
-        private int _Value;
-        private bool _Value_isParsed;
-        private string _Image;
-        private bool _Image_isParsed;
-        private string _ExtraInformation;
-        private bool _ExtraInformation_isParsed;
-
-        #endregion
-
-        #region Constructors
-
-        public FreqOutBSimfmtInfValid_Item(EnumFieldConverter.ValuesGetter dataGetter, string id, TextResources.ITextResourceManager textResourceManager)
-        {
-            this.dataGetter = dataGetter;
-            this.id = id;
-            this.textResourceManager = textResourceManager;
-        }
-
-        #endregion
-
-        #region Properties
-
-        public string Name
-        {
-            get
-            {
-                if (!_Name_isParsed)
-                {
-                    // The flag is set before the conversion runs. If Convert throws, later reads
-                    // return the default (null) instead of retrying.
-                    _Name_isParsed = true;
-                    _Name = EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
-                }
-                return _Name;
-            }
-       }
-
-        public string Help
-        {
-            get
-            {
-                if (!_Help_isParsed)
-                {
-                    _Help_isParsed = true;
-                    _Help = EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
-                }
-                return _Help;
-            }
-       }
-
-        /// <summary>
-        /// Raw numeric code of the entry. The explicit interface member converts this int to T.
-        /// Combo lookups compare against it, so two entries with equal codes cannot be told apart.
-        /// </summary>
-        public int Value
-        {
-            get
-            {
-                if (!_Value_isParsed)
-                {
-                    // Flagged first, so a failed conversion leaves the value cached as 0. Later
-                    // reads return 0 and do not try again.
-                    _Value_isParsed = true;
-                    _Value = EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
-                }
-                return _Value;
-            }
-       }
-
-        public string Image
-        {
-            get
-            {
-                if (!_Image_isParsed)
-                {
-                    _Image_isParsed = true;
-                    _Image = EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
-                }
-                return _Image;
-            }
-       }
-
-        public string ExtraInformation
-        {
-            get
-            {
-                if (!_ExtraInformation_isParsed)
-                {
-                    _ExtraInformation_isParsed = true;
-                    _ExtraInformation = EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
-                }
-                return _ExtraInformation;
-            }
-       } 
-       #endregion
-
-        #region IEnumItem<T> Member
-
-        /// <summary>
-        /// This is the only path from the stored int to the caller's T, so T must be a type
-        /// EnumFieldConverter can produce from an int.
-        /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
-        {
-            get { return EnumFieldConverter<T>.ConvertFrom<int>(Value); }
-        }
-
-        /// <summary>
-        /// The plain string Name is exposed as a text resource for localized display. Callers
-        /// holding the interface never see the raw string.
-        /// </summary>
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
-        {
-            get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); }
-        }
-
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
-        {
-            get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); }
-        }
-
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
-        {
-            get { return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); }
-        }
-
-        #endregion
-    }
-
-    /// <summary>
     /// Container for the two read-only choices. Each entry's id string must match the key used in
     /// the device enumeration data, or its fields fail to resolve.
     /// </summary>
@@ -221,7 +69,7 @@ namespace MFC400S.ER2_0_2
     /// type through the generic IStandardComboMember interface that the simulation service
     /// consumes.
     /// </summary>
-    public class FreqOutBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FreqOutBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class FreqOutBSimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FreqOutBSimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public FreqOutBSimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, FreqOutBSimReadOnly_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<FreqOutBSimReadOnly_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<FreqOutBSimReadOnly_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -229,7 +77,7 @@ namespace MFC400S.ER2_0_2
         {
         }
 
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -247,7 +95,7 @@ namespace MFC400S.ER2_0_2
         /// Re-yields each concrete item as the interface type, because IEnumerable&lt;T&gt;
         /// covariance does not apply when T is a class type parameter.
         /// </summary>
-        System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -264,7 +112,7 @@ namespace MFC400S.ER2_0_2
     /// Same lazy, convert-once pattern as the valid-flag entry. The values are resolved under this
     /// entry's own id.
     /// </summary>
-    public class FreqOutBSimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FreqOutBSimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Fields
 
@@ -371,22 +219,22 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Converts the stored int code to T on every read. Only the underlying int is cached.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get { return EnumFieldConverter<T>.ConvertFrom<int>(Value); }
         }
 
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); }
         }
 
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get { return EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get { return EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); }
         }

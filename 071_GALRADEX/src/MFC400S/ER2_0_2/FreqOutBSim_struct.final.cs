@@ -5,7 +5,6 @@ using TextResources;
 
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.TextId;
 using Components.Contract;
 using SimulationService.Contract.GDC;
 
@@ -258,7 +257,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Returns the cached VarSimEnable argument under the ISimulationArgs name.
         /// </summary>
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled
         {
             get { return VarSimEnable; }
         }
@@ -282,13 +281,13 @@ namespace MFC400S.ER2_0_2
         }
         #endregion
         #region SimulationUnit
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit
         {
             get { return VarUnit; }
         }
         #endregion
         #region SimulationValid
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid
         {
             get { return VarValid; }
         }
@@ -304,7 +303,7 @@ namespace MFC400S.ER2_0_2
         /// Explicit implementation that hands out the same cached VarReadOnly argument as the
         /// public property.
         /// </summary>
-        HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> ISimulationArgs.VarReadOnly
+        HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ISimulationArgs.VarReadOnly
         {
             get { return VarReadOnly; }
         }

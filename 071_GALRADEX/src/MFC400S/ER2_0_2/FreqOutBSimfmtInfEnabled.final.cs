@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using HMI.Core;
-using HMI.Core.TextId;
 using Components.Contract;
 using HMI.Core.ContractGeneration;
 using TextResources;
@@ -77,7 +76,7 @@ namespace MFC400S.ER2_0_2
     /// Typed argument over FreqOutBSimfmtInfEnabled_Item&lt;T&gt;, also exposed as the general
     /// combo interface.
     /// </summary>
-    public class FreqOutBSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FreqOutBSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class FreqOutBSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FreqOutBSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         
         public FreqOutBSimfmtInfEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, FreqOutBSimfmtInfEnabled_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<FreqOutBSimfmtInfEnabled_Item<T>, T> fromComboMember, IEnumerable<FreqOutBSimfmtInfEnabled_Item<T>> allValues) : 
@@ -85,7 +84,7 @@ namespace MFC400S.ER2_0_2
         {
         }
         
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -99,7 +98,7 @@ namespace MFC400S.ER2_0_2
             }
         }
         
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -117,7 +116,7 @@ namespace MFC400S.ER2_0_2
     /// One entry for the enabled state. Each field is read through dataGetter under id on first use
     /// and cached after that.
     /// </summary>
-    public class FreqOutBSimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FreqOutBSimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Field Definitions
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -233,7 +232,7 @@ namespace MFC400S.ER2_0_2
         
         #region implement IStandardComboMember.Value
         
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -245,7 +244,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.Name
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -257,7 +256,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.Help
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -268,7 +267,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.ExtraInformation
         
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

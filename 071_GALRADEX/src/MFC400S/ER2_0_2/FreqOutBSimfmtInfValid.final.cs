@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using HMI.Core;
-using HMI.Core.TextId;
 using Components.Contract;
 using HMI.Core.ContractGeneration;
 using TextResources;
@@ -87,7 +86,7 @@ namespace MFC400S.ER2_0_2
     /// Typed argument over FreqOutBSimfmtInfValid_Item&lt;T&gt;, also exposed as the general combo
     /// interface.
     /// </summary>
-    public class FreqOutBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FreqOutBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, HMI.Core.IArgument
+    public class FreqOutBSimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FreqOutBSimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, HMI.Core.IArgument
     {
         
         public FreqOutBSimfmtInfValid_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, FreqOutBSimfmtInfValid_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<FreqOutBSimfmtInfValid_Item<T>, T> fromComboMember, IEnumerable<FreqOutBSimfmtInfValid_Item<T>> allValues) : 
@@ -95,7 +94,7 @@ namespace MFC400S.ER2_0_2
         {
         }
         
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -109,7 +108,7 @@ namespace MFC400S.ER2_0_2
             }
         }
         
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -126,7 +125,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// One validity entry. Every field is read on demand through dataGetter under id and cached.
     /// </summary>
-    public class FreqOutBSimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FreqOutBSimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         #region Field Definitions
         HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
@@ -241,7 +240,7 @@ namespace MFC400S.ER2_0_2
         
         #region implement IStandardComboMember.Value
         
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -254,7 +253,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.Name
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -266,7 +265,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.Help
         
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -278,7 +277,7 @@ namespace MFC400S.ER2_0_2
         #endregion
         #region implement IStandardComboMember.ExtraInformation
         
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

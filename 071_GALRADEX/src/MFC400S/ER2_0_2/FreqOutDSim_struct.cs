@@ -11,7 +11,6 @@ using Components.Contract;
 
 using SimulationService.Contract.GDC;
 
-using HMI.Core.Compat;
 
 namespace MFC400S.ER2_0_2
 {
@@ -20,7 +19,7 @@ namespace MFC400S.ER2_0_2
 	/// at Offset. The order is enable, value, min, max, unit, valid, read-only.
 	/// </summary>
 	public class FreqOutDSim_struct : ContractBase,
-		SimulationService.Contract.GDC.ISimulationArgs
+		global::SimulationService.Contract.GDC.ISimulationArgs
 	{
 		public FreqOutDSimfmtInfEnabled_ItemTypedArgument<int> _VarSimEnable = null;
 		public TypedArgument<double> _VarSimValue = null;
@@ -165,7 +164,7 @@ namespace MFC400S.ER2_0_2
 		public IComboTypedArgument<int, IStandardComboMember<int>> SimulationUnit { get {return this.VarUnit; } }
 		public IComboTypedArgument<int, IStandardComboMember<int>> SimulationValid { get {return this.VarValid; } }
 		public IEnumerable<IArgument> GetReadableArgs() { return ClassArguments; }
-		IComboTypedArgument<int, IStandardComboMember<int>> SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly { get {return this.VarReadOnly; } }
+		IComboTypedArgument<int, IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly { get {return this.VarReadOnly; } }
 		/// <summary>
 		/// This property is never assigned within this class, so it stays null unless a caller sets
 		/// it.

@@ -8,7 +8,6 @@ using TextResources;
 using Components.Contract;
 
 
-using HMI.Core.Compat;
 
 namespace MFC400S.ER2_0_2
 {

@@ -42,7 +42,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// Argument's type for complex type Fmt_verificationFeature_ItemTypedArgument
 	/// </summary>
-	public class Fmt_verificationFeature_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Fmt_verificationFeature_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Fmt_verificationFeature_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Fmt_verificationFeature_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		/// <summary>
 		/// Create the argument.
@@ -54,7 +54,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// For combo's interface.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get { return ValueAsCombo; }
 			// The cast throws for option items of any other class.
@@ -64,7 +64,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// For combo's interface.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

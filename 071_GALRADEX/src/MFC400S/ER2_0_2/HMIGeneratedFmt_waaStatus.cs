@@ -53,7 +53,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// Argument's type for complex type Fmt_waaStatus_ItemTypedArgument
 	/// </summary>
-	public class Fmt_waaStatus_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Fmt_waaStatus_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Fmt_waaStatus_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Fmt_waaStatus_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		/// <summary>
 		/// Create the argument.
@@ -65,7 +65,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// For combo's interface.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			// Forwards to the typed member so the contract interface sees the same value as this
 			// class.
@@ -77,7 +77,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// For combo's interface.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			// Rewraps each item as the interface type; this sequence is lazy and re-enumerates
 			// AllValues on every pass.

@@ -158,7 +158,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// A typed argument for a combo box argument 'FmtInfgdc_43333_32'. It has to be constructed manually because the generator scripts don't have access to whether the typed argument is wrapped into a selector.
 	/// </summary>
-	public class FmtInfgdc_43333_32_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_43333_32_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class FmtInfgdc_43333_32_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_43333_32_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		/// <summary>
 		/// All parameters go straight to the base class; this type only adds the explicit interface
@@ -173,19 +173,19 @@ namespace MFC400S.ER2_0_2
 		/// throws InvalidCastException here, while null passes the cast unchanged and reaches the
 		/// base setter as null.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (FmtInfgdc_43333_32_Item<T>)(object)value; }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (FmtInfgdc_43333_32_Item<T>)(object)value; }
 		/// <summary>
 		/// This iterator reads base.AllValues again on every enumeration and hands out the same
 		/// item objects, only typed as the interface. Nothing is copied or cached here, so a change
 		/// in the base sequence shows up on the next pass.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
 	}
 
 	/// <summary>
 	/// Class for a member of the enumeration 'FmtInfgdc_43333_32'.
 	/// </summary>
-	public class FmtInfgdc_43333_32_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_43333_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		string id;
@@ -194,35 +194,35 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Name' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name"); } return _Name; } }
+		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name"); } return _Name; } }
 		bool _Name_isParsed;
 		string _Name;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Help' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help"); } return _Help; } }
+		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help"); } return _Help; } }
 		bool _Help_isParsed;
 		string _Help;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Value' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value"); } return _Value; } }
+		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value"); } return _Value; } }
 		bool _Value_isParsed;
 		int _Value;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Image' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image"); } return _Image; } }
+		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image"); } return _Image; } }
 		bool _Image_isParsed;
 		string _Image;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_ExtraInformation' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
+		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
 		bool _ExtraInformation_isParsed;
 		string _ExtraInformation;
 
@@ -241,21 +241,21 @@ namespace MFC400S.ER2_0_2
 		/// This converts the cached int to T on every call, and the result itself is not cached. T
 		/// must be a type that EnumFieldConverter&lt;T&gt; can build from an int.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
 
 		/// <summary>
 		/// A new conversion from the cached string to ITextResource runs on each access; only the
 		/// string is cached.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
 
 		/// <summary>
 		/// As with Name, only the string is cached, and the text resource is produced again on each
 		/// access.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
 
 	}
 
@@ -344,7 +344,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// A typed argument for a combo box argument 'UnitSelector_Temperature_FormatInfo'. It has to be constructed manually because the generator scripts don't have access to whether the typed argument is wrapped into a selector.
 	/// </summary>
-	public class UnitSelector_Temperature_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, UnitSelector_Temperature_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class UnitSelector_Temperature_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, UnitSelector_Temperature_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public UnitSelector_Temperature_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, UnitSelector_Temperature_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<UnitSelector_Temperature_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<UnitSelector_Temperature_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -354,18 +354,18 @@ namespace MFC400S.ER2_0_2
 		/// that is not a UnitSelector_Temperature_FormatInfo_Item&lt;T&gt; throws
 		/// InvalidCastException, and null is passed on to the base setter as null.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (UnitSelector_Temperature_FormatInfo_Item<T>)(object)value; }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (UnitSelector_Temperature_FormatInfo_Item<T>)(object)value; }
 		/// <summary>
 		/// The base sequence is enumerated anew on each pass and its items are yielded as they are,
 		/// only seen through the interface type.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
 	}
 
 	/// <summary>
 	/// Class for a member of the enumeration 'UnitSelector_Temperature_FormatInfo'.
 	/// </summary>
-	public class UnitSelector_Temperature_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class UnitSelector_Temperature_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		string id;
@@ -374,35 +374,35 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Name' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name"); } return _Name; } }
+		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name"); } return _Name; } }
 		bool _Name_isParsed;
 		string _Name;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Help' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help"); } return _Help; } }
+		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help"); } return _Help; } }
 		bool _Help_isParsed;
 		string _Help;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Value' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value"); } return _Value; } }
+		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value"); } return _Value; } }
 		bool _Value_isParsed;
 		int _Value;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Image' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image"); } return _Image; } }
+		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image"); } return _Image; } }
 		bool _Image_isParsed;
 		string _Image;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_ExtraInformation' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
+		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
 		bool _ExtraInformation_isParsed;
 		string _ExtraInformation;
 
@@ -420,16 +420,16 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// The int is converted to T on every call, and only the int is cached.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
 
 		/// <summary>
 		/// A new ITextResource conversion runs on each access from the cached string.
 		/// </summary>
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
 
 	}
 
@@ -501,7 +501,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// A typed argument for a combo box argument 'TemperatureCyclicDataEnabled'. It has to be constructed manually because the generator scripts don't have access to whether the typed argument is wrapped into a selector.
 	/// </summary>
-	public class TemperatureCyclicDataEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, TemperatureCyclicDataEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class TemperatureCyclicDataEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, TemperatureCyclicDataEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public TemperatureCyclicDataEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, TemperatureCyclicDataEnabled_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<TemperatureCyclicDataEnabled_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<TemperatureCyclicDataEnabled_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -511,18 +511,18 @@ namespace MFC400S.ER2_0_2
 		/// IStandardComboMember&lt;T&gt; throws InvalidCastException, and null reaches the base
 		/// setter unchanged.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (TemperatureCyclicDataEnabled_Item<T>)(object)value; }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (TemperatureCyclicDataEnabled_Item<T>)(object)value; }
 		/// <summary>
 		/// The base sequence is re-enumerated lazily on every pass and its item instances are
 		/// yielded without copying.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
 	}
 
 	/// <summary>
 	/// Class for a member of the enumeration 'TemperatureCyclicDataEnabled'.
 	/// </summary>
-	public class TemperatureCyclicDataEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class TemperatureCyclicDataEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		string id;
@@ -531,35 +531,35 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Name' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name"); } return _Name; } }
+		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name"); } return _Name; } }
 		bool _Name_isParsed;
 		string _Name;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Help' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help"); } return _Help; } }
+		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help"); } return _Help; } }
 		bool _Help_isParsed;
 		string _Help;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Value' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value"); } return _Value; } }
+		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value"); } return _Value; } }
 		bool _Value_isParsed;
 		int _Value;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Image' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image"); } return _Image; } }
+		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image"); } return _Image; } }
 		bool _Image_isParsed;
 		string _Image;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_ExtraInformation' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
+		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
 		bool _ExtraInformation_isParsed;
 		string _ExtraInformation;
 
@@ -576,13 +576,13 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// The conversion from int to T runs on every access and is not cached.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
 
 	}
 
@@ -653,7 +653,7 @@ namespace MFC400S.ER2_0_2
 	/// <summary>
 	/// A typed argument for a combo box argument 'Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo'. It has to be constructed manually because the generator scripts don't have access to whether the typed argument is wrapped into a selector.
 	/// </summary>
-	public class Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -662,18 +662,18 @@ namespace MFC400S.ER2_0_2
 		/// The cast through object is checked at run time. An IStandardComboMember&lt;T&gt; of any
 		/// other class throws InvalidCastException, and null is passed through to the base setter.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T>)(object)value; }
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo { get => base.ValueAsCombo; set => base.ValueAsCombo = (Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T>)(object)value; }
 		/// <summary>
 		/// This re-enumerates base.AllValues lazily on each pass and yields the same instances
 		/// under the interface type.
 		/// </summary>
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues { get { foreach (var value in base.AllValues) { yield return value; } } }
 	}
 
 	/// <summary>
 	/// Class for a member of the enumeration 'Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo'.
 	/// </summary>
-	public class Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Forward_Cyclic_Telegram_Mask_Dummy_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		string id;
@@ -682,35 +682,35 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Name' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name"); } return _Name; } }
+		public string Name { get { if (!_Name_isParsed) { _Name_isParsed = true; _Name = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name"); } return _Name; } }
 		bool _Name_isParsed;
 		string _Name;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Help' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help"); } return _Help; } }
+		public string Help { get { if (!_Help_isParsed) { _Help_isParsed = true; _Help = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help"); } return _Help; } }
 		bool _Help_isParsed;
 		string _Help;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Value' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value"); } return _Value; } }
+		public int Value { get { if (!_Value_isParsed) { _Value_isParsed = true; _Value = HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value"); } return _Value; } }
 		bool _Value_isParsed;
 		int _Value;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_Image' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image"); } return _Image; } }
+		public string Image { get { if (!_Image_isParsed) { _Image_isParsed = true; _Image = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image"); } return _Image; } }
 		bool _Image_isParsed;
 		string _Image;
 
 		/// <summary>
 		/// Provides access to string[or string+image, the rest int] representation of the data member '_ExtraInformation' of the class 'EnumFormatInfo'.
 		/// </summary>
-		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
+		public string ExtraInformation { get { if (!_ExtraInformation_isParsed) { _ExtraInformation_isParsed = true; _ExtraInformation = HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation"); } return _ExtraInformation; } }
 		bool _ExtraInformation_isParsed;
 		string _ExtraInformation;
 
@@ -727,13 +727,13 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// The cached int is turned into T on every access.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value { get { return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value); } }
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Name); } }
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help { get { return HMI.Core.ContractGeneration.EnumFieldConverter<TextResources.ITextResource>.ConvertFrom<string>(Help); } }
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation { get { return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation); } }
 
 	}
 

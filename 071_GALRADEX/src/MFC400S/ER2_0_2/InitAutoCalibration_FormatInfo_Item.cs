@@ -16,7 +16,7 @@ namespace MFC400S.ER2_0_2
 	/// One selectable entry. Each field is read from device data at most once, on first access, and
 	/// then cached.
 	/// </summary>
-	public class InitAutoCalibration_FormatInfo_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class InitAutoCalibration_FormatInfo_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private global::HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private global::System.String id;

@@ -14,7 +14,7 @@ namespace MFC400S.ER2_0_2
 	/// Wraps an argument so that its value can be read and set as one of the entries, and also
 	/// exposes it through the shared combo member interface.
 	/// </summary>
-	public class InitAutoCalibration_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, InitAutoCalibration_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+	public class InitAutoCalibration_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, InitAutoCalibration_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public InitAutoCalibration_FormatInfo_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, InitAutoCalibration_FormatInfo_Item<T>> toComboMember, TypedArgumentConversion<InitAutoCalibration_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<InitAutoCalibration_FormatInfo_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
@@ -23,7 +23,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// The interface view returns the same selected entry as the typed property.
 		/// </summary>
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo 
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo 
 		{
 			get
 			{
@@ -37,7 +37,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

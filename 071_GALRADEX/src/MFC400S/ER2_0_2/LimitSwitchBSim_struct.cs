@@ -188,7 +188,7 @@ namespace MFC400S.ER2_0_2 {
             }
         }
         
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled {
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled {
             get {
                 return this.VarSimEnable;
             }
@@ -217,13 +217,13 @@ namespace MFC400S.ER2_0_2 {
             }
         }
         
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit {
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit {
             get {
                 return this.VarUnit;
             }
         }
         
-        public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid {
+        public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid {
             get {
                 return this.VarValid;
             }
@@ -237,7 +237,7 @@ namespace MFC400S.ER2_0_2 {
         /// Explicit implementation so the concrete property keeps its specific return type while
         /// the interface sees only the general combo view.
         /// </summary>
-        HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly {
+        HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly {
             get {
                 return this.VarReadOnly;
             }
@@ -247,9 +247,9 @@ namespace MFC400S.ER2_0_2 {
         /// This views the int-typed VarSimValue as a long combo, so the service can handle every
         /// enumerated simulation value through one type.
         /// </summary>
-        public HMI.Core.IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue {
+        public HMI.Core.IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue {
             get {
-                return Components.Contract.ComboTypedArgumentExtensions.Cast<int, long>(((HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>>)(this.VarSimValue)));
+                return Components.Contract.ComboTypedArgumentExtensions.Cast<int, long>(((HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>>)(this.VarSimValue)));
             }
         }
     }

@@ -13,7 +13,7 @@ namespace MFC400S.ER2_0_2
     /// Groups seven consecutive device arguments, starting at Offset, into one limit-switch
     /// simulation record that the simulation service reads and writes through ISimulationArgs.
     /// </summary>
-    public class LimitSwitchDSim_struct : ContractBase, SimulationService.Contract.GDC.ISimulationArgs
+    public class LimitSwitchDSim_struct : ContractBase, global::SimulationService.Contract.GDC.ISimulationArgs
     {
         /// <summary>
         /// Index into the shared argument array of the first of the seven fields; field n lives at
@@ -210,7 +210,7 @@ public IEnumerable<ITextResource> TextResources { get { yield break; } }
 
         public IEnumerable<IArgument> GetReadableArgs() { return ClassArguments; }
 
-        IComboTypedArgument<int, IStandardComboMember<int>> SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly { get { return VarReadOnly;} }
+        IComboTypedArgument<int, IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly { get { return VarReadOnly;} }
 #endregion
 
 

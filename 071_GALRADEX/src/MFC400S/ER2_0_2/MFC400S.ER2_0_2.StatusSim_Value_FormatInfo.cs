@@ -24,7 +24,7 @@ namespace MFC400S.ER2_0_2
                     StatusSim_Value_FormatInfo_Item<T>>,
                 HMI.Core.IComboTypedArgument<
                     T,
-                    global::Components.Contract.IStandardComboMember<T>>,
+                    global::HMI.Core.ContractGeneration.IStandardComboMember<T>>,
                 HMI.Core.IArgument
     {
     
@@ -39,7 +39,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Explicit interface view that forwards to the typed ValueAsCombo of the base class.
         /// </summary>
-        global::Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        global::HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -59,7 +59,7 @@ namespace MFC400S.ER2_0_2
         /// IStandardComboMember without copying the list. The base AllValues is enumerated again on
         /// every pass.
         /// </summary>
-        IEnumerable<global::Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -77,7 +77,7 @@ namespace MFC400S.ER2_0_2
     /// One entry of a choice list. Its fields are looked up by id from the device data only on
     /// first access, so building an item costs nothing until a field is read.
     /// </summary>
-    public class StatusSim_Value_FormatInfo_Item<T> : global::Components.Contract.IStandardComboMember<T>
+    public class StatusSim_Value_FormatInfo_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -116,7 +116,7 @@ namespace MFC400S.ER2_0_2
                 if (!this._Name_isParsed)
                 {
                     this._Name_isParsed = true;
-                    this._Name = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name");
+                    this._Name = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Name");
                 }
                 
                 return this._Name;
@@ -134,7 +134,7 @@ namespace MFC400S.ER2_0_2
                 if (!this._Help_isParsed)
                 {
                     this._Help_isParsed = true;
-                    this._Help = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help");
+                    this._Help = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Help");
                 }
                 
                 return this._Help;
@@ -154,7 +154,7 @@ namespace MFC400S.ER2_0_2
                     this._Value_isParsed = true;
                     // A failed or missing "Value" field leaves the cached value at 0 for all later
                     // reads, which can match a real entry whose value is 0.
-                    this._Value = global::HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value");
+                    this._Value = global::HMI.Core.ContractGeneration.EnumFieldConverter<int>.Convert(dataGetter, id, "Value");
                 }
                 
                 return this._Value;
@@ -172,7 +172,7 @@ namespace MFC400S.ER2_0_2
                 if (!this._Image_isParsed)
                 {
                     this._Image_isParsed = true;
-                    this._Image = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image");
+                    this._Image = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "Image");
                 }
                 
                 return this._Image;
@@ -190,7 +190,7 @@ namespace MFC400S.ER2_0_2
                 if (!this._ExtraInformation_isParsed)
                 {
                     this._ExtraInformation_isParsed = true;
-                    this._ExtraInformation = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation");
+                    this._ExtraInformation = global::HMI.Core.ContractGeneration.EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation");
                 }
                 
                 return this._ExtraInformation;
@@ -202,7 +202,7 @@ namespace MFC400S.ER2_0_2
         /// Converts the raw int to the argument's T, so the same entry can serve int and long
         /// combos.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -214,7 +214,7 @@ namespace MFC400S.ER2_0_2
         /// The Name and Help strings are turned into text resources here so that the UI can
         /// localise them. The raw string properties stay unlocalised.
         /// </summary>
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -222,7 +222,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -230,7 +230,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

@@ -6,7 +6,7 @@ namespace MFC400S.ER2_0_2
   using Components.Contract;
   using HMI.Core;
   using HMI.Core.ContractGeneration;
-  using CurrentOutputService.Contract.GDC;
+  using global::CurrentOutputService.Contract.GDC;
 
   /// <summary>
   /// Defines an argument structure. This class is generated.

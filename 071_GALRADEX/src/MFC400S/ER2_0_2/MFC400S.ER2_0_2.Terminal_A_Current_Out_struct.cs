@@ -1,7 +1,7 @@
 namespace MFC400S.ER2_0_2
 {
   using System.Linq;
-  using CurrentOutputService.Contract.GDC;
+  using global::CurrentOutputService.Contract.GDC;
 
   /// <summary>
   /// Defines an argument structure. This class is generated.
@@ -21,7 +21,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Gets the current output relevant measurement selection combo box
     /// </summary>
-    public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> MeasurementSelection
+    public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> MeasurementSelection
     {
       // Returns the concrete combo argument through the interface type, and reading it creates it
       // on first use.
@@ -37,7 +37,7 @@ namespace MFC400S.ER2_0_2
       {
         // A new Range and list are built on every read; the eleven pairs follow the order of the
         // Min and Max blocks, and callers that match pairs by position depend on that order.
-        return new CurrentOutputService.Contract.GDC.Range
+        return new Range
                {
                  Ranges = new System.Collections.Generic.List<System.Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>()
                           {
@@ -66,7 +66,7 @@ namespace MFC400S.ER2_0_2
       {
         // Both fixed pairs share Current_Span_Fixed_Max as their upper bound and differ only in
         // the lower bound, Non_Hart before Hart.
-        return new CurrentOutputService.Contract.GDC.Range
+        return new Range
                {
                  Ranges = new System.Collections.Generic.List<System.Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>()
                           {
@@ -87,7 +87,7 @@ namespace MFC400S.ER2_0_2
       {
         // Same shape as CurrentInterval: the custom pair first, then the two fixed pairs sharing
         // Extended_Span_Fixed_Max.
-        return new CurrentOutputService.Contract.GDC.Range
+        return new Range
                {
                  Ranges = new System.Collections.Generic.List<System.Tuple<HMI.Core.TypedArgument<double>, HMI.Core.TypedArgument<double>>>()
                           {
@@ -111,6 +111,38 @@ namespace MFC400S.ER2_0_2
         // four arguments.
         return new [] { this.Alarm_Code_Custom, this.Alarm_Code_High_Fixed, this.Alarm_Code_Low_Fixed_Hart, this.Alarm_Code_Low_Fixed_Non_Hart }.FirstOrDefault(arg => arg.IsValid);
       }
+    }
+
+    /// <summary>
+    /// Gets the user defined error current value
+    /// </summary>
+    double ICurrentOutputArgs.ErrorCurrent
+    {
+      get { return this.Alarm_Code_Custom.Value; }
+    }
+
+    /// <summary>
+    /// Gets the predefined low error current value
+    /// </summary>
+    public double PredifinedLowErrorCurrent
+    {
+      get { return (this.Alarm_Code_Low_Fixed_Hart.IsValid ? this.Alarm_Code_Low_Fixed_Hart : this.Alarm_Code_Low_Fixed_Non_Hart).Value; }
+    }
+
+    /// <summary>
+    /// Gets the predefined high error current value
+    /// </summary>
+    public double PredifinedHighErrorCurrent
+    {
+      get { return this.Alarm_Code_High_Fixed.Value; }
+    }
+
+    /// <summary>
+    /// Gets the error current selection
+    /// </summary>
+    public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ErrorCurrentSelection
+    {
+      get { return this.Alarm_Code_Select; }
     }
 
     /// <summary>
@@ -175,7 +207,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Gets the output polarity
     /// </summary>
-    HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> ICurrentOutputArgs.Polarity
+    HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> ICurrentOutputArgs.Polarity
     {
       // Explicit interface implementation, because the class already has a public Polarity
       // property of the concrete combo type.

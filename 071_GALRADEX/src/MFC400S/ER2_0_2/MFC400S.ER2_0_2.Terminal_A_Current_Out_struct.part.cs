@@ -1,7 +1,7 @@
 namespace MFC400S.ER2_0_2
 {
-  using CurrentOutputService.Contract.GDC;
-  using Components.Contract;
+  using global::CurrentOutputService.Contract.GDC;
+  using HMI.Core.ContractGeneration;
   using HMI.Core;
 
   /// <summary>

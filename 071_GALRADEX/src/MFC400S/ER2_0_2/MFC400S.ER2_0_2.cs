@@ -9,7 +9,7 @@ namespace MFC400S.ER2_0_2
     /// this entry's id in the device description the first time it is read and then kept for the
     /// lifetime of the object.
     /// </summary>
-    public class BluetoothAccessLevel_FormatInfo_Item<T> : global::Components.Contract.IStandardComboMember<T>
+    public class BluetoothAccessLevel_FormatInfo_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Can be used to convert the data.
@@ -137,7 +137,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the value of the combo member.
         /// </summary>
-        T global::Components.Contract.IStandardComboMember<T>.Value
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -150,7 +150,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the name of the combo member.
         /// </summary>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -163,7 +163,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the tool tip of the combo member.
         /// </summary>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -178,7 +178,7 @@ namespace MFC400S.ER2_0_2
         /// May contain any kind of contract evaluable expression and used to create contract evaluable arguments, i.e.
         /// resource based values, depictions, assignables, references, binaries.
         /// </remarks>
-        string global::Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {
@@ -325,7 +325,7 @@ namespace MFC400S.ER2_0_2
     /// A combo argument restricted to the alert function entries, also exposed through the general
     /// IStandardComboMember interface so shared combo views can use it.
     /// </summary>
-    public class Format_SquawkFunction_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Format_SquawkFunction_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+    public class Format_SquawkFunction_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, Format_SquawkFunction_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public Format_SquawkFunction_ItemTypedArgument(global::HMI.Core.IArgument argument, global::TextResources.ITextResourceManager textResourceManager, global::HMI.Core.TypedArgumentConversion<T, Format_SquawkFunction_Item<T>> toComboMember, global::HMI.Core.TypedArgumentConversion<Format_SquawkFunction_Item<T>, T> fromComboMember, IEnumerable<Format_SquawkFunction_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -334,7 +334,7 @@ namespace MFC400S.ER2_0_2
 
         #region explicit interface implementations
 
-        global::Components.Contract.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        global::HMI.Core.ContractGeneration.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -350,7 +350,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        IEnumerable<global::Components.Contract.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -369,7 +369,7 @@ namespace MFC400S.ER2_0_2
     /// One entry of the alert function list. Each field is looked up once by id and cached, with
     /// the same lookup rules as the other item classes.
     /// </summary>
-    public class Format_SquawkFunction_Item<T> : global::Components.Contract.IStandardComboMember<T>
+    public class Format_SquawkFunction_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Can be used to convert the data.
@@ -492,7 +492,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the value of the combo member.
         /// </summary>
-        T global::Components.Contract.IStandardComboMember<T>.Value
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -503,7 +503,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the name of the combo member.
         /// </summary>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -514,7 +514,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the tool tip of the combo member.
         /// </summary>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -529,7 +529,7 @@ namespace MFC400S.ER2_0_2
         /// May contain any kind of contract evaluable expression and used to create contract evaluable arguments, i.e.
         /// resource based values, depictions, assignables, references, binaries.
         /// </remarks>
-        string global::Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {
@@ -589,7 +589,7 @@ namespace MFC400S.ER2_0_2
     /// A combo argument restricted to the login authentication method entries, also exposed through
     /// the general combo member interface.
     /// </summary>
-    public class LoginHistory_Authentication_Method_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, LoginHistory_Authentication_Method_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>
+    public class LoginHistory_Authentication_Method_FormatInfo_ItemTypedArgument<T> : global::HMI.Core.ComboTypedArgument<T, LoginHistory_Authentication_Method_FormatInfo_Item<T>>, global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         public LoginHistory_Authentication_Method_FormatInfo_ItemTypedArgument(global::HMI.Core.IArgument argument, global::TextResources.ITextResourceManager textResourceManager, global::HMI.Core.TypedArgumentConversion<T, LoginHistory_Authentication_Method_FormatInfo_Item<T>> toComboMember, global::HMI.Core.TypedArgumentConversion<LoginHistory_Authentication_Method_FormatInfo_Item<T>, T> fromComboMember, IEnumerable<LoginHistory_Authentication_Method_FormatInfo_Item<T>> allValues)
             : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
@@ -598,7 +598,7 @@ namespace MFC400S.ER2_0_2
 
         #region explicit interface implementations
 
-        global::Components.Contract.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        global::HMI.Core.ContractGeneration.IStandardComboMember<T> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -613,7 +613,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        IEnumerable<global::Components.Contract.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<global::HMI.Core.ContractGeneration.IStandardComboMember<T>> global::HMI.Core.IComboTypedArgument<T, global::HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -629,7 +629,7 @@ namespace MFC400S.ER2_0_2
     /// One entry of the login authentication method list, read from the device description on first
     /// use of each field and cached thereafter.
     /// </summary>
-    public class LoginHistory_Authentication_Method_FormatInfo_Item<T> : global::Components.Contract.IStandardComboMember<T>
+    public class LoginHistory_Authentication_Method_FormatInfo_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Can be used to convert the data.
@@ -752,7 +752,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the value of the combo member.
         /// </summary>
-        T global::Components.Contract.IStandardComboMember<T>.Value
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -763,7 +763,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the name of the combo member.
         /// </summary>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -774,7 +774,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the tool tip of the combo member.
         /// </summary>
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -789,7 +789,7 @@ namespace MFC400S.ER2_0_2
         /// May contain any kind of contract evaluable expression and used to create contract evaluable arguments, i.e.
         /// resource based values, depictions, assignables, references, binaries.
         /// </remarks>
-        string global::Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

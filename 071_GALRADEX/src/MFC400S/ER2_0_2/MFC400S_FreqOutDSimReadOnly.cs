@@ -5,9 +5,7 @@ using TextResources;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using MFC400S.ER2_0_2;
-using ADT = HMI.Core.ContractGeneration.AccessDeniedTestDelegates;
 using EFC = HMI.Core.ContractGeneration.EnumFieldConverter;
-using EI = HMI.Core.ContractGeneration.EnumItem;
 
 
 namespace MFC400S.ER2_0_2
@@ -83,7 +81,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Conversion to typed argument
     /// </summary>
-    public class FreqOutDSimReadOnly_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutDSimReadOnly_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class FreqOutDSimReadOnly_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutDSimReadOnly_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {    
         /// <summary>
         /// Forwards the conversions and the two-item list to the base class unchanged.
@@ -95,7 +93,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gives the interface view of the selected item.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -111,7 +109,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Re-enumerates the base list every time and yields each item as an interface member.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -126,7 +124,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Conversion class for the contract text resources
     /// </summary>
-    public class FreqOutDSimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FreqOutDSimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Nothing is read from dataGetter during construction.
@@ -292,7 +290,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Each read converts the cached int to T. For T = long, a Value of 1 becomes 1L.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -300,7 +298,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -308,7 +306,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -316,7 +314,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

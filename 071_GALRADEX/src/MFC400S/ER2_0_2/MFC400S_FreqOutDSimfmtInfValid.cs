@@ -5,9 +5,7 @@ using TextResources;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using MFC400S.ER2_0_2;
-using ADT = HMI.Core.ContractGeneration.AccessDeniedTestDelegates;
 using EFC = HMI.Core.ContractGeneration.EnumFieldConverter;
-using EI = HMI.Core.ContractGeneration.EnumItem;
 
 
 namespace MFC400S.ER2_0_2
@@ -102,7 +100,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Conversion to typed argument
     /// </summary>
-    public class FreqOutDSimfmtInfValid_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutDSimfmtInfValid_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class FreqOutDSimfmtInfValid_ItemTypedArgument<T> : ComboTypedArgument<T, FreqOutDSimfmtInfValid_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {    
         /// <summary>
         /// The delegates and the item list go straight to the base class. Conversion between raw
@@ -115,7 +113,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Lets callers work with the member interface instead of the concrete item type.
         /// </summary>
-        Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -131,7 +129,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Adapts the typed list to the interface element type lazily, once per enumeration.
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {
@@ -146,7 +144,7 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Conversion class for the contract text resources
     /// </summary>
-    public class FreqOutDSimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class FreqOutDSimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         /// <summary>
         /// Stores references only. Item fields are read on first access.
@@ -312,7 +310,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Converts the stored int to T each time it is accessed.
         /// </summary>
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -323,7 +321,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Wraps the cached Name in an ITextResource on every access.
         /// </summary>
-        ITextResource Components.Contract.IStandardComboMember<T>.Name
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -331,7 +329,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        ITextResource Components.Contract.IStandardComboMember<T>.Help
+        ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -339,7 +337,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

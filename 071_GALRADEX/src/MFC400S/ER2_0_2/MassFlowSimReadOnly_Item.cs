@@ -1,7 +1,7 @@
 namespace MFC400S.ER2_0_2 {
     using Components.Contract;
     using TextResources;
-    using HMI.Core.ContractGeneration.EnumFieldConverter;
+    using static HMI.Core.ContractGeneration.EnumFieldConverter;
     using HMI.Core.ContractGeneration;
     /// <summary>
     /// An option item that has the same shape as the volume-flow read-only item. Each field is read

@@ -2,20 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HMI.Core;
-using HMI.Core.Compat;
 using HMI.Core.ContractGeneration;
-using Communication.Core;
 using GenericCalibration.Service.Contract;
 using TextResources;
-using MeasurementValues.Contract;
-using ErrorBehaviorService.Contract;
-using GenericCalibration.Plugin.Contract;
 using NE107;
-using NE107.Plugin.Contract;
 using NE107.Contract;
 using NE107.Lib;
-using EGD.Service.Contract;
-using GenericDataConnectorService.Contract;
 using SimulationService.Contract.GDC;
 // Unique enumeration objects used in this file which are NOT defined in this file:
 using Components.Contract;
@@ -27,7 +19,7 @@ namespace MFC400S.ER2_0_2
   /// presents them as typed or choice-list parameters for the panel and the simulation service.
   /// </summary>
   public  class MassFlowSim_struct : ContractBase
-                , SimulationService.Contract.GDC.ISimulationArgs
+                , global::SimulationService.Contract.GDC.ISimulationArgs
   {
     #region Structure members
     public MassFlowSimfmtInfEnabled_ItemTypedArgument<int> _VarSimEnable;
@@ -227,7 +219,7 @@ namespace MFC400S.ER2_0_2
 
 
 
-    public IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue { get; }
+    public IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue { get; }
   }
 
   #region Enum containers

@@ -1,11 +1,11 @@
-using HMI.Controls.Xamarin.Services;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using MeasurementValuesService.Contract.GDC;
 using System.Collections.Generic;
 using System.Linq;
 using Components.Contract;
-using Xamarin.Forms;
+using HMI.Runtime.Mobile.Services;
+using Microsoft.Maui.Controls;
 
 namespace MFC400S.ER2_0_2
 {
@@ -140,13 +140,13 @@ namespace MFC400S.ER2_0_2
 
             // Unit codes with no matching item in the format info convert to the default item
             // rather than throwing.
-            return new FmtInfgdc_42210_32_ItemTypedArgument<T>(argument: Arguments[Offset + 3], textResourceManager: TextResourceManager, conversion: new TypedArgumentConversion<T, FmtInfgdc_42210_32_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality<int>(v, e.Value))), reconversion: new TypedArgumentConversion<FmtInfgdc_42210_32_Item<T>, T>((a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value)), valueFormatInfo: enumContainer.All);
+            return new FmtInfgdc_42210_32_ItemTypedArgument<T>(argument: Arguments[Offset + 3], textResourceManager: TextResourceManager, toComboMember: new TypedArgumentConversion<T, FmtInfgdc_42210_32_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality<int>(v, e.Value))), fromComboMember: new TypedArgumentConversion<FmtInfgdc_42210_32_Item<T>, T>((a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value)), allValues: enumContainer.All);
 		}
         public FmtInfgdc_42210_32_ItemTypedArgument<int> Unit { get => _Unit = _Unit ?? CreateUnit<int>(); set => _Unit.Value = value.Value; }private MassFlowCyclicDataEnabled_ItemTypedArgument<T> CreateCyclicData<T>()
         {
             var enumContainer = new MassFlowCyclicDataEnabled<T>(name: "Forward_Cyclic_Telegram_Mask _MassFlow", environment: Environment, textResourceManager: TextResourceManager);
 
-            return new MassFlowCyclicDataEnabled_ItemTypedArgument<T>(argument: Arguments[Offset + 4], textResourceManager: TextResourceManager, conversion: new TypedArgumentConversion<T, MassFlowCyclicDataEnabled_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality<int>(v, e.Value))), reconversion: new TypedArgumentConversion<MassFlowCyclicDataEnabled_Item<T>, T>((a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value)), valueFormatInfo: enumContainer.All);
+            return new MassFlowCyclicDataEnabled_ItemTypedArgument<T>(argument: Arguments[Offset + 4], textResourceManager: TextResourceManager, toComboMember: new TypedArgumentConversion<T, MassFlowCyclicDataEnabled_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality<int>(v, e.Value))), fromComboMember: new TypedArgumentConversion<MassFlowCyclicDataEnabled_Item<T>, T>((a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value)), allValues: enumContainer.All);
 		}
         public MassFlowCyclicDataEnabled_ItemTypedArgument<int> CyclicData { get => _CyclicData = _CyclicData ?? CreateCyclicData<int>(); set => _CyclicData.Value = value.Value; }
         #endregion

@@ -17,6 +17,7 @@ namespace MFC400S.ER2_0_2
         /// use.
         /// </summary>
         public AccessRole RequiredWriteAccessRole => AccessRole_Operator_Fixed.RequiredAccessWrite;
+        public AccessRole RequiredReadAccessRole => AccessRole_Operator_Fixed.RequiredAccessRead;
 
         #region constructor
 

@@ -186,7 +186,7 @@ namespace MFC400S.ER2_0_2
             var enumContainer = new Forward_Cyclic_Telegram_Mode_FormatInfo<T>(name: "Forward_Cyclic_Telegram_Mode", environment: Environment, textResourceManager: TextResourceManager);
 
             // Slot 159 follows the last totaliser (151 + 8).
-            return new Forward_Cyclic_Telegram_Mode_FormatInfo_ItemTypedArgument<T>(argument: Arguments[Offset + 159], textResourceManager: TextResourceManager, conversion: new TypedArgumentConversion<T, Forward_Cyclic_Telegram_Mode_FormatInfo_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality<int>(v, e.Value))), reconversion: new TypedArgumentConversion<Forward_Cyclic_Telegram_Mode_FormatInfo_Item<T>, T>((a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value)), valueFormatInfo: enumContainer.All);
+            return new Forward_Cyclic_Telegram_Mode_FormatInfo_ItemTypedArgument<T>(argument: Arguments[Offset + 159], textResourceManager: TextResourceManager, toComboMember: new TypedArgumentConversion<T, Forward_Cyclic_Telegram_Mode_FormatInfo_Item<T>>((a, v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality<int>(v, e.Value))), fromComboMember: new TypedArgumentConversion<Forward_Cyclic_Telegram_Mode_FormatInfo_Item<T>, T>((a, e) => EnumFieldConverter<T>.ConvertFrom<int>(e.Value)), allValues: enumContainer.All);
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ namespace MFC400S.ER2_0_2
                 return this.AccessRole_Operator_Fixed.RequiredAccessWrite;
             }
         }
+        public AccessRole RequiredReadAccessRole => this.AccessRole_Operator_Fixed.RequiredAccessRead;
         
         /// <summary>
         /// Both flags are constants, so every instance answers the same no matter what the device

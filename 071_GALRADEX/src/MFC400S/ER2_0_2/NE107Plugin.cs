@@ -27,6 +27,7 @@ namespace MFC400S.ER2_0_2
                 return this.AccessRole_Operator_Fixed.RequiredAccessWrite;
             }
         }
+        public AccessRole RequiredReadAccessRole => this.AccessRole_Operator_Fixed.RequiredAccessRead;
         
         public int Offset { get; }
 

@@ -1,22 +1,14 @@
 using System;
 using System.Collections.Generic;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Impl.ContractGeneration;
 using TextResources;
 using HMI.Core;
-using HMI.Core.EventManagement;
-using MFC400S.ER2_0_2.Ext;
 using Components.Contract;
 using NE107.Contract;
-using HMI.Core.EventManagement.Impl;
-using HMI.Core.Impl;
 using HMI.Core.StateMachine;
 using System.Linq;
-using HMI.Core.Exceptions;
-using HMI.Core.Messages.Impl;
 using NE107.Lib.Config;
 using HMI.Base;
-using HMI.Controls.Xamarin;
 using MFC400S.ER2_0_2;
 
  namespace MFC400S.ER2_0_2 {
@@ -902,6 +894,8 @@ using MFC400S.ER2_0_2;
         /// Exposes the same 32-element array as StsGrp, in group order 0 to 31.
         /// </summary>
         public TypedArgument<string>[] DetailedGroupStatus => this.StsGrp;
+
+        public IArgument[] GetReadableArguments() => this.ClassArguments.Where(arg => arg.IsReadable).ToArray();
 
         public TypedArgument<int> MaxMeasurementsCount => this.MaxMeasCount;
 

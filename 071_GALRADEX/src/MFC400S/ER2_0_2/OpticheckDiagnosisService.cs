@@ -22,6 +22,37 @@ namespace MFC400S.ER2_0_2
 		/// </summary>
 		public int Offset { get; }
 
+		public OpticheckDiagnosisService(HMI.Core.IArgument[] arguments, HMI.Core.IEnvironment environment, TextResources.ITextResourceManager textResourceManager, int offset)
+			: base(arguments, environment, textResourceManager)
+		{
+			Offset = offset;
+		}
+
+		public OpticheckDiagnosisService(HMI.Core.IHmiContractContext context)
+			: this(context.Arguments, context.Environment, context.TextResourceManager, 0)
+		{
+			var appFolder = System.IO.Path.Combine(global::Microsoft.Maui.Controls.DependencyService.Resolve<HMI.Runtime.Mobile.Services.IPlatformService>().BaseFolderPath, OpticheckFolderName);
+			if (!System.IO.Directory.Exists(appFolder))
+			{
+				System.IO.Directory.CreateDirectory(appFolder);
+			}
+			DatabaseFilePath = System.IO.Path.Combine(appFolder, OpticheckFolderName);
+			TestsAssemblies = new System.Reflection.Assembly[0];
+			try
+			{
+				var testsAssembly = System.Reflection.Assembly.Load("OpticheckDiagnosis.Tests");
+				if (testsAssembly != null)
+				{
+					TestsAssemblies = new[] { testsAssembly };
+				}
+			}
+			catch (System.Exception e)
+			{
+				context.Environment.Logger.Error("Failed to load OpticheckTests.dll", e);
+			}
+			AppVersion = global::Microsoft.Maui.ApplicationModel.AppInfo.VersionString;
+		}
+
 		/// <summary>
 		/// Begin argument of Enum Fmt_verificationFeature
 		/// </summary>
@@ -89,7 +120,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
 		/// </summary>
-		public string ReportFolderPath => System.IO.Path.Combine(global::Xamarin.Forms.DependencyService.Resolve<HMI.Controls.Xamarin.Services.IPlatformService>().ExportsFolderPath, OpticheckFolderName);
+		public string ReportFolderPath => System.IO.Path.Combine(global::Microsoft.Maui.Controls.DependencyService.Resolve<HMI.Runtime.Mobile.Services.IPlatformService>().ExportsFolderPath, OpticheckFolderName);
 		/// <summary>
 		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
 		/// </summary>
@@ -97,7 +128,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
 		/// </summary>
-		HMI.Base.Communication.IDeviceObjectId global::OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.VerificationFeature { get; }
+		HMI.Base.Communication.IDeviceObject global::OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.ConnectionEnsurer { get; }
 		/// <summary>
 		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
 		/// </summary>
@@ -105,7 +136,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
 		/// </summary>
-		public HMI.Base.Communication.IDeviceObjectId BLEConnection => null;
+		public HMI.Base.Communication.IDeviceObject BLEConnection => null;
 		/// <summary>
 		/// Generate by component OpticheckDiagnosisService.Contract.Common.IOpticheckDiagnosisServiceContract.
 		/// </summary>

@@ -4,6 +4,10 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using TextResources;
+using ChangeLog.Contract;
+using MIRETO.Views.Contract;
+using OpticheckDiagnosisService.Contracts.Xamarin;
+using Pick.Contract;
 
 namespace MFC400S.ER2_0_2
 {

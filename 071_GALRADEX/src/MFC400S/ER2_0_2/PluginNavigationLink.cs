@@ -2,7 +2,6 @@ namespace MFC400S.ER2_0_2
 {
     using HMI.Core.ContractGeneration;
     using HMI.Core.Services.PluginNavigation.Contract;
-    using HMI.Core.Services.PluginNavigation.Contract.Arguments;
 
     internal class PluginNavigationLink : IPluginNavigationLink
     {

@@ -5,7 +5,6 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using TextResources;
 using HMI.Core.Services.PluginNavigation.Contract;
-using HMI.Core.Services.DeviceStatus.Contract;
 
 namespace MFC400S.ER2_0_2
 {
@@ -31,6 +30,8 @@ namespace MFC400S.ER2_0_2
         /// The length of the structure in bytes, here 0.
         /// </summary>
         public int StructureLength => 0;
+
+        public HMI.Core.Services.CriticalArguments CriticalArguments { get; } = new HMI.Core.Services.CriticalArguments();
 
         /// <summary>
         /// Yields nothing, so ReportContentProviderIds is always empty for this service.

@@ -58,7 +58,7 @@ namespace MFC400S.ER2_0_2
   /// Bridges this list's typed combo argument to the shared combo member interface used by
   /// selection boxes.
   /// </summary>
-  public class PulseOutputASimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PulseOutputASimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class PulseOutputASimReadOnly_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PulseOutputASimReadOnly_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   {
     public PulseOutputASimReadOnly_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, 
                                     HMI.Core.TypedArgumentConversion<T, PulseOutputASimReadOnly_Item<T>> toComboMember, 
@@ -66,7 +66,7 @@ namespace MFC400S.ER2_0_2
       : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
     {
     }
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
     {
       get
       {
@@ -80,7 +80,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
     {
       get
       {
@@ -96,7 +96,7 @@ namespace MFC400S.ER2_0_2
   /// One read-only choice. Name, Help, Value, Image and ExtraInformation are each fetched once by
   /// id and then served from the cache.
   /// </summary>
-  public class PulseOutputASimReadOnly_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class PulseOutputASimReadOnly_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
     private string id;
@@ -186,7 +186,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    T Components.Contract.IStandardComboMember<T>.Value
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
       get
       {
@@ -194,7 +194,7 @@ namespace MFC400S.ER2_0_2
       }  
     }
     
-    ITextResource Components.Contract.IStandardComboMember<T>.Name
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
       get
       {
@@ -204,7 +204,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    ITextResource Components.Contract.IStandardComboMember<T>.Help
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
       get
       {
@@ -212,7 +212,7 @@ namespace MFC400S.ER2_0_2
       }  
     }
     
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
       get
       {

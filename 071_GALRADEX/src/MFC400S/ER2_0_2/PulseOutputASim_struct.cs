@@ -5,7 +5,6 @@ using TextResources;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using MFC400S.ER2_0_2;
-using ADT = HMI.Core.ContractGeneration.AccessDeniedTestDelegates;
 
 namespace MFC400S.ER2_0_2
 {
@@ -292,7 +291,7 @@ namespace MFC400S.ER2_0_2
         }
         #region METHODS FROM INTERFACE SimulationService.Contract.GDC.ISimulationArgs
 
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled
         {
             get
             {
@@ -327,7 +326,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit
         {
             get
             {
@@ -335,7 +334,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid
         {
             get
             {
@@ -355,7 +354,7 @@ namespace MFC400S.ER2_0_2
         /// Explicit member, reachable only through the ISimulationArgs interface. The class's own
         /// VarReadOnly property keeps its concrete type.
         /// </summary>
-        IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
+        IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
         {
             get
             {
@@ -363,7 +362,7 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        public IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue { get; }
+        public IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue { get; }
         #endregion
     }
 }

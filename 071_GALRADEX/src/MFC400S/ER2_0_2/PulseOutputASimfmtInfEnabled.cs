@@ -58,7 +58,7 @@ namespace MFC400S.ER2_0_2
   /// Adapts the typed combo argument to the shared combo member interface, so a selection box can
   /// work with any option list through one contract.
   /// </summary>
-  public class PulseOutputASimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PulseOutputASimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class PulseOutputASimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PulseOutputASimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   {
     public PulseOutputASimfmtInfEnabled_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, 
                                     HMI.Core.TypedArgumentConversion<T, PulseOutputASimfmtInfEnabled_Item<T>> toComboMember, 
@@ -66,7 +66,7 @@ namespace MFC400S.ER2_0_2
       : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
     {
     }
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
     {
       get
       {
@@ -80,7 +80,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
     {
       get
       {
@@ -96,7 +96,7 @@ namespace MFC400S.ER2_0_2
   /// A single choice whose fields are read through the values getter under its id. Each field is
   /// fetched at most once.
   /// </summary>
-  public class PulseOutputASimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class PulseOutputASimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
     private string id;
@@ -186,7 +186,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    T Components.Contract.IStandardComboMember<T>.Value
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
       get
       {
@@ -196,7 +196,7 @@ namespace MFC400S.ER2_0_2
       }  
     }
     
-    ITextResource Components.Contract.IStandardComboMember<T>.Name
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
       get
       {
@@ -204,7 +204,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    ITextResource Components.Contract.IStandardComboMember<T>.Help
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
       get
       {
@@ -212,7 +212,7 @@ namespace MFC400S.ER2_0_2
       }  
     }
     
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
       get
       {

@@ -68,7 +68,7 @@ namespace MFC400S.ER2_0_2
   /// Exposes this list through the shared combo member interface, so generic selection box code can
   /// read and set the value.
   /// </summary>
-  public class PulseOutputASimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PulseOutputASimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+  public class PulseOutputASimfmtInfValid_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, PulseOutputASimfmtInfValid_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
   {
     public PulseOutputASimfmtInfValid_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, 
                                     HMI.Core.TypedArgumentConversion<T, PulseOutputASimfmtInfValid_Item<T>> toComboMember, 
@@ -76,7 +76,7 @@ namespace MFC400S.ER2_0_2
       : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
     {
     }
-    Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+    HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
     {
       get
       {
@@ -90,7 +90,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+    IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
     {
       get
       {
@@ -108,7 +108,7 @@ namespace MFC400S.ER2_0_2
   /// One valid choice. Its fields come from the values getter by id and are cached after the first
   /// read, even when that read fails.
   /// </summary>
-  public class PulseOutputASimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
+  public class PulseOutputASimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
   {
     private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
     private string id;
@@ -200,7 +200,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    T Components.Contract.IStandardComboMember<T>.Value
+    T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
     {
       get
       {
@@ -208,7 +208,7 @@ namespace MFC400S.ER2_0_2
       }  
     }
     
-    ITextResource Components.Contract.IStandardComboMember<T>.Name
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
     {
       get
       {
@@ -216,7 +216,7 @@ namespace MFC400S.ER2_0_2
       }
     }
     
-    ITextResource Components.Contract.IStandardComboMember<T>.Help
+    ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
     {
       get
       {
@@ -224,7 +224,7 @@ namespace MFC400S.ER2_0_2
       }  
     }
     
-    string Components.Contract.IStandardComboMember<T>.ExtraInformation
+    string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
     {
       get
       {

@@ -10,7 +10,7 @@
 namespace MFC400S.ER2_0_2 {
     
     
-    public class PulseOutputBSimReadOnly_Item<T> : global::Components.Contract.IStandardComboMember<T> {
+    public class PulseOutputBSimReadOnly_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T> {
         
         private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
         
@@ -94,25 +94,25 @@ namespace MFC400S.ER2_0_2 {
             }
         }
         
-        T global::Components.Contract.IStandardComboMember<T>.Value {
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom<int>(Value);
             }
         }
         
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name {
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom<string>(Name);
             }
         }
         
-        global::TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help {
+        global::TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<global::TextResources.ITextResource>.ConvertFrom<string>(Help);
             }
         }
         
-        string global::Components.Contract.IStandardComboMember<T>.ExtraInformation {
+        string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation {
             get {
                 return HMI.Core.ContractGeneration.EnumFieldConverter<string>.ConvertFrom<string>(ExtraInformation);
             }

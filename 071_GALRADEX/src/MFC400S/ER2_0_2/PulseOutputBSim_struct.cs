@@ -12,7 +12,7 @@ namespace MFC400S.ER2_0_2
     /// second pulse output's simulation settings. Each wrapper is built lazily on first read and
     /// then cached.
     /// </summary>
-    public class PulseOutputBSim_struct : ContractBase, SimulationService.Contract.GDC.ISimulationArgs
+    public class PulseOutputBSim_struct : ContractBase, global::SimulationService.Contract.GDC.ISimulationArgs
     {
 		public PulseOutputBSimfmtInfEnabled_ItemTypedArgument<int> _VarSimEnable;
 		public HMI.Core.TypedArgument<int> _VarSimValue;
@@ -148,7 +148,7 @@ namespace MFC400S.ER2_0_2
             } 
         }
 
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled {
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled {
 			get { return VarSimEnable; }
 		}
 
@@ -167,11 +167,11 @@ namespace MFC400S.ER2_0_2
 			get { return VarMaxRange; }
 		}
 
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit {
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit {
 			get { return VarUnit; }
 		}
 
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid {
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid {
 			get { return VarValid; }
 		}
 
@@ -180,7 +180,7 @@ namespace MFC400S.ER2_0_2
 			return ClassArguments;
 		}
 
-		HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
+		HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
 		{
 			get { return VarReadOnly; }
 		}
@@ -188,6 +188,6 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Never assigned here, so it is always null.
 		/// </summary>
-		public HMI.Core.IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue { get; }
+		public HMI.Core.IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue { get; }
 	}
 }

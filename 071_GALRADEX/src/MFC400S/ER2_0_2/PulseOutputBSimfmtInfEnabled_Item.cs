@@ -10,7 +10,7 @@ namespace MFC400S.ER2_0_2
     /// One choice-list entry whose fields are read by id from the values getter. Each field is
     /// parsed once on first access and then cached.
     /// </summary>
-    public class PulseOutputBSimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+    public class PulseOutputBSimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         private EnumFieldConverter.ValuesGetter dataGetter;
         private string id;
@@ -98,20 +98,20 @@ namespace MFC400S.ER2_0_2
             }
         }
 
-        T Components.Contract.IStandardComboMember<T>.Value
+        T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             // Converts on each call, so the cached int stays the single source.
             get { return EnumFieldConverter<T>.ConvertFrom(Value); }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get { return EnumFieldConverter<ITextResource>.ConvertFrom(Name); }
         }
-        TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get { return EnumFieldConverter<ITextResource>.ConvertFrom(Help); }
         }
-        string Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get { return EnumFieldConverter<string>.ConvertFrom(ExtraInformation); }
         }

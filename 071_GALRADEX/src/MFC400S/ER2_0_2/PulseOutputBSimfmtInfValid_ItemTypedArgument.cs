@@ -1,5 +1,5 @@
 using HMI.Core;
-using Components.Contract;
+using HMI.Core.ContractGeneration;
 using System.Collections;
 using System.Collections.Generic;
 using TextResources;

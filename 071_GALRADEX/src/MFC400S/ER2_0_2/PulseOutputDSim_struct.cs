@@ -13,7 +13,7 @@ namespace MFC400S.ER2_0_2
 	/// range, +4 unit, +5 validity, +6 read-only. With Offset 10, slots 10 through 16 are used, so
 	/// the array must hold at least Offset + 7 entries.
 	/// </summary>
-	public class PulseOutputDSim_struct : HMI.Core.ContractGeneration.ContractBase, SimulationService.Contract.GDC.ISimulationArgs
+	public class PulseOutputDSim_struct : HMI.Core.ContractGeneration.ContractBase, global::SimulationService.Contract.GDC.ISimulationArgs
 	{
 		public PulseOutputDSimfmtInfEnabled_ItemTypedArgument<int> _VarSimEnable;
 		
@@ -237,7 +237,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled 
+		public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled 
 		{
 			get
 			{
@@ -260,7 +260,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Never assigned here, so it always reads null.
 		/// </summary>
-		public IComboTypedArgument<long, Components.Contract.IStandardComboMember<long>> SimulatedComboValue 
+		public IComboTypedArgument<long, HMI.Core.ContractGeneration.IStandardComboMember<long>> SimulatedComboValue 
 		{
 			get;
 		}
@@ -281,7 +281,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit 
+		public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit 
 		{
 			get
 			{
@@ -289,7 +289,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid 
+		public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid 
 		{
 			get
 			{
@@ -306,7 +306,7 @@ namespace MFC400S.ER2_0_2
 		/// Explicit implementation so the interface sees the read-only flag as a generic combo
 		/// argument while the public VarReadOnly keeps its concrete type.
 		/// </summary>
-		IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
+		IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> global::SimulationService.Contract.GDC.ISimulationArgs.VarReadOnly
 		{
 			get
 			{

@@ -8,7 +8,7 @@ namespace MFC400S.ER2_0_2
 	/// One member of the enable list. Fields are read by id from the shared ValuesGetter on first
 	/// use and then cached.
 	/// </summary>
-	public class PulseOutputDSimfmtInfEnabled_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class PulseOutputDSimfmtInfEnabled_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private EnumFieldConverter.ValuesGetter dataGetter;
 		
@@ -103,7 +103,7 @@ namespace MFC400S.ER2_0_2
 		/// Converts the cached int to T for the generic contract; with T = int this is expected to
 		/// round-trip unchanged.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
@@ -115,7 +115,7 @@ namespace MFC400S.ER2_0_2
 		/// Name and Help hold strings that are only turned into ITextResource when read through the
 		/// interface.
 		/// </summary>
-		ITextResource Components.Contract.IStandardComboMember<T>.Name
+		ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
@@ -123,7 +123,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		ITextResource Components.Contract.IStandardComboMember<T>.Help
+		ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
@@ -131,7 +131,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{

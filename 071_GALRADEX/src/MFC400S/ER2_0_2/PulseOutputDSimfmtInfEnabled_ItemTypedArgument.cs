@@ -8,14 +8,14 @@ namespace MFC400S.ER2_0_2
 	/// Combo argument for the enable option. The explicit interface members expose it through the
 	/// generic IStandardComboMember&lt;T&gt; contract.
 	/// </summary>
-	public class PulseOutputDSimfmtInfEnabled_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutputDSimfmtInfEnabled_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+	public class PulseOutputDSimfmtInfEnabled_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutputDSimfmtInfEnabled_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
 	{
 		public PulseOutputDSimfmtInfEnabled_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, PulseOutputDSimfmtInfEnabled_Item<T>> toComboMember, TypedArgumentConversion<PulseOutputDSimfmtInfEnabled_Item<T>, T> fromComboMember, IEnumerable<PulseOutputDSimfmtInfEnabled_Item<T>> allValues) : 
 				base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
 		}
 		
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get
 			{
@@ -29,7 +29,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

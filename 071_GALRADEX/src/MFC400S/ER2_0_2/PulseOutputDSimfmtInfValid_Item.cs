@@ -8,7 +8,7 @@ namespace MFC400S.ER2_0_2
 	/// One member of the validity list. Each field is read lazily by id from the shared
 	/// ValuesGetter and cached after the first lookup.
 	/// </summary>
-	public class PulseOutputDSimfmtInfValid_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class PulseOutputDSimfmtInfValid_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private EnumFieldConverter.ValuesGetter dataGetter;
 		
@@ -101,7 +101,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Converts the cached int to T for the generic contract.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
@@ -113,7 +113,7 @@ namespace MFC400S.ER2_0_2
 		/// Turns the stored string key into an ITextResource only when the interface member is
 		/// read.
 		/// </summary>
-		ITextResource Components.Contract.IStandardComboMember<T>.Name
+		ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
@@ -121,7 +121,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		ITextResource Components.Contract.IStandardComboMember<T>.Help
+		ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
@@ -129,7 +129,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{

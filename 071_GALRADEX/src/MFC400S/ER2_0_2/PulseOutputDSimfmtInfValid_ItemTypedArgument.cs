@@ -8,14 +8,14 @@ namespace MFC400S.ER2_0_2
 	/// Combo argument for the validity option, exposed through the generic
 	/// IStandardComboMember&lt;T&gt; contract.
 	/// </summary>
-	public class PulseOutputDSimfmtInfValid_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutputDSimfmtInfValid_Item<T>>, IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>, IArgument
+	public class PulseOutputDSimfmtInfValid_ItemTypedArgument<T> : ComboTypedArgument<T, PulseOutputDSimfmtInfValid_Item<T>>, IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>, IArgument
 	{
 		public PulseOutputDSimfmtInfValid_ItemTypedArgument(IArgument argument, ITextResourceManager textResourceManager, TypedArgumentConversion<T, PulseOutputDSimfmtInfValid_Item<T>> toComboMember, TypedArgumentConversion<PulseOutputDSimfmtInfValid_Item<T>, T> fromComboMember, IEnumerable<PulseOutputDSimfmtInfValid_Item<T>> allValues) : 
 				base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
 		}
 		
-		Components.Contract.IStandardComboMember<T> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get
 			{
@@ -29,7 +29,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 		
-		IEnumerable<Components.Contract.IStandardComboMember<T>> IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{

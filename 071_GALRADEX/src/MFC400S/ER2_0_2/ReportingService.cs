@@ -18,6 +18,7 @@ namespace MFC400S.ER2_0_2
     public ReportingService(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0) { }
 
     public int Offset { get; }
+    public HMI.Core.Services.CriticalArguments CriticalArguments { get; } = new HMI.Core.Services.CriticalArguments();
     public ReportingService(IArgument[] arguments, IEnvironment environment, ITextResourceManager textResourceManager, int offset) : base(arguments, environment, textResourceManager)
     {
       Offset = offset;

@@ -88,6 +88,12 @@ namespace MFC400S.ER2_0_2
 
         public bool IsWriteLockRequired => false;
 
+        public bool CanUIPluginsAllwaysWriteToDeviceInSilSafeOperation => false;
+
+        public bool WarnPossibleMeasurementDataSuspending => true;
+
+        public HMI.Core.Services.CriticalArguments CriticalArguments { get; } = new HMI.Core.Services.CriticalArguments();
+
         /// <summary>
         /// Explicit implementation that exposes the typed argument through the contract's generic
         /// combo interface.

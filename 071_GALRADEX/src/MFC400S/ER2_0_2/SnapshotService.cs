@@ -3,6 +3,8 @@ using System.Linq;
 using DeviceSnapshotService.Contract;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
+using HMI.Core.IoCContainer;
+using HMI.Runtime.Mobile.Services;
 using TextResources;
 
 namespace MFC400S.ER2_0_2
@@ -28,7 +30,12 @@ namespace MFC400S.ER2_0_2
     /// <summary>
     /// Entry point through the context; the block is read from position 0 of the argument array.
     /// </summary>
-    public SnapshotService(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0) { }
+    public SnapshotService(IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
+    {
+      PathToKey = context.IoCContainer.Resolve<IPlatformService>().BaseFolderPath;
+    }
+
+    public string PathToKey { get; private set; }
 
     public int Offset { get; }
     public SnapshotService(IArgument[] arguments, IEnvironment environment, ITextResourceManager textResourceManager, int offset) : base(arguments, environment, textResourceManager)

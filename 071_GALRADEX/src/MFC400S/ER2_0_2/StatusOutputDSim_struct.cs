@@ -315,7 +315,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the OPC-item VarSimEnable.
         /// </summary>
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationEnabled
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled
         {
             get
             {
@@ -361,7 +361,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the OPC-item VarUnit.
         /// </summary>
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationUnit
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit
         {
             get
             {
@@ -372,7 +372,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets the OPC-item VarValid.
         /// </summary>
-        public IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> SimulationValid
+        public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationValid
         {
             get
             {

@@ -3,7 +3,6 @@ using System.Linq;
 using HMI.Core;
 using Components.Contract;
 using TextResources;
-using Communication.Lib.CIP;
 using HMI.Core.ContractGeneration;
 
 using SimulationService.Contract;

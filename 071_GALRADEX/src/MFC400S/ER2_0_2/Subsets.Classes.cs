@@ -4,7 +4,7 @@ namespace MFC400S.ER2_0_2
 	/// One selectable option whose fields are read from the data source by the key in id. Each
 	/// field is fetched at most once per instance and then cached.
 	/// </summary>
-	public class FmtInfgdc_53220_32_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_53220_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		/// <summary>
 		/// Source of the raw field values. Every lazy getter below passes it to the converter
@@ -99,7 +99,7 @@ namespace MFC400S.ER2_0_2
 		/// The interface sees T, not int. Each read converts the cached int again, so only the
 		/// lookup is cached, not this conversion.
 		/// </summary>
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
@@ -107,7 +107,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
@@ -117,7 +117,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
@@ -125,7 +125,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{
@@ -218,13 +218,13 @@ namespace MFC400S.ER2_0_2
 	/// Exposes the typed combo argument through the interface that uses
 	/// IStandardComboMember&lt;T&gt;, so UI code can work without knowing the concrete item type.
 	/// </summary>
-	public class Format_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Format_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class Format_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, Format_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public Format_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, Format_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<Format_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<Format_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
 		}
 
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get
 			{
@@ -238,13 +238,13 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{
 				// Re-yields the base AllValues on each enumeration, so it always reflects the
 				// current base sequence rather than a snapshot.
-				foreach (Components.Contract.IStandardComboMember<T> element in AllValues)
+				foreach (HMI.Core.ContractGeneration.IStandardComboMember<T> element in AllValues)
 				{
 					yield return element;
 				}
@@ -257,7 +257,7 @@ namespace MFC400S.ER2_0_2
 	/// Item type for Format&lt;T&gt;. It behaves exactly like the other item classes: lazy, cached
 	/// and unsynchronized field reads keyed by id.
 	/// </summary>
-	public class Format_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class Format_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -341,7 +341,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
@@ -350,7 +350,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
@@ -358,7 +358,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
@@ -366,7 +366,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{
@@ -439,13 +439,13 @@ namespace MFC400S.ER2_0_2
 		}
 	}
 
-	public class FmtInfgdc_53325_32_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_53325_32_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+	public class FmtInfgdc_53325_32_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, FmtInfgdc_53325_32_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
 	{
 		public FmtInfgdc_53325_32_ItemTypedArgument(HMI.Core.IArgument argument, TextResources.ITextResourceManager textResourceManager, HMI.Core.TypedArgumentConversion<T, FmtInfgdc_53325_32_Item<T>> toComboMember, HMI.Core.TypedArgumentConversion<FmtInfgdc_53325_32_Item<T>, T> fromComboMember, System.Collections.Generic.IEnumerable<FmtInfgdc_53325_32_Item<T>> allValues) : base(argument, textResourceManager, toComboMember, fromComboMember, allValues)
 		{
 		}
 
-		Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+		HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
 		{
 			get
 			{
@@ -459,11 +459,11 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		System.Collections.Generic.IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+		System.Collections.Generic.IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
 		{
 			get
 			{
-				foreach (Components.Contract.IStandardComboMember<T> element in AllValues)
+				foreach (HMI.Core.ContractGeneration.IStandardComboMember<T> element in AllValues)
 				{
 					yield return element;
 				}
@@ -476,7 +476,7 @@ namespace MFC400S.ER2_0_2
 	/// Item type for FmtInfgdc_53325_32&lt;T&gt;. Its fields are lazily read once per instance and
 	/// cached without locking.
 	/// </summary>
-	public class FmtInfgdc_53325_32_Item<T> : Components.Contract.IStandardComboMember<T>
+	public class FmtInfgdc_53325_32_Item<T> : HMI.Core.ContractGeneration.IStandardComboMember<T>
 	{
 		private HMI.Core.ContractGeneration.EnumFieldConverter.ValuesGetter dataGetter;
 		private string id;
@@ -560,7 +560,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		T Components.Contract.IStandardComboMember<T>.Value
+		T HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
 		{
 			get
 			{
@@ -569,7 +569,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Name
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
 		{
 			get
 			{
@@ -577,7 +577,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		TextResources.ITextResource Components.Contract.IStandardComboMember<T>.Help
+		TextResources.ITextResource HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
 		{
 			get
 			{
@@ -585,7 +585,7 @@ namespace MFC400S.ER2_0_2
 			}
 		}
 
-		string Components.Contract.IStandardComboMember<T>.ExtraInformation
+		string HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
 		{
 			get
 			{

@@ -89,7 +89,7 @@ namespace MFC400S.ER2_0_2
     /// 1 = TemperatureSimtp_Enabled_1    Simulation=On
     /// 
     /// </summary>
-    public class TemperatureSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, TemperatureSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>
+    public class TemperatureSimfmtInfEnabled_ItemTypedArgument<T> : HMI.Core.ComboTypedArgument<T, TemperatureSimfmtInfEnabled_Item<T>>, HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>
     {
         /// <summary>
         /// Initializes the enum
@@ -101,7 +101,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets and sets the value of the current argument as its display member
         /// </summary>
-        Components.Contract.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.ValueAsCombo
+        HMI.Core.ContractGeneration.IStandardComboMember<T> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.ValueAsCombo
         {
             get
             {
@@ -119,7 +119,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// Gets all values of the current argument as its display members
         /// </summary>
-        IEnumerable<Components.Contract.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, Components.Contract.IStandardComboMember<T>>.AllValues
+        IEnumerable<HMI.Core.ContractGeneration.IStandardComboMember<T>> HMI.Core.IComboTypedArgument<T, HMI.Core.ContractGeneration.IStandardComboMember<T>>.AllValues
         {
             get
             {

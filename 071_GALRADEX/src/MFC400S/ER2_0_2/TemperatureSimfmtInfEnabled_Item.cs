@@ -15,7 +15,7 @@ namespace MFC400S.ER2_0_2
     ///  <br />            
     /// Values may be processed           
     /// </summary>
-    public class TemperatureSimfmtInfEnabled_Item<T> : global::Components.Contract.IStandardComboMember<T>
+    public class TemperatureSimfmtInfEnabled_Item<T> : global::HMI.Core.ContractGeneration.IStandardComboMember<T>
     {
         
         /// <summary>
@@ -182,7 +182,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// The value of the element
         /// </summary>        
-        T global::Components.Contract.IStandardComboMember<T>.Value
+        T global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Value
         {
             get
             {
@@ -194,7 +194,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// The name of the element
         /// </summary>
-        TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Name
+        TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Name
         {
             get
             {
@@ -206,7 +206,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// The help of the element
         /// </summary>
-        TextResources.ITextResource global::Components.Contract.IStandardComboMember<T>.Help
+        TextResources.ITextResource global::HMI.Core.ContractGeneration.IStandardComboMember<T>.Help
         {
             get
             {
@@ -217,7 +217,7 @@ namespace MFC400S.ER2_0_2
         /// <summary>
         /// The extra information of the element
         /// </summary>
-        string global::Components.Contract.IStandardComboMember<T>.ExtraInformation
+        string global::HMI.Core.ContractGeneration.IStandardComboMember<T>.ExtraInformation
         {
             get
             {

@@ -140,7 +140,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Name_isParsed)
                 { 
                     _Name_isParsed = true; 
-                    _Name = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Name"); 
+                    _Name = EnumFieldConverter<string>.Convert(dataGetter, id, "Name"); 
                 }
                 return _Name; 
             }
@@ -156,7 +156,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Help_isParsed)
                 { 
                     _Help_isParsed = true; 
-                    _Help = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Help"); 
+                    _Help = EnumFieldConverter<string>.Convert(dataGetter, id, "Help"); 
                 }
                 return _Help; 
             }
@@ -173,7 +173,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Value_isParsed)
                 { 
                     _Value_isParsed = true; 
-                    _Value = EnumFieldConverter<int>.Convert.Invoke(dataGetter, id, "Value"); 
+                    _Value = EnumFieldConverter<int>.Convert(dataGetter, id, "Value"); 
                 }
                 return _Value; 
             }
@@ -189,7 +189,7 @@ namespace MFC400S.ER2_0_2
                 if (!_Image_isParsed)
                 { 
                     _Image_isParsed = true; 
-                    _Image = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "Image"); 
+                    _Image = EnumFieldConverter<string>.Convert(dataGetter, id, "Image"); 
                 }
                 return _Image; 
             }
@@ -205,7 +205,7 @@ namespace MFC400S.ER2_0_2
                 if (!_ExtraInformation_isParsed)
                 { 
                     _ExtraInformation_isParsed = true; 
-                    _ExtraInformation = EnumFieldConverter<string>.Convert.Invoke(dataGetter, id, "ExtraInformation"); 
+                    _ExtraInformation = EnumFieldConverter<string>.Convert(dataGetter, id, "ExtraInformation"); 
                 }
                 return _ExtraInformation; 
             }

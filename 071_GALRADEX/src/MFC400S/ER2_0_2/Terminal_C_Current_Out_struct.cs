@@ -2,15 +2,9 @@ using System;
 using System.Linq;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ContractGeneration.Field;
 using TextResources;
-using TextResourceNamespaces.Resources.GDC.Resx;
 using System.Collections.Generic;
-using HMI.Core.ContractGeneration.StructArray;
 using Components.Contract;
-using ChannelDescriptor = Communication.Contract.FieldData.ChannelDescriptor;
-using Communication.Plugin.TelegramFactory;
-using DataDictionary;
 using CurrentOutputService.Contract.GDC;
 
 namespace MFC400S.ER2_0_2
@@ -209,6 +203,31 @@ namespace MFC400S.ER2_0_2
                 // null, and callers must handle that.
                 return new[] { Alarm_Code_Custom, Alarm_Code_High_Fixed, Alarm_Code_Low_Fixed_Hart, Alarm_Code_Low_Fixed_Non_Hart }.FirstOrDefault(arg => arg.IsValid);
             }
+        }
+
+        double ICurrentOutputArgs.ErrorCurrent
+        {
+            get { return Alarm_Code_Custom.Value; }
+        }
+
+        public double PredifinedLowErrorCurrent
+        {
+            get { return (Alarm_Code_Low_Fixed_Hart.IsValid ? Alarm_Code_Low_Fixed_Hart : Alarm_Code_Low_Fixed_Non_Hart).Value; }
+        }
+
+        public double PredifinedHighErrorCurrent
+        {
+            get { return Alarm_Code_High_Fixed.Value; }
+        }
+
+        public IComboTypedArgument<int, IStandardComboMember<int>> ErrorCurrentSelection
+        {
+            get { return Alarm_Code_Select; }
+        }
+
+        public IEnumerable<IArgument> DependenciesResolvingRequiredArguments
+        {
+            get { return null; }
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using HMI.Core.ContractGeneration;
 using MeasurementValuesService.Contract.GDC;
 using TextResources;
 using Components.Contract;
-using HMIContracts.MFC400S.ER2_0_2.Contracts.GDC.ComponentsEx;
 
 namespace MFC400S.ER2_0_2
 {

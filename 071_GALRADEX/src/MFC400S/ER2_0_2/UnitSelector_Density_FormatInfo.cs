@@ -1,5 +1,4 @@
 using HMI.Core.ContractGeneration;
-using HMI.Core.ContractGeneration.EnumFieldConverter;
 using System.Collections;
 using System.Collections.Generic;
 using System.Resources;

@@ -5,7 +5,7 @@ namespace MFC400S.ER2_0_2 {
     using HMI.Core.ContractGeneration;
     using TextResources;
     using Components.Contract;
-    using SimulationService.Contract.GDC;
+    using global::SimulationService.Contract.GDC;
     /// <summary>
     /// Binds seven consecutive device arguments, starting at Offset, to typed accessors for the
     /// volume-flow simulation service. Slot order is fixed: enable, value, min range, max range,

@@ -1,6 +1,6 @@
 namespace MFC400S.ER2_0_2 {
     using System.Collections.Generic;
-    using Components.Contract;
+    using HMI.Core.ContractGeneration;
     using TextResources;
     using HMI.Core;
     /// <summary>

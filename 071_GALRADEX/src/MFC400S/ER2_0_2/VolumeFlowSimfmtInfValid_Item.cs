@@ -1,7 +1,7 @@
 namespace MFC400S.ER2_0_2 {
     using Components.Contract;
     using TextResources;
-    using HMI.Core.ContractGeneration.EnumFieldConverter;
+    using static HMI.Core.ContractGeneration.EnumFieldConverter;
     using HMI.Core.ContractGeneration;
     /// <summary>
     /// One validity option. Its fields are resolved by id on first access and then kept.

@@ -22,6 +22,7 @@ namespace MFC400S.ER2_0_2
                 return this.AccessRole_User_Fixed.RequiredAccessWrite;
             }
         }
+        public AccessRole RequiredReadAccessRole => this.AccessRole_User_Fixed.RequiredAccessRead;
         
         public int Offset { get; }
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using DeviceIdentificationService.Contract.GDC;
 using Components.Contract;
 
 namespace MFC400S.ER2_0_2
@@ -260,7 +259,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Generate from Variable WaaStatus.
 		/// </summary>
-		public HMI.Core.IComboTypedArgument<int, Components.Contract.IStandardComboMember<int>> AccessRoleStatus { get { return this.WaaStatus; } }
+		public HMI.Core.IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> AccessRoleStatus { get { return this.WaaStatus; } }
 	
 		/// <summary>
 		/// Generate from Variable WaaReqPw.
@@ -281,9 +280,9 @@ namespace MFC400S.ER2_0_2
 			// so callers must handle null.
 			switch (accessRole)
 			{
-				case HMI.Core.AccessRole.User:
+				case HMI.Core.AccessRole.Operator:
 					return this.WAA_Operator_Password;
-				case HMI.Core.AccessRole.Maintenance:
+				case HMI.Core.AccessRole.Expert:
 					return this.WAA_Expert_Password;
 			}
 	
@@ -299,7 +298,7 @@ namespace MFC400S.ER2_0_2
 			// Only User has a disable-password argument; all other roles give null.
 			switch (accessRole)
 			{
-				case HMI.Core.AccessRole.User:
+				case HMI.Core.AccessRole.Operator:
 					return this.WAA_Disable_Password;
 			}
 	
@@ -322,12 +321,12 @@ namespace MFC400S.ER2_0_2
 		{
 			// Only two pairs are allowed: Expert editing the User password and User editing its
 			// own; every other combination is refused.
-			if (role == HMI.Core.AccessRole.Expert && targetRole == HMI.Core.AccessRole.User)
+			if (role == HMI.Core.AccessRole.Service && targetRole == HMI.Core.AccessRole.Operator)
 			{
 				return true;
 			}
 	
-			if (role == HMI.Core.AccessRole.User && targetRole == HMI.Core.AccessRole.User)
+			if (role == HMI.Core.AccessRole.Operator && targetRole == HMI.Core.AccessRole.Operator)
 			{
 				return true;
 			}
@@ -353,7 +352,7 @@ namespace MFC400S.ER2_0_2
 		/// <summary>
 		/// Generate by component HMI.Core.Services.WriteLockService.Contract.AccessRoleConfiguration.
 		/// </summary>
-		public HMI.Core.Services.WriteLockService.Contract.PasswordType PasswordType => HMI.Core.Services.WriteLockService.Contract.PasswordType.Numeric;
+		public HMI.Core.Services.WriteLockService.Contract.PasswordType PasswordType => HMI.Core.Services.WriteLockService.Contract.PasswordType.Int;
 		/// <summary>
 		/// Generate by component HMI.Core.Services.WriteLockService.Contract.AccessRoleConfiguration.
 		/// </summary>
@@ -367,7 +366,7 @@ namespace MFC400S.ER2_0_2
 			// Only the User role reports an editable password.
 			switch (accessRole)
 			{
-				case HMI.Core.AccessRole.User:
+				case HMI.Core.AccessRole.Operator:
 					return true;
 			}
 	
@@ -382,7 +381,7 @@ namespace MFC400S.ER2_0_2
 			// Both branches return false, so this method gives false for every role.
 			switch (accessRole)
 			{
-				case HMI.Core.AccessRole.Maintenance:
+				case HMI.Core.AccessRole.Expert:
 					return false;
 			}
 			return false;
@@ -397,9 +396,9 @@ namespace MFC400S.ER2_0_2
 			// maps to the service password, not the expert one.
 			PasswordMap = new System.Collections.Generic.Dictionary<HMI.Core.AccessRole, HMI.Core.Services.WriteLockService.Contract.PasswordData>
 			{
-				{ HMI.Core.AccessRole.User, new HMI.Core.Services.WriteLockService.Contract.PasswordData(WAA_Operator_Password, WAA_Disable_Password) },
-				{ HMI.Core.AccessRole.Maintenance, new HMI.Core.Services.WriteLockService.Contract.PasswordData(WAA_Expert_Password, null) },
-				{ HMI.Core.AccessRole.Expert, new HMI.Core.Services.WriteLockService.Contract.PasswordData(WAA_Service_Password, null) },
+				{ HMI.Core.AccessRole.Operator, new HMI.Core.Services.WriteLockService.Contract.PasswordData(WAA_Operator_Password, WAA_Disable_Password) },
+				{ HMI.Core.AccessRole.Expert, new HMI.Core.Services.WriteLockService.Contract.PasswordData(WAA_Expert_Password, null) },
+				{ HMI.Core.AccessRole.Service, new HMI.Core.Services.WriteLockService.Contract.PasswordData(WAA_Service_Password, null) },
 			};
 		}
 		
@@ -412,20 +411,20 @@ namespace MFC400S.ER2_0_2
 			// e.g. Service becomes Expert and Manufacturer becomes Service.
 			switch ((DeviceModel.GenericDeviceModel.AccessLevel)accessLevelId)
 			{
-				case DeviceModel.GenericDeviceModel.AccessLevel.Observer:
-					return HMI.Core.AccessRole.Default;
-				case DeviceModel.GenericDeviceModel.AccessLevel.Operator:
+				case DeviceModel.GenericDeviceModel.AccessLevel.USER:
 					return HMI.Core.AccessRole.User;
-				case DeviceModel.GenericDeviceModel.AccessLevel.Maintenance:
-					return HMI.Core.AccessRole.Maintenance;
-				case DeviceModel.GenericDeviceModel.AccessLevel.Service:
+				case DeviceModel.GenericDeviceModel.AccessLevel.OPERATOR:
+					return HMI.Core.AccessRole.Operator;
+				case DeviceModel.GenericDeviceModel.AccessLevel.EXPERT:
 					return HMI.Core.AccessRole.Expert;
-				case DeviceModel.GenericDeviceModel.AccessLevel.Manufacturer:
+				case DeviceModel.GenericDeviceModel.AccessLevel.SERVICE:
 					return HMI.Core.AccessRole.Service;
+				case DeviceModel.GenericDeviceModel.AccessLevel.FACTORY:
+					return HMI.Core.AccessRole.Factory;
 			}
 	
 			// Any id outside the listed levels falls back to the least-privileged Default role.
-			return HMI.Core.AccessRole.Default;
+			return HMI.Core.AccessRole.User;
 		}
 	}
 }

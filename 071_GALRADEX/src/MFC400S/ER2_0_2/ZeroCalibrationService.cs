@@ -5,19 +5,10 @@ using System.Linq;
 using HMI.Core;
 using TextResources;
 using Components.Contract;
-using HMIContracts.Enums.Drivers;
-using CommandId;
-using HMIContracts.Enum.DataAccess;
 using HMI.Core.ContractGeneration;
-using GenericCalibration.Plugin.Contract.GDC;
 using GenericCalibration.Service.Contract.GDC;
 using HMIContracts.MFC400S.ER2_0_2.Contracts.GDC.ZeroCalibration;
 using HMIContracts.MFC400S.ER2_0_2.Contracts.GDC.ZeroCalibration.Internationalization;
-using HMIContracts.Enum.GDC;
-using HMIContracts.MFC400S.ER2_0_2.Contracts.GDC.FlowDeviation;
-using Components.GDC.Contract;
-using HMIContracts.MFC400S.ER2_0_2.Contracts.Identification;
-using HMIContracts.Mfc400s.ER2_0_2.Contracts.Identification;
 using System.Runtime.CompilerServices;
 
 namespace MFC400S.ER2_0_2
@@ -74,7 +65,7 @@ namespace MFC400S.ER2_0_2
             var enumContainer = new InitAutoCalibration_FormatInfo<T>("InitAutoCalibration", Environment, TextResourceManager);
             // Maps a raw value to the first list item with an equal value, or to null if none
             // match, and maps an item back by converting its int Value.
-            return new InitAutoCalibration_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 2], TextResourceManager, (a, v) => enumContainer.All.FirstOrDefault(e => ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
+            return new InitAutoCalibration_FormatInfo_ItemTypedArgument<T>(Arguments[Offset + 2], TextResourceManager, (a, v) => enumContainer.All.FirstOrDefault(e => HMI.Core.ContractGeneration.EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => HMI.Core.ContractGeneration.EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
         }
 
         public InitAutoCalibration_FormatInfo_ItemTypedArgument<int> _InitAutoCalibration;

@@ -92,6 +92,8 @@ namespace OpticheckDiagnosisService.Contracts.Xamarin
         /// </summary>
         public AccessRole RequiredWriteAccessRole { get => AccessRole_Operator_Fixed.RequiredAccessWrite; }
 
+        public AccessRole RequiredReadAccessRole { get => AccessRole_Operator_Fixed.RequiredAccessRead; }
+
         #endregion IAccessControl implementation
         #region ConstructorContext
 

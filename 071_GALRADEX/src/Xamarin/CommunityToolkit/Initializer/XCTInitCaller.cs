@@ -1,7 +1,5 @@
 namespace Xamarin.CommunityToolkit.Initializer
 {
-  using Xamarin.Forms;
-  using Xamarin.CommunityToolkit.Helpers;
   /// <summary>
   /// Contains method to call <see cref = "Xamarin.CommunityToolkit.Helpers.XCT.Init" />.
   /// </summary>

@@ -1,0 +1,11 @@
+// Stand-in written from its callers (the DeviceSnapshotService contract of the Level device, the
+// DeviceSnapshotService part): the contract of the device snapshot service.
+using HMI.Core.Services;
+
+namespace DeviceSnapshotService.Contract
+{
+    public interface IDeviceSnapshotContract : IServiceHmiContract
+    {
+        string PathToKey { get; }
+    }
+}

@@ -1,0 +1,88 @@
+using HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels.Picker;
+using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
+using HMI.Controls.Mobile.Parameters;
+using HMI.Controls.Mobile.Services;
+
+namespace Controls.Tests
+{
+    public class PopupAndParameterTests : AppHarness
+    {
+        private ParameterViewModelFactory Factory => Resolve<ParameterViewModelFactory>();
+        private Task<bool> Edit(IParameterViewModel parameter) => Resolve<ParameterEditor>().EditParameter(parameter);
+        private static MultiInputPopupViewModel Input => (MultiInputPopupViewModel)Shown.BindingContext;
+
+        // The tapped button's result comes back; a popup closed without one reports Discard.
+        [Fact]
+        public async Task ShowPopup_HandsBackTheTappedButton_AndDiscardWhenDismissed()
+        {
+            var popups = Resolve<IPopupService>();
+            var shown = popups.ShowPopup(Resolve<PopupViewModel>());
+            Tap(PopupResult.No);
+            Assert.Equal(PopupResult.No, await shown);
+
+            shown = popups.ShowPopup(Resolve<PopupViewModel>());
+            await Shown.CloseAsync();
+            Assert.Equal(PopupResult.Discard, await shown);
+        }
+
+        // An unsigned integer edits in a validatable entry bounded by the range: out of range it is
+        // invalid with the validator's text and OK does nothing; in range OK writes the number.
+        [Fact]
+        public async Task UIntParameter_EntryRejectsOutOfRange_AndOkWritesAValidValue()
+        {
+            var parameter = Factory.CreateUIntParameter("Count", 12, "s", 10, 20, false);
+            var edit = Edit(parameter);
+            var value = ((UIntegerInputPopupViewModelItem)Input.Items.Single()).ValidatableValue;
+
+            Type("25");
+            Assert.False(value.IsValid);
+            Assert.Equal(new[] { "The specified condition was not met for 'Text Value'." }, value.Errors);
+            Tap(PopupResult.Yes);
+            Assert.False(edit.IsCompleted);
+
+            Type("15");
+            Assert.True(value.IsValid);
+            Assert.Empty(value.Errors);
+            Tap(PopupResult.Yes);
+            Assert.True(await edit);
+            Assert.Equal(15u, parameter.Value);
+        }
+
+        // A string's range is its text length; the setter gets the confirmed text.
+        [Fact]
+        public async Task StringParameter_RangeBoundsTheLength_AndOkCallsTheSetter()
+        {
+            string written = null;
+            var edit = Edit(Factory.CreateStringParameter("Tag", "ab", "", v => written = v, 2, 4));
+
+            Type("abcde");
+            Assert.False(Input.CommitEnabled);
+            Type("abcd");
+            Tap(PopupResult.Yes);
+
+            Assert.True(await edit);
+            Assert.Equal("abcd", written);
+        }
+
+        // A value list opens a picker on the current key; the picked key goes to the setter.
+        [Fact]
+        public async Task SelectionParameter_PicksFromItsOptions()
+        {
+            int written = 0;
+            var parameter = Factory.CreateSelectionParameter("Mode", 2, new[] { (1, "one"), (2, "two"), (3, "three") }, v => written = v);
+            var edit = Edit(parameter);
+            var picker = (PickerViewModel<IntPickerViewModelItem>)Shown.BindingContext;
+            Assert.Equal(2, picker.SelectedItem.Key);
+
+            await ((PickerPopup)Shown).TapCommand.ExecuteAsync(picker.Items[2]);
+            Tap(PopupResult.Yes);
+
+            Assert.True(await edit);
+            Assert.Equal(3, written);
+            Assert.Equal("three", parameter.DisplayValue);
+        }
+    }
+}
