@@ -42,6 +42,8 @@ namespace HMI.Runtime.DeviceModel
 
             // Transient, so each resolve yields a fresh context over the shared environment.
             iocContainer.RegisterType<Context>(new IoCLifeTimeTransient());
+
+            TypedArgumentConversions.Defaults();
         }
     }
 }

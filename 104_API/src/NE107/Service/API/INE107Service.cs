@@ -1,7 +1,9 @@
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using System.Threading.Tasks;
 
 namespace NE107.Service.API
