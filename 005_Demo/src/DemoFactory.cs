@@ -1,5 +1,6 @@
+using Demo.Devices;
+using HMI.Runtime.Mobile.Services;
 using LorroVex.Application.Interfaces;
-using MIRETO.Services.Infrastructure;
 
 namespace Demo
 {
@@ -8,10 +9,17 @@ namespace Demo
     /// </summary>
     public class DemoFactory: IDemoFactory
     {
-        public IKBle CreateLorroVexDemo()
+        private readonly IDevices devices;
+
+        public DemoFactory(IDevices devices)
+        {
+            this.devices = devices;
+        }
+
+        public IKBle CreateDemoLorroVex()
         {
             // Each call builds a fresh LorroVexService; no instance is cached or shared.
-            return new LorroVexService();
+            return new LorroVexService(devices);
         }
     }
 }

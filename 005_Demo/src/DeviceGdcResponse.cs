@@ -1,5 +1,4 @@
-using GdcLib;
-using GdcLib.GdcResponse;
+using SYSALIX.Library;
 using LorroVex.Application;
 using LorroVex.Transaction.Gdc;
 

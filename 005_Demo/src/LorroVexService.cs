@@ -4,10 +4,10 @@ namespace Demo {
 	using System.Collections.ObjectModel;
 	using System.Linq;
 	using System.Threading.Tasks;
-	using DeviceData;
 	using DeviceMetaInfo;
+	using Devices;
 	using Mocks;
-	using GdcLib;
+	using SYSALIX.Library;
 	using LorroVex.Application;
 	using LorroVex.Application.Interfaces;
 	using LorroVex.Transaction.Gdc;
@@ -15,21 +15,20 @@ namespace Demo {
 
 	/// <summary>
 	/// Provides a simulated implementation of <see cref="IKBle"/> to be used in place of the
-	/// LorroVex library. Scanning yields a fixed set of sample devices and requests are answered
-	/// from canned responses per device type.
+	/// LorroVex library. Scanning yields the demo devices of <see cref="IDevices"/> and requests are
+	/// answered from the canned responses of each demo device.
 	/// </summary>
 	internal class LorroVexService : IKBle {
 
 		// Since LorroVex holds other members (like containing the current device in a BluetoothDevice type)
 		// we need to keep our own references to external dependencies
 		private IKBleDevice _connectedDevice = null;
-		private readonly IDictionary<DeviceType, IDeviceHandler> _deviceDictionary;
+		private readonly IDevices _devices;
 		private event EventHandler _connectionLostCallback;
 		private event EventHandler _disconnectedCallback;
 		private event ConnectionTimeoutEventHandler _connectionTimeoutCallback;
 		private event EventHandler _deviceStateChangedCallback;
 		private readonly ObservableCollection<IKBleDevice> _availableDevices;
-		private readonly ObservableCollection<JaldetoBleDevice> _sampleDevices;
 		/// <summary>
 		/// Starts as a stub so ResultCallback is never null before a caller assigns one.
 		/// </summary>
@@ -43,19 +42,10 @@ namespace Demo {
 		/// <summary>
 		/// Creates a new instance of <see cref="LorroVexService"/>.
 		/// </summary>
-		public LorroVexService() {
+		public LorroVexService(IDevices devices) {
 			// Initialize device detail access
-			this._deviceDictionary = new Dictionary<DeviceType, IDeviceHandler>() {
-				{ DeviceType.DT_HC80, new BroadcastDeviceHandler() },
-				{ DeviceType.DT_HC100, new DeviceReader() }
-			};
+			this._devices = devices;
 			this._availableDevices = new ObservableCollection<IKBleDevice>();
-			this._sampleDevices = new ObservableCollection<JaldetoBleDevice>() {
-				JaldetoBleDevice.CreateConfiguredDevice(FakeDeviceMetaInfo.CreateSampleDevice("DeviceTwo #500"), FakeBleDevice.CreateSampleBleDevice(), -70),
-				JaldetoBleDevice.CreateConfiguredDevice(FakeDeviceMetaInfo.CreateSampleDevice("DeviceTwo #510"), FakeBleDevice.CreateSampleBleDevice(), -75),
-				JaldetoBleDevice.CreateAlternateConfiguredDevice(FakeDeviceMetaInfo.CreateAlternateSampleDevice("DeviceOne #245"), FakeBleDevice.CreateAlternateBleDevice(), -80),
-				JaldetoBleDevice.CreateAlternateConfiguredDevice(FakeDeviceMetaInfo.CreateAlternateSampleDevice("DeviceOne #236"), FakeBleDevice.CreateAlternateBleDevice(), -85)
-			};
 			// A no-op handler so ErrorResponseCallback can be invoked without a null check.
 			this._errorResponseCallback = (arg1, arg2) => { };
 		}
@@ -135,11 +125,11 @@ namespace Demo {
 			} else {
 				connected = false;
 			}
-			// A failed connect always reports UnableToEstablishConnection, whatever the device's
+			// A failed connect always reports Undefined, whatever the device's
 			// reason.
 			return connected
-				? (true, LorroVexError.NONE)
-				: (false, LorroVexError.UnableToEstablishConnection);
+				? (true, LorroVexError.None)
+				: (false, LorroVexError.Undefined);
 		}
 
 		/// <inheritdoc />
@@ -156,13 +146,12 @@ namespace Demo {
 
 		/// <inheritdoc />
 		public async Task<bool> ScanForDevices(DeviceDiscoveredEventHandler deviceDiscovered) {
-			// Every call appends all four sample devices again, so repeated scans leave duplicates
-			// in the available-devices collection.
-			foreach (var dd in _sampleDevices) {
+			// Every call appends all demo devices again, so repeated scans leave duplicates in the
+			// available-devices collection.
+			foreach (var dd in _devices.DemoDevices.Select(demoDevice => demoDevice.LorroVexDevice)) {
 				_availableDevices.Add(dd);
 				deviceDiscovered(this, new DeviceDiscoveredEventArgs(dd));
-				// The half-second pause between devices lets a full scan take about two seconds,
-				// independent of ScanTimeout.
+				// The half-second pause between devices is independent of ScanTimeout.
 				await Task.Delay(500);
 			}
 			return true;
@@ -197,9 +186,10 @@ namespace Demo {
 				responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber,
 					new LorroVexGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber, new byte[] {})));
 			else {
-				// A device type with no handler registered (anything other than DT_HC80 or
-				// DT_HC100) receives no callback at all, yet the method still returns true.
-				if (_deviceDictionary.TryGetValue(device.DeviceMetaInfo.DeviceType, out var dev)) {
+				// A device that is not one of the demo devices receives no callback at all, yet the
+				// method still returns true.
+				var dev = _devices.DemoDevices.FirstOrDefault(demoDevice => demoDevice.LorroVexDevice.SerialNumber == device.SerialNumber);
+				if (dev != null) {
 					// Stored responses are keyed as "object.sub", e.g. object 4 with sub 2 gives
 					// the key "4.2".
 					var key = String.Format("{0}.{1}", gdcRequest.ObjectNumber, gdcRequest.SubNumber);
@@ -207,7 +197,13 @@ namespace Demo {
 					// in both is answered with the measurement payload.
 					if (dev.MeasurementResponses.TryGetValue(key, out var value)) {
 						responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber,
-							new LorroVexGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber, value.Payload)));
+							new LorroVexGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber, value.Response)));
+						return true;
+					}
+
+					if (dev.PollDataResponses.TryGetValue(key, out var pollData)) {
+						responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber,
+							new LorroVexGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber, pollData.Response)));
 						return true;
 					}
 
@@ -217,11 +213,11 @@ namespace Demo {
 						return true;
 					}
 
-					// A registered device type with no stored entry for the key still gets a
+					// A demo device with no stored entry for the key still gets a
 					// reply: a success result with no error.
 					responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber,
 						new DeviceGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber,
-							GdcResponse.GdcResultType.SUCCESS, GdcResponse.GdcErrorType.NONE)));
+							GdcResponse.GdcResultType.Success, GdcResponse.GdcErrorType.None)));
 				}
 			}
 			return true;

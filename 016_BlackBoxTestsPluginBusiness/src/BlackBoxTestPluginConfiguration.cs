@@ -1,4 +1,3 @@
-using Prism.Ioc;
 using HMI.Core;
 using HMI.Core.BlackBoxTests;
 using HMI.Base.Communication;
@@ -17,8 +16,8 @@ namespace BlackBoxTestsPlugin.Business
         public BlackBoxTestSettings(
             HostType hostType,
             BusType comProt,
-            DeviceType deviceType = DeviceMetaInfo.DeviceType.None,
-            BLEConnection bleConnection = HMI.Core.Services.DeviceIdentification.ServiceModel.BLEConnection.ProtocolV3,
+            DeviceType deviceType = DeviceMetaInfo.DeviceType.Unknown,
+            BLEConnection bleConnection = HMI.Core.Services.DeviceIdentification.ServiceModel.BLEConnection.ON,
             bool silSupported = false,
             string deviceTag = "")
         {
@@ -40,22 +39,6 @@ namespace BlackBoxTestsPlugin.Business
         {
             switch(deviceType)
             {
-                case DeviceMetaInfo.DeviceType.TabletderPhone:
-                    {
-                        return BlackBoxTestDeviceType.DerPhone;
-                    }
-                case DeviceMetaInfo.DeviceType.TabletSurface:
-                    {
-                        return BlackBoxTestDeviceType.Surface;
-                    }
-                case DeviceMetaInfo.DeviceType.TabletAndroid:
-                    {
-                        return BlackBoxTestDeviceType.Android;
-                    }
-                case DeviceMetaInfo.DeviceType.TabletIos:
-                    {
-                        return BlackBoxTestDeviceType.Ios;
-                    }
                 // DeviceType.None and every non-tablet device type fall through to All, which
                 // means no device-specific restriction.
                 default:
@@ -69,28 +52,6 @@ namespace BlackBoxTestsPlugin.Business
         {
             switch(type)
             {
-                case BusType.TCP:
-                    {
-                        return BlackBoxTestCommunicationProtocol.Tachoscan;
-                    }
-                case BusType.UMB:
-                    {
-                        return BlackBoxTestCommunicationProtocol.Pbt;
-                    }
-                case BusType.UMB_Local:
-                    {
-                        return BlackBoxTestCommunicationProtocol.PbtLocal;
-                    }
-                case BusType.Stp:
-                    {
-                        return BlackBoxTestCommunicationProtocol.Stp;
-                    }
-                // The local TCP bus shares Tachoscan with remote TCP, so tests cannot tell the two
-                // apart. UMB, by contrast, keeps a separate local value.
-                case BusType.TCP_Local:
-                    {
-                        return BlackBoxTestCommunicationProtocol.Tachoscan;
-                    }
                 // Any bus type not listed above gives None instead of throwing, so the constructor
                 // always succeeds.
                 default:
@@ -104,22 +65,10 @@ namespace BlackBoxTestsPlugin.Business
         {
             switch (hostType)
             {
-                case HMI.Core.HostType.Desktop:
-                    {
-                        return BlackBoxTestHostType.Desktop;
-                    }
-                case HMI.Core.HostType.Tablet:
-                    {
-                        return BlackBoxTestHostType.Tablet;
-                    }
                 // The Mobile host is reported as Touch; the other host types keep their names.
                 case HMI.Core.HostType.Mobile:
                     {
                         return BlackBoxTestHostType.Touch;
-                    }
-                case HMI.Core.HostType.Embedded:
-                    {
-                        return BlackBoxTestHostType.Embedded;
                     }
                 // An unlisted host type becomes None rather than raising an error.
                 default:
@@ -138,7 +87,7 @@ namespace BlackBoxTestsPlugin.Business
             // Only BLEConnection.None counts as off. Every other value becomes ProtocolV4,
             // including the parameter's default ProtocolV3, so an omitted argument yields
             // ProtocolV4.
-            var onOff = type == HMI.Core.Services.DeviceIdentification.ServiceModel.BLEConnection.None ? "off" : "on";
+            var onOff = type == HMI.Core.Services.DeviceIdentification.ServiceModel.BLEConnection.OFF ? "off" : "on";
             switch (onOff)
             {
                 case "off":

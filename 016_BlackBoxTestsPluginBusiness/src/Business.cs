@@ -5,14 +5,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using BlackBoxTestsPlugin.Business.Interfaces;
 using BlackBoxTestsPlugin.Contract;
-using BlackBoxTestsPlugin.Contract.StartUp;
 using HMI.Core;
 using HMI.Core.IoCContainer;
 using HMI.Core.RuntimeHelpers;
 using HMI.Core.Services;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
 using HMI.Core.Services.Events.SIL;
-using HMI.Core.Services.Resources;
 using HMI.Core.Services.SIL.ServiceModel;
 using HMI.Core.Utils;
 using LogLibrary;
@@ -69,12 +67,12 @@ namespace BlackBoxTestsPlugin.Business
         /// Synchronous startup builds settings from fixed defaults without querying the device;
         /// ReadAndApplyTestFiltersAsync later replaces them with values read from the device.
         /// </summary>
-        private ITestTarget CreateTestBuilder() => new BlackBoxTestSettings(context.RunningHost, context.CommunicationBus, DeviceMetaInfo.DeviceType.SystemUnderTest, BLEConnection.SiemensLogoMini, false, "");
+        private ITestTarget CreateTestBuilder() => new BlackBoxTestSettings(context.RunningHost, context.CommunicationBus, DeviceMetaInfo.DeviceType.Unknown, BLEConnection.Unknown, false, "");
 
         private async Task<ITestTarget> CreateTestBuilderAsync()
         {
-            DeviceMetaInfo.DeviceType deviceType = DeviceMetaInfo.DeviceType.SystemUnderTest;
-            BLEConnection bLEConnection = BLEConnection.SiemensLogoMini;
+            DeviceMetaInfo.DeviceType deviceType = DeviceMetaInfo.DeviceType.Unknown;
+            BLEConnection bLEConnection = BLEConnection.Unknown;
             string deviceTag = "";
             bool isSIL = false;
 

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Prism.Events;
 using LogLibrary;
 using BlackBoxTestsPlugin.Business.Interfaces;
+using BlackBoxTestsPlugin.Business.TestAssembly;
 
 namespace BlackBoxTestsPlugin.Business
 {

@@ -193,7 +193,7 @@ namespace BlackBoxTestsPlugin.Business
         /// </summary>
         public bool Stop()
         {
-            SetStatus(TestsRunnerStatus.Stopping);
+            SetStatus(TestsRunnerStatus.PendingStop);
             lock (syncRoot)
             {
                 if (cancellationTokenSource != null)

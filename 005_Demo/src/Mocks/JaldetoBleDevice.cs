@@ -42,6 +42,8 @@ namespace Demo.Mocks
 
         public bool IsJaldetoDevice => true;
 
+        public bool IsConnected => ConnectionState == DeviceConnectionState.Connected;
+
         public DeviceConnectionState ConnectionState { get; private set; }
 
         public DeviceVersionDetails VersionDetails { get; private set; }

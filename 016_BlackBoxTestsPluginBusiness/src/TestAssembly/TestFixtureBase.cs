@@ -164,6 +164,28 @@ namespace BlackBoxTestsPlugin.Business.TestAssembly
             return result;
         }
 
+        private void ProcessAttribute(MethodInfo methodInfo, Attribute attribute)
+        {
+            switch (attribute)
+            {
+                case BlackBoxTestAttribute testAttribute:
+                    ProcessMethod(methodInfo, testAttribute);
+                    break;
+                case BlackBoxTestSetUpAttribute _:
+                    sharedSetUp = GetSetUpMethod(methodInfo, "SetUp");
+                    break;
+                case BlackBoxTestTearDownAttribute _:
+                    sharedTearDown = CreateTearDownMethod(methodInfo, "TearDown");
+                    break;
+                case BlackBoxTestOneTimeSetUpAttribute _:
+                    SetUp = GetSetUpMethod(methodInfo, "OneTimeSetUp");
+                    break;
+                case BlackBoxTestOneTimeTearDownAttribute _:
+                    TearDown = CreateTearDownMethod(methodInfo, "OneTimeTearDown");
+                    break;
+            }
+        }
+
         private void ProcessMethod(MethodInfo methodInfo, BlackBoxTestAttribute identity)
         {
             ITestFilter blackBoxTestsFilter = TryCreateMethodFilter(identity);
