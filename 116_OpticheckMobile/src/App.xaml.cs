@@ -68,19 +68,19 @@ public partial class App : Application
 
     public void LogUnhandledException(Exception e)
     {
-        this.miretoLogger.Log(LogLevel.Error, "Unhandled", e);
+        this.miretoLogger.Log(LogLevel.ERROR, "Unhandled", e);
     }
 
     public void LogTaskSchedulerException(Exception e)
     {
-        this.miretoLogger.Log(LogLevel.Error, "TaskScheduler", e);
+        this.miretoLogger.Log(LogLevel.ERROR, "TaskScheduler", e);
     }
 
     public static void SetupDependencies(IIoCContainer ioCContainer)
     {
         // DependencyService resolves through the container. Unregistered types give null instead
         // of an exception, which is why later lookups use ?. on the result.
-        DependencyResolver.ResolveUsing(x => { return ioCContainer.IsRegistered(x) ? ioCContainer.Resolve(x) : null; });
+        DependencyResolver.ResolveUsing(x => { return ioCContainer.IsRegistered(x, null) ? ioCContainer.Resolve(x, null) : null; });
 
         ioCContainer.RegisterType<ILoggerService, LoggerService>(new IoCLifeTimePerContainer());
         // Resolved right away so it can be attached as a handler to the logger before that logger
@@ -211,7 +211,7 @@ public partial class App : Application
             // A dismissed popup gives a null result and is treated as not accepted. If acceptance
             // was already stored, declining here still returns true.
             var popupResult = await Application.Current.MainPage.ShowPopupAsync(mainPage) as HMI.Controls.Mobile.Services.PopupResult?;
-            if (popupResult == HMI.Controls.Mobile.Services.PopupResult.Positive)
+            if (popupResult == HMI.Controls.Mobile.Services.PopupResult.Yes)
             {
                 ppAccepted = true;
                 Preferences.Set(OpticheckMobile.Constants.APP_PRIVACY_POLICY, ppAccepted);

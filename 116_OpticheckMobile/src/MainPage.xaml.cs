@@ -1,5 +1,4 @@
 using HMI.Controls.Mobile.CustomFlyoutPage;
-using HMI.Controls.Mobile.CustomFlyoutPage.Interfaces;
 using OpticheckMobile.ViewModels;
 using OpticheckMobile.UI.Pages;
 using OpticheckMobile.UI.Pages.Devices;

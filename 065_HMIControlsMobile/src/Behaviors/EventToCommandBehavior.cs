@@ -8,7 +8,7 @@ namespace HMI.Controls.Mobile.Behaviors
 {
     /// <summary>
     /// Runs Command when the event named by EventName fires on the attached view. The parameter is
-    /// CommandParameter when it is not null, otherwise the event arguments.
+    /// CommandParameter when it is not null, otherwise the event arguments (through Converter when set).
     /// </summary>
     public class EventToCommandBehavior : BehaviorBase<VisualElement>
     {
@@ -20,6 +20,9 @@ namespace HMI.Controls.Mobile.Behaviors
 
         public static readonly BindableProperty CommandParameterProperty =
             BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(EventToCommandBehavior));
+
+        public static readonly BindableProperty ConverterProperty =
+            BindableProperty.Create(nameof(Converter), typeof(IValueConverter), typeof(EventToCommandBehavior));
 
         private EventInfo eventInfo;
         private Delegate eventHandler;
@@ -40,6 +43,15 @@ namespace HMI.Controls.Mobile.Behaviors
         {
             get => GetValue(CommandParameterProperty);
             set => SetValue(CommandParameterProperty, value);
+        }
+
+        /// <summary>
+        /// Turns the event arguments into the command parameter when no CommandParameter is set.
+        /// </summary>
+        public IValueConverter Converter
+        {
+            get => (IValueConverter)GetValue(ConverterProperty);
+            set => SetValue(ConverterProperty, value);
         }
 
         protected override void OnAttachedTo(VisualElement bindable)
@@ -63,7 +75,8 @@ namespace HMI.Controls.Mobile.Behaviors
 
         private void OnEvent(object sender, object eventArgs)
         {
-            object parameter = CommandParameter ?? eventArgs;
+            object parameter = CommandParameter
+                ?? (Converter != null ? Converter.Convert(eventArgs, typeof(object), null, System.Globalization.CultureInfo.CurrentUICulture) : eventArgs);
             if (Command?.CanExecute(parameter) == true)
             {
                 Command.Execute(parameter);

@@ -1,7 +1,5 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Platform;
-using OpticheckMobile.Pages;
-using CommunityToolkit.Maui.Extensions;
 
 namespace OpticheckMobile.Effects
 {

@@ -53,7 +53,7 @@ namespace OpticheckMobile.Services
                 return true;
             }
 
-            DependencyService.Resolve<INotificationService>().ShowNotification(this.localizationService.Texts.notification_app_exit.Value, NotificationLevel.Information, 3000);
+            DependencyService.Resolve<INotificationService>().ShowNotification(this.localizationService.Texts.notification_app_exit.Value, NotificationLevel.Info, 3000);
             appExitFlag = true;
             RunAppExitWatcher(AppExitDelay);
             return false;

@@ -2,6 +2,7 @@ using HMI.Runtime.DeviceModel.Services;
 using HMI.Runtime.Mobile.Services;
 using LogLibrary;
 using System.Globalization;
+using Microsoft.Maui.Storage;
 
 namespace OpticheckMobile.Services
 {

@@ -27,7 +27,7 @@ namespace OpticheckMobile.Services
         /// Keyed by transaction id; each list holds every recorded result for that id, in arrival
         /// order.
         /// </summary>
-        private readonly IDictionary<string, IList<TransactionResult>> transactionRecords;
+        private readonly IDictionary<string, IList<TransactionMonitor.TransactionResult>> transactionRecords;
 
         public DeveloperToolsService(DataIdGenerator dataIdGenerator, Func<IDataManager> dataManagerResolver, IFileService fileService, INotificationService notificationService)
         {
@@ -35,7 +35,7 @@ namespace OpticheckMobile.Services
             this.dataManagerResolver = dataManagerResolver ?? throw new ArgumentNullException(nameof(dataManagerResolver));
             this.fileService = fileService ?? throw new ArgumentNullException(nameof(fileService));
             this.notificationService = notificationService ?? throw new ArgumentNullException(nameof(notificationService));
-            this.transactionRecords = new Dictionary<string, IList<TransactionResult>>();
+            this.transactionRecords = new Dictionary<string, IList<TransactionMonitor.TransactionResult>>();
         }
 
         public bool IsTransactionMonitorRunning { get; private set; }
@@ -65,7 +65,7 @@ namespace OpticheckMobile.Services
             string outputFilePath = this.BuildTransactionRecordsFileName();
             string outputFileContent = this.BuildTransactionRecords();
             await this.fileService.SaveFile(outputFilePath, outputFileContent);
-            notificationService.ShowNotification($"Transaction records saved in {outputFilePath}", NotificationLevel.Information, 3000);
+            notificationService.ShowNotification($"Transaction records saved in {outputFilePath}", NotificationLevel.Info, 3000);
         }
 
         public async Task ExportTransactionExecutions()
@@ -73,7 +73,7 @@ namespace OpticheckMobile.Services
             string outputFilePath = this.BuildTransactionExecutionsFileName();
             string outputFileContent = this.BuildTransactionExecutions();
             await this.fileService.SaveFile(outputFilePath, outputFileContent);
-            notificationService.ShowNotification($"Transaction executions saved in {outputFilePath}", NotificationLevel.Information, 3000);
+            notificationService.ShowNotification($"Transaction executions saved in {outputFilePath}", NotificationLevel.Info, 3000);
         }
 
         /// <summary>
@@ -84,11 +84,11 @@ namespace OpticheckMobile.Services
             string demoFilePath = this.BuildDemoTransactionsFileName();
             string demoFileContent = this.BuildDemoTransactions();
             await this.fileService.SaveFile(demoFilePath, demoFileContent);
-            notificationService.ShowNotification($"Demo transactions saved in {demoFilePath}", NotificationLevel.Information, 3000);
+            notificationService.ShowNotification($"Demo transactions saved in {demoFilePath}", NotificationLevel.Info, 3000);
             demoFilePath = this.BuildDemoTransactionsPollDataFileName();
             demoFileContent = this.BuildDemoTransactionsPollData();
             await this.fileService.SaveFile(demoFilePath, demoFileContent);
-            notificationService.ShowNotification($"Demo transactions poll data saved in {demoFilePath}", NotificationLevel.Information, 3000);
+            notificationService.ShowNotification($"Demo transactions poll data saved in {demoFilePath}", NotificationLevel.Info, 3000);
         }
 
         public async Task DirectWrite(uint objNo, uint subNo, byte[] payload)
@@ -109,7 +109,7 @@ namespace OpticheckMobile.Services
             dataManager.DirectWrite(objectNumber, payload, (status, error) =>
             {
                 tcs.SetResult();
-                notificationService.ShowNotification($"Write status: {status}", NotificationLevel.Information, 3000);
+                notificationService.ShowNotification($"Write status: {status}", NotificationLevel.Info, 3000);
             });
 
             await tcs.Task;
@@ -125,7 +125,7 @@ namespace OpticheckMobile.Services
             IDataManager? dataManager = DependencyService.Resolve<IDataManager>();
             if (dataManager == null)
             {
-                notificationService.ShowNotification($"No connected device!", NotificationLevel.Information, 3000);
+                notificationService.ShowNotification($"No connected device!", NotificationLevel.Info, 3000);
                 return;
             }
 
@@ -146,11 +146,11 @@ namespace OpticheckMobile.Services
             var result = await taskResult.Task;
             if (result.Success)
             {
-                this.notificationService.ShowNotification("Coldstart succeeded!", NotificationLevel.Information, 3000);
+                this.notificationService.ShowNotification("Coldstart succeeded!", NotificationLevel.Info, 3000);
             }
             else
             {
-                this.notificationService.ShowNotification("Coldstart failed!", NotificationLevel.Information, 3000);
+                this.notificationService.ShowNotification("Coldstart failed!", NotificationLevel.Info, 3000);
             }
 
             return;
@@ -161,7 +161,7 @@ namespace OpticheckMobile.Services
 
         }
 
-        private void OnTransactionEnded(string transactionId, TransactionResult transactionResult)
+        private void OnTransactionEnded(string transactionId, TransactionMonitor.TransactionResult transactionResult)
         {
             if (this.transactionRecords.TryGetValue(transactionId, out var transactionResults))
             {
@@ -169,7 +169,7 @@ namespace OpticheckMobile.Services
             }
             else
             {
-                this.transactionRecords.Add(transactionId, new List<TransactionResult>() { transactionResult });
+                this.transactionRecords.Add(transactionId, new List<TransactionMonitor.TransactionResult>() { transactionResult });
             }
         }
 
@@ -216,7 +216,7 @@ namespace OpticheckMobile.Services
             foreach (var transactionResults in this.transactionRecords)
             {
                 string transactionId = transactionResults.Key;
-                IList<TransactionResult> transactionResultList = transactionResults.Value;
+                IList<TransactionMonitor.TransactionResult> transactionResultList = transactionResults.Value;
                 int count = transactionResultList.Count;
                 // Integer division truncates: durations 10, 11 and 11 give 32 / 3 = 10. Every
                 // recorded list holds at least one entry, so count is never zero.
@@ -233,7 +233,7 @@ namespace OpticheckMobile.Services
             foreach (var transactionResults in this.transactionRecords)
             {
                 string transactionId = transactionResults.Key;
-                IList<TransactionResult> transactionResultList = transactionResults.Value;
+                IList<TransactionMonitor.TransactionResult> transactionResultList = transactionResults.Value;
                 // Reset per transaction id, so duplicates are skipped only within one id; the
                 // first result for a data id wins.
                 var processedIds = new HashSet<string>();
@@ -254,7 +254,7 @@ namespace OpticheckMobile.Services
 
         private string BuildDemoTransactionsPollData()
         {
-            bool IsDemoTransactionPollData(IList<TransactionResult> transactionResults)
+            bool IsDemoTransactionPollData(IList<TransactionMonitor.TransactionResult> transactionResults)
             {
                 // Poll data means more than one result for an id and none of them carrying request
                 // bytes.
@@ -270,7 +270,7 @@ namespace OpticheckMobile.Services
             foreach (var tr in this.transactionRecords)
             {
                 string transactionId = tr.Key;
-                IList<TransactionResult> transactionResults = tr.Value;
+                IList<TransactionMonitor.TransactionResult> transactionResults = tr.Value;
                 if (IsDemoTransactionPollData(transactionResults))
                 {
                     int counter = 0;
@@ -291,7 +291,7 @@ namespace OpticheckMobile.Services
             return sb.ToString();
         }
 
-        private string BuildTransactionResult(string transactionId, TransactionResult transactionResult)
+        private string BuildTransactionResult(string transactionId, TransactionMonitor.TransactionResult transactionResult)
         {
             var sb = new StringBuilder();
 

@@ -53,8 +53,11 @@ public sealed class LorroVexManager : IKBleManager, IDisposable
 
 	private void OnLoggingStateChanged(object sender, EventArgs e)
 	{
-		// Applies to whichever instance is current, including a demo one.
-		LorroVex.SetLogEnabled(appSettingsService.IsLoggingEnabled);
+		// LorroVex takes its log handler only when it is built, so a logging toggle builds a new
+		// instance, as a demo-mode toggle does.
+		LorroVex = CreateLorroVex();
+
+		ImplementationChanged?.Invoke(this, LorroVex);
 	}
 
 	private IKBle CreateLorroVex()
@@ -64,11 +67,9 @@ public sealed class LorroVexManager : IKBleManager, IDisposable
 			return demoFactory.CreateDemoLorroVex();
 		}
 
-		var lorroVex = new global::LorroVex.Application.LorroVex(bluetoothLE, true, LogHandler);
-
-		// Only the real instance gets the logging flag at creation; the demo branch returns before
-		// this line.
-		lorroVex.SetLogEnabled(appSettingsService.IsLoggingEnabled);
+		// Only the real instance gets the log handler, and only while logging is enabled; the demo
+		// branch returns before this line.
+		var lorroVex = new global::LorroVex.Application.LorroVex(bluetoothLE, true, appSettingsService.IsLoggingEnabled ? LogHandler : null);
 
 		return lorroVex;
 	}
@@ -80,7 +81,7 @@ public sealed class LorroVexManager : IKBleManager, IDisposable
 		args.Handled = true;
 		if (args.MessageType == "Error" || args.MessageType == "Exception" || args.MessageType == "Unknown")
 		{
-			loggerService.Log(LogLevel.Error, $"Thread [{args.ThreadId}] {args.CallerTypeName}.{args.CallerMemberName}: {args.Message}");
+			loggerService.Log(LogLevel.ERROR, $"Thread [{args.ThreadId}] {args.CallerTypeName}.{args.CallerMemberName}: {args.Message}");
 		}
 	}
 }

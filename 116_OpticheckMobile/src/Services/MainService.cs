@@ -78,7 +78,7 @@ namespace OpticheckMobile.Services
 
 		public async Task<bool> ConnectAndLoadModel(IKBleDevice device)
 		{
-			await busyPageService.SetSubtitle(translations.dialog_connect.Value).SetAnimationType(BusyPageAnimationType.None).Show();
+			await busyPageService.SetSubtitle(translations.dialog_connect.Value).SetAnimationType(BusyPageAnimationType.BusyIndicator).Show();
 
 			if (IsOnline)
 			{
@@ -88,7 +88,7 @@ namespace OpticheckMobile.Services
 			}
 
 			var error = await bleService.Connect(device);
-			if (error != ConnectionError.None)
+			if (error != ConnectionError.NoError)
 			{
 				await busyPageService.Hide();
 				await ShowConnectionErrorPopup(GetMessageFor(error));
@@ -105,9 +105,9 @@ namespace OpticheckMobile.Services
 			{
 				// Only OffSupported offers a way to continue; NotSupported always aborts, whatever
 				// the popup returns.
-				bool canContinue = compatibilityError == CompatibilityError.OffSupported;
+				bool canContinue = compatibilityError == CompatibilityError.OfficialyNotSupported;
 				PopupResult popupResult = await ShowCompatibilityPopup(GetMessageFor(compatibilityError), canContinue);
-				continueConnect = canContinue && popupResult == PopupResult.Positive;
+				continueConnect = canContinue && popupResult == PopupResult.Yes;
 			}
 
 			if (!continueConnect)
@@ -124,7 +124,7 @@ namespace OpticheckMobile.Services
 				busyPageService.SetSubtitle(GetMessageFor(loadProgress));
 			});
 
-			if (loadError != LoadError.None)
+			if (loadError != LoadError.NoError)
 			{
 				await bleService.Disconnect();
 				await busyPageService.Hide();
@@ -155,7 +155,7 @@ namespace OpticheckMobile.Services
 
 		public async Task DisconnectAndUnloadModel()
 		{
-			await busyPageService.SetSubtitle(translations.dialog_disconnect.Value).SetAnimationType(BusyPageAnimationType.None).Show();
+			await busyPageService.SetSubtitle(translations.dialog_disconnect.Value).SetAnimationType(BusyPageAnimationType.BusyIndicator).Show();
 
 			await InternalDisconnectAndUnloadModel();
 
@@ -230,7 +230,7 @@ namespace OpticheckMobile.Services
 
 		private void OnConnectionLost(object sender, EventArgs e)
 		{
-			notificationService.ShowNotification(translations.notification_connection_lost.Value, NotificationLevel.Warn, 3000);
+			notificationService.ShowNotification(translations.notification_connection_lost.Value, NotificationLevel.Warning, 3000);
 
 			// Runs on the main thread because the event may come from a BLE thread and the work
 			// touches UI.
@@ -247,7 +247,7 @@ namespace OpticheckMobile.Services
 
 		private void OnDisconnected(object sender, EventArgs e)
 		{
-			notificationService.ShowNotification(translations.notification_disconnected.Value, NotificationLevel.Warn, 3000);
+			notificationService.ShowNotification(translations.notification_disconnected.Value, NotificationLevel.Warning, 3000);
 
 			MainThreadInvokerHelper.BeginInvokeOnMainThread(async () =>
 			{
@@ -314,9 +314,9 @@ namespace OpticheckMobile.Services
 		{
 			return connectionError switch
 			{
-				ConnectionError.BtMissing => translations.notification_connection_bt_off_err.Value,
-				ConnectionError.Security => translations.notification_connection_auth_err.Value,
-				ConnectionError.Failure => translations.alert_could_not_connect.Value,
+				ConnectionError.BluetoothOff => translations.notification_connection_bt_off_err.Value,
+				ConnectionError.AuthenticationFailed => translations.notification_connection_auth_err.Value,
+				ConnectionError.ConnectionFailed => translations.alert_could_not_connect.Value,
 				_ => String.Empty,
 			};
 		}
@@ -325,8 +325,8 @@ namespace OpticheckMobile.Services
 		{
 			return compatibilityError switch
 			{
-				CompatibilityError.OffSupported => translations.device_not_officially_supported.Value,
-				CompatibilityError.NotSupported => translations.device_not_supported.Value,
+				CompatibilityError.OfficialyNotSupported => translations.device_not_officially_supported.Value,
+				CompatibilityError.Incompatible => translations.device_not_supported.Value,
 				_ => string.Empty,
 			};
 		}
@@ -335,9 +335,9 @@ namespace OpticheckMobile.Services
 		{
 			return loadProgress switch
 			{
-				LoadProgress.LoadingModel => translations.connection_busy_load_model.Value,
-				LoadProgress.ReadingParameters => translations.connection_busy_read_params.Value,
-				LoadProgress.InitServices => translations.connection_busy_init_services.Value,
+				LoadProgress.DeserializingModel => translations.connection_busy_load_model.Value,
+				LoadProgress.ReadingCriticalParameters => translations.connection_busy_read_params.Value,
+				LoadProgress.InitializingServices => translations.connection_busy_init_services.Value,
 				_ => String.Empty,
 			};
 		}
@@ -346,9 +346,9 @@ namespace OpticheckMobile.Services
 		{
 			return loadError switch
 			{
-				LoadError.DeviceModelCouldNotBeLoaded => translations.alert_could_not_connect.Value,
-				LoadError.RequiredFirmwareVersion => translations.alert_could_not_connect.Value,
-				LoadError.RequiredHardware => translations.alert_could_not_connect.Value,
+				LoadError.DeserializationFailed => translations.alert_could_not_connect.Value,
+				LoadError.CriticalParametersReadFailed => translations.alert_could_not_connect.Value,
+				LoadError.ServicesInitializationFailed => translations.alert_could_not_connect.Value,
 				_ => string.Empty,
 			};
 		}

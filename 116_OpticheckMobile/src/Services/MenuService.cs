@@ -47,7 +47,7 @@ namespace OpticheckMobile.Services
 		/// <summary>
 		/// Resolved on each access, so it reflects the currently loaded model.
 		/// </summary>
-		public UIPlugin MainPlugin => dataManagerResolver().GetModelItem(ItemClassification.MainPlugin, ItemClassSearchOptions.OneOrDefault) as UIPlugin;
+		public UIPlugin MainPlugin => dataManagerResolver().GetModelItem(ItemClassification.MAIN_PLUGIN, ItemClassSearchOptions.OR) as UIPlugin;
 
 		public void NotifyMenuChanged()
 		{
@@ -179,9 +179,9 @@ namespace OpticheckMobile.Services
 		{
 			switch (formatType)
 			{
-				case FormatType.EnumValueNamesParameterFormat:
-				case FormatType.FormattedParameterFormat:
-				case FormatType.RawParameterFormat:
+				case FormatType.ValueList:
+				case FormatType.BitList:
+				case FormatType.DateSelection:
 					// Value-list items support only byte, int and uint parameters; other types are
 					// logged and skipped.
 					if (endpoint.ReferencedItem is Parameter<byte>)

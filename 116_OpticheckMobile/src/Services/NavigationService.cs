@@ -219,7 +219,7 @@ namespace OpticheckMobile.Services
             var page = item.CreateTargetPage(new NavigationInfo
             {
                 Data = navigationData,
-                Source = navigatingFromDrawer ? NavigationInfo.NavigationSource.Drawer : NavigationInfo.NavigationSource.Internal
+                Source = navigatingFromDrawer ? NavigationInfo.NavigationSource.Drawer : NavigationInfo.NavigationSource.Plugin
             });
 
             if (page == null)

@@ -5,11 +5,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;
 
+#if ANDROID
 using Android.App;
 using Android.Content;
 using Android.Net;
 
 using Microsoft.Maui.Platform;
+#endif
 
 using HMI.Runtime.Mobile.Services;
 
@@ -54,7 +56,7 @@ namespace OpticheckMobile.Services
 
             if (!match.Success || !match.Groups["resource"].Success)
             {
-                logger.Log(LogLevel.Warn, $"Failed to match resource name {resourceName}");
+                logger.Log(LogLevel.WARN, $"Failed to match resource name {resourceName}");
 
                 return Stream.Null;
             }
@@ -87,7 +89,7 @@ namespace OpticheckMobile.Services
 
             // Both lookups failed; Stream.Null lets callers read an empty stream instead of
             // handling null.
-            logger.Log(LogLevel.Warn, $"Could not find resource {resourceName} within context {context}");
+            logger.Log(LogLevel.WARN, $"Could not find resource {resourceName} within context {context}");
 
             // Otherwise, resource cannot be resolved. Fall back to empty stream reference.
             return Stream.Null;
@@ -123,6 +125,7 @@ namespace OpticheckMobile.Services
                 return File.OpenRead(file);
             }
 
+#if ANDROID
             var context = Application.Context;
 
             var resources = context.Resources;
@@ -146,6 +149,7 @@ namespace OpticheckMobile.Services
                     return StreamToImageFile;
                 }
             }
+#endif
 
             return null;
         }

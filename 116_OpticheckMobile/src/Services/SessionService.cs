@@ -6,7 +6,6 @@ using Prism.Events;
 
 using HMI.Base.Communication;
 
-using HMI.Core.Attributes;
 using HMI.Core.Services;
 using HMI.Core.Services.Events;
 using HMI.Core.Services.Events.General;
@@ -23,13 +22,14 @@ using HMI.Core.Services.WriteLock.ServiceModel.Common;
 
 using HMI.Core.Utils;
 using LogLibrary;
-using Maui.Tabs;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using NE107.Service.API;
 
 using TextResources.ResourceManager;
 
 using OpticheckMobile.Utils;
+using HMI.Core;
 
 namespace OpticheckMobile.Services
 {
@@ -45,9 +45,9 @@ namespace OpticheckMobile.Services
         private static readonly IAccessRoleInfo DefaultAccessRoleInfo = new AccessRoleInfo(AccessRole.User, (TextResources.ITextResource)new DelegateTextResource(
             new DelegateTextResourceGetter<string>(() => Enum.GetName(typeof(AccessRole), AccessRole.User))));
 
-        private static readonly StatusInfo DefaultStatusData = new StatusInfo(status: false,
-            powerMgmtEvent: false,
-            batteryStatus: true);
+        private static readonly StatusInfo DefaultStatusData = new StatusInfo(compressionEnabled: false,
+            isGDCMapping: false,
+            hasMappingCapabilities: true);
 
         private readonly IServiceManager serviceManager;
 

@@ -1,11 +1,10 @@
 using BlackBoxTestsPlugin.Business;
 using BlackBoxTestsPlugin.Business.Interfaces;
 using HMI.Runtime.DeviceModel;
-using HMI.Runtime.Xamarin.Services;
+using HMI.Runtime.Mobile.Services;
 using OpticheckMobile.Views.Converters;
 using System;
 using System.Globalization;
-using Xamarin.Forms;
 using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -54,7 +53,7 @@ namespace OpticheckMobile.Tests
             BusinessFactory bsnsFactory = new BusinessFactory(this);
 
             var runtime = DependencyService.Resolve<RuntimeManager>();
-            var context = runtime.CreateContext();
+            var context = runtime.CreateContext(Array.Empty<HMI.Core.IArgument>());
             IBusiness bsns = bsnsFactory.CreateBusiness(context);
 
             bsns.Initialize();
@@ -111,7 +110,7 @@ namespace OpticheckMobile.Tests
             int totalTests = 0;
             // Only finished tests are exported; tests in any other status are left out of rows and
             // totals.
-            foreach (ITest t in tests.Where(t=> t.Status == TestStatus.Failure || t.Status == TestStatus.Successful).ToList())
+            foreach (ITest t in tests.Where(t=> t.Status == TestStatus.Failed || t.Status == TestStatus.Passed).ToList())
             {
                 // Separators inside a failure reason are wrapped in quotes so the text stays in
                 // one column; a null reason leaves the column empty.
@@ -126,7 +125,7 @@ namespace OpticheckMobile.Tests
             }
             // The total is inserted right after the separator line, so it comes before the header
             // even though it is only known after the loop.
-            csvBuilder.Insert(sepTag.Length, Environment.NewLine + $"Total duration{ColumnSeparator}{(converter.Convert(totalDuration, typeof(string), null, CultureInfo.InvariantCulture))}" + Environment.NewLine);
+            csvBuilder.Insert(sepTag.Length, System.Environment.NewLine + $"Total duration{ColumnSeparator}{(converter.Convert(totalDuration, typeof(string), null, CultureInfo.InvariantCulture))}" + System.Environment.NewLine);
             IFileService fileSrv = DependencyService.Resolve<IFileService>();
             // The old file is removed first so the export is always replaced, never appended to.
             fileSrv.RemoveFile(FileExportPath);
@@ -144,7 +143,7 @@ namespace OpticheckMobile.Tests
             private int totalCount;
             public void RunnerStatusChanged(TestsRunnerStatus status)
             {
-                if (status == TestsRunnerStatus.Finish)
+                if (status == TestsRunnerStatus.Completed)
                 {
                     Log($"Failed {failuresCount} of {totalCount}");
                     if (failuresCount > 0)

@@ -1,5 +1,6 @@
 using HMI.Runtime.Mobile.Services;
 using OpticheckMobile.Services;
+using Microsoft.Maui.Storage;
 
 namespace OpticheckMobile.Themes
 {

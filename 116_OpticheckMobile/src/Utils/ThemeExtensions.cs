@@ -13,7 +13,7 @@ internal static class ThemeExtensions
     {
         Service.Theme.Light => MAUI.ApplicationModel.AppTheme.Light,
         Service.Theme.Dark => MAUI.ApplicationModel.AppTheme.Dark,
-        Service.Theme.System => MAUI.ApplicationModel.AppTheme.Unspecified,
+        Service.Theme.Auto => MAUI.ApplicationModel.AppTheme.Unspecified,
         _ => throw new NotSupportedException($"Invalid theme {theme}"),
     };
 }

@@ -322,9 +322,9 @@ namespace OpticheckMobile.ViewModels
          }
          else
          {
-            this.DeviceStatusIcon = this.statusIconResolver.StatusIconFromCategoryMask(NE107DeviceStatus.GROUP_NONE, true);
+            this.DeviceStatusIcon = this.statusIconResolver.StatusIconFromCategoryMask(NE107DeviceStatus.Information, true);
             this.DeviceStatus = this.Texts.drawer_menu_namur_status_ok.Value;
-            this.lastCategoryMask = (ulong)NE107DeviceStatus.GROUP_NONE;
+            this.lastCategoryMask = (ulong)NE107DeviceStatus.Information;
          }
       }
 

@@ -7,7 +7,6 @@ using DeviceModel.ModelPlugins.Interfaces;
 using HMI.Controls.Mobile.Controls.Toolbar;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Navigation.Infrastructure;
-using HMI.Controls.Mobile.PluginSupport;
 using HMI.Controls.Mobile.Services;
 using HMI.Controls.Mobile.Utils;
 using OpticheckMobile.Services;
@@ -19,12 +18,12 @@ using System.Timers;
 using System.Windows.Input;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui;
-using OpticheckMobile.Pages.ViewModels;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Controls.Compatibility;
 using NE107.Lib.Payload.Components;
 using Microsoft.Maui.Essentials;
 using Microsoft.Maui.Controls;
+using TextType = DeviceModel.LocalizationModel.TextType;
 
 namespace OpticheckMobile.ViewModels
 {
@@ -42,7 +41,7 @@ namespace OpticheckMobile.ViewModels
       public PluginPageViewModel(UIPlugin modelPlugin, string title, NavigationInfo pluginData)
       {
          this.modelPlugin = modelPlugin;
-         this.pageTitle = title ?? this.modelPlugin.TextProvider.GetText(TextType.DisplayText);
+         this.pageTitle = title ?? this.modelPlugin.TextProvider.GetText(TextType.LABEL);
          this.navigationInfo = pluginData;
          this.ToolbarConfig.Title = this.pageTitle;
 
@@ -127,9 +126,9 @@ namespace OpticheckMobile.ViewModels
          this.plugin.AccessModeChanged -= this.Plugin_AccessModeChanged;
 
          this.HasWriteButton = false;
-         // The flags are reset by calling the handler directly with Unknown. This still reads
+         // The flags are reset by calling the handler directly with Full. This still reads
          // plugin.CurrentView, so the plugin must not be nulled before this call.
-         this.Plugin_AccessModeChanged(this.plugin, PluginAccessMode.Unknown);
+         this.Plugin_AccessModeChanged(this.plugin, PluginAccessMode.Full);
          this.InitToolbar(DependencyService.Resolve<ToolbarConfigFactory>());
 
          await this.plugin.Close();

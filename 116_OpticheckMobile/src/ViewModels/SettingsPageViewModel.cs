@@ -8,8 +8,6 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Storage;
-using OpticheckMobile.Extensions;
-using OpticheckMobile.Resources.TextResources;
 using OpticheckMobile.Services;
 using OpticheckMobile.ViewModels.Base;
 using OpticheckMobile.ViewModels.Tests;
@@ -109,7 +107,7 @@ internal partial class SettingsPageViewModel : BasePageViewModel
         PopupResult<PickerViewModel<PickerViewModelItem<Theme>>> pickerResult = await DependencyService.Resolve<IPopupService>().ShowPickerPopup(vm);
 
         // Cancel or dismissal leaves the theme unchanged. Only a confirmed pick is applied.
-        if (pickerResult.Result == PopupResult.Confirmed)
+        if (pickerResult.Result == PopupResult.Yes)
         {
             PickerViewModelItem<Theme> selectedItem = pickerResult.Data.SelectedItem;
             CurrentTheme = selectedItem.Key;
@@ -236,18 +234,18 @@ internal partial class SettingsPageViewModel : BasePageViewModel
         {
             // A cancelled pick returns null. It is turned into an exception so that the outer
             // catch reports it as a failed import.
-            FileResult file = (await filePickerService.PickFile(FileType.Json));
+            FileResult file = (await filePickerService.PickFile(FileType.Aes));
             if (file == null)
             {
                 throw new Exception("Could not pick file");
             }
 
-            // The picker filters by JSON, but the name must also end with the password manager's
+            // The picker filters by .aes, but the name must also end with the password manager's
             // own extension. Otherwise an informational notice is shown and nothing is read.
             if (!file.FileName.EndsWith(DependencyService.Resolve<IPasswordManager>().FileExtension))
             {
                 await Task.Delay(500);
-                await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_import_extension.Value, NotificationLevel.Information, 3000);
+                await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_import_extension.Value, NotificationLevel.Info, 3000);
                 return;
             }
 
@@ -258,7 +256,7 @@ internal partial class SettingsPageViewModel : BasePageViewModel
             // The stream is opened before the password is asked for, and it stays open until the
             // method returns, including when the password popup is cancelled.
             PopupResult popupPasswordResult = await DependencyService.Resolve<IPopupService>().ShowInputPopup(vm);
-            if (popupPasswordResult == PopupResult.Confirmed)
+            if (popupPasswordResult == PopupResult.Yes)
             {
                 try
                 {
@@ -268,7 +266,7 @@ internal partial class SettingsPageViewModel : BasePageViewModel
                     {
                         case ImportResult.Success:
                             {
-                                await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_import_success.Value, NotificationLevel.Information, 3000);
+                                await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_import_success.Value, NotificationLevel.Info, 3000);
                                 break;
                             }
                         default:
@@ -339,7 +337,7 @@ internal partial class SettingsPageViewModel : BasePageViewModel
         vm.AllowEmptyPassword = false;
 
         PopupResult popupPasswordResult = await DependencyService.Resolve<IPopupService>().ShowInputPopup(vm);
-        if (popupPasswordResult == PopupResult.Confirmed)
+        if (popupPasswordResult == PopupResult.Yes)
         {
             (ExportResult res, var location) = (await passwordManager.ExportPasswords(vm.Password));
             switch (res)
@@ -347,7 +345,7 @@ internal partial class SettingsPageViewModel : BasePageViewModel
                 case ExportResult.Success:
                     // This notification is started without being awaited, so the delay below runs
                     // while it is showing.
-                    DependencyService.Resolve<INotificationService>().ShowNotification(localization.Texts.settings_export_success.Value, NotificationLevel.Information, 3000);
+                    DependencyService.Resolve<INotificationService>().ShowNotification(localization.Texts.settings_export_success.Value, NotificationLevel.Info, 3000);
                     await Task.Delay(ExportDelayNotification);
                     await Share.RequestAsync(new ShareFileRequest()
                     {
@@ -356,10 +354,10 @@ internal partial class SettingsPageViewModel : BasePageViewModel
                     });
                     break;
                 case ExportResult.NoPasswords:
-                        await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_export_no_passwords.Value, NotificationLevel.Information, 3000);
+                        await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_export_no_passwords.Value, NotificationLevel.Info, 3000);
                     break;
                 default:
-                        await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_export_failed.Value, NotificationLevel.Information, 3000);
+                        await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(localization.Texts.settings_export_failed.Value, NotificationLevel.Info, 3000);
                         break;
             }
         }

@@ -5,7 +5,6 @@ using Microsoft.Maui.Controls;
 using HMI.Core;
 using HMI.Runtime.Mobile.Services;
 
-using OpticheckMobile.Pages;
 using OpticheckMobile.Views;
 using OpticheckMobile.ViewModels.Menu;
 

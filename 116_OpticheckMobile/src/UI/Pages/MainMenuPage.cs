@@ -10,13 +10,15 @@ using Microsoft.Maui.Graphics;
 [XamlFilePath("Views\\MainMenuPage.xaml")]
 public partial class MainMenuPage : Microsoft.Maui.Controls.ContentPage
 {
+    private MainMenuPage page;
+
     [GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
     [System.Diagnostics.CodeAnalysis.MemberNotNull("page")]
     private void InitializeComponent()
     {
         var nameScope = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) as Microsoft.Maui.Controls.Internals.NameScope ?? new Microsoft.Maui.Controls.Internals.NameScope();
         Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(this, nameScope);
-        nameScope.RegisterName("page", this);
+        ((Microsoft.Maui.Controls.Internals.INameScope)nameScope).RegisterName("page", this);
         if (StyleId is null)
         {
             StyleId = "page";
@@ -244,7 +246,7 @@ public partial class MainMenuPage : Microsoft.Maui.Controls.ContentPage
         menuItemsLayout.Spacing = 0d;
 
         var menuItemTemplate = new DataTemplate();
-        var templateLoader = new ce();
+        var templateLoader = new MenuItemTemplate();
         templateLoader._scope0 = nameScope;
         templateLoader._scope1 = nameScope;
         templateLoader._scope2 = nameScope;
@@ -533,5 +535,108 @@ public partial class MainMenuPage : Microsoft.Maui.Controls.ContentPage
         scrollView.Content = scrollLayout;
         rootLayout.Children.Add(scrollView);
         Content = rootLayout;
+    }
+
+    private sealed partial class MenuItemTemplate
+    {
+        internal Microsoft.Maui.Controls.Internals.NameScope _scope0, _scope1, _scope2, _scope3, _scope4, _scope5, _scope6, _scope7, _scope8, _scope9, _scope10, _scope11, _scope12, _scope13, _scope14, _scope15, _scope16, _scope17, _scope18, _scope19, _scope20, _scope21, _scope22, _scope23, _scope24, _scope25, _scope26, _scope27, _scope28, _scope29, _scope30, _scope31, _scope32, _scope33, _scope34, _scope35, _scope36, _scope37, _scope38, _scope39, _scope40, _scope41, _scope42, _scope43, _scope44, _scope45, _scope46, _scope47, _scope48, _scope49, _scope50, _scope51, _scope52, _scope53, _scope54, _scope55, _scope56, _scope57, _scope58, _scope59, _scope60, _scope61, _scope62, _scope63, _scope64, _scope65, _scope66, _scope67, _scope68, _scope69, _scope70, _scope71, _scope72, _scope73, _scope74, _scope75, _scope76, _scope77, _scope78, _scope79, _scope80, _scope81, _scope82, _scope83, _scope84, _scope85, _scope86, _scope87, _scope88, _scope89, _scope90, _scope91, _scope92, _scope93, _scope94, _scope95, _scope96, _scope97, _scope98, _scope99, _scope100, _scope101, _scope102, _scope103, _scope104, _scope105, _scope106, _scope107, _scope108, _scope109, _scope110, _scope111, _scope112, _scope113, _scope114, _scope115, _scope116, _scope117, _scope118, _scope119, _scope120, _scope121, _scope122, _scope123, _scope124, _scope125, _scope126, _scope127, _scope128, _scope129, _scope130, _scope131, _scope132, _scope133, _scope134, _scope135, _scope136, _scope137, _scope138, _scope139, _scope140, _scope141, _scope142, _scope143, _scope144, _scope145, _scope146, _scope147, _scope148, _scope149, _scope150, _scope151, _scope152, _scope153, _scope154, _scope155, _scope156, _scope157, _scope158, _scope159, _scope160, _scope161, _scope162, _scope163, _scope164, _scope165, _scope166, _scope167, _scope168, _scope169, _scope170, _scope171, _scope172, _scope173, _scope174, _scope175, _scope176, _scope177, _scope178, _scope179, _scope180, _scope181, _scope182, _scope183, _scope184, _scope185, _scope186, _scope187, _scope188, _scope189, _scope190, _scope191, _scope192, _scope193, _scope194, _scope195, _scope196, _scope197, _scope198, _scope199, _scope200, _scope201, _scope202, _scope203, _scope204, _scope205, _scope206, _scope207, _scope208, _scope209, _scope210, _scope211, _scope212, _scope213, _scope214, _scope215, _scope216, _scope217, _scope218, _scope219, _scope220, _scope221, _scope222, _scope223, _scope224, _scope225, _scope226, _scope227, _scope228, _scope229, _scope230, _scope231, _scope232, _scope233;
+        internal object[] parentValues;
+        internal object root;
+
+        /// <summary>
+        /// Builds one menu row: icon column, title column, selection highlight and tap
+        /// handling.
+        /// </summary>
+        internal object LoadDataTemplate()
+        {
+            var mauiv = new Microsoft.Maui.Controls.Grid {
+            };
+
+            // Each row gets its own name scope so named children in one row never collide with
+            // those of another.
+            global::Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(mauiv, new global::Microsoft.Maui.Controls.Internals.NameScope());
+            // Transparent is the base value the trigger reverts to when IsSelected turns
+            // false.
+            mauiv.SetValue(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Microsoft.Maui.Graphics.Colors.Transparent);
+            mauiv.SetValue(Microsoft.Maui.Controls.VisualElement.HeightRequestProperty, 56d);
+
+            // Value is the string "True"; the trigger converts it to the bound property's
+            // type, so IsSelected must be a bool (or a string equal to "True") for the
+            // highlight to apply.
+            var isSelectedTrigger = new Microsoft.Maui.Controls.DataTrigger(typeof(global::Microsoft.Maui.Controls.Grid))
+            {
+                Binding = new global::Microsoft.Maui.Controls.Binding("IsSelected"),
+                Value = "True"
+            };
+            // The selected colour is a dynamic resource, so a theme swap recolours the
+            // highlighted row without rebuilding it; if the key is missing the trigger sets no
+            // colour.
+            isSelectedTrigger.Setters.Add(new global::Microsoft.Maui.Controls.Setter
+            {
+                Property = Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty,
+                Value = new global::Microsoft.Maui.Controls.Internals.DynamicResource("mainMenuSelectedBgColor")
+            });
+            mauiv.Triggers.Add(isSelectedTrigger);
+
+            // Row height matches the 56 HeightRequest, keeping icon and text centred in a
+            // fixed-height row.
+            mauiv.RowDefinitions.Add(new Microsoft.Maui.Controls.RowDefinition {
+                Height = new global::Microsoft.Maui.GridLength(56d)
+            });
+            // 48 = 24 icon width + 12 left + 12 right margin, so the icon fills its column
+            // exactly.
+            mauiv.ColumnDefinitions.Add(new Microsoft.Maui.Controls.ColumnDefinition {
+                Width = new global::Microsoft.Maui.GridLength(48d)
+            });
+            mauiv.ColumnDefinitions.Add(new Microsoft.Maui.Controls.ColumnDefinition {
+                Width = Microsoft.Maui.GridLength.Star
+            });
+
+            var menuItemImage = new Microsoft.Maui.Controls.Image {
+            };
+            menuItemImage.SetValue(Microsoft.Maui.Controls.Grid.ColumnProperty, 0);
+            menuItemImage.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Microsoft.Maui.Thickness {
+                Left = 12,
+                Top = 0,
+                Right = 12,
+                Bottom = 0
+            });
+            menuItemImage.SetValue(Microsoft.Maui.Controls.Image.AspectProperty, Microsoft.Maui.Aspect.AspectFit);
+            menuItemImage.SetValue(Microsoft.Maui.Controls.VisualElement.HeightRequestProperty, 24d);
+            menuItemImage.SetValue(Microsoft.Maui.Controls.View.HorizontalOptionsProperty, Microsoft.Maui.Controls.LayoutOptions.CenterAndExpand);
+            menuItemImage.SetBinding(Microsoft.Maui.Controls.Image.SourceProperty, new global::Microsoft.Maui.Controls.Binding("Image"));
+            menuItemImage.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, Microsoft.Maui.Controls.LayoutOptions.CenterAndExpand);
+            menuItemImage.SetValue(Microsoft.Maui.Controls.VisualElement.WidthRequestProperty, 24d);
+            mauiv.Children.Add(menuItemImage);
+
+            var menuItemLabel = new Microsoft.Maui.Controls.Label {
+            };
+            menuItemLabel.SetValue(Microsoft.Maui.Controls.Grid.ColumnProperty, 1);
+            menuItemLabel.SetDynamicResource(Microsoft.Maui.Controls.Label.FontSizeProperty, "mainMenuTextSize");
+            // Long titles are cut with an ellipsis instead of wrapping, which would overflow
+            // the fixed 56 row.
+            menuItemLabel.SetValue(Microsoft.Maui.Controls.Label.LineBreakModeProperty, Microsoft.Maui.LineBreakMode.TailTruncation);
+            menuItemLabel.SetBinding(Microsoft.Maui.Controls.Label.TextProperty, new global::Microsoft.Maui.Controls.Binding("Text"));
+            menuItemLabel.SetDynamicResource(Microsoft.Maui.Controls.Label.TextColorProperty, "textColor");
+            menuItemLabel.SetValue(Microsoft.Maui.Controls.View.VerticalOptionsProperty, Microsoft.Maui.Controls.LayoutOptions.CenterAndExpand);
+            menuItemLabel.SetValue(Microsoft.Maui.Controls.Label.VerticalTextAlignmentProperty, Microsoft.Maui.TextAlignment.Center);
+            mauiv.Children.Add(menuItemLabel);
+
+            var menuItemTap = new Microsoft.Maui.Controls.TapGestureRecognizer {
+            };
+            // The command lives on the page's view model, not on the row's item, so the
+            // binding climbs to the nearest MainMenuPage ancestor and reads its
+            // BindingContext; renaming the command or the page type breaks taps silently.
+            menuItemTap.SetBinding(Microsoft.Maui.Controls.TapGestureRecognizer.CommandProperty, new global::Microsoft.Maui.Controls.Binding(
+                "BindingContext.NavigateToMenuItemCommand",
+                source: new global::Microsoft.Maui.Controls.RelativeBindingSource(
+                    global::Microsoft.Maui.Controls.RelativeBindingSourceMode.FindAncestor,
+                    typeof(global::OpticheckMobile.UI.Pages.MainMenuPage))));
+            // "." passes the whole bound menu item, so the command receives the entry object
+            // rather than its text.
+            menuItemTap.SetBinding(Microsoft.Maui.Controls.TapGestureRecognizer.CommandParameterProperty, new global::Microsoft.Maui.Controls.Binding("."));
+            mauiv.GestureRecognizers.Add(menuItemTap);
+            return mauiv;
+        }
     }
 }

@@ -1,38 +1,22 @@
 #nullable enable
 
 using HMI.Base;
-using HMI.Controls.Mobile.Core;
 using HMI.Controls.Mobile.Services;
 using HMI.Controls.Mobile.Controls.NE107;
-using HMI.Core.Frontend.Shared;
-using HMI.Core.Routing;
 using HMI.Core.Services;
-using HMI.Core.Services.Backend;
 using HMI.Core.Services.Events;
-using HMI.Core.Workspace;
-using HMI.DataViews.Layout;
-using HMI.DataViews.Logic;
 using HMI.Runtime.DeviceModel;
-using HMI.Runtime.DeviceModel.Connection;
 using HMI.Runtime.Mobile.Contracts;
-using HMI.Runtime.Mobile.Options;
 using LogLibrary;
 
-using Maui.Tabs.Base;
-using Maui.Tabs.Clean;
 
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
 
-using NE107.API;
 using NE107.Lib;
 
 using OpticheckMobile.Services;
 using OpticheckMobile.Services.Infrastructure;
-using OpticheckMobile.Services.Strategies;
-using OpticheckMobile.Services.UIRefresh.Services.UIRefresh;
-using OpticheckMobile.UI.Controls;
-using OpticheckMobile.UI.Modals;
 using OpticheckMobile.ViewModels;
 using TextResources;
 

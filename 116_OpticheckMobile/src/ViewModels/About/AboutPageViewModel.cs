@@ -25,7 +25,7 @@ namespace OpticheckMobile.ViewModels.About
         {
             this.localization = localization ?? throw new ArgumentNullException(nameof(localization));
 
-            ToolbarConfig.NavigationItem = NavigationItemType.Hamburger;
+            ToolbarConfig.NavigationItem = NavigationItemType.Home;
             ToolbarConfig.Title = localization.Texts.title_about.Value;
             ToolbarConfig.HasProgressBar = false;
 

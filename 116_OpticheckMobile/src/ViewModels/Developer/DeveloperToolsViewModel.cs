@@ -33,12 +33,12 @@ namespace OpticheckMobile.ViewModels.Developer
 
             // Slot 4 opens the device command picker; the awaited call keeps the command busy
             // until the chosen restart has finished.
-            ToolbarConfig.ConfigureSlot(ToolbarSlot.Slot4, new AsyncRelayCommand(async () => {
+            ToolbarConfig.ConfigureSlot(ToolbarSlot.Options, new AsyncRelayCommand(async () => {
                 await ShowOptions();
             }),
-            ToolbarItemType.Text,
+            ToolbarItemType.Options,
             null,
-            ToolbarItemIconSize.Size24,
+            ToolbarItemIconSize.Standard,
             null);
         }
 
@@ -115,7 +115,7 @@ namespace OpticheckMobile.ViewModels.Developer
 
             // Only an Ok result triggers a restart; every other result leaves the device
             // untouched.
-            if (result.Result == PopupResult.Ok)
+            if (result.Result == PopupResult.Yes)
             {
                 // Single select with close on selection, so exactly one item is read as
                 // SelectedItem.
@@ -168,7 +168,7 @@ namespace OpticheckMobile.ViewModels.Developer
             var popupResult = await popupService.ShowMultiInputPopup(multiInputViewModel);
 
             // Any result other than Ok counts as an abort, and nothing is written.
-            if (popupResult != PopupResult.Ok)
+            if (popupResult != PopupResult.Yes)
             {
                 notificationService.ShowNotification("Operation aborted");
                 return;

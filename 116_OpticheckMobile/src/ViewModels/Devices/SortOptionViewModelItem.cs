@@ -1,7 +1,5 @@
-using HMI.Base.Extensions;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Picker;
 using HMI.Core.Utils;
-using Maui.Tabs.ViewModels;
 using Microsoft.Maui.Controls;
 using NE107.Service.API;
 using OpticheckMobile.Internationalization;

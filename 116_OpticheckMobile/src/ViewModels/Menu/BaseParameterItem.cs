@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DeviceModel.GenericDeviceModel;
 using HMI.Base.Communication;
-using HMI.Runtime.DeviceModel.Parameter;
 using DeviceModel.ParameterModel;
 using DeviceModel.ParameterModel.Interfaces;
 using HMI.Core.Services.WriteLock.ServiceModel.Common;
@@ -19,17 +18,18 @@ using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using TextResources;
 using TextResources.ResourceManager;
 using HMI.Runtime.Mobile.Services;
+using HMI.Core;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using static System.Net.Mime.MediaTypeNames;
 using HMI.Core.Services.WriteLock.ServiceModel;
 using HMI.Controls.Mobile.Services;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
-using HMI.Runtime.DeviceModel.MenuModel;
 using DeviceModel.LocalizationModel;
 using HMI.Core.Resources;
-using HMI.Runtime.DeviceModel.Meta;
 using DeviceModel.MenuModel;
+using HMI.Core.DeviceAccess;
+using TextType = DeviceModel.LocalizationModel.TextType;
 
 namespace OpticheckMobile.ViewModels.Menu
 {
@@ -66,11 +66,10 @@ namespace OpticheckMobile.ViewModels.Menu
 
         #region Constructors
         /// <summary>
-        /// The text delegate uses the endpoint's own text and falls back to the referenced item's
-        /// text when the endpoint has no text provider.
+        /// The text delegate reads the referenced item's text.
         /// </summary>
         public BaseParameterItem(MenuEndpoint endpoint, LocalizationService localization, ILogger logger)
-            : base(new DelegateTextResource(() => endpoint.TextProvider?.GetText(TextType.Text) ?? endpoint.ReferencedItem.TextProvider.GetText(TextType.Text)), logger)
+            : base(new DelegateTextResource(() => endpoint.ReferencedItem.TextProvider.GetText(TextType.LABEL)), logger)
         {
             this.endpoint = endpoint ?? throw new ArgumentNullException("endpoint");
             this.localization = localization ?? throw new ArgumentNullException("localization");
@@ -94,7 +93,7 @@ namespace OpticheckMobile.ViewModels.Menu
 
         public ItemState State => endpoint.ReferencedItem.ItemState;
 
-        public bool IsSynchronizing => endpoint.ReferencedItem.ItemState == ItemState.Synchronizing;
+        public bool IsSynchronizing => endpoint.ReferencedItem.ItemState == ItemState.SynchronizationRunning;
 
         public bool IsModified => endpoint.ReferencedItem.ItemState == ItemState.Modified;
 
@@ -280,14 +279,14 @@ namespace OpticheckMobile.ViewModels.Menu
                     // This is set before the result check, so closing the dialog without Ok still
                     // reports success.
                     rv = true;
-                    if (passwordResult is PopupResult popupResult && popupResult == PopupResult.Ok)
+                    if (passwordResult is PopupResult popupResult && popupResult == PopupResult.Yes)
                     {
                         var loginResult = await writeLock.LogIn(requiredAccessRole.Role, passwordViewModel.Password);
 
                         // Only a Failed status shows a message. Any other status that is not
-                        // Succeed returns false without a notification.
-                        rv = loginResult.Item1.Status == OperationStatus.Succeed;
-                        if (loginResult.Item1.Status == OperationStatus.Failed)
+                        // Success returns false without a notification.
+                        rv = loginResult.Item1.Status == RequestStatus.Success;
+                        if (loginResult.Item1.Status == RequestStatus.Failure)
                         {
                             if (loginResult.Item1.ExtendedStatus == WriteLockStatus.InvalidPassword)
                             {
@@ -312,36 +311,36 @@ namespace OpticheckMobile.ViewModels.Menu
         /// </summary>
         protected async Task<bool> ConfirmEditValue()
         {
-            if (propertyRepository.TryGetProperty<ITextResource>(Parameter.Id, MetaPropertyType.ConfirmQuestion, out var confirmQuestion) && propertyRepository.TryGetProperty<ITextResource>(this.Parameter.Id, MetaPropertyType.ConfirmAnswer, out var confirmAnswer))
+            if (propertyRepository.TryGetProperty<ITextResource>(Parameter.Id, MetaPropertyType.ConfirmTitle, out var confirmQuestion) && propertyRepository.TryGetProperty<ITextResource>(this.Parameter.Id, MetaPropertyType.ConfirmDescription, out var confirmAnswer))
             {
                 var confirmation = DependencyService.Resolve<HMI.Controls.Mobile.Controls.Popup.ViewModels.PopupViewModel>();
                 confirmation.DialogTitle = confirmQuestion.Value;
                 confirmation.DialogDescription = confirmAnswer.Value;
                 var answer = await popupService.ShowPopup(confirmation);
-                return answer == PopupResult.Ok;
+                return answer == PopupResult.Yes;
             }
             return true;
         }
 
         /// <summary>
-        /// Unknown access levels map to Anonymous, so they need no unlock.
+        /// Unknown access levels map to User, so they need no unlock.
         /// </summary>
         public AccessRole GetAccessRole(AccessLevel accessLevel)
         {
             switch (accessLevel)
             {
-                case AccessLevel.Anonymous:
-                    return AccessRole.Anonymous;
-                case AccessLevel.User:
+                case AccessLevel.USER:
                     return AccessRole.User;
-                case AccessLevel.Service:
+                case AccessLevel.OPERATOR:
+                    return AccessRole.Operator;
+                case AccessLevel.EXPERT:
+                    return AccessRole.Expert;
+                case AccessLevel.SERVICE:
                     return AccessRole.Service;
-                case AccessLevel.Admin:
-                    return AccessRole.Admin;
-                case AccessLevel.Developer:
-                    return AccessRole.Developer;
+                case AccessLevel.FACTORY:
+                    return AccessRole.Factory;
                 default:
-                    return AccessRole.Anonymous;
+                    return AccessRole.User;
             }
         }
         #endregion

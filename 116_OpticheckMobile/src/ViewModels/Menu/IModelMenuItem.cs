@@ -1,6 +1,5 @@
 using DeviceModel;
 
-using OpticheckMobile.Managers;
 
 namespace OpticheckMobile.ViewModels.Menu
 {
@@ -10,7 +9,7 @@ namespace OpticheckMobile.ViewModels.Menu
         /// Raised when the item's underlying model changes; IsValid tells whether it can still be
         /// used.
         /// </summary>
-        event GenericDeviceModel.ItemChangedEvent ItemChanged;
+        event DeviceModel.GenericDeviceModel.ItemChangedEvent ItemChanged;
         bool IsValid { get; }
 
     }

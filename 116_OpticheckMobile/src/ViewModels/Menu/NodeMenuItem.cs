@@ -12,6 +12,8 @@ using static System.Net.Mime.MediaTypeNames;
 using DeviceModel.GenericDeviceModel;
 using DeviceModel.LocalizationModel;
 using DeviceModel.MenuModel.Interfaces;
+using TextType = DeviceModel.LocalizationModel.TextType;
+using TextResources.ResourceManager;
 
 
 namespace OpticheckMobile.ViewModels.Menu
@@ -23,7 +25,7 @@ namespace OpticheckMobile.ViewModels.Menu
     {
         #region Constructors
         public NodeMenuItem(MenuNode menuNode, List<BaseMenuItem> children, ILogger logger)
-            : base(new DelegateTextResource(()=>menuNode?.TextProvider.GetText(TextType.Text)), logger)
+            : base(new DelegateTextResource(()=>menuNode?.TextProvider.GetText(TextType.LABEL)), logger)
         {
             MenuNode = menuNode;
             Children = children;
@@ -39,7 +41,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 {
                     // Nodes classified as device setup open the setup page, and all other nodes
                     // open a plain menu page.
-                    if(nmi.MenuNode.Classification.HasFlag(ItemClassification.SetupDevice))
+                    if(nmi.MenuNode.Classification.HasFlag(ItemClassification.CONFIGURATION_ROOT_MENU))
                     {
                         return new SetupPage(nmi);
                     }

@@ -9,6 +9,8 @@ using OpticheckMobile.ViewModels.Base;
 using System;
 using System.Linq;
 using System.Reflection;
+using TextType = DeviceModel.LocalizationModel.TextType;
+using TextResources.ResourceManager;
 
 namespace OpticheckMobile.ViewModels.Menu
 {
@@ -24,7 +26,7 @@ namespace OpticheckMobile.ViewModels.Menu
 
         #region Constructors
         public PluginMenuItem(MenuEndpoint endpoint, UIPlugin plugin, ILogger logger)
-            : base(new DelegateTextResource(() => plugin?.TextProvider.GetText(TextType.Text)), logger)
+            : base(new DelegateTextResource(() => plugin?.TextProvider.GetText(TextType.LABEL)), logger)
         {
             this.endpoint = endpoint ?? throw new ArgumentNullException("endpoint");
             this.Plugin = plugin ?? throw new ArgumentNullException("endpoint");

@@ -69,7 +69,7 @@ namespace OpticheckMobile.ViewModels.Menu
             }
 
             var popupResult = await DependencyService.Resolve<IPopupService>().ShowPickerPopup(pickerViewModel);
-            if (popupResult.Result == PopupResult.Accepted)
+            if (popupResult.Result == PopupResult.Yes)
             {
                 var item = popupResult.Data.SelectedItem;
 

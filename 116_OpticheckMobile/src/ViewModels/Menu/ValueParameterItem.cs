@@ -110,7 +110,7 @@ namespace OpticheckMobile.ViewModels.Menu
                     {
                         // Strings with IP format get the IP editor; all other strings get free
                         // text bounded by MinTextLength and MaxTextLength.
-                        if(Parameter.GenericFormatInfo.FormatType == FormatType.IpFormat)
+                        if(Parameter.GenericFormatInfo.FormatType == FormatType.IpAddress)
                         {
                             Value = await EditIpFormatParameter(fullPrecisionValue);
                         }
@@ -175,7 +175,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 MinTextLength = 0;
                 MaxTextLength = 0;
 
-                if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.CharMin, out int minTextLengthNullable))
+                if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.MinimumTextLength, out int minTextLengthNullable))
                 {
                     MinTextLength = minTextLengthNullable;
                 }
@@ -205,7 +205,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 {
                     MinRange = minRange;
                 }
-                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.Minimum, out int minRangeNullable))
+                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.MinRange, out int minRangeNullable))
                 {
                     MinRange = minRangeNullable;
                 }
@@ -214,7 +214,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 {
                     MaxRange = maxRange;
                 }
-                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.Maximum, out int maxRangeNullable))
+                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.MaxRange, out int maxRangeNullable))
                 {
                     MaxRange = maxRangeNullable;
                 }
@@ -228,7 +228,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 {
                     MinRange = minRange;
                 }
-                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.Minimum, out uint minRangeNullable))
+                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.MinRange, out uint minRangeNullable))
                 {
                     MinRange = minRangeNullable;
                 }
@@ -237,7 +237,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 {
                     MaxRange = maxRange;
                 }
-                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.Maximum, out uint maxRangeNullable))
+                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.MaxRange, out uint maxRangeNullable))
                 {
                     MaxRange = maxRangeNullable;
                 }
@@ -250,7 +250,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 {
                     MinRange = minRange;
                 }
-                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.Minimum, out double minRangeNullable))
+                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.MinRange, out double minRangeNullable))
                 {
                     MinRange = minRangeNullable;
                 }
@@ -259,7 +259,7 @@ namespace OpticheckMobile.ViewModels.Menu
                 {
                     MaxRange = maxRange;
                 }
-                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.Maximum, out double maxRangeNullable))
+                else if (propertyRepository.TryGetProperty(Parameter.Id, MetaPropertyType.MaxRange, out double maxRangeNullable))
                 {
                     MaxRange = maxRangeNullable;
                 }

@@ -7,6 +7,7 @@ using HMI.Runtime.Mobile.Services.Bluetooth.OtaFwUpdate;
 using Microsoft.Maui.Controls;
 using OpticheckMobile.Services;
 using System;
+using HMI.Controls.Mobile.Services;
 
 namespace OpticheckMobile.ViewModels.Ota
 {

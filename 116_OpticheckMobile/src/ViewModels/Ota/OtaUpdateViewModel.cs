@@ -2,6 +2,7 @@ using HMI.Base.Communication;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Services;
+using HMI.Core;
 using HMI.Core.Services;
 using HMI.Core.Services.Events;
 using HMI.Core.Services.Events.WriteLock;
@@ -68,7 +69,7 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
 
     private const string AccessRoleChangedMessage = "access_role_changed";
 
-    private static readonly AccessRole REQUIRED_ACCESS_LEVEL = AccessRole.Waa;
+    private static readonly AccessRole REQUIRED_ACCESS_LEVEL = AccessRole.Factory;
 
     private IAccessRoleInfo? currentAccessRole;
 
@@ -180,13 +181,13 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
                     // is hidden here whatever the result.
                     await DependencyService.Resolve<IBusyPageService>().Hide();
 
-                    if (result == OtaFwUpdateResult.Success)
+                    if (result == OtaFwUpdateResult.NoError)
                     {
-                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_OK), NotificationLevel.Information);
+                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_OK), NotificationLevel.Info);
                     }
                     else
                     {
-                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_FAIL), NotificationLevel.Failure);
+                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_FAIL), NotificationLevel.Error);
                     }
 
                     // Reloads everything so the installed version, update offer and restore list
@@ -216,13 +217,13 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
                     var result = await otaService.UpdateFirmware(item, OtaUpdateStateChanged);
                     await DependencyService.Resolve<IBusyPageService>().Hide();
 
-                    if (result == OtaFwUpdateResult.Success)
+                    if (result == OtaFwUpdateResult.NoError)
                     {
-                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_OK), NotificationLevel.Information);
+                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_OK), NotificationLevel.Info);
                     }
                     else
                     {
-                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_FAIL), NotificationLevel.Failure);
+                        DependencyService.Resolve<INotificationService>().ShowNotification(GetText(OTA_NOTIF_UPDATE_FAIL), NotificationLevel.Error);
                     }
 
                     await GetInfo();
@@ -261,21 +262,21 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
         var busyPageService = DependencyService.Resolve<IBusyPageService>();
         switch (updateProgress)
         {
-            case UpdateProgress.CheckForUpdate:
+            case UpdateProgress.Initializing:
                 await busyPageService.SetTitle(GetText(OTA_SERVICE_FIRMWARE_TEXT_ID))
                                      .SetSubtitle(GetText(OTA_SERVICE_CHECK_UPDATE_TEXT_ID))
                                      .SetShowProgress(true)
                                      .Show();
                 break;
-            case UpdateProgress.Transfer:
+            case UpdateProgress.Updating:
                 // updateValue is only used during transfer; for the other steps it is ignored.
                 busyPageService.SetSubtitle(GetText(OTA_SERVICE_TRANSFER_TEXT_ID))
                                 .SetProgress(updateValue);
                 break;
-            case UpdateProgress.Validate:
+            case UpdateProgress.Validating:
                 busyPageService.SetSubtitle(GetText(OTA_SERVICE_VALIDATE_TEXT_ID));
                 break;
-            case UpdateProgress.Restart:
+            case UpdateProgress.Restarting:
                 busyPageService.SetSubtitle(GetText(OTA_SERVICE_RESTART_TEXT_ID));
                 break;
         }
@@ -298,7 +299,7 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
     /// </summary>
     public void AccessRoleRead(IAccessRoleInfo role)
     {
-        DependencyService.Resolve<INotificationService>()?.ShowNotificationAsync(string.Format(GetText(AccessRoleChangedMessage), role.Name.Value), NotificationLevel.Information);
+        DependencyService.Resolve<INotificationService>()?.ShowNotificationAsync(string.Format(GetText(AccessRoleChangedMessage), role.Name.Value), NotificationLevel.Info);
         CurrentAccessRole = role;
     }
 
@@ -332,7 +333,7 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
                 if (requiredAccessRole is null)
                 {
                     var resource = localization.Texts.GetResource(MessageCannotUnkock);
-                    DependencyService.Resolve<INotificationService>().ShowNotification(resource, NotificationLevel.Failure);
+                    DependencyService.Resolve<INotificationService>().ShowNotification(resource, NotificationLevel.Error);
                     Logger.Error($"ParameterItem - no access role info for id {(int)REQUIRED_ACCESS_LEVEL}");
                     return rv;
                 }
@@ -350,17 +351,17 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
                 // A negative or cancelled dialog leaves rv true.
                 rv = true;
 
-                if (inputResult == PopupResult.Positive)
+                if (inputResult == PopupResult.Yes)
                 {
                     var logInResult = (await writeLock.LogIn(requiredAccessRole.Role, passwordViewModel.Password)).Item1;
 
-                    // Only Completed counts as success; failed or cancelled login also shows the
+                    // Only Success counts as success; failed or cancelled login also shows the
                     // invalid-password notification.
-                    rv = logInResult.Status == HMI.Core.Utils.OperationStatus.Completed;
+                    rv = logInResult.Status == HMI.Core.DeviceAccess.RequestStatus.Success;
                     if (logInResult.IsFailedOrCanceled)
                     {
                         var resource = localization.Texts.GetResource(InvalidPasswordMessage);
-                        DependencyService.Resolve<INotificationService>().ShowNotification(resource, NotificationLevel.Failure);
+                        DependencyService.Resolve<INotificationService>().ShowNotification(resource, NotificationLevel.Error);
                     }
                 }
             }
@@ -414,7 +415,7 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
             {
                 // Read-only mode takes precedence: while read-only the page is not also marked
                 // WAA-locked. The comparison relies on the AccessRole enum order, so lower values
-                // than Waa lock the UI.
+                // than Factory lock the UI.
                 IsWaaLocked = currentAccessRole!.Role < REQUIRED_ACCESS_LEVEL && !IsReadOnlyMode;
             }
         }

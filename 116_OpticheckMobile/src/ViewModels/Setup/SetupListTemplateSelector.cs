@@ -1,5 +1,4 @@
 using System;
-using HMI.Controls.Mobile.Controls.DeviceSetup;
 using OpticheckMobile.ViewModels.Menu;
 using OpticheckMobile.ViewModels.Base;
 using Microsoft.Maui.Controls;
@@ -43,9 +42,9 @@ namespace OpticheckMobile.ViewModels.Setup
             {
                 switch (baseParameterItem.Parameter.GenericFormatInfo.FormatType)
                 {
-                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.List: return ValueListTemplate;
-                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.DateTime: return DateSelectorTemplate;
-                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.Bit: return BitListTemplate;
+                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.ValueList: return ValueListTemplate;
+                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.DateSelection: return DateSelectorTemplate;
+                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.BitList: return BitListTemplate;
                     default:
                         return ValueListTemplate;
                 }
@@ -58,13 +57,11 @@ namespace OpticheckMobile.ViewModels.Setup
             {
                 switch (valueParameterItem.Parameter.GenericFormatInfo.FormatType)
                 {
-                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.Boolean:
+                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.Toggle:
                         tempVal = ToggleTemplate; break;
-                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.String:
-                        tempVal = FormattedStringTemplate; break;
                     // With no format type, the generic parameter type decides; DateTime parameters
                     // use the numeric layout here, not the date selector.
-                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.None:
+                    case DeviceModel.ParameterModel.ScalarParameter.FormatType.FormattedString:
                     default:
                         // Other parameter types keep the string layout set above.
                         if (valueParameterItem.Parameter is DeviceModel.ParameterModel.ScalarParameter.Parameter<int> || valueParameterItem.Parameter is DeviceModel.ParameterModel.ScalarParameter.Parameter<double> || valueParameterItem.Parameter is DeviceModel.ParameterModel.ScalarParameter.Parameter<DateTime> || valueParameterItem.Parameter is DeviceModel.ParameterModel.ScalarParameter.Parameter<uint>)

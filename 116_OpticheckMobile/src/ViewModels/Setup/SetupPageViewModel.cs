@@ -3,7 +3,6 @@ using DeviceModel.CommunicationModel;
 using DeviceModel.CommunicationModel.Interfaces;
 using DeviceModel.GenericDeviceModel;
 using DeviceModel.ParameterModel;
-using DeviceModel.ParameterModel.Exceptions;
 using DeviceModel.ParameterModel.Interfaces;
 using DeviceModel.ParameterModel.ScalarParameter;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
@@ -13,8 +12,6 @@ using HMI.Core.Services.Events;
 using HMI.Core.Services.WriteLock.ServiceModel.Common;
 using HMI.Runtime.DeviceModel.Communication;
 using HMI.Runtime.DeviceModel.Communication.Transactions;
-using HMI.Runtime.Mobile.Exceptions;
-using HMI.Runtime.Mobile.Infrastructure;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
@@ -31,6 +28,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using TransactionType = HMI.Runtime.DeviceModel.Communication.Transactions.TransactionType;
 
 namespace OpticheckMobile.ViewModels.Setup
 {
@@ -109,7 +107,7 @@ namespace OpticheckMobile.ViewModels.Setup
 
         private void SetupToolbar(bool isRoot, string title)
         {
-            ToolbarConfig.NavigationItem = isRoot ? NavigationItemType.SETTINGS : NavigationItemType.BACK;
+            ToolbarConfig.NavigationItem = isRoot ? NavigationItemType.Home : NavigationItemType.Back;
             if (isRoot) ToolbarConfig.Title = title;
         }
 
@@ -182,7 +180,7 @@ namespace OpticheckMobile.ViewModels.Setup
                     crtAccessRoleInfo = sessionService.AccessRoleInfo;
                     crtBTReadOnlyMode = sessionService.IsBluetoothReadOnlyMode;
                     ResetProgress();
-                    await deviceTransactionService.StartTransaction(TransactionType.PULL, items, (progress) =>
+                    await deviceTransactionService.StartTransaction(TransactionType.Read, items, (progress) =>
                     {
                         UpdateProgress(progress);
                     });
@@ -252,7 +250,7 @@ namespace OpticheckMobile.ViewModels.Setup
             {
                 // Picks the edited item needing the highest write access; only that one decides
                 // whether an unlock is shown.
-                var items = allItems.OfType<BaseParameterItem>().Where(p => p.State == ItemState.RawModified);
+                var items = allItems.OfType<BaseParameterItem>().Where(p => p.State == ItemState.Modified);
                 var lockedItem = items.OrderByDescending(p => p.Parameter.RequiredAccessWrite).FirstOrDefault();
 
                 if (lockedItem != null && lockedItem.IsLocked)
@@ -292,15 +290,15 @@ namespace OpticheckMobile.ViewModels.Setup
         {
             ResetProgress();
             IsBusy = true;
-            var editedParameters = allItems.OfType<BaseParameterItem>().Where(p => p.State == ItemState.RawModified).Select(p => p.Parameter)?.ToList();
+            var editedParameters = allItems.OfType<BaseParameterItem>().Where(p => p.State == ItemState.Modified).Select(p => p.Parameter)?.ToList();
             if (editedParameters?.Any() == true)
             {
                 // Invalid edits fall back to their transient value before the push instead of
                 // being sent as entered.
                 foreach (var p in editedParameters.Where(p => !p.Valid).ToList())
-                    p.ResetValue(ValueSource.TRANSIENT);
+                    p.ResetValue(ValueSource.LastSynchronizedValue);
 
-                var transactionResult = await deviceTransactionService.StartTransaction(TransactionType.PUSH, editedParameters, (progress) =>
+                var transactionResult = await deviceTransactionService.StartTransaction(TransactionType.Write, editedParameters, (progress) =>
                 {
                     UpdateProgress(progress);
                 });
@@ -327,17 +325,17 @@ namespace OpticheckMobile.ViewModels.Setup
                 }
 
                 DependencyService.Resolve<INotificationService>()
-                    .ShowNotification(localization.Texts.ALERT_WRITE_FINISHED.Value, NotificationLevel.POSITIVE);
+                    .ShowNotification(localization.Texts.ALERT_WRITE_FINISHED.Value, NotificationLevel.Success);
             }
             else
             {
                 DependencyService.Resolve<INotificationService>()
-                    .ShowNotification(localization.Texts.ALERT_OPERATION_FAILED.Value, NotificationLevel.DANGER);
+                    .ShowNotification(localization.Texts.ALERT_OPERATION_FAILED.Value, NotificationLevel.Error);
 
                 // After a failed write the values are read back so the page shows what the device
                 // actually holds.
                 await DependencyService.Resolve<DeviceTransactionService>()
-                    .StartTransaction(TransactionType.PULL, writtenItems, (progress) => UpdateProgress(progress));
+                    .StartTransaction(TransactionType.Read, writtenItems, (progress) => UpdateProgress(progress));
                 FinishProgress();
             }
             NotifyItemsUpdated();
@@ -360,7 +358,7 @@ namespace OpticheckMobile.ViewModels.Setup
             {
                 // Only validity changes need a list re-render; every change recomputes whether
                 // there is anything to write.
-                if (e.ChangedAttributes.Contains(nameof(IModelMenuItem.Valid)))
+                if (e.ChangedAttributes.Contains(nameof(DeviceModel.GenericDeviceModel.Interfaces.IBasicModelItem.Valid)))
                     pageRenderDelayer.Change(NotificationDelay, Timeout.Infinite);
 
                 WriteButtonVisible = Items?.OfType<BaseParameterItem>()?.Any(p => p.IsModified) == true;
@@ -376,7 +374,7 @@ namespace OpticheckMobile.ViewModels.Setup
         public void AccessRoleRead(IAccessRoleInfo role)
         {
             DependencyService.Resolve<INotificationService>()
-                ?.ShowNotificationAsync(string.Format(localization.Texts.GetResource(AccessRoleChangedMessage), role.Name.Value), NotificationLevel.PRIMARY);
+                ?.ShowNotificationAsync(string.Format(localization.Texts.GetResource(AccessRoleChangedMessage), role.Name.Value), NotificationLevel.Info);
 
             if (!IsVisible)
                 MainThread.BeginInvokeOnMainThread(async () =>
@@ -443,10 +441,10 @@ namespace OpticheckMobile.ViewModels.Setup
 
                 // Returning true keeps the page open; Positive writes first, Negative leaves and
                 // drops the edits in Dispose.
-                if (result == PopupResult.Cancel)
+                if (result == PopupResult.No)
                     return true;
 
-                if (result == PopupResult.Positive)
+                if (result == PopupResult.Yes)
                     await WritePendingData();
             }
             cancelUpdate = true;
@@ -465,7 +463,7 @@ namespace OpticheckMobile.ViewModels.Setup
             {
                 item.ItemChanged -= Item_ItemChanged;
                 if (item is BaseParameterItem param && param.IsModified)
-                    param.Parameter.ResetValue(ValueSource.TRANSIENT);
+                    param.Parameter.ResetValue(ValueSource.LastSynchronizedValue);
             }
         }
     }

@@ -74,8 +74,8 @@ public class BbtItemViewModel : NotificationObject
         canRun = false;
         MainThread.BeginInvokeOnMainThread(() =>
         {
-            // Warning is shown as the in-progress status until the runner reports a final one.
-            test.Status = TestStatus.Warning;
+            // Running is shown as the in-progress status until the runner reports a final one.
+            test.Status = TestStatus.Running;
             RaisePropertyChanged(nameof(TestStatus));
             RaisePropertyChanged(nameof(TestStatusString));
         });

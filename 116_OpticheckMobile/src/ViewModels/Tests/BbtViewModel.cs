@@ -7,16 +7,13 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using BlackBoxTestsPlugin.Business;
-using BlackBoxTestsPlugin.Business.Execution;
 using BlackBoxTestsPlugin.Business.Interfaces;
 using CommunityToolkit.Mvvm.Input;
 using HMI.Controls.Mobile.Controls.Toolbar;
-using HMI.Controls.Mobile.Views;
 using HMI.Runtime.DeviceModel;
 using HMI.Runtime.Mobile.Services;
 using OpticheckMobile.ViewModels.Base;
 using OpticheckMobile.Views.Converters;
-using OpticheckMobile.Views.Tests;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Storage;
@@ -41,16 +38,16 @@ namespace OpticheckMobile.ViewModels.Tests
         {
             var businessFactory = new BusinessFactory(this);
             var runtimeManager = DependencyService.Resolve<RuntimeManager>();
-            var bsns = businessFactory.CreateBusiness(runtimeManager.CreateContext());
+            var bsns = businessFactory.CreateBusiness(runtimeManager.CreateContext(Array.Empty<HMI.Core.IArgument>()));
             bsns.Initialize();
 
             ToolbarConfig.Title = "Black Box Tests";
             ToolbarConfig.ConfigureSlot(
-                ToolbarSlot.Slot1,
+                ToolbarSlot.First,
                 new AsyncRelayCommand<object>(async _ => await ExportToCsv()),
-                ToolbarItemType.Icon,
+                ToolbarItemType.Common,
                 ImageSource.FromFile("export_icon.png"),
-                iconSize: ToolbarItemIconSize.Size24
+                iconSize: ToolbarItemIconSize.Standard
             );
 
             // Every test starts checked, matching the initial SelectAll value of true.
@@ -126,14 +123,14 @@ namespace OpticheckMobile.ViewModels.Tests
                                     ((CollectionView)arg).ScrollTo(bbtItem, null, ScrollToPosition.MakeVisible, true);
                                     await bbtItem.RunTest();
                                     runInt += 1;
-                                    // Statuses other than OK and FAILED count as run but in
+                                    // Statuses other than Passed and Failed count as run but in
                                     // neither tally.
                                     switch (bbtItem.TestStatus)
                                     {
-                                        case TestStatus.OK:
+                                        case TestStatus.Passed:
                                             passedInt += 1;
                                             break;
-                                        case TestStatus.FAILED:
+                                        case TestStatus.Failed:
                                             failedInt += 1;
                                             break;
                                     }
@@ -186,7 +183,7 @@ namespace OpticheckMobile.ViewModels.Tests
             if (TestsList.Count() > 0)
             {
                 // Only executed tests are exported, so an item skipped or not yet run is left out.
-                var executedTestsViewModels = TestsList.Where(t => t.TestStatus == TestStatus.OK || t.TestStatus == TestStatus.FAILED).ToList();
+                var executedTestsViewModels = TestsList.Where(t => t.TestStatus == TestStatus.Passed || t.TestStatus == TestStatus.Failed).ToList();
 
                 foreach (var bbtItem in executedTestsViewModels)
                 {
@@ -204,7 +201,7 @@ namespace OpticheckMobile.ViewModels.Tests
 
             // Inserted right after the separator line, so the total appears above the header once
             // all rows are summed.
-            bbtCsV.Insert(preamble.Length,$"{Environment.NewLine}Total duration{ColumnSeparator}{durationConverter.Convert(runningTime, typeof(string), null, System.Globalization.CultureInfo.InvariantCulture)}{Environment.NewLine}");
+            bbtCsV.Insert(preamble.Length,$"{System.Environment.NewLine}Total duration{ColumnSeparator}{durationConverter.Convert(runningTime, typeof(string), null, System.Globalization.CultureInfo.InvariantCulture)}{System.Environment.NewLine}");
 
             await DependencyService.Resolve<IFileService>().SaveFile(fileName, bbtCsV.ToString(), Encoding.UTF8, false);
 

@@ -23,13 +23,13 @@ namespace OpticheckMobile.Views.Converters
                 {
                     case DeviceModel.GenericDeviceModel.ItemState.Modified:
                         return ImageSource.FromFile("modified_value.png");
-                    case DeviceModel.GenericDeviceModel.ItemState.Generated:
+                    case DeviceModel.GenericDeviceModel.ItemState.Persistent:
                         return ImageSource.FromFile("persistent_value.png");
                     case DeviceModel.GenericDeviceModel.ItemState.Synchronized:
                         return ImageSource.FromFile("synchronized_value.png");
                     case DeviceModel.GenericDeviceModel.ItemState.Invalid:
                         return ImageSource.FromFile("invalid_value.png");
-                    case DeviceModel.GenericDeviceModel.ItemState.SyncFail:
+                    case DeviceModel.GenericDeviceModel.ItemState.SynchronizationFailed:
                         return ImageSource.FromFile("syncfail.png");
                     default:
                         return "";
@@ -42,7 +42,7 @@ namespace OpticheckMobile.Views.Converters
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return ItemState.NONE;
+            return ItemState.Initial;
         }
     }
 }

@@ -17,9 +17,9 @@ namespace OpticheckMobile.Views.Converters
             switch ((TestStatus)value)
             {
 
-                case TestStatus.NotExecuted:
+                case TestStatus.NotRunning:
                     return Colors.Gray;
-                case TestStatus.InProgress:
+                case TestStatus.Running:
                     return Colors.Orange;
                 case TestStatus.Passed:
                     return Colors.Green;
@@ -32,8 +32,8 @@ namespace OpticheckMobile.Views.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Ignores the input and always returns NotExecuted.
-            return TestStatus.NotExecuted;
+            // Ignores the input and always returns NotRunning.
+            return TestStatus.NotRunning;
         }
     }
 }

@@ -1,7 +1,5 @@
-using OpticheckMobile.ViewModels.Info;
 using OpticheckMobile.ViewModels.Menu;
 using HMI.Controls.Mobile.Controls.Content;
-using OpticheckMobile.Constants;
 using OpticheckMobile.Services;
 using OpticheckMobile.ViewModels.About;
 using OpticheckMobile.UI.Pages.Base;

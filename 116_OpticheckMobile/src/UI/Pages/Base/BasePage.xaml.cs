@@ -1,13 +1,8 @@
 using CommunityToolkit.Maui.Views;
-using HMI.Controls.Mobile.Controls.Alert.Views.ActionSheet;
 using HMI.Controls.Mobile.Controls.Content;
 using HMI.Controls.Mobile.Services;
 using HMI.Core.Utils;
-using OpticheckMobile.Common.Dialogs.Alert;
-using OpticheckMobile.Common.Dialogs.RequestedPermission;
 using OpticheckMobile.Utils;
-using OpticheckMobile.Utils.Animations;
-using OpticheckMobile.Utils.Enum;
 using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 
@@ -63,7 +58,7 @@ public partial class BasePage : ContentPage, IAppPage
     protected sealed override void OnSizeAllocated(double width, double height)
     {
         base.OnSizeAllocated(width, height);
-        ScreenOrientation orientation = width > height ? ScreenOrientation.Horizontal : ScreenOrientation.Vertical;
+        ScreenOrientation orientation = width > height ? ScreenOrientation.Landscape : ScreenOrientation.Portrait;
         // firstLoad forces one report on the first allocation even when it matches the default
         // Orientation value; later calls fire only on a real change, so resizes within one
         // orientation are ignored.

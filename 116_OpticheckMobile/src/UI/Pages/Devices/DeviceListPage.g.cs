@@ -16,6 +16,8 @@ namespace OpticheckMobile.UI.Pages.Devices
 	[Microsoft.Maui.Controls.Xaml.XamlFilePath("Views\\Devices\\DeviceListPage.xaml")]
 	public partial class DeviceListPage : BasePage
 	{
+		private DeviceListPage page;
+
 		[GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
 		[MemberNotNull(nameof(page))]
 		private void InitializeComponent()
