@@ -14,6 +14,7 @@ namespace OpticheckLevelMobile
             // removing a line may make that module's assembly absent at runtime.
             Type[] _i =
             [
+#if PLUGINS_PENDING
                 typeof(CurrentOutputBasic.UI.Mobile.EntryPoint),
                 typeof(CurrentOutputBasic.Service.EntryPoint),
                 typeof(CurrentOutputTrim.Service.EntryPointTrimming),
@@ -37,7 +38,9 @@ namespace OpticheckLevelMobile
                 typeof(LevelSimulation.Service.EntryPoint),
                 typeof(WriteLockPlugin.UI.Mobile.EntryPoint),
                 typeof(Level.WriteLock.Service.EntryPointLevel),
+#endif
                 typeof(DeviceMetaInfo.Resources.Dummy),
+#if PLUGINS_PENDING
                 typeof(LevelBasicWizards.Services.QuickSetup.EntryPointQuickSetupService),
                 typeof(LevelBasicWizards.UI.Mobile.EntryPointQuickSetup),
                 typeof(FactoryDefaults.Service.EntryPoint),
@@ -48,6 +51,7 @@ namespace OpticheckLevelMobile
                 typeof(ImportExport.UI.Mobile.EntryPoint),
                 typeof(InstallationParameters.Service.EntryPoint),
                 typeof(Configuration.Service.EntryPoint)
+#endif
             ];
             // All resources from custom assemblies which are defined either via
             // "<BlazorWebAssemblyLazyLoad>...</BlazorWebAssemblyLazyLoad>"-statement

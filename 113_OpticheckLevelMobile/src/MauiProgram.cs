@@ -13,8 +13,9 @@ namespace OpticheckLevelMobile
             var builder = MauiApp.CreateBuilder();
             // The app class comes from the shared runtime, and this project only adds handlers,
             // effects, dependencies and fonts.
-            builder.UseMauiApp<HMI.Runtime.Mobile.App>();
+            builder.UseMauiApp<OpticheckMobile.App>();
 
+#if ANDROID
             builder.ConfigureMauiHandlers(handlers =>
             {
                 // These handlers replace the default ones for every CollectionView and WebView in
@@ -22,6 +23,7 @@ namespace OpticheckLevelMobile
                 handlers.AddHandler<Microsoft.Maui.Controls.CollectionView, CustomCollectionViewHandler>();
                 handlers.AddHandler<Microsoft.Maui.Controls.WebView, CustomWebViewHandler>();
             });
+#endif
             builder.ConfigureEffects(effects =>
 			{
 				effects.Add<OpticheckMobile.Effects.FlyoutPagePresenterEffect, OpticheckMobile.Effects.FlyoutPagePresenterPlatformEffect>();

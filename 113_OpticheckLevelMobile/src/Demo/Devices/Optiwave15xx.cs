@@ -1,0 +1,60 @@
+// Written for this build: the Level app's demo devices (the IDevices the head registers): one
+// OPTIWAVE 15xx entry level radar answering from LiquidLevelConfig's tables.
+using System;
+using System.Collections.Generic;
+using Demo.Components;
+using Demo.Devices;
+using Demo.Mocks;
+using DeviceMetaInfo;
+using LorroVex.Application;
+using OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx;
+
+namespace OpticheckLevelMobile.Demo.Devices
+{
+    public class Optiwave15xx : IDevices
+    {
+        private const uint GdcInterfaceType = 1;
+
+        public IEnumerable<DemoDevice> DemoDevices { get; } = new[]
+        {
+            new DemoDevice
+            {
+                LorroVexDevice = new LorroVexDevice
+                {
+                    Tag = "Demo",
+                    DeviceMetaInfo = new GALRADEXDeviceMetaInfo
+                    {
+                        ShortName = "OPTIWAVE 15xx",
+                        ProductName = "OPTIWAVE 15xx",
+                        ConverterName = "Entry Level Radar",
+                        ImageName = "OPTIWAVE_1528.png",
+                        SystemSerialNumber = "Demo #1528",
+                        DeviceType = DeviceType.EntryLevelRadar,
+                        Level = 2500,
+                        NE107 = new byte[] { 0x00 },
+                    },
+                    BleDevice = new BleDevice { Id = Guid.NewGuid(), Name = "OPTIWAVE 15xx", Rssi = -70 },
+                    // Interface GDC 1.1.0 and electronic revision 1.0.0; the fourth byte is the
+                    // version's suffix character, none here.
+                    VersionDetails = new DeviceVersionDetails(BitConverter.GetBytes(GdcInterfaceType), new byte[] { 1, 1, 0, 0 },
+                        Revision(1, 0, 0), Revision(1, 0, 0)),
+                },
+                MeasurementResponses = LiquidLevelConfig.MeasurementResponses,
+                PollDataResponses = LiquidLevelConfig.PollDataResponses,
+                Responses = LiquidLevelConfig.Responses,
+            }
+        };
+
+        /// <summary>
+        /// A revision record (30 bytes) carrying only its version, in bytes 6 to 9.
+        /// </summary>
+        private static byte[] Revision(byte major, byte minor, byte build)
+        {
+            var record = new byte[30];
+            record[6] = major;
+            record[7] = minor;
+            record[8] = build;
+            return record;
+        }
+    }
+}
