@@ -169,7 +169,7 @@ namespace Demo {
 
 		/// <inheritdoc />
 		public Version GetVersion() {
-			return new Version("INI 1.0.8");
+			return new Version("1.0.8");
 		}
 
 		/// <inheritdoc />
