@@ -1,0 +1,203 @@
+// The phone: the test thread runs the UI loop, MAUI Essentials and the platform services are
+// stand-ins over a data folder, and the app starts through MauiProgram.CreateMauiApp().
+using System.Collections.Concurrent;
+using System.Reflection;
+using System.Windows.Input;
+using CommunityToolkit.Maui.Views;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels.Picker;
+using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
+using HMI.Controls.Mobile.Controls.Toolbar;
+using HMI.Controls.Mobile.Services;
+using HMI.Core.IoCContainer;
+using HMI.Runtime.Mobile.Services;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Dispatching;
+using Microsoft.Maui.Hosting;
+using Microsoft.Maui.Storage;
+using OpticheckMobile.Platforms.Android;
+using DeviceListPage = OpticheckMobile.UI.Pages.Devices.DeviceListPage;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Start.Tests;
+
+// Dispatched and posted work waits until Until runs it.
+sealed class UiLoop : SynchronizationContext, IDispatcher, IDispatcherProvider
+{
+    readonly BlockingCollection<Action> queue = new();
+    public Thread Thread;
+    public readonly List<Exception> Errors = new();
+
+    public bool IsDispatchRequired => Thread.CurrentThread != Thread;
+    public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
+    public override void Send(SendOrPostCallback d, object state) => d(state);
+    public bool Dispatch(Action action) { queue.Add(action); return true; }
+    public bool DispatchDelayed(TimeSpan delay, Action action) { Task.Delay(delay).ContinueWith(_ => queue.Add(action)); return true; }
+    public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+    public IDispatcher GetForCurrentThread() => this;
+
+    public void Do(Action action)
+    {
+        var outer = Current;
+        SetSynchronizationContext(this);
+        try { action(); }
+        finally { SetSynchronizationContext(outer); }
+    }
+
+    public void Until(Func<bool> done, int seconds) => Do(() =>
+    {
+        var end = DateTime.UtcNow.AddSeconds(seconds);
+        while (!done())
+        {
+            if (DateTime.UtcNow > end) throw new TimeoutException();
+            if (queue.TryTake(out var action, 20))
+                try { action(); } catch (Exception e) { Errors.Add(e); }
+        }
+    });
+
+    public void Reset()
+    {
+        Thread = Thread.CurrentThread;
+        while (queue.TryTake(out _)) { }
+        Errors.Clear();
+    }
+}
+
+public sealed class MemoryPreferences : Dictionary<string, object>, IPreferences
+{
+    public bool ContainsKey(string key, string sharedName = null) => base.ContainsKey(sharedName + "/" + key);
+    public void Remove(string key, string sharedName = null) => base.Remove(sharedName + "/" + key);
+    public void Clear(string sharedName = null) => base.Clear();
+    public void Set<T>(string key, T value, string sharedName = null) => this[sharedName + "/" + key] = value;
+    public T Get<T>(string key, T defaultValue, string sharedName = null) => TryGetValue(sharedName + "/" + key, out var v) ? (T)v : defaultValue;
+}
+
+// Members answer the given values (or functions) by accessor name, else defaults.
+public class Fake<T> : DispatchProxy where T : class
+{
+    Dictionary<string, object> values;
+
+    public static T Of(params (string, object)[] values)
+    {
+        T proxy = Create<T, Fake<T>>();
+        ((Fake<T>)(object)proxy).values = values.ToDictionary(v => v.Item1, v => v.Item2);
+        return proxy;
+    }
+
+    protected override object Invoke(MethodInfo method, object[] args) =>
+        values.TryGetValue(method.Name, out var v) ? v is Func<string> f ? f() : v
+        : method.ReturnType == typeof(Task<bool>) ? Task.FromResult(true)
+        : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
+}
+
+public abstract class Phone : IDisposable
+{
+    const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+    static readonly UiLoop Loop = new();
+    static readonly MemoryPreferences Stored = new();
+    protected static string DataFolder;
+    IIoCContainer container;
+
+    static Phone()
+    {
+        DispatcherProvider.SetCurrent(Loop);
+        static void Hook(Type type, string method, params object[] values) => type.GetMethod(method, All).Invoke(null, values);
+        Hook(typeof(MainThread), "SetCustomImplementation", (Func<bool>)(() => !Loop.IsDispatchRequired), (Action<Action>)(a => Loop.Dispatch(a)));
+        Hook(typeof(Preferences), "SetDefault", Stored);
+        Hook(typeof(AppInfo), "SetCurrent", Fake<IAppInfo>.Of(("get_Name", OpticheckLevelMobile.Strings.ApplicationName),
+            ("get_VersionString", "1.0.0"), ("get_BuildString", "7")));
+        Func<string> data = () => DataFolder;
+        Hook(typeof(FileSystem), "SetCurrent", Fake<IFileSystem>.Of(("get_AppDataDirectory", data), ("get_CacheDirectory", data)));
+
+        OpticheckMobileAppBuilderExtensions.PlatformSetup = c =>
+        {
+            c.RegisterInstance(Fake<IPlatformService>.Of(("get_BaseFolderPath", DataFolder + "/"),
+                ("get_ExportsFolderPath", DataFolder + "/Exports/"), ("GetLogFilePath", DataFolder + "/Logs/log.txt")));
+            c.RegisterInstance(Fake<IPlatformInfoService>.Of(("GetSystemInfo", "DEVICE INFO\n")));
+            c.RegisterInstance(Fake<IPDFConverterService>.Of());
+        };
+    }
+
+    // A new phone: nothing stored, an empty data folder.
+    protected Phone()
+    {
+        Loop.Reset();
+        Stored.Clear();
+        DataFolder = Directory.CreateTempSubdirectory("start-tests").FullName;
+        Boot();
+    }
+
+    // As Android's MainApplication and MainActivity: the app, its services and its window.
+    protected void Boot() => Do(() =>
+    {
+        var app = OpticheckLevelMobile.MauiProgram.CreateMauiApp();
+        container = app.Services.GetRequiredService<IIoCContainer>();
+        foreach (var service in app.Services.GetServices<IMauiInitializeService>())
+            service.Initialize(app.Services);
+        var window = app.Services.GetRequiredService<IApplication>()
+            .CreateWindow(new ActivationState(new MauiContext(app.Services.CreateScope().ServiceProvider)));
+        window.Created();
+        window.Activated();
+        window.Resumed();
+    });
+
+    public void Dispose()
+    {
+        Directory.Delete(DataFolder, true);
+        Assert.Empty(Loop.Errors);
+    }
+
+    protected static void Do(Action action) => Loop.Do(action);
+
+    protected static void Until(Func<bool> done, int seconds = 15) => Loop.Until(done, seconds);
+
+    protected T Resolve<T>() => container.Resolve<T>();
+
+    protected static Window Window => Application.Current.Windows[0];
+
+    // The last modal page, else the detail's current page.
+    protected static Page Top => Window.Navigation.ModalStack.LastOrDefault()
+        ?? (Window.Page is FlyoutPage f ? ((NavigationPage)f.Detail).CurrentPage : Window.Page);
+
+    protected static Popup Shown => ((IVisualTreeElement)Window.Navigation.ModalStack.LastOrDefault())?
+        .GetVisualTreeDescendants().OfType<Popup>().SingleOrDefault();
+
+    protected static IPickerViewModelItem[] Options => ((IPickerViewModel)Shown.BindingContext).PickerItems;
+
+    protected static void Tap(PopupResult button) => Do(((IVisualTreeElement)Shown).GetVisualTreeDescendants().OfType<Button>()
+        .Single(b => Equals(b.CommandParameter, button)).SendClicked);
+
+    protected static void Pick(string text) => Do(() => ((PickerPopup)Shown).TapCommand.Execute(Options.Single(i => i.Text == text)));
+
+    // The app's view models are internal: their properties and commands by name.
+    protected static object Get(object o, string name) => o.GetType().GetProperty(name, All).GetValue(o);
+
+    protected static List<object> List(object o, string name) => ((IEnumerable<object>)Get(o, name)).ToList();
+
+    protected static IToolbarConfig Toolbar(object o) => (IToolbarConfig)Get(o, "ToolbarConfig");
+
+    protected static void Set(object o, string name, object value) => Do(() => o.GetType().GetProperty(name, All).SetValue(o, value));
+
+    protected static void Run(object o, string command, object parameter = null) => Do(() => ((ICommand)Get(o, command)).Execute(parameter));
+
+    // The privacy notice accepted: the device list after its first scan.
+    protected object Accept()
+    {
+        Until(() => Shown is OpticheckMobile.Views.PrivacyPolicyPage);
+        Tap(PopupResult.Yes);
+        Until(() => Top is DeviceListPage page && !(bool)Get(page.BindingContext, "IsScanning"));
+        return Top.BindingContext;
+    }
+
+    // The side menu's item with that text tapped: the view model of the page it opens.
+    protected object OpenFromMenu(string text)
+    {
+        Accept();
+        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(text)));
+        Until(() => Top is not DeviceListPage);
+        return Top.BindingContext;
+    }
+}
