@@ -74,7 +74,7 @@ public class StartTests : Phone
         Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
 
         var radar = List(list, "DiscoveredDevices").Single();
-        Assert.Equal(("OPTIWAVE 15xx", "Demo #1528", -70, 2500u),
+        Assert.Equal(("OPTIWAVE 15xx", "Demo #1528", -70, 62u),
             (Get(radar, "Name"), Get(radar, "SerialNumber"), Get(radar, "SignalStrength"), Get(radar, "Level")));
         Assert.True(Resolve<IAppSettingsService>().IsDemoModeEnabled);
 

@@ -30,7 +30,7 @@ namespace OpticheckLevelMobile.Demo.Devices
                         ImageName = "OPTIWAVE_1528.png",
                         SystemSerialNumber = "Demo #1528",
                         DeviceType = DeviceType.EntryLevelRadar,
-                        Level = 2500,
+                        Level = 62,
                         NE107 = new byte[] { 0x00 },
                     },
                     BleDevice = new BleDevice { Id = Guid.NewGuid(), Name = "OPTIWAVE 15xx", Rssi = -70 },
