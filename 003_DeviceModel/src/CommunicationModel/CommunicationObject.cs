@@ -84,6 +84,12 @@ namespace DeviceModel.CommunicationModel
         {
         }
 
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            parameters = new List<Parameter<T>>();
+        }
+
         #endregion
         
         #region Events

@@ -273,6 +273,7 @@ namespace DeviceModel.ParameterModel.ScalarParameter
 
         public ICommunicationObject<T> CommunicationObject => communicationObject;
         ITransactionItem IParameter.CommunicationObject => communicationObject as ITransactionItem;
+        public ITransactionItem _transactionItem => communicationObject as ITransactionItem;
         public Validation Validation { get => validation; }
 
         #region IPersistent
