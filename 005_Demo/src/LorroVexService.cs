@@ -182,10 +182,13 @@ namespace Demo {
 			var gdcRequest = (GdcRequest) request;
 			// Control byte 0xC1 marks a write: it is acknowledged at once with an empty payload
 			// and no stored response is consulted.
-			if (gdcRequest.ControlByte == 0xC1) // write
+			if (gdcRequest.ControlByte == 0xC1) { // write
+				var written = _devices.DemoDevices.FirstOrDefault(demoDevice => demoDevice.LorroVexDevice.SerialNumber == device.SerialNumber);
+				if (written != null)
+					written.Responses[String.Format("{0}.{1}", gdcRequest.ObjectNumber, gdcRequest.SubNumber)] = gdcRequest.Data;
 				responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber,
 					new LorroVexGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber, new byte[] {})));
-			else {
+			} else {
 				// A device that is not one of the demo devices receives no callback at all, yet the
 				// method still returns true.
 				var dev = _devices.DemoDevices.FirstOrDefault(demoDevice => demoDevice.LorroVexDevice.SerialNumber == device.SerialNumber);

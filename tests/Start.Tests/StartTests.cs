@@ -185,6 +185,18 @@ public class StartTests : Phone
         Assert.False((bool)Get(list, "IsDemoModeEnabled") || (bool)Get(list, "IsScanning"));
         Assert.False(Resolve<IAppSettingsService>().IsDemoModeEnabled);
     }
+
+    // The demo radar keeps a written object's bytes as that object's answer.
+    [Fact]
+    public void Demo_WrittenObject_ReadsBackItsBytes()
+    {
+        var demo = Resolve<IDemoFactory>().CreateDemoLorroVex();
+        var radar = Resolve<Demo.Devices.IDevices>().DemoDevices.First().LorroVexDevice;
+        byte[] read = null;
+        demo.SendRequest(radar, new LorroVex.Transaction.Gdc.LorroVexGdcRequest(SYSALIX.Library.RequestType.Standard, 9999, 9, 193, new byte[] { 1, 2 }), (_, _) => { });
+        demo.SendRequest(radar, new LorroVex.Transaction.Gdc.LorroVexGdcRequest(SYSALIX.Library.RequestType.Standard, 9999, 9, 192), (_, e) => read = ((SYSALIX.Library.GdcResponse)e.Response).Data);
+        Assert.Equal(new byte[] { 1, 2 }, read);
+    }
 }
 
 // `Start.Tests decline`: the user declines the privacy notice. The app ends the process (0);
