@@ -118,12 +118,11 @@ namespace DeviceModel
 
         public void DeserializeModel(Stream inputStream)
         {
-            // Order matters here. The transaction mapping is rebuilt from the freshly loaded
-            // transaction and parameter caches before the model is reinitialized, so
-            // reinitialization already sees transactions bound to the new parameters.
+            // Order matters here. Reinitializing fills the transaction and parameter caches from
+            // the freshly loaded items, and the transaction mapping is rebuilt from those caches.
             _deviceModel.Deserialize(inputStream);
-            _transactionProvider.RefreshTransactionMapping(_deviceModel.TransactionCache, _deviceModel.ParameterCache);
             _deviceModel.ReinitializeModel();
+            _transactionProvider.RefreshTransactionMapping(_deviceModel.TransactionCache, _deviceModel.ParameterCache);
         }
 
         public void SerializeModel(Stream outputStream, IDeviceModelSerializer deviceModelSerializer)
@@ -133,11 +132,11 @@ namespace DeviceModel
 
         public void DeserializeModel(Stream inputStream, IDeviceModelSerializer deviceModelSerializer)
         {
-            // Same order as the default-serializer overload: deserialize, remap transactions, then
-            // reinitialize.
+            // Same order as the default-serializer overload: deserialize, reinitialize, then
+            // remap transactions.
             _deviceModel.Deserialize(inputStream, deviceModelSerializer);
-            _transactionProvider.RefreshTransactionMapping(_deviceModel.TransactionCache, _deviceModel.ParameterCache);
             _deviceModel.ReinitializeModel();
+            _transactionProvider.RefreshTransactionMapping(_deviceModel.TransactionCache, _deviceModel.ParameterCache);
         }
 
         public IBasicModelItem GetModelItem(string id)

@@ -1,6 +1,8 @@
 // Stand-in for CommunityToolkit.Maui's popup (the package is not served): a popup is a content view
 // that is shown as a modal page of its own and hands back the result it is closed with.
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Maui.Controls;
@@ -19,6 +21,8 @@ namespace CommunityToolkit.Maui.Views
 
         public static readonly BindableProperty CanBeDismissedByTappingOutsideOfPopupProperty =
             BindableProperty.Create(nameof(CanBeDismissedByTappingOutsideOfPopup), typeof(bool), typeof(Popup), true);
+
+        static readonly FieldInfo HasAppeared = typeof(Page).GetField("_hasAppeared", BindingFlags.NonPublic | BindingFlags.Instance);
 
         TaskCompletionSource<object> resultSource;
         ContentPage host;
@@ -45,7 +49,20 @@ namespace CommunityToolkit.Maui.Views
         /// <summary>
         /// Closes the popup; the task of the ShowPopupAsync call that opened it ends with this result.
         /// </summary>
-        public async Task CloseAsync(object result = null, CancellationToken token = default)
+        public Task CloseAsync(object result = null, CancellationToken token = default)
+        {
+            return CloseCore(result, false, token);
+        }
+
+        /// <summary>
+        /// Called once the popup has closed, with the result it was closed with.
+        /// </summary>
+        protected virtual Task OnClosed(object result, bool wasDismissedByTappingOutsideOfPopup, CancellationToken token = default)
+        {
+            return Task.CompletedTask;
+        }
+
+        async Task CloseCore(object result, bool wasDismissedByTappingOutsideOfPopup, CancellationToken token)
         {
             token.ThrowIfCancellationRequested();
             var source = resultSource;
@@ -65,6 +82,10 @@ namespace CommunityToolkit.Maui.Views
             }
 
             source?.TrySetResult(result);
+            if (page != null)
+            {
+                await OnClosed(result, wasDismissedByTappingOutsideOfPopup, token);
+            }
         }
 
         internal async Task<object> ShowAsync(Page owner, CancellationToken token)
@@ -83,7 +104,7 @@ namespace CommunityToolkit.Maui.Views
             {
                 if (CanBeDismissedByTappingOutsideOfPopup)
                 {
-                    await CloseAsync();
+                    await CloseCore(null, true, default);
                 }
             };
             frame.GestureRecognizers.Add(outside);
@@ -95,7 +116,19 @@ namespace CommunityToolkit.Maui.Views
             this.owner = owner;
             using (token.Register(() => _ = CloseAsync()))
             {
+                // The package shows a dialog over the page, which stays on screen: the page below
+                // neither disappears when the popup opens nor appears again when it closes.
+                var below = owner.Navigation.ModalStack.LastOrDefault() ?? owner.Window?.Page;
+                bool appeared = below != null && (bool)HasAppeared.GetValue(below);
+                if (appeared)
+                {
+                    HasAppeared.SetValue(below, false);
+                }
                 await owner.Navigation.PushModalAsync(host, false);
+                if (appeared)
+                {
+                    HasAppeared.SetValue(below, true);
+                }
                 return await result;
             }
         }

@@ -201,6 +201,7 @@ namespace Phone
 
             Hook(typeof(MainThread), "SetCustomImplementation", (Func<bool>)(() => !Loop.IsDispatchRequired), (Action<Action>)(a => Loop.Dispatch(a)));
             Hook(typeof(Preferences), "SetDefault", new PhonePreferences(Path.Combine(dataFolder, "preferences.json")));
+            Hook(typeof(SecureStorage), "SetDefault", new PhoneSecureStorage(new PhonePreferences(Path.Combine(dataFolder, "secure.json"))));
             Hook(typeof(AppInfo), "SetCurrent", new PhoneAppInfo());
             Hook(typeof(FileSystem), "SetCurrent", new PhoneFileSystem(dataFolder));
         }
@@ -947,6 +948,30 @@ namespace Phone
                 : Convert.ChangeType(text, typeof(T), CultureInfo.InvariantCulture);
             return (T)value;
         }
+    }
+
+    /// <summary>
+    /// The phone's secure storage: a file of its own in the data folder (this machine has no key store).
+    /// </summary>
+    sealed class PhoneSecureStorage : ISecureStorage
+    {
+        readonly PhonePreferences store;
+
+        public PhoneSecureStorage(PhonePreferences store) => this.store = store;
+
+        public Task<string> GetAsync(string key) => Task.FromResult(store.Get<string>(key, null));
+        public Task SetAsync(string key, string value)
+        {
+            store.Set(key, value);
+            return Task.CompletedTask;
+        }
+        public bool Remove(string key)
+        {
+            var found = store.ContainsKey(key);
+            store.Remove(key);
+            return found;
+        }
+        public void RemoveAll() => store.Clear();
     }
 
     /// <summary>

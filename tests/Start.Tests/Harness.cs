@@ -106,6 +106,7 @@ public abstract class Phone : IDisposable
         static void Hook(Type type, string method, params object[] values) => type.GetMethod(method, All).Invoke(null, values);
         Hook(typeof(MainThread), "SetCustomImplementation", (Func<bool>)(() => !Loop.IsDispatchRequired), (Action<Action>)(a => Loop.Dispatch(a)));
         Hook(typeof(Preferences), "SetDefault", Stored);
+        Hook(typeof(SecureStorage), "SetDefault", Fake<ISecureStorage>.Of(("GetAsync", Task.FromResult<string>(null))));
         Hook(typeof(AppInfo), "SetCurrent", Fake<IAppInfo>.Of(("get_Name", OpticheckLevelMobile.Strings.ApplicationName),
             ("get_VersionString", "1.0.0"), ("get_BuildString", "7")));
         Func<string> data = () => DataFolder;

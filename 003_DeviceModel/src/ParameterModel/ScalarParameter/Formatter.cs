@@ -79,43 +79,43 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             if (typeof(T) == typeof(int))
             {
                 int num = int.Parse(text);
-                return num.ToString(formatInfo.GetFormatString());
+                return string.Format(formatInfo.GetFormatString(), num);
             }
 
             if (typeof(T) == typeof(uint))
             {
                 uint num2 = uint.Parse(text);
-                return num2.ToString(formatInfo.GetFormatString());
+                return string.Format(formatInfo.GetFormatString(), num2);
             }
 
             if (typeof(T) == typeof(double))
             {
                 double num3 = double.Parse(text);
-                return num3.ToString(formatInfo.GetFormatString());
+                return string.Format(formatInfo.GetFormatString(), num3);
             }
 
             if (typeof(T) == typeof(DateTime))
             {
                 DateTime dateTime = DateTime.Parse(text);
-                return dateTime.ToString(formatInfo.GetFormatString());
+                return string.Format(formatInfo.GetFormatString(), dateTime);
             }
 
             if (typeof(T) == typeof(byte))
             {
                 byte b = byte.Parse(text);
-                return b.ToString(formatInfo.GetFormatString());
+                return string.Format(formatInfo.GetFormatString(), b);
             }
 
             if (typeof(T) == typeof(short))
             {
                 short num4 = short.Parse(text);
-                return num4.ToString(formatInfo.GetFormatString());
+                return string.Format(formatInfo.GetFormatString(), num4);
             }
 
             if (typeof(T) == typeof(ushort))
             {
                 ushort num5 = ushort.Parse(text);
-                return num5.ToString(formatInfo.GetFormatString());
+                return string.Format(formatInfo.GetFormatString(), num5);
             }
 
             throw new ArgumentException("Unsupported DataType");

@@ -49,7 +49,7 @@ namespace HMI.Runtime.DeviceModel.Services
                 throw new ArgumentNullException(nameof(hardwareLibDevice));
             }
 
-            DataManager = new global::DeviceModel.DataManager(textResources, hardwareLibDevice);
+            DataManager = new global::DeviceModel.DataManager(textResources, hardwareLibDevice, new DotNetSerializer());
         }
 
         /// <summary>

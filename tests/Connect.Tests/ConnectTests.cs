@@ -1,0 +1,208 @@
+using DeviceMetaInfo;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels;
+using HMI.Controls.Mobile.Controls.Popup.Views;
+using HMI.Controls.Mobile.Services;
+using HMI.Runtime.Mobile.Services.Bluetooth;
+using OpticheckMobile.Services;
+using OpticheckMobile.UI.Pages.Devices;
+using OpticheckMobile.Views;
+using System.Windows.Input;
+using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
+using Microsoft.Maui;
+using Start.Tests;
+
+namespace Connect.Tests;
+
+public class ConnectTests : Phone
+{
+    OpticheckMobile.Internationalization.OpticheckMobileTexts Texts => Resolve<LocalizationService>().Texts;
+
+    // Demo mode on, the demo radar tapped and its password given: the app is online.
+    object Connect()
+    {
+        var list = Accept();
+        Run(list, "ToggleDemoModeCommand");
+        Until(() => Shown is SimplePopup);
+        Tap(PopupResult.Yes);
+        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
+        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
+        Until(() => Shown is DeviceConnectionPage);
+        Set(Shown.BindingContext, "Password", "1234");
+        Tap(PopupResult.Yes);
+        Until(() => Online);
+        return list;
+    }
+
+    static FlyoutPage Main => (FlyoutPage)Window.Page;
+
+    // 116's MainService is internal: resolved by its name.
+    object MainService => Resolve<HMI.Core.IoCContainer.IIoCContainer>().Resolve(typeof(LocalizationService).Assembly.GetType("OpticheckMobile.Services.MainService"), null);
+
+    bool Online => (bool)Get(MainService, "IsOnline");
+
+    static List<string> TextsOf(object viewModel, string list) => List(viewModel, list).Select(i => (string)Get(i, "Text")).ToList();
+
+    // The side menu's item opened: the view model of its page once its values are read.
+    static object Open(string text)
+    {
+        var menu = Main.Flyout.BindingContext;
+        Until(() => TextsOf(menu, "MenuItems").Contains(text));
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(text)));
+        Until(() => Top is SetupPage);
+        return Top.BindingContext;
+    }
+
+    // A setup page's submenu opened: its rows once they are read from the device.
+    static List<object> Submenu(object page, string text)
+    {
+        Until(() => TextsOf(page, "Items").Contains(text));
+        Do(() => ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand<OpticheckMobile.ViewModels.Menu.BaseMenuItem>)Get(page, "ItemTapped"))
+            .Execute(List(page, "Items").Single(i => Get(i, "Text").Equals(text))));
+        Until(() => Top.BindingContext != page && !(bool)Get(Top.BindingContext, "IsRefreshing"));
+        return List(Top.BindingContext, "Items");
+    }
+
+    static string Row(object item) => $"{Get(item, "Text")}={Get(item, "Value")}{(item.GetType().GetProperty("Unit")?.GetValue(item) is string unit ? " " + unit : "")}";
+
+    // Connected: the model is loaded into the data manager and the side menu is the device's
+    // main menu, then the app's own items.
+    [Fact]
+    public void Connect_DemoRadar_LoadsItsModel_AndShowsItsMainMenu()
+    {
+        Connect();
+        Assert.NotNull(Resolve<DeviceModel.IDataManager>().RootMenu);
+        var menu = Main.Flyout.BindingContext;
+        Until(() => TextsOf(menu, "MenuItems").Contains("Setup"));
+        Assert.Equal(new[] { "Setup", Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value }, TextsOf(menu, "MenuItems"));
+    }
+
+    // The setup menu opens a setup page; its submenu reads each value and shows it in its unit.
+    [Fact]
+    public void SetupMenu_Submenu_ShowsTheDevicesValuesInTheirUnits()
+    {
+        Connect();
+        var setup = Open("Setup");
+        Assert.Equal(new[] { "Installation" }, TextsOf(setup, "Items"));
+        var rows = Submenu(setup, "Installation");
+        Assert.Equal(new[] { "Tank height=12.5 m", "Blocking distance=0.30 m", "Tank type=Process tank", "Tag name=LT-101" }, rows.Select(Row));
+    }
+
+    // The side menu's disconnect: offline, the device list on top.
+    [Fact]
+    public void Disconnect_BackToTheDeviceList()
+    {
+        var list = Connect();
+        Run(Main.Flyout.BindingContext, "DisconnectCommand");
+        Until(() => !Online && Top is DeviceListPage);
+        Until(() => Shown is null || Shown is SimplePopup);
+        if (Shown is SimplePopup) { Tap(PopupResult.Yes); Until(() => !Online); }
+        Assert.Null(Resolve<IBleService>().ConnectedDevice);
+    }
+
+    // A device type the compatibility matrix doesn't list: refused with its message, not connected.
+    [Fact]
+    public void Connect_UnlistedDevice_IsRefusedWithItsMessage()
+    {
+        var list = Connect();
+        Run(Main.Flyout.BindingContext, "DisconnectCommand");
+        Until(() => !Online);
+        var radar = (Demo.Mocks.LorroVexDevice)Resolve<Demo.Devices.IDevices>().DemoDevices.First().LorroVexDevice;
+        var other = new Demo.Mocks.LorroVexDevice { Tag = "Other", DeviceMetaInfo = new Demo.Mocks.GALRADEXDeviceMetaInfo { DeviceType = DeviceType.Waterradar, SystemSerialNumber = "Other" },
+            BleDevice = radar.BleDevice, VersionDetails = radar.VersionDetails };
+        Task<bool> connected = null;
+        Do(() => connected = (Task<bool>)MainService.GetType().GetMethod("ConnectAndLoadModel").Invoke(MainService, new object[] { other }));
+        Until(() => Shown?.BindingContext is PopupViewModel popup && popup.DialogTitle == Texts.device_not_supported_title.Value);
+        Assert.Equal(Texts.device_not_supported.Value, ((PopupViewModel)Shown.BindingContext).DialogDescription);
+        Tap(PopupResult.No);
+        Until(() => connected.IsCompleted);
+        Assert.False(connected.Result);
+        Assert.False(Online);
+    }
+}
+
+public class SetupEditTests : Phone
+{
+    // Connected and the setup menu's submenu opened, as in ConnectTests.
+    List<object> Installation()
+    {
+        var list = Accept();
+        Run(list, "ToggleDemoModeCommand");
+        Until(() => Shown is SimplePopup);
+        Tap(PopupResult.Yes);
+        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
+        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
+        Until(() => Shown is DeviceConnectionPage);
+        Set(Shown.BindingContext, "Password", "1234");
+        Tap(PopupResult.Yes);
+        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
+        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals("Setup")));
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").First(i => Get(i, "Text").Equals("Setup")));
+        Until(() => Top is SetupPage);
+        var setup = Top.BindingContext;
+        Until(() => List(setup, "Items").Any());
+        Do(() => ((ICommand)Get(setup, "ItemTapped")).Execute(List(setup, "Items").Single()));
+        Until(() => Top.BindingContext != setup && !(bool)Get(Top.BindingContext, "IsRefreshing"));
+        return List(Top.BindingContext, "Items");
+    }
+
+    // The row's value tapped: the edit popup with the text typed into its entry.
+    static Button Type(object row, string text)
+    {
+        Run(row, "EditValueCommand");
+        Until(() => Shown?.BindingContext is HMI.Controls.Mobile.Controls.Popup.ViewModels.Input.MultiInputPopupViewModel);
+        var tree = ((IVisualTreeElement)Shown).GetVisualTreeDescendants();
+        Do(() => tree.OfType<Entry>().Single().Text = text);
+        return tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes));
+    }
+
+    byte[] Stored(string key) => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses[key];
+
+    static string Value(object row) => (string)Get(row, "Value");
+
+    // A number, a list choice and a text changed and written: the device keeps them, and the
+    // page reads them back changed.
+    [Fact]
+    public void NumberListAndText_Written_AndReadBackChanged()
+    {
+        var rows = Installation();
+        var page = Top.BindingContext;
+        var answers = Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
+        var before = answers.ToDictionary(a => a.Key, a => a.Value);
+        try
+        {
+        Do(Type(rows[0], "15").SendClicked);
+        Until(() => Shown is null && Value(rows[0]) == "15");
+        Run(rows[2], "SelectValue");
+        Until(() => Shown is PickerPopup);
+        Pick("Stilling well");
+        Until(() => Shown is null && Value(rows[2]) == "Stilling well");
+        Do(Type(rows[3], "LT-202").SendClicked);
+        Until(() => Shown is null && Value(rows[3]) == "LT-202");
+
+        Run(page, "WriteCommand");
+        Until(() => Stored("50600.0")[3] == (byte)'2');
+        Assert.Equal(new byte[] { 0x41, 0x70, 0, 0 }, Stored("50010.0"));
+        Assert.Equal(new byte[] { 2 }, Stored("50018.0"));
+
+        Do(() => ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(page, "RefreshCommand")).Execute(null));
+        Until(() => !(bool)Get(page, "IsRefreshing"));
+        Assert.Equal(new[] { "15", "Stilling well", "LT-202" }, new[] { rows[0], rows[2], rows[3] }.Select(Value));
+        Assert.All(rows, r => Assert.Equal("Synchronized", Get(r, "State").ToString()));
+        }
+        finally
+        {
+            foreach (var answer in before) answers[answer.Key] = answer.Value;
+        }
+    }
+
+    // Outside the number's range (0.5 to 30 m) the popup's own check keeps OK off; the limit itself is taken.
+    [Fact]
+    public void NumberOutOfRange_IsRefusedByItsCheck()
+    {
+        var rows = Installation();
+        Assert.False(Type(rows[0], "40").IsEnabled);
+        Assert.False(Type(rows[0], "0.2").IsEnabled);
+        var ok = Type(rows[0], "30");
+        Assert.True(ok.IsEnabled);
+    }
+}
