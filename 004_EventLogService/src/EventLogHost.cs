@@ -9,14 +9,11 @@ using EventLogService.Contract.GDC;
 using EventLogService.Contract.ServiceModel;
 using EventLogService.Internationalization;
 using EventLogService.Operations;
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
-using HMI.Core.DeviceAccess.StateVariableDescription;
-using HMI.Core.GDC.OperationDescription;
 using HMI.Core.IoCContainer;
 using HMI.Core.Services;
-using HMI.Core.Services.GDC;
 using HMI.Core.Services.Internationalization;
 using HMI.Core.Utils;
 using NE107.Lib.Utils;
@@ -282,8 +279,7 @@ namespace EventLogService
 
 			if (years != 0)
 			{
-				// The years text is appended without .Value, unlike the other units.
-				duartionString.Append(years).Append(_translations.EventLog_Years);
+				duartionString.Append(years).Append(_translations.EventLog_Years.Value);
 			}
 
 			if (months != 0)
@@ -399,7 +395,7 @@ namespace EventLogService
             reportContentProviderData.Header = new List<String>() { _translations.EventColumn.Value, _translations.TimeOccuredColumn.Value,
                 _translations.TimeClearColumn.Value, _translations.DurationColumn.Value, _translations.MessageColumn.Value };
 
-            var coreServicesTexts = Context.TextResourceManager.HmiCoreServicesTexts();
+            var coreServicesTexts = Context.TextResourceManager.HMICoreServicesTexts();
             // This token is never cancelled, so the report read cannot be aborted from here.
             var cts = new CancellationTokenSource();
 

@@ -55,7 +55,7 @@ namespace EventLog.Service
         /// <summary>
         /// Determines if the logs can be cleared by the user (as reported by the contract)
         /// </summary>
-        public virtual Task<(OperationResult, bool clear)> CanClearEvents()
+        public virtual Task<(OperationResult operationResult, bool clearEventsSupported)> CanClearEvents()
         {
             // The OperationResult is always a default instance. Only the flag comes from the
             // contract.
@@ -68,7 +68,7 @@ namespace EventLog.Service
         /// <summary>
         /// The default constructor
         /// </summary>
-        protected BaseEventLogService(IContext context) : base(context, ServiceFunctionality.None)
+        protected BaseEventLogService(IContext context) : base(context, ServiceFunctionality.Undefined)
         {
             textResourceManager = Context.TextResourceManager;
             serviceManager = Context.IoCContainer.Resolve<IServiceManager>();
@@ -124,7 +124,7 @@ namespace EventLog.Service
         /// <returns>
         /// <see cref="IEnumerable{IEnumerable{T}}"/> (string) for the content of the excel snapshot
         /// </returns>
-        public async override Task<(bool Success, IEnumerable<IEnumerable<string>> Rows)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
+        public async override Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
         {
             var logReader = await CreateReader();
 

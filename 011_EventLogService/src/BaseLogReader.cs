@@ -5,7 +5,6 @@ using EventLog.Service.API;
 using EventLog.Service.Contract.Common;
 using EventLog.Service.Internationalization;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Serialization;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using LogLibrary;

@@ -14,13 +14,13 @@ namespace EventLog.Service
     {
       // Only the first matching branch runs, so a context that matches both checks, such as a HART
       // bus over an IP tunnel, gets the GDC service.
-      if (this.Context.CommunicationTunnel == HMI.Base.Communication.TunnelType.HWP_I2C ||
+      if (this.Context.CommunicationTunnel == HMI.Base.Communication.TunnelType.GDC ||
           this.Context.CommunicationBus == HMI.Base.Communication.BusType.HART)
       {
         yield return new GDCEventLogService(this.Context);
       }
-      else if (this.Context.CommunicationTunnel == HMI.Base.Communication.TunnelType.IP ||
-               this.Context.CommunicationBus == HMI.Base.Communication.BusType.IP)
+      else if (this.Context.CommunicationTunnel == HMI.Base.Communication.TunnelType.KBL ||
+               this.Context.CommunicationBus == HMI.Base.Communication.BusType.KBL)
       {
         // If neither connection type matches, no event log service is created.
         yield return new KBLEventLogService(this.Context);

@@ -13,20 +13,20 @@ namespace NE107.Service
     {
         protected override IEnumerable<IService> CreateServices()
         {
-            // Checked in order, so at most one service starts; PMAC or Siemens_PG wins over
-            // DeviceManager or Emulation, which wins over Siemens_Profibus. Any other combination
+            // Checked in order, so at most one service starts; a GDC tunnel or HART bus wins over
+            // a KBL tunnel or bus, which wins over Profibus. Any other combination
             // yields no service at all.
-            if (Context.CommunicationTunnel == TunnelType.PMAC ||
-                Context.CommunicationBus == BusType.Siemens_PG)
+            if (Context.CommunicationTunnel == TunnelType.GDC ||
+                Context.CommunicationBus == BusType.HART)
             {
                 yield return new HartGdcBusService(Context, default(ServiceFunctionality));
             }
-            else if (Context.CommunicationTunnel == TunnelType.DeviceManager ||
-                Context.CommunicationBus == BusType.Emulation)
+            else if (Context.CommunicationTunnel == TunnelType.KBL ||
+                Context.CommunicationBus == BusType.KBL)
             {
                 yield return new KblStatusService(Context, default(ServiceFunctionality));
             }
-            else if (Context.CommunicationBus == BusType.Siemens_Profibus)
+            else if (Context.CommunicationBus == BusType.Profibus)
             {
                 yield return new ProfibusService(Context, default(ServiceFunctionality));
             }

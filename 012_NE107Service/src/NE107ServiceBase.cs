@@ -6,15 +6,14 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using Comunication.Utils;
 using HMI.Base.Communication;
 using HMI.Core;
-using HMI.Core.IO;
 using HMI.Core.Services;
 using HMI.Core.Services.Events.NE107;
 using HMI.Core.Utils;
 using NE107.Lib.Payload;
 using NE107.Lib.Payload.Components;
-using NE107.Lib.Payload.IO;
 using NE107.Lib.Utils;
 using NE107.Service.API;
 using NE107.Service.Contract;
@@ -174,7 +173,7 @@ namespace NE107.Service
             return Task.FromResult(true);
         }
 
-        public override async Task<(bool success, IEnumerable<IEnumerable<string>> content)> GetSnapshotDataAsync(CancellationToken cancellationToken)
+        public override async Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(CancellationToken cancellationToken)
         {
             var content = new List<IEnumerable<string>>();
 
@@ -233,7 +232,7 @@ namespace NE107.Service
             return Task.FromResult(true);
         }
 
-        public override async Task<(bool success, ReportContentProviderData data)> GetReportContentAsync()
+        public override async Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
         {
             var reportContentProviderData = new ReportContentProviderData();
 

@@ -3,7 +3,6 @@ using AboutService.Contract.Arguments;
 using AboutService.Contract.ServiceModel;
 using Common.ManufacturerInfo;
 using HMI.Core;
-using HMI.Core.CompatExtensions;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using System;

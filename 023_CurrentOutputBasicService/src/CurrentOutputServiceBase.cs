@@ -8,7 +8,6 @@ namespace CurrentOutputBasic.Service
     using System.Threading;
     using System.Threading.Tasks;
     using CurrentOutputBasic.Service.Contract;
-    using CurrentOutputBasic.Service.Extension;
     using CurrentOutputBasic.Service.Internationalization;
     using HMI.Core;
     using HMI.Core.DeviceAccess;
@@ -24,7 +23,7 @@ namespace CurrentOutputBasic.Service
         private const int ImportStatusDefault = 0;
 
         protected CurrentOutputServiceBase(IContext context)
-            : base(context, ServiceFunctionality.None)
+            : base(context, ServiceFunctionality.Undefined)
         {
             Texts = this.Context.TextResourceManager.CurrentOutputBasicServiceTexts();
 
@@ -55,10 +54,10 @@ namespace CurrentOutputBasic.Service
             // read. Callers that need device values must call UpdateConfiguration first.
             if (!this.WasDataImported())
             {
-                RequestStatus requestStatus = await this.DeviceCommunication.ReadAsync(this.Contract.ClassArguments.ToList(), ReadSequence.Any, this.Id, this.ActiveTransactionIds);
+                RequestStatus requestStatus = await this.DeviceCommunication.ReadAsync(this.Contract.ClassArguments.ToList(), MaxAge.None, this.Id, this.ActiveTransactionIds);
                 // A conflict is only logged; the request status is still returned so the caller
                 // sees the failure.
-                if (requestStatus == RequestStatus.Conflict)
+                if (requestStatus == RequestStatus.Discarded)
                 {
                         this.Logger.Error(ServiceTextsKeys.LogErrorTransactionIdAlreadyExists);
                 }
@@ -222,7 +221,7 @@ namespace CurrentOutputBasic.Service
                     // With a fixed error current the unit comes from the first error-current entry
                     // with a non-empty unit. With no such entry, FirstOrDefault gives null, the
                     // member access throws, and the catch below returns false.
-                    string errorChangeUnit = instrumentData.IsErrorCurrentFixed == false ? HMI.Core.Constants.String.EmptyString : instrumentData.ErrorCurrent.FirstOrDefault(x => !string.IsNullOrEmpty(x.Unit)).Unit;
+                    string errorChangeUnit = instrumentData.IsErrorCurrentFixed == false ? string.Empty : instrumentData.ErrorCurrent.FirstOrDefault(x => !string.IsNullOrEmpty(x.Unit)).Unit;
 
                     var chartInputParameters = new Contract.ServiceModel.Chart.ChartInputParameters
                     {
@@ -315,7 +314,7 @@ namespace CurrentOutputBasic.Service
             {
                 // The exception is logged only by its message, and the caller gets an empty
                 // string.
-                this.Logger.Error($"{ex.Message}", exception: null, memberName: nameof(this.ApplyHandlerbarsTemplate), lineNumber: 238);
+                this.Logger.Error($"{ex.Message}", null, nameof(this.ApplyHandlerbarsTemplate), 238);
             }
 
             return string.Empty;

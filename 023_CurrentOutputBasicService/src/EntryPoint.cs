@@ -21,12 +21,12 @@ namespace CurrentOutputBasic.Service
             // element, which may be null.
             IService service;
 
-            // On the Spp tunnel no service variant is created and a single null entry is yielded.
-            if (Context.CommunicationTunnel != HMI.Base.Communication.TunnelType.Spp)
+            // On the KBL tunnel no service variant is created and a single null entry is yielded.
+            if (Context.CommunicationTunnel != HMI.Base.Communication.TunnelType.KBL)
             {
-                // Spx uses the base variant; every other bus on a non-Spp tunnel gets the HART
+                // Bluetooth uses the base variant; every other bus on a non-KBL tunnel gets the HART
                 // variant.
-                if (Context.CommunicationBus == HMI.Base.Communication.BusType.Spx)
+                if (Context.CommunicationBus == HMI.Base.Communication.BusType.Bluetooth)
                 {
                     service = new CurrentOutputBasicService(Context);
                 }

@@ -23,7 +23,7 @@ namespace CurrentOutputBasic.UI.Mobile
             // The view model receives the plugin as parent along with the localized texts and the
             // service proxy.
             var model = new MainViewModel(
-                parent: this,
+                plugin: this,
                 texts: texts,
                 service: service);
 

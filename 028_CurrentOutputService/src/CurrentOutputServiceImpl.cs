@@ -1,5 +1,5 @@
 using CurrentOutputService.Contract.GDC;
-using HMI.Base.Logging;
+using LogLibrary;
 using CurrentOutputService.Contract.ServiceModel;
 using CurrentOutputService.Contract.ServiceModel.Chart;
 using CurrentOutputService.Contract.ServiceModel.Parameters;
@@ -10,6 +10,7 @@ using CurrentOutputService.ServiceModel.Parameters;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
+using HMI.Core.ContractGeneration;
 using HMI.Core.Utils;
 using TextResources;
 using Communication.Extensions;
@@ -38,7 +39,7 @@ namespace CurrentOutputService
 
         public override ITextResource ReportContentProviderName => translations.ServiceName;
 
-        public async Task<(OperationResult, IEnumerable<ITerminalInfo> terminals)> GetValidTerminals()
+        public async Task<(OperationResult, IEnumerable<ITerminalInfo>)> GetValidTerminals()
         {
             Logger.Debug("Reading measurement units", "GetValidTerminals", 41, "Service");
             // The measurement units read is awaited before the terminals are read, and its status
@@ -52,7 +53,7 @@ namespace CurrentOutputService
             // All hardware output arguments are read in one request; if it fails, the list stays
             // empty and the failing status is returned with it.
             RequestStatus validTerminalsReadStatus = await devCom.ReadAsync(hwOutputArgs, 0, Id, ActiveTransactionIds);
-            if (validTerminalsReadStatus == RequestStatus.Successful)
+            if (validTerminalsReadStatus == RequestStatus.Success)
             {
                 foreach (var arg in hwOutputArgs)
                 {
@@ -80,11 +81,11 @@ namespace CurrentOutputService
                 // An unknown terminal name is reported as RequestBufferOverflow, the same status
                 // the other lookup failures in this class return, so callers cannot tell it apart
                 // from a real overflow by status alone.
-                return (new OperationResult(RequestStatus.RequestBufferOverflow), null);
+                return (new OperationResult(RequestStatus.Discarded), null);
             }
             ITerminalParams terminalParams = null;
             RequestStatus readStatus = await devCom.ReadAsync(args.ClassArguments.ToArray(), 0, Id, ActiveTransactionIds);
-            if (readStatus == RequestStatus.Successful)
+            if (readStatus == RequestStatus.Success)
             {
                 terminalParams = TerminalParams.FromArgs(args, Logger);
             }
@@ -97,7 +98,7 @@ namespace CurrentOutputService
             return (new OperationResult(readStatus), terminalParams);
         }
 
-        public async Task<(OperationResult opResult, ICurrentOutputArgs currArgs, ITerminalParams? termParams)> GetArgsAndParams(string terminalName)
+        public async Task<(OperationResult, ICurrentOutputArgs, ITerminalParams?)> GetArgsAndParams(string terminalName)
         {
             //Get ICurrentOutputArgs from list
             ICurrentOutputArgs args = getCurrentOutputArgsById(terminalName);
@@ -105,7 +106,7 @@ namespace CurrentOutputService
             {
                 // Callers get null args here, so they must check the status before touching
                 // currArgs.
-                return (new OperationResult(RequestStatus.RequestBufferOverflow), null, null);
+                return (new OperationResult(RequestStatus.Discarded), null, null);
             }
 
             //Get args from ICurrentOutputArgs
@@ -120,7 +121,7 @@ namespace CurrentOutputService
 
             //create TerminalParams from ICurrentOutputArgs if reading succeeded
             ITerminalParams termParams = null;
-            if (readStatus == RequestStatus.Successful)
+            if (readStatus == RequestStatus.Success)
             {
                 // Event subscription below happens whether or not the read succeeded.
                 termParams = TerminalParams.FromArgs(args, Logger);
@@ -153,14 +154,14 @@ namespace CurrentOutputService
             ICurrentOutputArgs? termArgs = getCurrentOutputArgsById(terminalName);
             if (termArgs == null)
             {
-                return new OperationResult(RequestStatus.RequestBufferOverflow);
+                return new OperationResult(RequestStatus.Discarded);
             }
 
             //get the specific parameter of the terminal
             IArgument? arg = termArgs.ClassArguments.FirstOrDefault((candidate) => candidate.Id == paramName);
             if (arg == null)
             {
-                return new OperationResult(RequestStatus.RequestBufferOverflow);
+                return new OperationResult(RequestStatus.Discarded);
             }
 
             //set value in hardware
@@ -169,31 +170,31 @@ namespace CurrentOutputService
 
             //handle writing errors
             OperationResult result = new OperationResult(writeStatus);
-            if (result.Status == OperationStatus.Overflow)
+            if (result.Status == RequestStatus.Discarded)
             {
                 Logger.Error("Setting \"" + terminalName + "\" argument \"" + paramName + "\" to \"" + paramValueString + "\" failed because RequestBufferOverflow", null, "SetParam", 155);
                 //read old value from hardware
                 RequestStatus readStatus = await devCom.ReadAsync(new IArgument[] { arg }, 0, Id, ActiveTransactionIds); 
             }
-            else if (result.Status == OperationStatus.Timeout)
+            else if (result.Status == RequestStatus.Failure)
             {
                 //read value to check if the writing was successful but was delayed
                 RequestStatus readStatus = await devCom.ReadAsync(new IArgument[] { arg }, 0, Id, ActiveTransactionIds); 
             }
             return result;
         }
-        public async Task<OperationResult> SetParams(String terminalName, IEnumerable<(String paramName, string paramValueString)> paramValues)
+        public async Task<OperationResult> SetParams(String terminalName, IEnumerable<(String, string)> paramValues)
         {
             ICurrentOutputArgs? termArgs = getCurrentOutputArgsById(terminalName);
             if (termArgs == null)
             {
-                return new OperationResult(RequestStatus.RequestBufferOverflow);
+                return new OperationResult(RequestStatus.Discarded);
             }
             List<IArgument> newValues = new List<IArgument>();
             foreach (var kvp in paramValues)
             {
-                String paramName = kvp.paramName;
-                String paramValueString = kvp.paramValueString;
+                String paramName = kvp.Item1;
+                String paramValueString = kvp.Item2;
                 foreach (var arg in termArgs.ClassArguments)
                 {
                     if (paramName != arg.Id)
@@ -216,14 +217,13 @@ namespace CurrentOutputService
             // Statuses not listed here are passed on to the caller without logging.
             switch (writeStatus)
             {
-                case RequestStatus.Successful:
+                case RequestStatus.Success:
                     Logger.Debug("Successfully set parameter", "SetParams", 191, "Service");
                     break;
-                case RequestStatus.RequestBufferOverflow:
+                case RequestStatus.Discarded:
                     Logger.Error("Overflow occured while setting Parameter", null, "SetParams", 194);
                     break;
-                case RequestStatus.WriteAccessDenied:
-                case RequestStatus.ReadAccessDenied:
+                case RequestStatus.NotSupported:
                     Logger.Debug("Parameter Set operation was denied", "SetParams", 198, "Service");
                     break;
             }
@@ -273,7 +273,7 @@ namespace CurrentOutputService
                 var termInfoResult = await GetValidTerminals();
                 if (termInfoResult.Item1.IsSuccess)
                 {
-                    foreach (var term in termInfoResult.terminals)
+                    foreach (var term in termInfoResult.Item2)
                     {
                         // A separator row goes before every terminal except the first, so the
                         // table never starts or ends with an empty row.
@@ -308,7 +308,7 @@ namespace CurrentOutputService
             {
                 //read updated value of measurement unit
                 var termInfoResult = await GetValidTerminals();
-                var termInfo = termInfoResult.terminals;
+                var termInfo = termInfoResult.Item2;
                 OperationResult terminalsResult = termInfoResult.Item1;
                 if (terminalsResult.IsSuccess)
                 {

@@ -23,6 +23,8 @@ using System.Threading.Tasks;
 
 namespace CurrentOutputTrim.Service
 {
+    using TextResources = CurrentOutputTrim.Service.Resources.TextResources;
+
     /// <summary>
     ///     Inbetriebnahme Assistant to parameterize the Strom Trimming.
     /// </summary>
@@ -64,7 +66,7 @@ namespace CurrentOutputTrim.Service
         {
             TypedArgument<double> deviceTrimmingValue;
             double deviceMinTrimmingValue, deviceMaxTrimmingValue;
-            if (trimmingType == TrimmingType.Zero)
+            if (trimmingType == TrimmingType.Low)
             {
                 deviceTrimmingValue = Contract.ZeroTrimmingValue;
                 deviceMinTrimmingValue = Contract.ZeroTrimmingValue.ValueRange.Min;
@@ -167,7 +169,7 @@ namespace CurrentOutputTrim.Service
                 return OperationResult.Success();
             }
 
-            var trimmingValue = trimmingType == TrimmingType.Zero ? Contract.CommitZeroTrimming : Contract.CommitGainTrimming;
+            var trimmingValue = trimmingType == TrimmingType.Low ? Contract.CommitZeroTrimming : Contract.CommitGainTrimming;
             var result = await DeviceCommunication.WriteAsync(new[] { trimmingValue }, Id);
             if (result != RequestStatus.Success)
             {
@@ -213,7 +215,7 @@ namespace CurrentOutputTrim.Service
         {
             try
             {
-                UserInteraction?.ShowProgress(ProgressType.Indeterminate);
+                UserInteraction?.ShowProgress(ProgressType.Read);
                 using var silStatusService = serviceManager.Get<ISILStatusService>();
                 var (operationResult, silState) = await silStatusService.Service.ReadCurrentSILState();
                 // The progress indicator is hidden only when the read returns. If the read throws,
@@ -229,7 +231,7 @@ namespace CurrentOutputTrim.Service
 
                 // Only an exact Active state locks navigation. Any other state read successfully
                 // leaves the wizard usable.
-                isSilModeActive = silState == DeviceSILState.Active;
+                isSilModeActive = silState == DeviceSILState.SafeOperation;
                 if (isSilModeActive)
                 {
                     UserInteraction?.ShowNotification(WizardNotificationType.Warning, serviceTexts.SilModeActiveTitle.Value, serviceTexts.SilModeActiveMessage.Value, true);
@@ -252,7 +254,7 @@ namespace CurrentOutputTrim.Service
         /// <returns>A <see cref="Task{TResult}"/> for asynchronous programming.</returns>
         public async Task<OperationResult<bool>> CancelConfiguration()
         {
-            UserInteraction?.ShowProgress(ProgressType.Determinate);
+            UserInteraction?.ShowProgress(ProgressType.Write);
             await ShotTrimmingCurrentAsync();
 
             // Pages are reset only after the output has been returned to normal, so the next run
@@ -268,7 +270,7 @@ namespace CurrentOutputTrim.Service
         /// <returns>A <see cref="Task{TResult}"/> for asynchronous programming.</returns>
         public async Task<OperationResult<bool>> FinishConfiguration()
         {
-            UserInteraction?.ShowProgress(ProgressType.Determinate);
+            UserInteraction?.ShowProgress(ProgressType.Write);
             try
             {
                 TrimmingType trimmingType;
@@ -276,11 +278,11 @@ namespace CurrentOutputTrim.Service
                 switch (currentPage)
                 {
                     case TrimmingLowPageContract trimmingLowPage:
-                        trimmingType = TrimmingType.Zero;
+                        trimmingType = TrimmingType.Low;
                         trimmingArgument = trimmingLowPage.Arguments.First();
                         break;
                     case TrimmingHighPageContract trimmingHighPage:
-                        trimmingType = TrimmingType.Gain;
+                        trimmingType = TrimmingType.High;
                         trimmingArgument = trimmingHighPage.Arguments.First();
                         break;
                     default:
@@ -302,7 +304,7 @@ namespace CurrentOutputTrim.Service
                     }
 
                     var result = await WriteTrimmingValueAsync(trimmingType, trimmingValue);
-                    return new OperationResult<bool>(result.RequestStatus, result.IsSuccess);
+                    return new OperationResult<bool>(result.Status, result.IsSuccess);
                 }
                 catch (Exception exception)
                 {
@@ -345,7 +347,7 @@ namespace CurrentOutputTrim.Service
 
             if (simulationCurrent.HasValue)
             {
-                UserInteraction?.ShowProgress(ProgressType.Determinate);
+                UserInteraction?.ShowProgress(ProgressType.Write);
                 // A value of 0 is never sent as a current. It only selects disabling the
                 // simulation, so the output returns to its normal measured value.
                 if (simulationCurrent == 0d)
@@ -381,7 +383,7 @@ namespace CurrentOutputTrim.Service
             string message;
             if (simulationResult.IsSuccess)
             {
-                notificationType = WizardNotificationType.Information;
+                notificationType = WizardNotificationType.Success;
                 if (page is TrimmingLowPageContract)
                 {
                     message = serviceTexts.Simulation4mAStarted.Value;

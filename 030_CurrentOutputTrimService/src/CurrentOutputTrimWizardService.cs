@@ -56,7 +56,7 @@ namespace CurrentOutputTrim.Service
 
         public async Task<OperationResult<bool>> CancelConfiguration()
         {
-            UserInteraction?.ShowProgress(ProgressType.Indeterminate);
+            UserInteraction?.ShowProgress(ProgressType.Write);
 
             await DisableRollMode();
 
@@ -67,7 +67,7 @@ namespace CurrentOutputTrim.Service
 
         public async Task<OperationResult<bool>> FinishConfiguration()
         {
-            UserInteraction?.ShowProgress(ProgressType.Indeterminate);
+            UserInteraction?.ShowProgress(ProgressType.Write);
 
             try
             {
@@ -79,13 +79,13 @@ namespace CurrentOutputTrim.Service
                 // page gives a gain trim, and any other page finishes without writing.
                 if (lastPage is TrimmingLowPageContract lowPageContract)
                 {
-                    trimmingType = TrimmingType.ZeroDigitalCommandedReading;
+                    trimmingType = TrimmingType.Low;
                     // Only the first argument of the page is read as the entered reading.
                     trimArgument = lowPageContract.Arguments.First();
                 }
                 else if (lastPage is TrimmingHighPageContract highPageContract)
                 {
-                    trimmingType = TrimmingType.GainDigitalCommandedReading;
+                    trimmingType = TrimmingType.High;
                     trimArgument = highPageContract.Arguments.First();
                 }
                 else
@@ -102,7 +102,7 @@ namespace CurrentOutputTrim.Service
 
                 var operationResult = await TrimCalibrationPoint(trimmingType, trimValue);
 
-                return new OperationResult<bool>(operationResult.RequestStatus, operationResult.IsSuccess);
+                return new OperationResult<bool>(operationResult.Status, operationResult.IsSuccess);
             }
             finally
             {
@@ -141,7 +141,7 @@ namespace CurrentOutputTrim.Service
             // react.
             if (operationResult.Status == RequestStatus.Failure)
             {
-                Logger.Error($"Failed to publish command to the device!", methodName: nameof(DisableRollMode), lineNumber: 102);
+                Logger.Error($"Failed to publish command to the device!", filePath: nameof(DisableRollMode), lineNumber: 102);
             }
 
             return operationResult;
@@ -167,7 +167,7 @@ namespace CurrentOutputTrim.Service
 
             if (operationResult.Status == RequestStatus.Failure)
             {
-                Logger.Error($"Failed to publish command to the device!", methodName: nameof(ConfigureRollMode), lineNumber: 86);
+                Logger.Error($"Failed to publish command to the device!", filePath: nameof(ConfigureRollMode), lineNumber: 86);
             }
 
             return operationResult;
@@ -191,6 +191,22 @@ namespace CurrentOutputTrim.Service
             if (!string.IsNullOrEmpty(notificationMessage))
             {
                 UserInteraction?.ShowNotification(notificationType, progressMessage, notificationMessage, false);
+            }
+        }
+
+        string GetNotificationMessage(PageContract pageContract, OperationResult operationResult)
+        {
+            switch (pageContract)
+            {
+                case TrimmingLowPageContract _:
+                    return operationResult.IsSuccess ? texts.CalibrationStartedFor4mA.Value : texts.CalibrationCouldNotBeStartedFor4mA.Value;
+                case TrimmingHighPageContract _:
+                    return operationResult.IsSuccess ? texts.CalibrationStartedFor20mA.Value : texts.CalibrationCouldNotBeStartedFor20mA.Value;
+                case InitialPageContract _:
+                case TrimmingCompletePageContract _:
+                    return operationResult.IsSuccess ? texts.CalibrationStopped.Value : texts.CalibrationCouldNotBeStopped.Value;
+                default:
+                    return null;
             }
         }
 
@@ -247,7 +263,7 @@ namespace CurrentOutputTrim.Service
 
             // Forward navigation is only allowed when the page is not the last one; otherwise the
             // page's own flag, read by reflection, decides.
-            return (bool)pageContract.GetType().GetProperty("<unreadable>").GetValue(pageContract);
+            return (bool)pageContract.GetType().GetProperty(nameof(PageContract.IsDataValid)).GetValue(pageContract);
         }
 
         public async Task<OperationResult<PageContract>> GetNextPage(PageContract pageContract)
@@ -324,7 +340,7 @@ namespace CurrentOutputTrim.Service
 
             if (value != null)
             {
-                UserInteraction?.ShowProgress(ProgressType.Indeterminate);
+                UserInteraction?.ShowProgress(ProgressType.Write);
 
                 // A target of 0 restores normal output instead of driving the output to 0.
                 if (value == 0)
@@ -367,7 +383,7 @@ namespace CurrentOutputTrim.Service
         public async Task<OperationResult> TrimCalibrationPoint(TrimmingType trimmingType, double value)
         {
             // Any type other than GainDigitalCommandedReading writes the zero calibration value.
-            TypedArgument<double> gainZeroCalibrationValue = trimmingType == TrimmingType.GainDigitalCommandedReading ? Contract.GainCalibrationValue : Contract.ZeroCalibrationValue;
+            TypedArgument<double> gainZeroCalibrationValue = trimmingType == TrimmingType.High ? Contract.GainCalibrationValue : Contract.ZeroCalibrationValue;
 
             gainZeroCalibrationValue.Value = value;
 
@@ -377,7 +393,7 @@ namespace CurrentOutputTrim.Service
             // Verification that the request was made successfully.
             if (operationResult.Status != RequestStatus.Success)
             {
-                Logger.Error(string.Format(texts.Common_DeviceUnableToWrite.Value, texts.Gain.Value, value), methodName: nameof(TrimCalibrationPoint), lineNumber: 314);
+                Logger.Error(string.Format(texts.Common_DeviceUnableToWrite.Value, texts.Gain.Value, value), filePath: nameof(TrimCalibrationPoint), lineNumber: 314);
 
                 // On failure the send button state is left as it was and the page is not
                 // revalidated.

@@ -17,6 +17,7 @@ namespace FactoryDefaults.Service
     {
         #region Konstante Felder
         private const int WATCHDOG_DURATION_IN_SECONDS = 60;
+        private const string METHOD_NAME = nameof(RestoreFactoryDefaults);
         #endregion
         #region Felder
 
@@ -48,7 +49,7 @@ namespace FactoryDefaults.Service
             {
                 RequestStatus reqStatus            = await WriteAsync (new[] { Contract.StartResetToFactory });
 
-                if (reqStatus != RequestStatus.Succeeded)
+                if (reqStatus != RequestStatus.Success)
                 {
                     Logger.Error (Texts.ERROR_WRITE_TO_DEVICE, null, METHOD_NAME, 35);
                     return new OperationResult (reqStatus);
@@ -74,7 +75,7 @@ namespace FactoryDefaults.Service
                         if (timeDifference.TotalSeconds > WATCHDOG_DURATION_IN_SECONDS)
                         {
                             Logger.Error (Texts.ERROR_DEVICE_OPERATION, null, METHOD_NAME, 52);
-                            return new OperationResult (RequestStatus.Failed);
+                            return new OperationResult (RequestStatus.Failure);
                         }
                     }
                     else
@@ -85,15 +86,15 @@ namespace FactoryDefaults.Service
                     lastOperationstatusValue = Contract.OperationRequestStatus.Value;
                 }
                 // Polling stops on a failed read or once the status maps to Error or Finished.
-                while (reqStatus == RequestStatus.Succeeded && 
-                       Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Error &&
-                       Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Finished);
+                while (reqStatus == RequestStatus.Success && 
+                       Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Failed &&
+                       Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Succeeded);
 
                 // Only Finished counts as success; Error or a failed read both return Failed.
-                if (reqStatus != RequestStatus.Succeeded || Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Finished)
+                if (reqStatus != RequestStatus.Success || Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Succeeded)
                 {
                     Logger.Error (Texts.ERROR_DEVICE_OPERATION, null, METHOD_NAME, 71);
-                    return new OperationResult (RequestStatus.Failed);
+                    return new OperationResult (RequestStatus.Failure);
                 }
 
                 // Parameters are read back only after a finished reset, and this read's status

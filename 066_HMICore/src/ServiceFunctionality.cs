@@ -11,6 +11,7 @@ namespace HMI.Core
 	    Settings,
 	    PluginNavigation,
 	    SIL,
-	    WriteLock
+	    WriteLock,
+	    SpectrumAcquisition
     }
 }

@@ -16,7 +16,10 @@ namespace HMI.Core.Services
             ServiceExit,
             BeforeEachRead,
             AfterEachRead,
-            OnDemand
+            OnDemand,
+            ProtocolAddressFound,
+            SimulationStart,
+            Periodic
         }
         private readonly Dictionary<Trigger, IList<IArgument>> _arguments = new Dictionary<Trigger, IList<IArgument>>();
 

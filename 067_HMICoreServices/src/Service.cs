@@ -18,7 +18,7 @@ namespace HMI.Core.Services
    /// <summary>
    /// Base class for all services.
    /// </summary>
-   public abstract class Service<TContract> : ISnapshotProvider, IService, IReportContentProvider where TContract : class, IServiceHmiContract
+   public abstract class Service<TContract> : ISnapshotProvider, IService, IReportContentProvider where TContract : class, IHmiContract
    {
       /// <summary>
       /// Delays in milliseconds: 10000 is 10 s and 2000 is 2 s.
@@ -117,6 +117,47 @@ namespace HMI.Core.Services
       public TContract Contract { get; }
 
       public ObservableCollection<Guid> ActiveTransactionIds { get; }
+
+      private readonly List<object> observers = new List<object>();
+
+      /// <summary>
+      /// Registers an observer; it is notified for each observer interface it implements.
+      /// </summary>
+      public void RegisterObserver(object observer)
+      {
+         lock (observers)
+         {
+            if (observer != null && !observers.Contains(observer))
+            {
+               observers.Add(observer);
+            }
+         }
+      }
+
+      public void RemoveObserver(object observer)
+      {
+         lock (observers)
+         {
+            observers.Remove(observer);
+         }
+      }
+
+      /// <summary>
+      /// Calls the notification on every registered observer of the given type.
+      /// </summary>
+      protected void NotifyObservers<TObserver>(Action<TObserver> notification)
+      {
+         List<TObserver> targets;
+         lock (observers)
+         {
+            targets = observers.OfType<TObserver>().ToList();
+         }
+
+         foreach (var observer in targets)
+         {
+            notification(observer);
+         }
+      }
 
       /// <summary>
       /// Indicates whether the type of service requires for bus access.

@@ -10,7 +10,6 @@ using EventLog.Service.API;
 using TextResources;
 using Level.EventLog.Service.Contract;
 using Level.EventLog.Service.Operations;
-using HMI.Core.Compat;
 
 namespace Level.EventLog.Service
 {
@@ -42,7 +41,7 @@ namespace Level.EventLog.Service
             return Task.FromResult(true);
         }
 
-        public override async Task<(bool success, IEnumerable<IEnumerable<string>> snapshotRows)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
+        public override async Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
         {
             IEnumerable<IEnumerable<string>> snapshotRows = new List<IEnumerable<string>>();
             var reader = await this.CreateReader();
@@ -65,7 +64,7 @@ namespace Level.EventLog.Service
             return (true, snapshotRows);
         }
 
-        public override async Task<(bool success, ReportContentProviderData report)> GetReportContentAsync()
+        public override async Task<(bool, ReportContentProviderData)> GetReportContentAsync()
         {
             var report = new ReportContentProviderData();
             var reader = await this.CreateReader();

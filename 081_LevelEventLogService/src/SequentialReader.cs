@@ -213,7 +213,7 @@ namespace Level.EventLog.Service
                 }
             }
 
-            return (OperationResult.Success(EventLogStatus.Success), groupsToReturn, hasAllLogsBeenReadSoFar);
+            return (OperationResult.Success(EventLogStatus.None), groupsToReturn, hasAllLogsBeenReadSoFar);
         }
 
         private LogEntry ToConvertedLogEntry(LogData log, bool isStart, bool logPropertiesCleared = false)

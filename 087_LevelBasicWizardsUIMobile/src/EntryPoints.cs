@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
-using HMI.Controls.Mobile.Infrastructure;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Navigation.Infrastructure;
-using HMI.Controls.Mobile.Navigation.Infrastructure.Data;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel;
 using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel;
 using LevelBasicWizards.UI.Mobile.Internationalization;

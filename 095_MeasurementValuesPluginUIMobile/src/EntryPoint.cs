@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Core.Extensions;
 using CommunityToolkit.Mvvm.ComponentModel;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Core.Services.PluginNavigation.Messages;

@@ -11,11 +11,12 @@ using HMI.Core.ChartData;
 using HMI.Core.DeviceAccess;
 using HMI.Core.IoCContainer;
 using HMI.Core.Services;
-using HMI.Core.Services.CriticalArguments;
+using static HMI.Core.Services.CriticalArguments;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
 using HMI.Core.Services.Events.Measurements;
 using HMI.Core.Services.Measurements;
 using HMI.Core.Utils;
+using Comunication.Utils;
 using Level.ImportExport;
 using MeasurementValuesService.Contract;
 using MeasurementValuesService.Contract.ServiceModel;
@@ -250,12 +251,12 @@ namespace MeasurementValuesService
 			IEnumerable<string> sourceItemIds = Enumerable.Empty<string>();
 			foreach (var key in _sourceMeasurementIdsPerConsumerId.Keys)
 			{
-				sourceItemIds = sourceItemIds.Union(_sourceMeasurementIdsPerConsumerId[key], new CaseInsensitiveStringComparer());
+				sourceItemIds = sourceItemIds.Union(_sourceMeasurementIdsPerConsumerId[key], StringComparer.OrdinalIgnoreCase);
 			}
 			// The result is the ids wanted by any consumer that are also visible, plus every id
 			// that was ever reported as changed. Ids in _visibleMeasurementIds are never removed,
 			// so they stay active after a consumer deactivates them.
-			return sourceItemIds.Intersect(VisibleMeasurementIds, new CaseInsensitiveStringComparer()).Union(_visibleMeasurementIds, new CaseInsensitiveStringComparer()).ToList();
+			return sourceItemIds.Intersect(VisibleMeasurementIds, StringComparer.OrdinalIgnoreCase).Union(_visibleMeasurementIds, StringComparer.OrdinalIgnoreCase).ToList();
 		}
 
 		#region Implementation of Service
@@ -385,7 +386,7 @@ namespace MeasurementValuesService
 				// arguments now hold, so one failed read does not block the cycle.
 				var result = await DeviceCommunication.ReadAsync(allArgumentsToReadValues, -1, Id, ActiveTransactionIds, false);
 				sw.Stop();
-				if (result == RequestStatus.ErrorDeniedByDeviceBusy)
+				if (result == RequestStatus.Discarded)
 				{
 					Logger.Warn("ErrorDeniedByDeviceBusy");
 				}
@@ -480,7 +481,7 @@ namespace MeasurementValuesService
 			// replace it. An empty list then removes all ids of that consumer.
 			if (readMeasurementsNow)
 			{
-				_sourceMeasurementIdsPerConsumerId[containerId] = _sourceMeasurementIdsPerConsumerId[containerId].Union(ids, new CaseInsensitiveStringComparer()).ToList();
+				_sourceMeasurementIdsPerConsumerId[containerId] = _sourceMeasurementIdsPerConsumerId[containerId].Union(ids, StringComparer.OrdinalIgnoreCase).ToList();
 			}
 			else
 			{
@@ -509,7 +510,7 @@ namespace MeasurementValuesService
 			}
 			if (_sourceMeasurementIdsPerConsumerId.TryGetValue(containerId, out var sourceArgs))
 			{
-				var newIds = sourceArgs.Except(ids, new CaseInsensitiveStringComparer()).ToList();
+				var newIds = sourceArgs.Except(ids, StringComparer.OrdinalIgnoreCase).ToList();
 				_sourceMeasurementIdsPerConsumerId[containerId] = newIds;
 			}
 
@@ -558,7 +559,7 @@ namespace MeasurementValuesService
 			{
 				// Don not read the values, but simply register for cyclic reading
 				var result = await DeviceCommunication.WriteAsync(args.ToArray(), Id, ActiveTransactionIds, false);
-				if (result == RequestStatus.ErrorDeniedByDeviceBusy)
+				if (result == RequestStatus.Discarded)
 				{
 					Logger.Error("ErrorDeniedByDeviceBusy in WriteAsync", null, @"Service\MeasurementValuesService.cs");
 				}
@@ -579,7 +580,7 @@ namespace MeasurementValuesService
 			}
 
 			var result = await DeviceCommunication.ReadAsync(new IArgument[] { contract.CyclicTelegramMode, contract.CyclicTelegramInterval }, -1, Id, ActiveTransactionIds, false);
-			if (result == RequestStatus.ErrorDeniedByDeviceBusy)
+			if (result == RequestStatus.Discarded)
 			{
 				Logger.Warn("ErrorDeniedByDeviceBusy in ReadAsync");
 			}
@@ -610,7 +611,7 @@ namespace MeasurementValuesService
 			// device. The preceding read only proves that the device answers.
 			Contract.CyclicTelegramInterval.Value = CYCLIC_TELEGRAM_INTERVAL_IN_MS;
 			var result = await DeviceCommunication.WriteAsync(new[] { Contract.CyclicTelegramInterval }, Id, ActiveTransactionIds, false);
-			if (result == RequestStatus.ErrorDeniedByDeviceBusy)
+			if (result == RequestStatus.Discarded)
 			{
 				Logger.Warn("ErrorDeniedByDeviceBusy in WriteAsync");
 			}
@@ -635,7 +636,7 @@ namespace MeasurementValuesService
 			if (readFromDevice)
 			{
 				RequestStatus result = await DeviceCommunication.ReadAsync(measurement.Source.GetReadableArgs(), -1, Id, ActiveTransactionIds, false);
-				if (result == RequestStatus.ErrorDeniedByDeviceBusy)
+				if (result == RequestStatus.Discarded)
 				{
 					// As we really need a new value an error normally can not be tolerated
 					Logger.Error("ErrorDeniedByDeviceBusy: " + measurement.Measurement.Id, null, @"Service\MeasurementValuesService.cs");
@@ -792,7 +793,7 @@ namespace MeasurementValuesService
 		public override Task<bool> CanProvideSnapshotData() => Task.FromResult(true);
 
 		/// <inheritdoc />
-		public override async Task<(bool IsSuccess, IEnumerable<IEnumerable<string>> Data)> GetSnapshotDataAsync(CancellationToken cancellationToken)
+		public override async Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(CancellationToken cancellationToken)
 		{
 			var now = DateTimeOffset.Now;
 			var texts = this.Context.TextResourceManager.MeasurementValuesServiceTexts();
@@ -849,7 +850,7 @@ namespace MeasurementValuesService
 		}
 
 		/// <inheritdoc />
-		public override async Task<(bool IsSuccess, ReportContentProviderData Data)> GetReportContentAsync()
+		public override async Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
 		{
 			var now = DateTimeOffset.Now;
 			var texts = this.Context.TextResourceManager.MeasurementValuesServiceTexts();

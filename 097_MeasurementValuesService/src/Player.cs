@@ -1,5 +1,4 @@
 using HMI.Core.ChartData;
-using HMI.Core.Compat;
 using HMI.Core.Services.Measurements;
 using LogLibrary;
 using MeasurementValuesService.Contract.ServiceModel;
@@ -33,6 +32,29 @@ namespace MeasurementValuesService
         private readonly PlayMode mode;
 
         #endregion // Fields
+
+        #region Constructor
+
+        public Player(PlayMode mode, Func<string, string, string, IChartData> multiChannelChartDataProvider, ILogger logger)
+        {
+            this.mode = mode;
+            this.multiChannelChartDataProvider = multiChannelChartDataProvider;
+            this.logger = logger;
+            this.fixedTimeStep = TimeSpan.FromSeconds(1);
+            this.speedToStepMultiplier = new Dictionary<PlayerSpeed, double>
+            {
+                { PlayerSpeed.VerySlow, 0.25 },
+                { PlayerSpeed.Slow, 0.5 },
+                { PlayerSpeed.Normal, 1 },
+                { PlayerSpeed.Faster, 2 },
+                { PlayerSpeed.Fast, 4 },
+                { PlayerSpeed.VeryFast, 8 }
+            };
+            this.speed = PlayerSpeed.Normal;
+            this.state = PlayerState.PlayFinished;
+        }
+
+        #endregion // Constructor
 
         #region Events
 
@@ -124,7 +146,7 @@ namespace MeasurementValuesService
         /// </summary>
         public void Stop(bool reset = false)
         {
-            this.State = PlayerState.Paused;
+            this.State = PlayerState.Stopped;
             this.cancelSource?.Cancel();
 
             if (this.Recording is not null)
@@ -139,7 +161,7 @@ namespace MeasurementValuesService
 
             if (!reset)
             {
-                this.State = PlayerState.Ready;
+                this.State = PlayerState.PlayFinished;
             }
         }
 
@@ -147,11 +169,11 @@ namespace MeasurementValuesService
         {
             switch (this.Mode)
             {
-                case PlayMode.Time:
+                case PlayMode.Continuous:
                     this.JumpToTime(this.Recording.GetStartTime(this.Mode));
                     break;
 
-                case PlayMode.Block:
+                case PlayMode.DataBlocks:
                     this.JumpToFirstBlock();
                     break;
 
@@ -159,9 +181,9 @@ namespace MeasurementValuesService
                     break;
             }
 
-            if (this.State == PlayerState.Ready)
+            if (this.State == PlayerState.PlayFinished)
             {
-                this.State = PlayerState.Paused;
+                this.State = PlayerState.Stopped;
             }
         }
 
@@ -169,11 +191,11 @@ namespace MeasurementValuesService
         {
             switch (this.Mode)
             {
-                case PlayMode.Time:
+                case PlayMode.Continuous:
                     this.JumpToTime(this.Recording.GetEndTime(this.Mode));
                     break;
 
-                case PlayMode.Block:
+                case PlayMode.DataBlocks:
                     this.JumpToLastBlock();
                     break;
 
@@ -183,7 +205,7 @@ namespace MeasurementValuesService
 
             // Unlike JumpToStart, reaching the end always leaves the player Ready, so the next
             // Play begins again from the start (see PlayAsync).
-            this.State = PlayerState.Ready;
+            this.State = PlayerState.PlayFinished;
         }
 
         /// <summary>
@@ -209,11 +231,11 @@ namespace MeasurementValuesService
             // restarting.
             if (time == end)
             {
-                this.State = PlayerState.Ready;
+                this.State = PlayerState.PlayFinished;
             }
-            else if (this.State == PlayerState.Ready)
+            else if (this.State == PlayerState.PlayFinished)
             {
-                this.State = PlayerState.Paused;
+                this.State = PlayerState.Stopped;
             }
 
             // Shows the latest measurement at or before the time; if none qualifies (the default
@@ -302,11 +324,11 @@ namespace MeasurementValuesService
                     var endTime = this.recording.GetEndTime(this.Mode);
                     if (timeOfBlock == endTime)
                     {
-                        this.State = PlayerState.Ready;
+                        this.State = PlayerState.PlayFinished;
                     }
-                    else if (this.State == PlayerState.Ready)
+                    else if (this.State == PlayerState.PlayFinished)
                     {
-                        this.State = PlayerState.Paused;
+                        this.State = PlayerState.Stopped;
                     }
                 }
                 catch (Exception ex)
@@ -359,11 +381,11 @@ namespace MeasurementValuesService
                     var endTime = this.recording.GetEndTime(this.Mode);
                     if (key == endTime)
                     {
-                        this.State = PlayerState.Ready;
+                        this.State = PlayerState.PlayFinished;
                     }
-                    else if (this.State == PlayerState.Ready)
+                    else if (this.State == PlayerState.PlayFinished)
                     {
-                        this.State = PlayerState.Paused;
+                        this.State = PlayerState.Stopped;
                     }
                     this.PlayTime = key;
                 }
@@ -380,7 +402,7 @@ namespace MeasurementValuesService
             var curPlayTime = this.PlayTime;
             switch (this.Mode)
             {
-                case PlayMode.Time:
+                case PlayMode.Continuous:
                     {
                         var step = this.GetStepSpeed(this.Speed, forward);
                         newTime = curPlayTime.Add(step);
@@ -388,7 +410,7 @@ namespace MeasurementValuesService
                         break;
                     }
 
-                case PlayMode.Block:
+                case PlayMode.DataBlocks:
                     {
                         // Block steps are clamped to 1 and the block count, so stepping past
                         // either edge repeats the edge block.
@@ -447,7 +469,7 @@ namespace MeasurementValuesService
         private async Task PlayAsync(CancellationToken token)
         {
             // A Ready player has finished or never started a run, so play restarts from the start.
-            if (this.State == PlayerState.Ready)
+            if (this.State == PlayerState.PlayFinished)
             {
                 this.JumpToStart();
             }
@@ -464,13 +486,13 @@ namespace MeasurementValuesService
                 {
                     if (this.cancelSource.IsCancellationRequested)
                     {
-                        this.State = PlayerState.Paused;
+                        this.State = PlayerState.Stopped;
                         return;
                     }
 
                     // The block counter is raised before the delay so it already names the
                     // upcoming block.
-                    if (this.Mode == PlayMode.Block)
+                    if (this.Mode == PlayMode.DataBlocks)
                     {
                         this.CurrentBlockNo++;
                     }
@@ -487,8 +509,8 @@ namespace MeasurementValuesService
                     // is undone so the position stays on the last block shown.
                     if (this.cancelSource.IsCancellationRequested)
                     {
-                        this.State = PlayerState.Paused;
-                        if (this.Mode == PlayMode.Block)
+                        this.State = PlayerState.Stopped;
+                        if (this.Mode == PlayMode.DataBlocks)
                         {
                             this.CurrentBlockNo--;
                         }
@@ -498,7 +520,7 @@ namespace MeasurementValuesService
 
                     switch (this.Mode)
                     {
-                        case PlayMode.Time:
+                        case PlayMode.Continuous:
                         {
                             // Time playback always advances by the base step; speed only shortens
                             // the delay between steps.
@@ -507,7 +529,7 @@ namespace MeasurementValuesService
                             break;
                         }
 
-                        case PlayMode.Block:
+                        case PlayMode.DataBlocks:
                         {
                             this.JumpToBlock(this.CurrentBlockNo);
                             if (this.IsLastBlock(this.CurrentBlockNo))

@@ -9,13 +9,11 @@ using HMI.Core;
 using HMI.Core.ChartData;
 using HMI.Core.Services.Measurements;
 using HMI.Core.Services.Events.Measurements;
-using HMI.Core.Services.Recording;
 using HMI.Core.Utils;
 using DeviceMetaInfo;
 using Level.ImportExport;
 using LogLibrary;
 using MeasurementValuesService.Contract;
-using MeasurementValuesService.Contract.DataModel;
 using MeasurementValuesService.Contract.ServiceModel;
 using MeasurementValuesService.Properties;
 using TextResources;
@@ -24,8 +22,7 @@ using HMI.RecordingLib.Recording;
 using HMI.RecordingLib.Providers.Measurements;
 using HMI.RecordingLib.Common;
 using System.Reflection;
-using HMI.Core.Compat;
-using MeasurementValuesService.Contract.Events;
+using Comunication.Utils;
 using Google.Protobuf;
 
 namespace MeasurementValuesService
@@ -148,7 +145,7 @@ namespace MeasurementValuesService
         /// <summary>
         /// Compatibility target to be used for the current recording
         /// </summary>
-        public (string Id, string Description) CompatibilityTarget
+        public (string, string) CompatibilityTarget
         {
             get => compatibilityTarget;
             set => compatibilityTarget = value;
@@ -375,7 +372,7 @@ namespace MeasurementValuesService
             {
                 // The header is written once, before any data, with a fresh writer (no uncommitted
                 // data), so every later save appends after it.
-                recording.InitWriter(withUncomittedData: false, recording.TempMeasurementsFilePath);
+                recording.InitWriter(append: false, recording.TempMeasurementsFilePath);
                 recording.SaveHeader(chartDataProviderHeaders);
                 recording.CloseWriter();
 
@@ -401,7 +398,7 @@ namespace MeasurementValuesService
                             // never touch the temp file.
                             if (recording.AllDataByTime.Any())
                             {
-                                recording.InitWriter(withUncomittedData: true, recording.TempMeasurementsFilePath);
+                                recording.InitWriter(append: true, recording.TempMeasurementsFilePath);
                                 recording.SaveData();
                                 await recording.SaveRecordingBlocksToTempFile();
                                 recording.CloseWriter();
@@ -413,7 +410,7 @@ namespace MeasurementValuesService
 
                 // The footer is written only when the periodic loop returns normally. If it ends
                 // by throwing, the catch blocks run instead and no footer is written.
-                recording.InitWriter(withUncomittedData: true, recording.TempMeasurementsFilePath);
+                recording.InitWriter(append: true, recording.TempMeasurementsFilePath);
                 recording.SaveFooter();
                 recording.CloseWriter();
             }
@@ -524,7 +521,7 @@ namespace MeasurementValuesService
             {
                 // Only files with the recording extension are rebuilt; names that also end with
                 // the temp measurements extension are skipped.
-                if (file.Extension != LevelConstants.NEW_RECORDING_FORMAT_EXTENSION || file.Name.EndsWith(LevelConstants.TEMP_MEASUREMENTS_EXTENSION))
+                if (file.Extension != Recording.TempMeasurementsFileNameExtension || file.Name.EndsWith(Recording.TempRecordingFileNameExtension))
                 {
                     continue;
                 }
@@ -534,8 +531,8 @@ namespace MeasurementValuesService
                 // The destination path is the file name with the recording extension removed, and
                 // the temporary recording file is the same name with the temp measurements
                 // extension.
-                var measurementsFilePath = readStreamFile.Name.Replace(LevelConstants.NEW_RECORDING_FORMAT_EXTENSION, string.Empty);
-                var recordingFilePath = readStreamFile.Name.Replace(LevelConstants.NEW_RECORDING_FORMAT_EXTENSION, LevelConstants.TEMP_MEASUREMENTS_EXTENSION);
+                var measurementsFilePath = readStreamFile.Name.Replace(Recording.TempMeasurementsFileNameExtension, string.Empty);
+                var recordingFilePath = readStreamFile.Name.Replace(Recording.TempMeasurementsFileNameExtension, Recording.TempRecordingFileNameExtension);
 
                 //Update the orphan file
                 UpdateDestinationFile(readStreamFile, recordingFilePath, measurementsFilePath);
@@ -649,7 +646,7 @@ namespace MeasurementValuesService
                     //If dataProvider already saved, use it and update it with current dataBlock
                     if (!updatedProviders.TryGetValue(providerId, out var provider))
                     {
-                        provider = new DataProvider();
+                        provider = new DataProvider(HMI.RecordingLib.Recording.ProviderHeader.Measurements);
                         provider.Header = HMI.RecordingLib.Recording.ProviderHeader.Measurements;
                         provider.Header.Details = base64SerializedData;
 

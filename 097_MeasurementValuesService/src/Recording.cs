@@ -28,6 +28,8 @@ namespace MeasurementValuesService
         public const string FileNameExtension = ".rec";
         public const string TempMeasurementsFileNameExtension = ".tmp";
         public const string TempRecordingFileNameExtension = ".blocks.tmp";
+        public const string RecordingNamePrefix = "Recording_";
+        public const string UnAvailableData = "N/A";
 
         public bool OnDemandChartDataLoading => true;
 
@@ -80,7 +82,7 @@ namespace MeasurementValuesService
             }
         }
 
-        public SortedDictionary<DateTimeOffset, (List<MeasurementData> measurementData, Dictionary<string, string> chartsData)> AllDataByTime
+        public SortedDictionary<DateTimeOffset, (List<MeasurementData>, Dictionary<string, string>)> AllDataByTime
         {
             get
             {
@@ -133,7 +135,7 @@ namespace MeasurementValuesService
         public string TempMeasurementsFilePath => FilePath?.Insert(FilePath.Length, TempMeasurementsFileNameExtension);
         public string TempRecordingFilePath => FilePath?.Insert(FilePath.Length, TempRecordingFileNameExtension);
 
-        public (string Id, string Description) CompatibilityTarget { get; set; }
+        public (string, string) CompatibilityTarget { get; set; }
 
         private readonly ILogger _logger;
         public DateTimeOffset LatestEntryTime
@@ -285,7 +287,7 @@ namespace MeasurementValuesService
             }
         }
 
-        public void AddOrUpdateChartsData(string providerID, Dictionary<DateTimeOffset, string> chartsData, RecordingUpdateOption updatePolicy = RecordingUpdateOption.ResetPreviousData)
+        public void AddOrUpdateChartsData(string providerID, Dictionary<DateTimeOffset, string> chartsData, RecordingUpdateOption updatePolicy = RecordingUpdateOption.SingleBlock)
         {
             lock (_SyncLockObject)
             {
@@ -299,7 +301,7 @@ namespace MeasurementValuesService
                 // Under ResetPreviousData, every value already stored for the provider is replaced
                 // with UnAvailableData before the new values are written. Time stamps that are
                 // absent from the new data stay marked as unavailable.
-                if (updatePolicy == RecordingUpdateOption.ResetPreviousData)
+                if (updatePolicy == RecordingUpdateOption.SingleBlock)
                 {
                     SetPreviousDataToNa(providerID);
                 }
@@ -450,9 +452,9 @@ namespace MeasurementValuesService
             }
         }
 
-        public bool IsCompatible((string Id, string Description) target)
+        public bool IsCompatible((string, string) target)
         {
-            var compatibilityTarget = CompatibilityTarget;
+            (string Id, string Description) compatibilityTarget = CompatibilityTarget;
             // A recording without a compatibility target is never compatible, and neither is a
             // default target. Otherwise only the ids are compared, and the descriptions are
             // ignored.
@@ -460,7 +462,7 @@ namespace MeasurementValuesService
             {
                 return false;
             }
-            var recordingCompatibilityTarget = target;
+            (string Id, string Description) recordingCompatibilityTarget = target;
             if (recordingCompatibilityTarget == default((string, string)))
             {
                 return false;
@@ -568,7 +570,7 @@ namespace MeasurementValuesService
             DateTimeOffset startTime;
             switch (playMode)
             {
-                case PlayMode.Play:
+                case PlayMode.DataBlocks:
                     startTime = FirstRecordingTime;
                     break;
 
@@ -585,7 +587,7 @@ namespace MeasurementValuesService
         {
             switch (playMode)
             {
-                case PlayMode.Play:
+                case PlayMode.DataBlocks:
                     return LastRecordingTime;
                 default:
                     return EndTime;

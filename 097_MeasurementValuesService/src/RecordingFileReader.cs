@@ -73,7 +73,7 @@ namespace MeasurementValuesService
 						}
 					};
 					// Chart data for the provider is replaced by this single block, not merged.
-					this.recording.AddOrUpdateChartsData(dataProvider.Header.Id, chartsData, RecordingUpdateOption.ReplaceData);
+					this.recording.AddOrUpdateChartsData(dataProvider.Header.Id, chartsData, RecordingUpdateOption.SingleBlock);
 					dictionary[dataProvider.Header.Id] = dataBlock.SerializedData;
 				}
 			}
@@ -127,7 +127,7 @@ namespace MeasurementValuesService
 					{
 						dictionary[dataBlock.Timestamp] = dataBlock.SerializedData;
 					}
-					this.recording.AddOrUpdateChartsData(dataProvider.Header.Id, dictionary, RecordingUpdateOption.ReplaceData);
+					this.recording.AddOrUpdateChartsData(dataProvider.Header.Id, dictionary, RecordingUpdateOption.MultipleBlocks);
 				}
 			}
 		}

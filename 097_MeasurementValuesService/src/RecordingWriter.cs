@@ -7,6 +7,7 @@ using HMI.RecordingLib.Recording;
 using Google.Protobuf;
 using LogLibrary;
 using MeasurementValuesService.Contract.Protobuf;
+using MeasurementData = HMI.Core.Services.Measurements.MeasurementData;
 
 namespace MeasurementValuesService
 {

@@ -39,7 +39,7 @@ namespace MeasurementValuesService
 		/// The context the service is valid in.
 		/// </param>
 		public TotalizerService(IContext context)
-			: base(context, ServiceFunctionality.None)
+			: base(context, ServiceFunctionality.Undefined)
 		{
 			_deviceCommunication = context.DeviceAccess.DeviceCommunication;
 		}

@@ -1,6 +1,7 @@
 using System;
 using HMI.Core.StateMachine;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Business
 {

@@ -14,7 +14,6 @@ namespace OpticheckLevelMobile
             // removing a line may make that module's assembly absent at runtime.
             Type[] _i =
             [
-#if PLUGINS_PENDING
                 typeof(CurrentOutputBasic.UI.Mobile.EntryPoint),
                 typeof(CurrentOutputBasic.Service.EntryPoint),
                 typeof(CurrentOutputTrim.Service.EntryPointTrimming),
@@ -30,17 +29,17 @@ namespace OpticheckLevelMobile
                 typeof(MeasurementValuesService.EntryPoint),
                 typeof(NE107.Plugin.Mobile.EntryPointDetails),
                 typeof(NE107.Service.EntryPoint),
+#if PLUGINS_PENDING
                 typeof(OpticheckDiagnosisPlugin.UI.Mobile.EntryPoint),
                 typeof(OpticheckDiagnosisService.EntryPoint),
                 typeof(OpticheckDiagnosis.Tests.Environment),
                 typeof(Pick.UI.Mobile.EntryPoint),
+#endif
                 typeof(LevelSimulationPlugin.UI.Mobile.EntryPoint),
                 typeof(LevelSimulation.Service.EntryPoint),
                 typeof(WriteLockPlugin.UI.Mobile.EntryPoint),
                 typeof(Level.WriteLock.Service.EntryPointLevel),
-#endif
                 typeof(DeviceMetaInfo.Resources.Dummy),
-#if PLUGINS_PENDING
                 typeof(LevelBasicWizards.Services.QuickSetup.EntryPointQuickSetupService),
                 typeof(LevelBasicWizards.UI.Mobile.EntryPointQuickSetup),
                 typeof(FactoryDefaults.Service.EntryPoint),
@@ -49,6 +48,7 @@ namespace OpticheckLevelMobile
                 typeof(Spectrums.UI.Mobile.EntryPoint),
                 typeof(ImportExport.Service.EntryPoint),
                 typeof(ImportExport.UI.Mobile.EntryPoint),
+#if PLUGINS_PENDING
                 typeof(InstallationParameters.Service.EntryPoint),
                 typeof(Configuration.Service.EntryPoint)
 #endif

@@ -5,11 +5,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Communication.Extensions;
 using Components.Contract;
-using HMI.Base.Interfaces;
 using HMI.Core;
-using HMI.Core.Container.Contract;
+using HMI.Core.ContractGeneration;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Logging;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using SimulationService.Contract;
@@ -84,7 +82,7 @@ namespace SimulationService
 			if (!this.TryGetSimulationArgs(simulateValueArgId, out var simulationArgs, out var isMeasurement))
 			{
 				base.Logger.Error(ResourceText.GetString(12847) + simulateValueArgId, default(System.Exception), ResourceText.GetString(12817));
-				return (new OperationResult(RequestStatus.Error), isMeasurement);
+				return (new OperationResult(RequestStatus.Failure), isMeasurement);
 			}
 
 			var argumentsToWrite = new List<IArgument>(2);
@@ -130,7 +128,7 @@ namespace SimulationService
 			}
 
 			RequestStatus status = await this.deviceCommunication.WriteAsync(argumentsToWrite.ToArray(), base.Id, base.ActiveTransactionIds);
-			if (status == RequestStatus.Error)
+			if (status == RequestStatus.Failure)
 			{
 				base.Logger.Error(string.Format(ResourceText.GetString(12957), simulateValueArgId, enabled), default(System.Exception), ResourceText.GetString(12817));
 			}
@@ -165,7 +163,7 @@ namespace SimulationService
 				{
 					base.Logger.Error(ResourceText.GetString(14161) + simulatedValueArgId, default(System.Exception), ResourceText.GetString(14235));
 					// A single unknown id fails the whole request before anything is read.
-					return (new OperationResult(RequestStatus.Error), Enumerable.Empty<(string, bool)>());
+					return (new OperationResult(RequestStatus.Failure), Enumerable.Empty<(string, bool)>());
 				}
 
 				enabledArgs.Add((simulatedValueArgId, simulationArgs.SimulationEnabled));
@@ -197,7 +195,7 @@ namespace SimulationService
 			if (!this.TryGetSimulationArgs(simulateValueArgId, out var simulationArgs, out _))
 			{
 				base.Logger.Error(ResourceText.GetString(12405) + simulateValueArgId, default(System.Exception), ResourceText.GetString(12479));
-				return (new OperationResult(RequestStatus.Error), false);
+				return (new OperationResult(RequestStatus.Failure), false);
 			}
 
 			IArgument argumentToWrite = null;
@@ -213,7 +211,7 @@ namespace SimulationService
 			}
 
 			RequestStatus status = await this.deviceCommunication.WriteAsync(new IArgument[] { argumentToWrite }, base.Id, base.ActiveTransactionIds);
-			if (status == RequestStatus.Error)
+			if (status == RequestStatus.Failure)
 			{
 				base.Logger.Error(string.Format(ResourceText.GetString(12581), simulateValueArgId, simulateValue), default(System.Exception), ResourceText.GetString(12479));
 			}

@@ -2,7 +2,9 @@ using HMI.Base.Communication;
 using HMI.Core;
 using HMI.Core.Services;
 using Spectrum.Service.GDC;
+#if HART_SPECTRUM
 using Spectrum.Service.Hart;
+#endif
 using System.Collections.Generic;
 
 namespace Spectrum.Service
@@ -16,8 +18,10 @@ namespace Spectrum.Service
         protected override IEnumerable<IService> CreateServices()
         {
             // deactivate services, if acquisition is not supported
-            yield return Context.CommunicationTunnel == TunnelType.SyrerixGdc ? new SpectrumGdcService(Context, ServiceFunctionality.SpectrumAcquisition) : null;
-            yield return Context.CommunicationBus == BusType.Hart ? new HartSpectrumService(Context, ServiceFunctionality.SpectrumAcquisition) : null;
+            yield return Context.CommunicationTunnel == TunnelType.GDC ? new SpectrumGdcService(Context, ServiceFunctionality.SpectrumAcquisition) : null;
+#if HART_SPECTRUM
+            yield return Context.CommunicationBus == BusType.HART ? new HartSpectrumService(Context, ServiceFunctionality.SpectrumAcquisition) : null;
+#endif
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using HMI.Core.ChartData;
 using Level.Spectrum.Model;
-using Prism.Mvvm;
 
 namespace Spectrum.Service
 {

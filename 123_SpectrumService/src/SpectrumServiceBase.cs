@@ -31,6 +31,7 @@ using ProtoAnnotation = HMI.RecordingLib.Providers.Spectrum.SpectrumAnnotation;
 using ProtoPoint = HMI.RecordingLib.Providers.Spectrum.SpectrumPoint;
 using ReportAnnotation = Spectrum.Service.Report.SpectrumAnnotation;
 using ReportPoint = Spectrum.Service.Report.SpectrumPoint;
+using SpectrumBlock = HMI.RecordingLib.Providers.Spectrum.SpectrumBlock;
 
 namespace Spectrum.Service
 {
@@ -51,24 +52,24 @@ namespace Spectrum.Service
 
         private static readonly List<Tuple<string, long>> m_indicationColors = new List<Tuple<string, long>>
         {
-            new Tuple<string, long>(AnnotationType.Marker.ToString(), 0xAA0000),
-            new Tuple<string, long>(AnnotationType.Regulation.ToString(), 0x00AA00),
-            new Tuple<string, long>(AnnotationType.ServiceMode.ToString(), 0xC59F04),
-            new Tuple<string, long>(AnnotationType.Error.ToString(), 0x000000),
-            new Tuple<string, long>(AnnotationType.LowerSilentZone.ToString(), 0xD00000),
-            new Tuple<string, long>(AnnotationType.UpperSilentZone.ToString(), 0x9D00C2),
-            new Tuple<string, long>(AnnotationType.RetroactiveLower.ToString(), 0x005DA8),
-            new Tuple<string, long>(AnnotationType.RetroactiveUpper.ToString(), 0x00C29A),
-            new Tuple<string, long>(AnnotationType.ImportedAnnotation.ToString(), 0x005DA8),
-            new Tuple<string, long>(AnnotationType.OvertransmissionAnnotation.ToString(), 0x005DA8),
-            new Tuple<string, long>(AnnotationType.RetroactiveDefault.ToString(), 0xFFA500)
+            new Tuple<string, long>(AnnotationType.MinimumWindow.ToString(), 0xAA0000),
+            new Tuple<string, long>(AnnotationType.SearchArea.ToString(), 0x00AA00),
+            new Tuple<string, long>(AnnotationType.BlockingDistance.ToString(), 0xC59F04),
+            new Tuple<string, long>(AnnotationType.MinimumPeak.ToString(), 0x000000),
+            new Tuple<string, long>(AnnotationType.ZeroOffset.ToString(), 0xD00000),
+            new Tuple<string, long>(AnnotationType.PlausibilityWindow.ToString(), 0x9D00C2),
+            new Tuple<string, long>(AnnotationType.Threshold.ToString(), 0x005DA8),
+            new Tuple<string, long>(AnnotationType.TankHeight.ToString(), 0x00C29A),
+            new Tuple<string, long>(AnnotationType.MaxPeakDistance.ToString(), 0x005DA8),
+            new Tuple<string, long>(AnnotationType.TBMEnlargement.ToString(), 0x005DA8),
+            new Tuple<string, long>(AnnotationType.CorrectedPeakDistance.ToString(), 0xFFA500)
         };
 
         private readonly string m_protoVersion = "1.0.0.0";
         #endregion
 
         #region Constructor
-        protected SpectrumServiceBase(IContext context, ServiceFunctionality functionality = ServiceFunctionality.None) : base(context, functionality)
+        protected SpectrumServiceBase(IContext context, ServiceFunctionality functionality = ServiceFunctionality.Undefined) : base(context, functionality)
         {
             _texts = Context.TextResourceManager.SpectrumServiceTexts();
             // Availability is set here before any SIL state is known, so with a null mode the
@@ -121,7 +122,7 @@ namespace Spectrum.Service
                     var (_, silState) = await serviceReference.Service.ReadCurrentSILState();
                     // Only SIL3 counts as SIL mode; any other reported state enables the spectrum
                     // actions.
-                    SilMode = silState == DeviceSILState.SIL3;
+                    SilMode = silState == DeviceSILState.SafeOperation;
                 }
             }
             catch (ServiceNotFoundException ex2)
@@ -223,7 +224,7 @@ namespace Spectrum.Service
             // Every supported action is reset first so availability is rebuilt from scratch on
             // each call, rather than keeping flags from an earlier SIL state.
             availableActions.ForEach(a => a.IsAvailable = false);
-            var errorAction = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.CreateErrorFile);
+            var errorAction = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.LoadFromFile);
             if (errorAction != null)
             {
                 // The error-file action stays available in every mode, including SIL3, so it is
@@ -238,19 +239,19 @@ namespace Spectrum.Service
                 return;
             }
 
-            var startCyclic = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.StartCyclic);
+            var startCyclic = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.CyclicRead);
             if (startCyclic != null)
             {
                 startCyclic.IsAvailable = true;
             }
 
-            var stopCyclic = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.StopCyclic);
+            var stopCyclic = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.CyclicRead);
             if (stopCyclic != null)
             {
                 stopCyclic.IsAvailable = true;
             }
 
-            var singleSpectrum = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.SingleSpectrum);
+            var singleSpectrum = Contract.GetSupportedActions().FirstOrDefault(x => x.ActionType == SpectrumActionType.ReadFromDevice);
             if (singleSpectrum != null)
             {
                 singleSpectrum.IsAvailable = true;
@@ -292,7 +293,7 @@ namespace Spectrum.Service
             return await CanContinueIfInSILMode();
         }
 
-        public override async Task<(bool success, ReportContentProviderData reportContentProviderData)> GetReportContentAsync()
+        public override async Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
         {
             var data = new ReportContentProviderData();
             var result = await ReadSpectrums();
@@ -324,34 +325,34 @@ namespace Spectrum.Service
                 var annotationColor = m_indicationColors.FirstOrDefault(x => x.Item1 == annotation.Id);
                 var annotationValue = annotationColor != null ? annotationColor.Item2 : 0x000000;
 
-                annotations.Add(new ReportAnnotation(annotation.Start, annotation.End, annotation.Title.Value, annotationValue, annotation.Axis == Axis.Secondary));
+                annotations.Add(new ReportAnnotation(annotation.Start, annotation.End, annotation.Title.Value, annotationValue, annotation.Axis == Axis.Y));
                 // A ranged annotation is added three times: once as the span and once each as a
                 // single line at its start and its end, so both borders show in the chart.
                 if (annotation.End.HasValue)
                 {
                     // Both border lines are added with a null end so they render as single
                     // markers.
-                    annotations.Add(new ReportAnnotation(annotation.Start, null, annotation.Title.Value, annotationValue, annotation.Axis == Axis.Secondary));
-                    annotations.Add(new ReportAnnotation(annotation.End, null, annotation.Title.Value, annotationValue, annotation.Axis == Axis.Secondary));
+                    annotations.Add(new ReportAnnotation(annotation.Start, null, annotation.Title.Value, annotationValue, annotation.Axis == Axis.Y));
+                    annotations.Add(new ReportAnnotation(annotation.End, null, annotation.Title.Value, annotationValue, annotation.Axis == Axis.Y));
                 }
             }
 
             var correctedSeries = new SeriesData(Texts.Report_CorrectedSpectrumTitle.Value, SeriesCorrectedColor);
             // The corrected, raw and background series are looked up by key, so chart data missing
             // any of the three throws here.
-            foreach (var item in chartData.Series[DataPointsType.Corrected.ToString()].DataPoints)
+            foreach (var item in chartData.Series[DataPointsType.CorrectedSpectrum.ToString()].DataPoints)
             {
                 correctedSeries.Points.Add(new ReportPoint(item.X, item.Y));
             }
 
             var rawSeries = new SeriesData(Texts.Report_RawSpectrumTitle.Value, SeriesRawColor);
-            foreach (var item in chartData.Series[DataPointsType.Raw.ToString()].DataPoints)
+            foreach (var item in chartData.Series[DataPointsType.RawSpectrum.ToString()].DataPoints)
             {
                 rawSeries.Points.Add(new ReportPoint(item.X, item.Y));
             }
 
             var emptySeries = new SeriesData(Texts.Report_EmptySpectrumTitle.Value, SeriesEmptyColor);
-            foreach (var item in chartData.Series[DataPointsType.Background.ToString()].DataPoints)
+            foreach (var item in chartData.Series[DataPointsType.EmptySpectrum.ToString()].DataPoints)
             {
                 emptySeries.Points.Add(new ReportPoint(item.X, item.Y));
             }

@@ -93,6 +93,12 @@ namespace OxyPlot.Maui.Skia
             canvas.Clear(model.Background.IsVisible() ? new global::SkiaSharp.SKColor(model.Background.R, model.Background.G, model.Background.B, model.Background.A) : global::SkiaSharp.SKColors.Transparent);
             using var context = new SkiaRenderContext { SkCanvas = canvas, RenderTarget = RenderTarget.Screen };
             model.Render(context, new OxyRect(0, 0, e.Info.Width, e.Info.Height));
+            if (Model.GetLastPlotException() != null && !string.IsNullOrEmpty(Model.RenderingErrorMessage))
+            {
+                canvas.Clear(global::SkiaSharp.SKColors.Transparent);
+                context.DrawText(new ScreenPoint(e.Info.Width / 2.0, e.Info.Height / 2.0), Model.RenderingErrorMessage, Model.RenderingErrorColor,
+                    null, 12, FontWeights.Normal, 0, HorizontalAlignment.Center, VerticalAlignment.Middle, null);
+            }
         }
 
         static void OnModelChanged(BindableObject bindable, object oldValue, object newValue)

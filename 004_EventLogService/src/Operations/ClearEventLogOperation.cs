@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Communication;
 using EventLogService.Contract.GDC;
 using EventLogService.Logging;
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Utils;
@@ -60,7 +60,7 @@ namespace EventLogService.Operations
 
             // A Pending status is logged as an error but still returned to the caller unchanged,
             // so callers must check the result themselves.
-            if (result == RequestStatus.Pending)
+            if (result == RequestStatus.Failure)
             {
                 Logger.Error(ModuleResourceKeyConstants.LogClearedAsync, null, "LogCleared");
             }

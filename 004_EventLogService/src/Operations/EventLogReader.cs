@@ -2,17 +2,11 @@ using EventLogService.Contract.GDC;
 
 using EventLogService.Contract.ServiceModel;
 
-using HMI.Base.Logging;
+using LogLibrary;
 
 using HMI.Core;
 
-using HMI.Core.Compat;
-
 using HMI.Core.DeviceAccess;
-
-using HMI.Core.DeviceAccess.Communication;
-
-using HMI.Core.DeviceAccess.Communication.Extensions;
 
 using HMI.Core.Utils;
 
@@ -112,21 +106,21 @@ namespace EventLogService.Operations
         /// <returns></returns>
         public async Task<(OperationResult, IEnumerable<ILogEntry>)> GetLogEntries(CancellationToken cancellationToken, int maxCount)
         {
-            OperationResult operationResult = new OperationResult(RequestStatus.UnchangedOrDefault);
+            OperationResult operationResult = new OperationResult(RequestStatus.Success);
             IEnumerable<ILogEntry> logEntries = Enumerable.Empty<ILogEntry>();
 
             (OperationResult operationResultFirstLogEntry, IEnumerable<ILogEntry> logEntriesFirstLogEntry) =
-                await ReadLogEntryAsync(LogContract.ReadFirstLogEntry, DesignatorType.FirstLogEntry, cancellationToken);
+                await ReadLogEntryAsync(LogContract.ReadFirstLogEntry, DesignatorType.First, cancellationToken);
             operationResult = operationResultFirstLogEntry;
 
             // If the first-entry read fails, the method returns at once with a Success status and
             // the entries from that read, which are empty.
             switch (operationResultFirstLogEntry.Status)
             {
-                case OperationStatus.Failed:
+                case RequestStatus.Failure:
                     Logger.Error("An error has occurred while trying to read log entries.", null, "GetLogEntriesAsync", 59);
 
-                    operationResult.Status = OperationStatus.Success;
+                    operationResult.Status = RequestStatus.Success;
 
                     // The wait is applied only when the contract flag is false.
                     if (LogContract.ApplyDelayForFailedTransaction == false)
@@ -138,22 +132,22 @@ namespace EventLogService.Operations
 
                 // On cancellation, an empty sequence is returned rather than the null from the
                 // read.
-                case OperationStatus.Cancelled:
+                case RequestStatus.Cancelled:
                     Logger.Debug("Log entries read successfully.", "GetLogEntriesAsync", 56,
                         "SC_40944_SW_40988");
                     return (operationResultFirstLogEntry, logEntries);
             }
 
             (OperationResult operationResultLastLogEntry, IEnumerable<ILogEntry> logEntriesLastLogEntry) =
-                await ReadLogEntryAsync(LogContract.ReadLastLogEntry, DesignatorType.LastLogEntry, cancellationToken);
+                await ReadLogEntryAsync(LogContract.ReadLastLogEntry, DesignatorType.Last, cancellationToken);
 
             // A failure here follows the same handling as a failed first-entry read.
             switch (operationResultLastLogEntry.Status)
             {
-                case OperationStatus.Failed:
+                case RequestStatus.Failure:
                     Logger.Info("Reading the last log entry failed.", "GetLogEntriesAsync", 76);
 
-                    operationResult.Status = OperationStatus.Success;
+                    operationResult.Status = RequestStatus.Success;
 
                     if (LogContract.ApplyDelayForFailedTransaction == false)
                     {
@@ -164,7 +158,7 @@ namespace EventLogService.Operations
 
                 // On cancellation, this returns the entries from the read as they are, which are
                 // null.
-                case OperationStatus.Cancelled:
+                case RequestStatus.Cancelled:
                     Logger.Debug("Reading log entries was cancelled.", "GetLogEntriesAsync", 82,
                         "SC_40944_SW_40988");
                     return (operationResultLastLogEntry, logEntriesLastLogEntry);
@@ -197,7 +191,7 @@ namespace EventLogService.Operations
             while (operationResult.IsSuccess && !finished)
             {
                 (OperationResult operationResultPreviousLogEntry, IEnumerable<ILogEntry> logEntriesPreviousLogEntry) =
-                    await ReadLogEntryAsync(LogContract.ReadPreviousLogEntry, DesignatorType.PreviousLogEntry, cancellationToken);
+                    await ReadLogEntryAsync(LogContract.ReadPreviousLogEntry, DesignatorType.Previous, cancellationToken);
                 // The loop result follows the latest read, so a failed or cancelled step ends the
                 // loop and is reported to the caller.
                 operationResult.Status = operationResultPreviousLogEntry.Status;
@@ -218,7 +212,7 @@ namespace EventLogService.Operations
 
             // Any outcome other than Success discards the entries collected so far, so the caller
             // never receives a partial list.
-            if (operationResult.Status != OperationStatus.Success)
+            if (operationResult.Status != RequestStatus.Success)
             {
                 logEntries = Enumerable.Empty<ILogEntry>();
                 Logger.Error("Reading log entries failed.", null, "GetLogEntriesAsync", 129);
@@ -238,7 +232,7 @@ namespace EventLogService.Operations
         private async Task<(OperationResult, IEnumerable<ILogEntry>)> ReadLogEntryAsync(IArgument readTrigger,
             DesignatorType designatorType, CancellationToken cancellationToken)
         {
-            OperationResult operationResult = new OperationResult(RequestStatus.UnchangedOrDefault);
+            OperationResult operationResult = new OperationResult(RequestStatus.Success);
 
             // The read trigger comes first, followed by the fields of one entry. Every field uses
             // the same designator type, so the values read back belong to the requested entry
@@ -254,7 +248,7 @@ namespace EventLogService.Operations
             // returns null entries, not an empty list.
             if (cancellationToken.IsCancellationRequested)
             {
-                operationResult.Status = OperationStatus.Cancelled;
+                operationResult.Status = RequestStatus.Cancelled;
                 return (operationResult, null);
             }
 
@@ -263,12 +257,12 @@ namespace EventLogService.Operations
 
             if (cancellationToken.IsCancellationRequested)
             {
-                operationResult.Status = OperationStatus.Cancelled;
+                operationResult.Status = RequestStatus.Cancelled;
                 return (operationResult, null);
             }
 
             // Every request status other than Success is treated as Failed.
-            operationResult.Status = (result == RequestStatus.Success) ? OperationStatus.Success : OperationStatus.Failed;
+            operationResult.Status = (result == RequestStatus.Success) ? RequestStatus.Success : RequestStatus.Failure;
 
             List<ILogEntry> logEntries = new List<ILogEntry>();
             if (operationResult.IsSuccess == true)

@@ -40,7 +40,7 @@ namespace DeviceSnapshotService
 			}
 		}
 
-		public SnapshotService(global::HMI.Core.IContext context) : base(context, global::HMI.Core.ServiceFunctionality.CommandsAndValues)
+		public SnapshotService(global::HMI.Core.IContext context) : base(context, global::HMI.Core.ServiceFunctionality.Undefined)
 		{
 			this._serviceManager = context.IoCContainer.Resolve<global::HMI.Core.Services.IServiceManager>();
 			// Falls back to the common application data folder when the contract gives no key
@@ -110,6 +110,24 @@ namespace DeviceSnapshotService
 				success = false;
 			}
 			return new ValueTuple<bool, IEnumerable<IEnumerable<string>>>(success, dataLines);
+		}
+
+		private async Task<IList<ValueTuple<ServiceReference<ISnapshotProvider>, string>>> GetSnapshotProviders()
+		{
+			List<ValueTuple<ServiceReference<ISnapshotProvider>, string>> snapshotProviders = new List<ValueTuple<ServiceReference<ISnapshotProvider>, string>>();
+			foreach (string snapshotProviderId in base.Contract.Services ?? Enumerable.Empty<string>())
+			{
+				ServiceReference<ISnapshotProvider> snapshotProvider = this._serviceManager.Get<ISnapshotProvider>(snapshotProviderId, null);
+				if (await snapshotProvider.Service.CanProvideSnapshotData())
+				{
+					snapshotProviders.Add(new ValueTuple<ServiceReference<ISnapshotProvider>, string>(snapshotProvider, snapshotProvider.Service.SnapshotName.Value));
+				}
+				else
+				{
+					snapshotProvider.Dispose();
+				}
+			}
+			return snapshotProviders;
 		}
 
 		private MemoryStream EncryptForCustomer(MemoryStream memoryStream)

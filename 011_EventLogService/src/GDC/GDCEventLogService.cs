@@ -70,7 +70,7 @@ namespace EventLog.Service.GDC
 
         public override async Task<(OperationResult, bool)> CanClearEvents()
         {
-            RequestStatus requestStatus = RequestStatus.OK;
+            RequestStatus requestStatus = RequestStatus.Success;
             // Dependency values are read from the device first so that the contract decides on
             // current values. With a null or empty list no read happens and the status stays OK.
             if(base.Contract.DependenciesArguments != null && base.Contract.DependenciesArguments.Count<IArgument>() > 0)
@@ -79,7 +79,7 @@ namespace EventLog.Service.GDC
                 // On a failed read the contract is not consulted. The failing status is returned
                 // with false, so this method never permits clearing based on values that were not
                 // refreshed.
-                if(requestStatus != RequestStatus.OK)
+                if(requestStatus != RequestStatus.Success)
                 {
                     Logger.Error(StringResources.GetString(12685), (Exception)null, StringResources.GetString(12627), 50);
                     return (new OperationResult(requestStatus), false);

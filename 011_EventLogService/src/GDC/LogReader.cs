@@ -15,7 +15,7 @@ using EventLog.Service.Contract.GDC;
 using EventLog.Service.GDC.Operations;
 using EventLog.Service.Internationalization;
 using EventLog.Service.Model;
-using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using NE107.Service.API;
 using TextResources;
 using StatusInfoExtensions = NE107.Service.API.Model.StatusInfoExtensions;
@@ -345,7 +345,7 @@ namespace EventLog.Service.GDC
 
             if (years1 != 0)
             {
-                returnValue.Append(years1).Append(resources.Years);
+                returnValue.Append(years1).Append(resources.Years.Value);
             }
 
             if (months != 0)

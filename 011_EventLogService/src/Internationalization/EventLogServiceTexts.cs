@@ -8,7 +8,7 @@ namespace EventLog.Service.Internationalization
     /// table on first access and then cached in its field, so later reads return the same resource
     /// object instead of building a new one.
     /// </summary>
-    public class EventLogServiceTexts : LocalTextTableBase
+    public partial class EventLogServiceTexts : LocalTextTableBase
     {
         private ITextResource startEndEqual;
 
@@ -51,6 +51,8 @@ namespace EventLog.Service.Internationalization
         private ITextResource ongoing;
 
         private ITextResource clearedByPowerOn;
+
+        private ITextResource details;
 
         /// <summary>
         /// Binds the table to this assembly and to the given manager. The table name and the seven
@@ -316,6 +318,18 @@ namespace EventLog.Service.Internationalization
                     clearedByPowerOn = CreateResource(StringResources.GetString(12719));
                 }
                 return clearedByPowerOn;
+            }
+        }
+
+        public ITextResource Details
+        {
+            get
+            {
+                if(details == null)
+                {
+                    details = CreateResource("Details");
+                }
+                return details;
             }
         }
     }

@@ -32,10 +32,10 @@ namespace EventLog.Service.KBL
 
         public override async Task<(OperationResult, bool)> CanClearEvents()
         {
-            var result = new OperationResult(RequestStatus.NoError);
+            var result = new OperationResult(RequestStatus.Success);
             // Critical values are read before the contract is asked. A failed read shows in the
             // returned result, but the flag is still computed.
-            result = await ReadCriticalArguments(CriticalArguments.Trigger.ClearEventLog, true);
+            result = await ReadCriticalArguments(CriticalArguments.Trigger.OnDemand, true);
 
             return (result, Contract.CanClearEvents());
         }
@@ -61,7 +61,7 @@ namespace EventLog.Service.KBL
             var requestStatus = await deviceAccess.DeviceCommunication.WriteAsync(argList, Id);
 
             // The status is returned to the caller, not thrown.
-            if (requestStatus != RequestStatus.NoError)
+            if (requestStatus != RequestStatus.Success)
             {
                 Logger.Debug("Failed to clear device event log");
             }
@@ -87,7 +87,7 @@ namespace EventLog.Service.KBL
 
             var requestStatus = await deviceAccess.DeviceCommunication.WriteAsync(argList, Id);
 
-            if (requestStatus != RequestStatus.NoError)
+            if (requestStatus != RequestStatus.Success)
             {
                 Logger.Debug("Failed to stop device eventlog reading");
             }

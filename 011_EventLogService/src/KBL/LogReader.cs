@@ -5,13 +5,11 @@ using EventLog.Service.Model;
 using HMI.Base.Communication;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
-using HMI.Core.DeviceAccess.Read;
 using HMI.Core.Services;
 using HMI.Core.Services.UnitLibrary;
 using HMI.Core.Services.UnitLibrary.ServiceModel;
 using HMI.Core.Services.WriteLock.ServiceModel;
 using HMI.Core.Utils;
-using HMI.Language;
 using JALDETO.Protocol.EventLog.V1;
 using LogLibrary;
 using System;
@@ -33,6 +31,8 @@ public class LogReader : BaseLogReader
   private const int InformationEventTypeId = 1;
 
   private const int ChangeEventTypeId = 0;
+
+  private const string EmptyString = "";
 
   private IKBLEventLogServiceContract _eventLogContractKbl => eventLogContract as IKBLEventLogServiceContract;
 
@@ -64,13 +64,13 @@ public class LogReader : BaseLogReader
   /// <exception cref="ArgumentException"></exception>
   public async override Task<OperationResult<EventLogStatus>> ReadMore(CancellationToken cancellationToken)
   {
-    var status = OperationResult.Success(EventLogStatus.Success);
+    var status = OperationResult.Success(EventLogStatus.None);
     var logGrouping = new List<LogGroup>();
 
 
     List<IArgument> arguments = new();
     // Service is kept as the role when the role query fails.
-    HMI.Base.Communication.AccessRole currentRole = HMI.Base.Communication.AccessRole.Service;
+    HMI.Core.AccessRole currentRole = HMI.Core.AccessRole.Service;
 
     arguments.Add(_eventLogContractKbl.OperatorInformationEvents);
     arguments.Add(_eventLogContractKbl.OperatorScalarConfigurationEvents);
@@ -81,7 +81,7 @@ public class LogReader : BaseLogReader
     // completion.
     if (cancellationToken.IsCancellationRequested)
     {
-      status.Status = OperationStatus.Cancelled;
+      status.Status = RequestStatus.Cancelled;
       return status;
     }
 
@@ -95,18 +95,18 @@ public class LogReader : BaseLogReader
         currentRole = role.Item2.Role;
 
         // Service status events are requested only for the Engineer role.
-        if (currentRole == HMI.Base.Communication.AccessRole.Engineer)
+        if (currentRole == HMI.Core.AccessRole.Expert)
         {
           arguments.Add(_eventLogContractKbl.ServiceStatusEvents);
         }
       }
     }
 
-    var result = await deviceAccess.DeviceCommunication.ReadAsync(arguments, id: id, transactionIds: activeTransactionIds);
+    var result = await deviceAccess.DeviceCommunication.ReadAsync(arguments, -1, id, activeTransactionIds);
 
     if (cancellationToken.IsCancellationRequested)
     {
-      status.Status = OperationStatus.Cancelled;
+      status.Status = RequestStatus.Cancelled;
       return status;
     }
 
@@ -202,14 +202,16 @@ public class LogReader : BaseLogReader
       // A successful read with nothing visible is still reported as NoLogMessage.
       if (logGrouping.Count == 0)
       {
-        return OperationResult.Failure(EventLogStatus.NoLogMessage);
+        return OperationResult.Failure(EventLogStatus.NoLogs);
       }
     }
 
     // A failed request keeps its request status and maps to EventLogStatus.Failure.
-    return new OperationResult<EventLogStatus>(result, result == RequestStatus.Success ? EventLogStatus.Success : EventLogStatus.Failure);
+    return new OperationResult<EventLogStatus>(result, result == RequestStatus.Success ? EventLogStatus.None : EventLogStatus.CommunicationError);
   }
 
+
+  private string GetFormattedTimeSpan(TimeSpan timeSpan) => GetFormattedTimeSpan(timeSpan, false);
 
   /// <summary>
   /// Parse Information Event Log Entry
@@ -245,7 +247,7 @@ public class LogReader : BaseLogReader
   /// </summary>
   /// <param name="item"></param>
   /// <returns></returns>
-  private LogGroup? ParseConfigChangeEvent(ScalarConfigurationChangeEvent item, HMI.Base.Communication.AccessRole activeRole)
+  private LogGroup? ParseConfigChangeEvent(ScalarConfigurationChangeEvent item, HMI.Core.AccessRole activeRole)
   {
     var parameterKey = item.ParameterKey;
 
@@ -342,7 +344,7 @@ public class LogReader : BaseLogReader
 
 
     // This filter depends only on the parameter's own role, not on the user's current role.
-    if (activeRole == HMI.Base.Communication.AccessRole.Service || activeRole == HMI.Base.Communication.AccessRole.Supervisor)
+    if (activeRole == HMI.Core.AccessRole.Service || activeRole == HMI.Core.AccessRole.Factory)
     {
       return null;
     }

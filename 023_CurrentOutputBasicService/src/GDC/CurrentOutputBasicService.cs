@@ -9,11 +9,10 @@ using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
 using HMI.Core.Utils;
-using HMI.Core.Utils.TransactionIdProvider;
 
 namespace CurrentOutputBasic.Service.GDC
 {
-    internal class CurrentOutputBasicService : ServiceBase<IGdcCurrentOutputBasicServiceContract>
+    internal class CurrentOutputBasicService : CurrentOutputServiceBase<IGdcCurrentOutputBasicServiceContract>
     {
         public CurrentOutputBasicService(IContext context)
             : base(context)
@@ -23,7 +22,7 @@ namespace CurrentOutputBasic.Service.GDC
         /// Imported data is returned as it stands, with no transaction and no device read, so it is
         /// not overwritten by device values.
         /// </summary>
-        public override async Task<(OperationResult result, ICurrentOutputBasicServiceContract contract)> GetCurrentOutputConfiguration(bool UseTransaction)
+        public override async Task<(OperationResult, ICurrentOutputBasicServiceContract)> GetCurrentOutputConfiguration(bool UseTransaction)
         {
             if (WasDataImported())
             {
@@ -36,12 +35,12 @@ namespace CurrentOutputBasic.Service.GDC
             {
                 // Only with a transaction are the critical arguments read from the device first; a
                 // failed read returns Error before the base read runs.
-                result = await ReadCriticalArguments(CriticalArguments.Trigger.ReadFromDevice, false);
+                result = await ReadCriticalArguments(CriticalArguments.Trigger.OnDemand, false);
             }
 
             if (!result.IsSuccess)
             {
-                return (new OperationResult(RequestStatus.Error), Contract);
+                return (new OperationResult(RequestStatus.Failure), Contract);
             }
 
             return await base.GetCurrentOutputConfiguration(UseTransaction);
@@ -53,7 +52,7 @@ namespace CurrentOutputBasic.Service.GDC
             var arguments = new List<IArgument> { value.MeasurementSelection, value.MeasurementRanges.RangeMin, value.MeasurementRanges.RangeMax, value.CurrentRangeSelection};
 
             var result = await DeviceCommunication.WriteAsync(arguments, Id, ActiveTransactionIds, false);
-            if (result == RequestStatus.Error)
+            if (result == RequestStatus.Failure)
             {
                 // The write status is only logged here; the configuration is still refreshed and
                 // the status returned to the caller.

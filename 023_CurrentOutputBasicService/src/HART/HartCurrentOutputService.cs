@@ -1,7 +1,6 @@
 namespace CurrentOutputBasic.Service.HART
 {
     using CurrentOutputBasic.Service.Contract;
-    using CurrentOutputBasic.Service.Contract.AO;
     using CurrentOutputBasic.Service.Contract.HART;
     using HMI.Core;
     using HMI.Core.ContractGeneration;

@@ -79,7 +79,7 @@ public class MainViewModel : MobileViewModel<CurrentOutputBasicUIMobileTexts>
 
     protected override void SetupToolbar()
     {
-        base.ToolbarConfig.NavigationItem = NavigationItemType.DropDown;
+        base.ToolbarConfig.NavigationItem = NavigationItemType.Back;
     }
 
     private async Task<bool> ReadConfiguration(bool isReadingInitialDataFromDevice)

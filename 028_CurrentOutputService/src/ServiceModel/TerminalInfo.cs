@@ -1,4 +1,4 @@
-using HMI.Base.Logging;
+using LogLibrary;
 
 namespace CurrentOutputService.ServiceModel
 {

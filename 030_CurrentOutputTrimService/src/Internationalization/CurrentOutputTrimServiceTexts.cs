@@ -204,6 +204,28 @@ namespace CurrentOutputTrim.Service.Internationalization
         }
 
         private TextResources.ITextResource silModeActiveMessageResource;
+
+        public TextResources.ITextResource Common_DeviceUnableToWrite
+        {
+            get
+            {
+                return commonDeviceUnableToWriteResource ??
+                       (commonDeviceUnableToWriteResource = CreateResource ("common_DeviceUnableToWrite"));
+            }
+        }
+
+        private TextResources.ITextResource commonDeviceUnableToWriteResource;
+
+        public TextResources.ITextResource Gain
+        {
+            get
+            {
+                return gainResource ??
+                       (gainResource = CreateResource ("gain"));
+            }
+        }
+
+        private TextResources.ITextResource gainResource;
     }
 
     public static class TextResourceManagerExtensions

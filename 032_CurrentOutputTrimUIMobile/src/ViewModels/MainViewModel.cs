@@ -51,13 +51,13 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
 
         protected override void SetupToolbar()
         {
-            ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.BackButton;
+            ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.Back;
         }
 
         private IEnumerable<WizardPageViewModel> BuildWizardPages()
         {
             ICurrentOutputTrimingCalibrationService wizardService = Plugin.GetService<ICurrentOutputTrimingCalibrationService>();
-            PageContract[] pages = wizardService.Pages;
+            PageContract[] pages = wizardService.Pages.ToArray();
 
             foreach (PageContract pg in pages)
             {
@@ -129,7 +129,7 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
         {
             // Navigation is allowed only in normal access mode; in any other mode the service is
             // never asked.
-            var showStackPage = AccessMode == PluginAccessMode.Normal;
+            var showStackPage = AccessMode == PluginAccessMode.Full;
             if (!showStackPage)
                 return false;
 
@@ -160,7 +160,7 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
 
         private bool CanGoToPrevPage()
         {
-            var showStackPage = AccessMode == PluginAccessMode.Normal;
+            var showStackPage = AccessMode == PluginAccessMode.Full;
             if (!showStackPage)
                 return false;
 
@@ -188,7 +188,7 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
 
         private bool CanRestartWizard()
         {
-            return AccessMode == PluginAccessMode.Normal;
+            return AccessMode == PluginAccessMode.Full;
         }
 
         public ICommand RestartWizardCommand => restartWizard;
@@ -201,7 +201,7 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
         {
             bool result = false;
 
-            var userResult = PopupResult.PositiveButton;
+            var userResult = PopupResult.Yes;
             if (CurrentPage != Pages.Last())
             {
                 var popupService = Plugin.Context.IoCContainer.Resolve<IPopupService>();
@@ -214,7 +214,7 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
                 });
             }
 
-            if (userResult == PopupResult.PositiveButton)
+            if (userResult == PopupResult.Yes)
             {
                 ICurrentOutputTrimingCalibrationService backlashWizardService = Plugin.GetService<ICurrentOutputTrimingCalibrationService>();
                 // The service configuration is cancelled first, then staged values are dropped, so

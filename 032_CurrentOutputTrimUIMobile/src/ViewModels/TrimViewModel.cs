@@ -15,7 +15,6 @@ using HMI.Core.IoCContainer;
 using HMI.Core.TransactionStaging;
 using HMI.Runtime.DeviceModel.Utils;
 using HMI.Runtime.Mobile.Services;
-using HMI.Controls.Mobile.Configurations;
 
 namespace CurrentOutputTrim.UI.Mobile.ViewModels
 {
@@ -80,7 +79,7 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
             viewModel.CancelButtonText = Texts.DismissPopupButton.Value;
             var userResult = await popupService.ShowMultiInputPopup(viewModel);
 
-            if (userResult != PopupResult.PositiveButton)
+            if (userResult != PopupResult.Yes)
                 return;
 
             await StageValue(item.Value);

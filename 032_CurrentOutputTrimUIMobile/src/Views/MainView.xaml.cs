@@ -1,4 +1,3 @@
-using CurrentOutputTrim.UI.Mobile.Services.Enums;
 using CurrentOutputTrim.UI.Mobile.ViewModels;
 using HMI.Controls.Mobile.Navigation;
 

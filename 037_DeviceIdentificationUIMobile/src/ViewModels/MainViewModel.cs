@@ -107,7 +107,7 @@ namespace DeviceIdentification.UI.Mobile.ViewModels
                                         .Resolve<INotificationService>()
                                         .ShowNotificationAsync(
                                             Texts.SquawkSuccessNotification.Value,
-                                            NotificationLevel.Instruction,
+                                            NotificationLevel.Success,
                                             3000)))
                             {
                                 DependencyService

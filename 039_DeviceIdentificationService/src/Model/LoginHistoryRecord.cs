@@ -1,6 +1,5 @@
 using DeviceIdentificationService.Contract.Common;
-using HMI.Base.Logging;
-using HMI.Base.PlatformInformation;
+using LogLibrary;
 using System;
 
 namespace DeviceIdentificationService.Model

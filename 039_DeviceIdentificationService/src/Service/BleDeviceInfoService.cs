@@ -8,9 +8,6 @@ using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
 using TextResources;
 using Communication.Extensions;
-using Communication.Contract.ServiceModel;
-using Components.Contract.ServiceModel;
-using Components.Contract.Devices.VCM.RVC;
 using DeviceIdentificationService.Contract.ServiceModel;
 using DeviceIdentificationService.Contract.Common;
 using DeviceIdentificationService.Internationalization;
@@ -50,10 +47,10 @@ namespace DeviceIdentificationService.Service
 			var	infoItems	= new List<InfoItem> ();
 			var	arguments	= Contract.BleArguments;
 
-			// A timeout of 0 is passed here, while the other reads use
-			// QueryAttribute.UseDefaultTimeout.
-			var	status	= await _deviceAccess.DeviceCommunication.ReadAsync ( arguments, timeout: 0,
-			                                                              id: Id, activeTransactionIds: ActiveTransactionIds, callbackOnCallerThread: false
+			// A max age of 0 is passed here, while the other reads use
+			// MaxAge.None.
+			var	status	= await _deviceAccess.DeviceCommunication.ReadAsync ( arguments, maxAge: 0,
+			                                                              pluginId: Id, transactionIds: ActiveTransactionIds
 			                                                            );
 
 			if ( status == RequestStatus.Success )
@@ -79,17 +76,17 @@ namespace DeviceIdentificationService.Service
 
 			Logger.Error ( StringReferences.UnableToReadBluetoothInfo + $"{StringConstants.BluetoothInfoServiceId}" );
 
-			return ( RequestStatus.Fail , Enumerable.Empty<InfoItem> () );
+			return ( RequestStatus.Failure , Enumerable.Empty<InfoItem> () );
 		}
 
 		/// <summary>
 		/// Gets the Bluetooth firmware version string.
 		/// </summary>
 		/// <returns>True and the version if it was read.</returns>
-		public async Task<( bool result, string data )> ReadBluetoothFwVersion ()
+		public async Task<( bool, string )> ReadBluetoothFwVersion ()
 		{
-			if ( (await _deviceAccess.DeviceCommunication.ReadAsync ( new IArgument [] { Contract.BleFirmwareVersion }, timeout: QueryAttribute.UseDefaultTimeout,
-				                                                      id: Id, activeTransactionIds: ActiveTransactionIds, callbackOnCallerThread: false
+			if ( (await _deviceAccess.DeviceCommunication.ReadAsync ( new IArgument [] { Contract.BleFirmwareVersion }, maxAge: MaxAge.None,
+				                                                      pluginId: Id, transactionIds: ActiveTransactionIds
 				                                                    )
 			     ) != RequestStatus.Success
 			   )
@@ -106,13 +103,12 @@ namespace DeviceIdentificationService.Service
 		/// Reads the bluetooth access level.
 		/// </summary>
 		/// <returns>True if value read.</returns>
-		public async Task<( bool result, string data )> ReadBluetoothAccessLevel ( bool isRefreshConfig = false )
+		public async Task<( bool, string )> ReadBluetoothAccessLevel ( bool isRefreshConfig = false )
 		{
 			if ( (await _deviceAccess.DeviceCommunication.ReadAsync ( new IArgument [] { Contract.BluetoothAccessLevel },
-				                                                      timeout: QueryAttribute.UseDefaultTimeout,
-				                                                      id: Id,
-				                                                      activeTransactionIds: ActiveTransactionIds,
-				                                                      callbackOnCallerThread: false
+				                                                      maxAge: MaxAge.None,
+				                                                      pluginId: Id,
+				                                                      transactionIds: ActiveTransactionIds
 				                                                    )
 			     ) != RequestStatus.Success
 			   )
@@ -151,10 +147,9 @@ namespace DeviceIdentificationService.Service
 			// The clear-history command is issued through ReadAsync; success means only that the
 			// request completed.
 			var	result	= ( await _deviceAccess.DeviceCommunication.ReadAsync ( new IArgument [] { Contract.ClearLoginHistory },
-				                                                                timeout: QueryAttribute.UseDefaultTimeout,
-				                                                                id: Id,
-				                                                                activeTransactionIds: ActiveTransactionIds,
-				                                                                callbackOnCallerThread: false
+				                                                                maxAge: MaxAge.None,
+				                                                                pluginId: Id,
+				                                                                transactionIds: ActiveTransactionIds
 				                                                              )
 			              ) == RequestStatus.Success;
 
@@ -192,7 +187,7 @@ namespace DeviceIdentificationService.Service
 			return _currentLoginTimestamp;
 		}
 
-		public async Task<( bool result, IEnumerable<LoginHistoryItem> data )> GetLoginHistory ()
+		public async Task<( bool, IEnumerable<LoginHistoryItem> )> GetLoginHistory ()
 		{
 			var loginTimestamps	= new List<LoginHistoryItem> ();
 
@@ -223,9 +218,9 @@ namespace DeviceIdentificationService.Service
 					                                                      Contract.LoginHistorySecond,
 					                                                      Contract.LoginHistoryCentisecond
 				                                                      },
-				                                                      timeout: QueryAttribute.UseDefaultTimeout,
-				                                                      id: Id,
-				                                                      activeTransactionIds: ActiveTransactionIds, callbackOnCallerThread: false
+				                                                      maxAge: MaxAge.None,
+				                                                      pluginId: Id,
+				                                                      transactionIds: ActiveTransactionIds
 				                                                    )
 			     ) != RequestStatus.Success
 			   )
@@ -258,7 +253,7 @@ namespace DeviceIdentificationService.Service
 
 		public override ITextResource SnapshotName => Context.TextResourceManager.Translations ().BleInfoServiceName;
 
-		public override async Task<( bool canReport, IEnumerable<IEnumerable<string>> data )> GetSnapshotDataAsync ( CancellationToken token )
+		public override async Task<( bool success, IEnumerable<IEnumerable<string>> result )> GetSnapshotDataAsync ( CancellationToken token )
 		{
 			var socketInfo = new List<IEnumerable<string>> ();
             // A non-success status, including cancellation, means no snapshot rows, and null is

@@ -126,7 +126,7 @@ namespace DeviceIdentificationService.Service
 
             var metaInfoProvider = new DeviceMetaInfoProvider();
 
-            if (Context.CommunicationBus == BusType.None && Context.CommunicationTunnel == TunnelType.None)
+            if (Context.CommunicationBus == BusType.HART && Context.CommunicationTunnel == TunnelType.None)
             {
                 var args = new List<IArgument>()
                 {
@@ -136,7 +136,7 @@ namespace DeviceIdentificationService.Service
                     Contract.PrimaryMeasurementValue
                 };
 
-                var result = await DeviceCommunication.ReadAsync(args, priority: -1, Id, ActiveTransactionIds);
+                var result = await DeviceCommunication.ReadAsync(args, -1, Id, ActiveTransactionIds);
                 if (result != RequestStatus.Success)
                 {
                     return null;
@@ -152,7 +152,8 @@ namespace DeviceIdentificationService.Service
                     deviceType,
                     primaryMeasurementValue,
                     deviceRevision,
-                    manufacturerId
+                    manufacturerId,
+                    false
                 );
             }
             else
@@ -172,13 +173,13 @@ namespace DeviceIdentificationService.Service
         {
             var args = Contract.IdentificationArguments;
 
-            var result = await _deviceAccess.DeviceCommunication.ReadAsync(args, priority: 0, Id, ActiveTransactionIds);
+            var result = await _deviceAccess.DeviceCommunication.ReadAsync(args, 0, Id, ActiveTransactionIds);
 
             if (result != RequestStatus.Success)
             {
                 // A failed gossip communication means standby mode, where having no data is
                 // expected. It is therefore logged at debug level rather than as an error.
-                if (result == RequestStatus.GossipCommunicationFailed)
+                if (result == RequestStatus.Discarded)
                 {
                     Logger.Debug("No Information available in standby mode");
                 }
@@ -226,9 +227,9 @@ namespace DeviceIdentificationService.Service
             return base64;
         }
 
-        public async Task<(bool success, string tag)> ReadDeviceTag()
+        public async Task<(bool, string)> ReadDeviceTag()
         {
-            var result = await _deviceAccess.DeviceCommunication.ReadAsync(new[] {Contract.Tag}, priority: -1, Id, ActiveTransactionIds);
+            var result = await _deviceAccess.DeviceCommunication.ReadAsync(new[] {Contract.Tag}, -1, Id, ActiveTransactionIds);
 
             if (result != RequestStatus.Success)
             {
@@ -316,7 +317,7 @@ namespace DeviceIdentificationService.Service
             return result == RequestStatus.Success;
         }
 
-        public async Task<(bool success, HwIdentificationData data)> ReadHwIdentification()
+        public async Task<(bool, HwIdentificationData)> ReadHwIdentification()
         {
             var result = await _deviceAccess.DeviceCommunication.ReadAsync(
                 new IArgument[]
@@ -324,7 +325,7 @@ namespace DeviceIdentificationService.Service
                     Contract.ConverterSerial, Contract.ElectronicRevision, Contract.ERConverterNumber,
                     Contract.SerialNumber, Contract.CGProductionNumber, Contract.CGRawNumber, Contract.DataModelVersion, Contract.SensorVNumber, Contract.ConverterVNumber
                 },
-                priority: 0,
+                0,
                 Id,
                 ActiveTransactionIds);
 
@@ -363,17 +364,17 @@ namespace DeviceIdentificationService.Service
         {
             var connection = BLEConnection.Unknown;
 
-            var result = await _deviceAccess.DeviceCommunication.ReadAsync(new[] {Contract.BLEConnection}, priority: -1, Id, ActiveTransactionIds);
+            var result = await _deviceAccess.DeviceCommunication.ReadAsync(new[] {Contract.BLEConnection}, -1, Id, ActiveTransactionIds);
 
             if (result == RequestStatus.Success)
             {
                 if (Contract.BLEConnection.Value == Contract.BleOn)
                 {
-                    connection = BLEConnection.On;
+                    connection = BLEConnection.ON;
                 }
                 else if (Contract.BLEConnection.Value == Contract.BleOff)
                 {
-                    connection = BLEConnection.Off;
+                    connection = BLEConnection.OFF;
                 }
 
                 Logger.Info("BLE connection state: " + connection.ToString());
@@ -393,7 +394,7 @@ namespace DeviceIdentificationService.Service
 
 
         /// <summary>
-        /// Only DeviceType.Other maps to a text, "PROTOTYPE". Null and every other type give an
+        /// Only DeviceType.Unknown maps to a text, "PROTOTYPE". Null and every other type give an
         /// empty string.
         /// </summary>
         private string DeviceTypeToStringConverter(DeviceType? deviceType)
@@ -403,7 +404,7 @@ namespace DeviceIdentificationService.Service
             {
                 case null:
                     break;
-                case DeviceType.Other:
+                case DeviceType.Unknown:
                     serialNr = "PROTOTYPE";
                     break;
             }
@@ -442,7 +443,7 @@ namespace DeviceIdentificationService.Service
         /// A missing write lock service only drops the role row. Cancellation is checked once, just
         /// before the identification read.
         /// </summary>
-        public override async Task<(bool success, IEnumerable<IEnumerable<string>> data)> GetSnapshotDataAsync(CancellationToken cancellationToken)
+        public override async Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(CancellationToken cancellationToken)
         {
             var list = new List<IEnumerable<string>>();
 
@@ -489,7 +490,7 @@ namespace DeviceIdentificationService.Service
         /// <summary>
         /// Same row order as the snapshot, but with translated labels and a translated role name.
         /// </summary>
-        public override async Task<(bool success, ReportContentProviderData data)> GetReportContentAsync()
+        public override async Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
         {
             var tableContent = new List<List<string>>();
 
@@ -570,7 +571,7 @@ namespace DeviceIdentificationService.Service
         /// Always reports success. A failed tag or hardware read only leaves that field unset, and
         /// a missing about service only leaves the application fields unset.
         /// </summary>
-        public async Task<(bool success, ReportHeaderProviderData data)> GetReportHeaderDataAsync()
+        public async Task<(bool success, ReportHeaderProviderData result)> GetReportHeaderDataAsync(CancellationToken cancellationToken)
         {
             var reportheaderdata = new ReportHeaderProviderData();
 
@@ -578,9 +579,9 @@ namespace DeviceIdentificationService.Service
             reportheaderdata.DeviceName = metaInfo.Name;
 
             var tag = await ReadDeviceTag();
-            if (tag.success)
+            if (tag.Item1)
             {
-                reportheaderdata.DeviceTag = tag.tag;
+                reportheaderdata.DeviceTag = tag.Item2;
             }
             else
             {
@@ -588,9 +589,9 @@ namespace DeviceIdentificationService.Service
             }
 
             var hw = await ReadHwIdentification();
-            if (hw.success && hw.data != null)
+            if (hw.Item1 && hw.Item2 != null)
             {
-                reportheaderdata.DeviceSerialNumber = hw.data.SerialNumber;
+                reportheaderdata.DeviceSerialNumber = hw.Item2.SerialNumber;
             }
             else
             {
@@ -638,9 +639,9 @@ namespace DeviceIdentificationService.Service
             {
                 await _deviceAccess.DeviceCommunication.ReadAsync(
                     Contract.GetDynamicDeviceIdentificationArguments(),
-                    priority: 0,
+                    0,
                     Id,
-                    activeTransactionIds: null);
+                    transactionIds: null);
 
                 Contract.UpdateDeviceTypeDependentParameters();
 

@@ -4,7 +4,6 @@ using CommunityToolkit.Maui.Core;
 using DeviceInfo.Plugin.Mobile.Contract;
 using DeviceInfo.UI.Mobile.Internationalization;
 using DeviceInfo.UI.Mobile.Views;
-using HMI.Controls.Mobile.Content.Common.Ne107;
 using HMI.Controls.Mobile.Controls.Content.ViewModels;
 using HMI.Controls.Mobile.Controls.NE107;
 using HMI.Controls.Mobile.Controls.Popup;
@@ -13,8 +12,6 @@ using HMI.Controls.Mobile.Navigation.Infrastructure;
 using HMI.Controls.Mobile.Services;
 using HMI.Core;
 using HMI.Core.IoCContainer;
-using HMI.Core.Services.Communication.HMIAgent.ServiceModel.Common;
-using HMI.Core.Services.DeviceCommunication.DeviceCommunicationState.ServiceModel;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
 using HMI.Core.Services.Events;
 using HMI.Core.Services.Events.Measurements;
@@ -197,14 +194,14 @@ internal class MainViewModel(MobilePlugin plugin, IContext context) : MobileView
 		Category? category = statusInfo.GetRaisedCategories(true).FirstOrDefault();
 		if (category is null)
 		{
-			NamurIcon = deviceStatusIconResolver.StatusIconFromCategoryMask(NE107.Lib.Utils.NE107DeviceStatus.NotRaised);
+			NamurIcon = deviceStatusIconResolver.StatusIconFromCategoryMask(NE107.Lib.Utils.NE107DeviceStatus.Information, true);
 			DeviceStatus = Texts.NamurTextDeviceOk.Value;
 			return;
 		}
 
 		// The mask is narrowed to its low byte before it is cast to the status enum, so any higher
 		// bits are dropped.
-		NamurIcon = deviceStatusIconResolver.StatusIconFromCategoryMask((NE107.Lib.Utils.NE107DeviceStatus)(int)(byte)category.Mask);
+		NamurIcon = deviceStatusIconResolver.StatusIconFromCategoryMask((NE107.Lib.Utils.NE107DeviceStatus)(int)(byte)category.Mask, true);
 		DeviceStatus = category.Label.Value;
 	}
 

@@ -128,7 +128,7 @@ namespace DeviceReport.UI.Mobile.ViewModels
 
             if (permissionState != PermissionStatus.Granted)
             {
-                await notificationService.ShowNotificationAsync(Texts.camera_permission_not_granted.Value, NotificationLevel.Information);
+                await notificationService.ShowNotificationAsync(Texts.camera_permission_not_granted.Value, NotificationLevel.Info);
                 return;
             }
 
@@ -196,7 +196,7 @@ namespace DeviceReport.UI.Mobile.ViewModels
                 if (reportingService is null)
                 {
                     // notifying user
-                    await notificationService.ShowNotificationAsync(this.Texts.report_failed.Value, NotificationLevel.Information);
+                    await notificationService.ShowNotificationAsync(this.Texts.report_failed.Value, NotificationLevel.Info);
                     return;
                 }
 
@@ -279,11 +279,11 @@ namespace DeviceReport.UI.Mobile.ViewModels
                         // the report is canceled
                         if (reportCts.IsCancellationRequested)
                         {
-                            await notificationService.ShowNotificationAsync(this.Texts.report_canceled.Value, NotificationLevel.Information);
+                            await notificationService.ShowNotificationAsync(this.Texts.report_canceled.Value, NotificationLevel.Info);
                         }
                         else
                         {
-                            await notificationService.ShowNotificationAsync(this.Texts.report_failed.Value, NotificationLevel.Information);
+                            await notificationService.ShowNotificationAsync(this.Texts.report_failed.Value, NotificationLevel.Info);
                         }
                     }
                 }

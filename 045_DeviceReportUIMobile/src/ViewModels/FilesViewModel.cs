@@ -206,7 +206,7 @@ namespace DeviceReport.UI.Mobile.ViewModels
 
             // Any other popup result, such as cancel or dismiss, keeps both the files and the
             // selection.
-            if (result == PopupResult.Positive)
+            if (result == PopupResult.Yes)
             {
                 foreach (var file in files)
                 {

@@ -19,7 +19,7 @@ namespace DeviceReport.UI.Mobile.Views
         {
             // The toolbar item is set on the view model before InitializeComponent, so the page
             // opens with a close button.
-            viewModel.ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.Close;
+            viewModel.ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.Back;
 
             InitializeComponent();
 

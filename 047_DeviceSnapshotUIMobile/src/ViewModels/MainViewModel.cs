@@ -75,7 +75,7 @@ namespace DeviceSnapshot.UI.Mobile.ViewModels
                     if (!stopSnapshot.IsCancellationRequested)
                     {
                         stopSnapshot.Cancel();
-                        await this.Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotificationAsync(localization.snapshot_canceled.Value, NotificationLevel.Information, 3000);
+                        await this.Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotificationAsync(localization.snapshot_canceled.Value, NotificationLevel.Info, 3000);
                     }
                 })).Show();
 
@@ -130,7 +130,7 @@ namespace DeviceSnapshot.UI.Mobile.ViewModels
 
             string notificationText = this.localization.notification_file_saved.Value + " " + savedFileName;
 
-            this.Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotification(notificationText, NotificationLevel.Information, 3000);
+            this.Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotification(notificationText, NotificationLevel.Info, 3000);
 
             ShareFileRequest request = new ShareFileRequest();
             request.Title = "";

@@ -64,7 +64,7 @@ namespace EventLog.UI.Mobile.ViewModels
             // Cancelling leaves the previous selection and the active flag unchanged and returns
             // false.
             var filterResult = await DependencyService.Resolve<IPopupService>().ShowPickerPopup(filter);
-            if (filterResult.Result == PopupResult.Ok)
+            if (filterResult.Result == PopupResult.Yes)
             {
                 selectedEventTypes = filterResult.Data.SelectedItems.Select(item => item.Key);
                 // Selecting every offered type is treated the same as having no type filter.

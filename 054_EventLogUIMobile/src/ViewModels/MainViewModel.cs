@@ -8,6 +8,7 @@ using HMI.Controls.Mobile.Controls.Popup.ViewModels.Picker;
 using HMI.Controls.Mobile.Controls.Toolbar;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Services;
+using HMI.Core.DeviceAccess;
 using HMI.Core.IoCContainer;
 using HMI.Core.TransactionStaging;
 using HMI.Core.Utils;
@@ -117,16 +118,16 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
     {
         ToolbarConfig.NavigationItem = NavigationItemType.Back;
 
-        ToolbarConfig.ConfigureSlot(ToolbarSlot.Slot1,
+        ToolbarConfig.ConfigureSlot(ToolbarSlot.First,
             command: FilterCommand,
-            toolbarItemType: ToolbarItemType.Icon,
-            iconSize: ToolbarItemIconSize.FOURPOINTFIVE);
+            itemType: ToolbarItemType.Filter,
+            iconSize: ToolbarItemIconSize.Standard);
 
         ToolbarConfig.ConfigureSearchToolbarItem(
-            slot: ToolbarSlot.Slot2,
-            command: SearchCommand,
+            slot: ToolbarSlot.Second,
+            searchCommand: SearchCommand,
             searchPlaceholder: Texts.SearchPlaceholder.Value,
-            onSearch: (_) => ClearSearchAndFilter(searchOnly: true));
+            searchStateChanged: (_) => ClearSearchAndFilter(searchOnly: true));
 
         ToolbarConfig.InfoBar.BackgroundColor =
             (Color)Application.Current.Resources["listBackgroundColor"];
@@ -153,10 +154,10 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
             canExecute: () => !IsRefreshing
         );
         ToolbarConfig.ConfigureSlot(
-            ToolbarSlot.Slot4,
+            ToolbarSlot.Options,
             command: optionsCommand,
-            toolbarItemType: ToolbarItemType.Overflow,
-            iconSize: ToolbarItemIconSize.FOURPOINTFIVE
+            itemType: ToolbarItemType.Options,
+            iconSize: ToolbarItemIconSize.Standard
         );
     }
 
@@ -264,7 +265,7 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
         };
 
         var popupResult = await popupService.ShowPickerPopup(model);
-        if (popupResult.Result != PopupResult.Ok)
+        if (popupResult.Result != PopupResult.Yes)
         {
             return;
         }
@@ -282,19 +283,19 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
 
                 switch (clearResult.Result.Status)
                 {
-                    case OperationStatus.Success:
+                    case RequestStatus.Success:
                         DependencyService.Resolve<HMI.Controls.Mobile.Services.INotificationService>().ShowNotification(
                         Texts.LogCleared.Value,
                         NotificationLevel.Success,
-                        durationMilliseconds: 3000);
+                        durationMs: 3000);
                         // don't wait for the notification to close
                         IsRefreshing = true;
                         break;
-                    case OperationStatus.Error:
+                    case RequestStatus.Failure:
                         DependencyService.Resolve<HMI.Controls.Mobile.Services.INotificationService>().ShowNotification(
                         Texts.FailedPermissions.Value,
                         NotificationLevel.Error,
-                        durationMilliseconds: 3000);
+                        durationMs: 3000);
                         break;
                 }
                 break;
@@ -414,7 +415,7 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
                 await DependencyService.Resolve<HMI.Controls.Mobile.Services.INotificationService>().ShowNotificationAsync(
                     Texts.FailedPermissions.Value,
                     NotificationLevel.Error,
-                    durationMilliseconds: 3000);
+                    durationMs: 3000);
             }
         }
         // Cleared after the using block, so the guard in RefreshLog opens again only once the read

@@ -25,7 +25,7 @@ public class MainViewModel : MobileViewModel<FactoryDefaultsUIMobileTexts>
     
     protected override void SetupToolbar()
     {
-        ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.Burger;
+        ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.Home;
     }
 
     public string Description => Texts.FactoryDefaultsDescription.Value;
@@ -51,7 +51,7 @@ public class MainViewModel : MobileViewModel<FactoryDefaultsUIMobileTexts>
         // The reset is only started on an explicit Ok; any other popup result leaves the device
         // untouched.
         var result = await popupService.ShowPopup(vm);
-        if (result == PopupResult.Ok)
+        if (result == PopupResult.Yes)
         {
             var service = Plugin.GetService<IFactoryDefaultsService>();
             OperationResult opResult = await service.RestoreFactoryDefaults();

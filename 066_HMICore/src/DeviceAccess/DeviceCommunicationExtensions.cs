@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using HMI.Base.Communication;
 
 namespace HMI.Core.DeviceAccess
 {
@@ -21,6 +22,27 @@ namespace HMI.Core.DeviceAccess
         public static Task<RequestStatus> WriteAsync(this IDeviceCommunication deviceCommunication, IEnumerable<IArgument> argumentsToWrite, string pluginId, IList<Guid> transactionIds = null, bool forceValidate = false)
         {
             return Run(transactionIds, completed => deviceCommunication.WriteAsync(argumentsToWrite, (results, status) => completed(status), pluginId, forceValidate));
+        }
+
+        public static Task<Tuple<RequestStatus, byte[]>> ReadAsync(this IDeviceCommunication deviceCommunication, IDeviceObject deviceObject, string pluginId = null, bool forceValidate = false)
+        {
+            var completion = new TaskCompletionSource<Tuple<RequestStatus, byte[]>>(TaskCreationOptions.RunContinuationsAsynchronously);
+            deviceCommunication.ReadAsync(deviceObject, (data, status) => completion.TrySetResult(Tuple.Create(status, data)), null, MaxAge.None, pluginId, forceValidate);
+            return completion.Task;
+        }
+
+        public static Task<RequestStatus> WriteAsync(this IDeviceCommunication deviceCommunication, IDeviceObject deviceObject, byte[] data, string pluginId = null, bool forceValidate = false)
+        {
+            var completion = new TaskCompletionSource<RequestStatus>(TaskCreationOptions.RunContinuationsAsynchronously);
+            deviceCommunication.WriteAsync(deviceObject, data, status => completion.TrySetResult(status), pluginId, forceValidate);
+            return completion.Task;
+        }
+
+        public static Task<RequestStatus> WriteAsync(this IDeviceCommunication deviceCommunication, IEnumerable<KeyValuePair<IDeviceObject, byte[]>> parameters, string pluginId = null, bool forceValidate = false)
+        {
+            var completion = new TaskCompletionSource<RequestStatus>(TaskCreationOptions.RunContinuationsAsynchronously);
+            deviceCommunication.WriteAsync(parameters, Array.Empty<IArgument>(), status => completion.TrySetResult(status), pluginId, forceValidate);
+            return completion.Task;
         }
 
         private static Task<RequestStatus> Run(IList<Guid> transactionIds, Func<Action<RequestStatus>, Guid> start)

@@ -40,7 +40,7 @@ namespace ImportExport.UI.Mobile.ViewModels
                 // newly checked option decides.
                 if (SetProperty(ref isImportChecked, value) && value)
                 {
-                    WizardState.ActionType = ActionType.ImportData;
+                    WizardState.ActionType = ActionType.Import;
                 }
             }
         }
@@ -52,7 +52,7 @@ namespace ImportExport.UI.Mobile.ViewModels
             {
                 if (SetProperty(ref isExportChecked, value) && value)
                 {
-                    WizardState.ActionType = ActionType.ExportData;
+                    WizardState.ActionType = ActionType.Export;
                 }
             }
         }

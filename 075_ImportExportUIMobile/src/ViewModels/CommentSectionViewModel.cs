@@ -30,7 +30,7 @@ namespace ImportExport.UI.Mobile.ViewModels
             this.ShortComment = this.WizardState.SummarizedRecordingFile.FileSummary.ShortComment;
             this.LongComment = this.WizardState.SummarizedRecordingFile.FileSummary.LongComment;
             // Imported comments are shown read-only; only export lets the user edit them.
-            this.IsReadOnly = this.WizardState.ActionType == ActionType.ImportData;
+            this.IsReadOnly = this.WizardState.ActionType == ActionType.Import;
             return base.ViewAppearing();
         }
 

@@ -3,7 +3,6 @@ using BasicWizardService.Contract.ServiceModel;
 using CommunityToolkit.Mvvm.Input;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Core;
-using HMI.Core.ServiceModel;
 using HMI.Core.Utils;
 using ImportExport.Service.API;
 using ImportExport.Service.Contract.Common;
@@ -98,16 +97,16 @@ namespace ImportExport.UI.Mobile.ViewModels
         #region IUserInteraction
 
         /// <summary>
-        /// Every prompt answers UserAction.None at once, with no dialog shown.
+        /// Every prompt answers UserAction.No at once, with no dialog shown.
         /// </summary>
         public Task<UserAction> RequestUserAction(string message, string title = null)
         {
-            return Task.FromResult(UserAction.None);
+            return Task.FromResult(UserAction.No);
         }
 
         public Task<UserAction> InformUserDialog(string message, string title = null, string buttonText = null)
         {
-            return Task.FromResult(UserAction.None);
+            return Task.FromResult(UserAction.No);
         }
 
         public void ShowProgress(ProgressType type)
@@ -147,20 +146,20 @@ namespace ImportExport.UI.Mobile.ViewModels
         /// </summary>
         private bool CanMoveNextPage()
         {
-            return this.AccessMode == PluginAccessMode.UserInteraction
+            return this.AccessMode == PluginAccessMode.Full
                 && this.service.IsForwardNavigationEnabled(this.CurrentPageContract);
         }
 
         private bool CanMovePreviousPage()
         {
-            return this.AccessMode == PluginAccessMode.UserInteraction
+            return this.AccessMode == PluginAccessMode.Full
                 && this.service.IsBackwardNavigationEnabled(this.CurrentPageContract);
         }
 
         private bool CanRestartWizard()
         {
             // Restart is offered only away from the first page.
-            return this.AccessMode == PluginAccessMode.UserInteraction
+            return this.AccessMode == PluginAccessMode.Full
                 && this.CurrentPage != this.WizardPages.First();
         }
 

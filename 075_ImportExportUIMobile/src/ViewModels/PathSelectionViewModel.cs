@@ -135,7 +135,7 @@ namespace ImportExport.UI.Mobile.ViewModels
 
         private async Task PickImportFileAsync()
         {
-            var filePath = await filePickerService.PickFile(FileType.Recorder);
+            var filePath = await filePickerService.PickFile(FileType.Rec);
 
             // A null result means the picker was cancelled, and nothing changes then.
             if (filePath != null)

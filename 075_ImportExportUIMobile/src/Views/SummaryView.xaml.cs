@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using static Microsoft.Maui.Controls.Compatibility.Constraint;
 using ImportExport.UI.Mobile.ViewModels;
 using Microsoft.Maui.Controls.Shapes;
-using HMI.Controls.Mobile.Controls.Converters;
-using ImportExport.UI.Mobile.Views.Extension;
 
 namespace ImportExport.UI.Mobile.Views;
 

@@ -62,7 +62,7 @@ namespace Level.EventLog.Service.DeviceSpecific
         public override async Task<OperationResult> ClearLog()
         {
             var status = await deviceAccess.DeviceCommunication.WriteAsync(new[] { Contract.ClearLog }, Id);
-            if (status == RequestStatus.Ok)
+            if (status == RequestStatus.Success)
             {
                 Logger.Error("OPTIWAVE ClearLog not supported by firmware!", null, "ClearLog", 56);
             }
@@ -156,7 +156,7 @@ namespace Level.EventLog.Service.DeviceSpecific
             return 0;
         }
 
-        public override async Task<(bool isProviding, IEnumerable<IEnumerable<string>> data)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
+        public override async Task<(bool success, IEnumerable<IEnumerable<string>> result)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
         {
             var reader = new OptiwaveEventLogReader(Contract, deviceAccess, Id, ActiveTransactionIds, Logger);
             // Catalog records supply the group, texts and names for each event ID read from the
@@ -195,7 +195,7 @@ namespace Level.EventLog.Service.DeviceSpecific
             return (false, null);
         }
 
-        public override async Task<(bool isProviding, ReportContentProviderData reportContentProviderData)> GetReportContentAsync()
+        public override async Task<(bool, ReportContentProviderData)> GetReportContentAsync()
         {
             var reportContent = new ReportContentProviderData();
             var cancellationToken = new CancellationTokenSource().Token;

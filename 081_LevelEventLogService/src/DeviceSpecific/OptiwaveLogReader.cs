@@ -64,16 +64,16 @@ namespace Level.EventLog.Service.DeviceSpecific
 				// discarded rather than decoded.
 				if (cancellationToken.IsCancellationRequested)
 				{
-					return OperationResult.Canceled<EventLogStatus>(EventLogStatus.Canceled);
+					return OperationResult.Canceled<EventLogStatus>(EventLogStatus.CommunicationError);
 				}
-				if (requestStatus == RequestStatus.Failed)
+				if (requestStatus == RequestStatus.Failure)
 				{
 					this.logger.Info(EventLogServiceTexts.StatusFileSelected, EventLogServiceTexts.AddContextToLog, 61);
 				}
-				else if (requestStatus == RequestStatus.Canceled)
+				else if (requestStatus == RequestStatus.Cancelled)
 				{
 					this.logger.Debug(EventLogServiceTexts.StatusFileEmpty, EventLogServiceTexts.AddContextToLog, 64, EventLogServiceTexts.StatusFileStatus);
-					return OperationResult.Canceled<EventLogStatus>(EventLogStatus.Canceled);
+					return OperationResult.Canceled<EventLogStatus>(EventLogStatus.CommunicationError);
 				}
 				else
 				{
@@ -94,7 +94,7 @@ namespace Level.EventLog.Service.DeviceSpecific
 			IEnumerable<ILogGroup> allLogsReadSoFar = this.CreateLogGroups(logData);
 			// This call drains the whole log, so the interface never has to ask for more.
 			this.HasMoreToRead = false;
-			OperationResult<EventLogStatus> operationResult = OperationResult.Success<EventLogStatus>(EventLogStatus.Success);
+			OperationResult<EventLogStatus> operationResult = OperationResult.Success<EventLogStatus>(EventLogStatus.None);
 			this.AllLogsReadSoFar = allLogsReadSoFar;
 			return operationResult;
 		}

@@ -5,8 +5,6 @@ using HMI.Core.Services;
 using HMI.Core.Utils;
 using Level.EventLog.Service.Contract.DeviceSpecific;
 using Level.EventLog.Service.Operations;
-using Level.EventLog.Service.Queries.EventLogStatus;
-using Level.EventLog.Service.Queries.Statistics;
 using LogLibrary;
 using System;
 using System.Collections.Generic;
@@ -56,13 +54,13 @@ namespace Level.EventLog.Service.DeviceSpecific
             // Cancellation is only checked after each awaited read completes; the token is not
             // passed to the device call. Entries decoded so far are still returned.
             if (cancellationToken.IsCancellationRequested)
-                return (OperationResult.Canceled(EventLogStatus.Error), (decodedEntries));
+                return (OperationResult.Canceled(EventLogStatus.CommunicationError), (decodedEntries));
 
             // An empty log is reported through Failure with IsEmpty, not Success, and the batch
             // loop is never entered.
-            if (readStatus == RequestStatus.OK && _contract.HistoryEventlog.EventLogEntriesCount.Value == 0)
+            if (readStatus == RequestStatus.Success && _contract.HistoryEventlog.EventLogEntriesCount.Value == 0)
             {
-                return (OperationResult.Failure(EventLogStatus.IsEmpty), decodedEntries);
+                return (OperationResult.Failure(EventLogStatus.NoLogs), decodedEntries);
             }
 
             // Rounds up so a partial last batch is still fetched, e.g. 12 entries / 5 = 2.4,
@@ -83,22 +81,22 @@ namespace Level.EventLog.Service.DeviceSpecific
                         -1, _deviceName, _dependantStructures, false);
 
                 if (cancellationToken.IsCancellationRequested)
-                    return (OperationResult.Canceled(EventLogStatus.Error), (decodedEntries));
+                    return (OperationResult.Canceled(EventLogStatus.CommunicationError), (decodedEntries));
 
                 // Any status other than OK, Error or Canceled falls through and the batch is
                 // decoded as if the read succeeded.
                 switch (readStatus)
                 {
-                    case RequestStatus.OK:
+                    case RequestStatus.Success:
                         break;
-                    case RequestStatus.Error:
+                    case RequestStatus.Failure:
                         _logger.Info("History Event Log Read", $"Error while reading from the device when trying to re-read the event log",
                             69);
-                        return (OperationResult.Failure(EventLogStatus.Error), decodedEntries);
-                    case RequestStatus.Canceled:
+                        return (OperationResult.Failure(EventLogStatus.CommunicationError), decodedEntries);
+                    case RequestStatus.Cancelled:
                         _logger.Debug("History Event Log Read", $"Reading was cancelled", 72,
                         "Reading was cancelled on demand");
-                        return (OperationResult.Canceled(EventLogStatus.Error), decodedEntries);
+                        return (OperationResult.Canceled(EventLogStatus.CommunicationError), decodedEntries);
                 }
 
                 // The batch is decoded straight after its own read, because the next step reuses
@@ -109,7 +107,7 @@ namespace Level.EventLog.Service.DeviceSpecific
 
             }
 
-            return (OperationResult.Success(EventLogStatus.OK), decodedEntries);
+            return (OperationResult.Success(EventLogStatus.None), decodedEntries);
         }
     }
 

@@ -8,18 +8,7 @@ namespace Level.EventLog.Service.DeviceSpecific
     using System.Runtime.Versioning;
     using System.Security.Cryptography;
     using HMI.Core;
-    using HMI.Core.ExternalClient;
-    using HMI.Core.Interface;
     using HMI.Core.Services;
-    using HMI.Core.Services.Contract;
-    using HMI.Core.Services.Extension;
-    using HMI.Core.Transport;
-    using HMI.Core.Transport.Contract;
-    using HMI.Core.Transport.Contract.Base;
-    using HMI.Core.Transport.Contract.Feature;
-    using HMI.Core.Transport.Extension;
-    using HMI.Core.Transport.Impl;
-    using HMI.Core.Util;
     using Level.EventLog.Service.Operations;
     using Level.EventLog.Service.Util;
 

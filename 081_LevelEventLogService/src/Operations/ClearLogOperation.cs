@@ -41,7 +41,7 @@ namespace Level.EventLog.Service.Operations
 
             // Only InvalidArguments is logged here; every status, including that one, is still
             // passed back to the caller.
-            if (status == RequestStatus.InvalidArguments)
+            if (status == RequestStatus.Failure)
             {
                 Logger.Error("InvalidArguments: Could not clear log for [" + DeviceName + "] - not a valid machine", null, "[29]", 31);
             }

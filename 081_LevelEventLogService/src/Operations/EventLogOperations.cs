@@ -63,31 +63,31 @@ namespace Level.EventLog.Service.Operations
         {
             var EventLogData = new List<LogData>();
 
-            var operationResult = OperationResult.Success<EventLogStatus>(EventLogStatus.Success);
+            var operationResult = OperationResult.Success<EventLogStatus>(EventLogStatus.None);
 
             var eventLogLimitReached = false;
 
             var (requestStatus0, logData0) = await GetEventLogEntry(cancellationToken, ServiceContract.LastEventLogEntry);
 
-            if (requestStatus0 == RequestStatus.Unsuccessful)
+            if (requestStatus0 == RequestStatus.Failure)
             {
                 Logger.Info(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, 46);
                 // The limit flag is set to true on error as well, so it does not by itself mean
                 // the whole log was read.
-                return (OperationResult.Failure<EventLogStatus>(EventLogStatus.Error), EventLogData, true);
+                return (OperationResult.Failure<EventLogStatus>(EventLogStatus.CommunicationError), EventLogData, true);
             }
 
             if (requestStatus0 == RequestStatus.Cancelled)
             {
                 Logger.Debug(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, 49, "EventLogEntryStatus.Cancelled");
-                return (OperationResult.Canceled<EventLogStatus>(EventLogStatus.Error), EventLogData, true);
+                return (OperationResult.Canceled<EventLogStatus>(EventLogStatus.CommunicationError), EventLogData, true);
             }
 
             // An empty log shows up as a newest entry with code zero; it is reported as NotDefined
             // with the limit flag set.
             if (logData0.Code == 0x0)
             {
-                return (OperationResult.Failure<EventLogStatus>(EventLogStatus.NotDefined), EventLogData, true);
+                return (OperationResult.Failure<EventLogStatus>(EventLogStatus.NoLogs), EventLogData, true);
             }
 
             EventLogData.Add(logData0);
@@ -106,8 +106,8 @@ namespace Level.EventLog.Service.Operations
             // Cancellation while reading older entries is reported as Failure, not Canceled,
             // unlike cancellation of the first read.
             operationResult = opRes.IsFailedOrCanceled
-                                ? OperationResult.Failure<EventLogStatus>(EventLogStatus.Error)
-                                : OperationResult.Success<EventLogStatus>(EventLogStatus.Success);
+                                ? OperationResult.Failure<EventLogStatus>(EventLogStatus.CommunicationError)
+                                : OperationResult.Success<EventLogStatus>(EventLogStatus.None);
 
             return (operationResult, EventLogData, eventLogLimitReached);
         }
@@ -121,10 +121,10 @@ namespace Level.EventLog.Service.Operations
             // empty non-null list means the first read already hit the end marker and is reported
             // as NotDefined.
             return ((eventLogs != null && eventLogs.Count() == 0
-                                ? OperationResult.Failure<EventLogStatus>(EventLogStatus.NotDefined)
+                                ? OperationResult.Failure<EventLogStatus>(EventLogStatus.NoLogs)
                                 : operationResult.IsSuccess
-                                    ? OperationResult.Success<EventLogStatus>(EventLogStatus.Success)
-                                    : OperationResult.Failure<EventLogStatus>(EventLogStatus.Error)), eventLogs, eventLogLimitReached);
+                                    ? OperationResult.Success<EventLogStatus>(EventLogStatus.None)
+                                    : OperationResult.Failure<EventLogStatus>(EventLogStatus.CommunicationError)), eventLogs, eventLogLimitReached);
         }
 
         #endregion
@@ -292,7 +292,7 @@ namespace Level.EventLog.Service.Operations
                 eventLogEntryContract.Code,
                 eventLogEntryContract.Timestamp, eventLogEntryContract.Context,
                 eventLogEntryContract.CurrentFunctioningDateTime
-            }, timeoutMilliseconds: -1, sequenceId: SourceName, _deviceIds, autoRestore: false);
+            }, -1, SourceName, _deviceIds, false);
 
             // Cancellation is checked again after the read, so a read that finishes after
             // cancellation is still reported as Cancelled and its values are discarded.
@@ -331,7 +331,7 @@ namespace Level.EventLog.Service.Operations
             }
             catch
             {
-                return (RequestStatus.Unsuccessful, logData);
+                return (RequestStatus.Failure, logData);
             }
 
             logData = new LogData(eventLogEntryContract.Index.Value, eventLogEntryContract.Code.Value, timestampDateTime,

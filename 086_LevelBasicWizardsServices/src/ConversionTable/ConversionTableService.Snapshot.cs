@@ -30,12 +30,12 @@ namespace LevelBasicWizards.Services.ConversionTable
             return OperationResult.Failure((ITextResource)null);
         }
 
-        private async Task UpdateOutputFunctionPv()
+        protected virtual async Task ReadCurrentOutputPV()
         {
             await this.DeviceCommunication.ReadAsync(new[] { this.Contract.OutputFunctionPv }, -1, this.Id, this.ActiveTransactionIds);
         }
 
-        private async Task<OperationResult<int>> TryGetUnitValue()
+        public virtual async Task<OperationResult<int>> ReadConversionUnit()
         {
             // The returned value is the one held after the read, even when the read did not
             // succeed; callers must check the status before using it.
@@ -43,7 +43,7 @@ namespace LevelBasicWizards.Services.ConversionTable
             return new OperationResult<int>(requestStatus, this.Contract.ConversionUnit.Value);
         }
 
-        private async Task<OperationResult<int>> TryGetLengthUnit()
+        public virtual async Task<OperationResult<int>> ReadLengthUnit()
         {
             var requestStatus = await this.DeviceCommunication.ReadAsync(new[] { this.Contract.LengthUnit }, -1, this.Id, this.ActiveTransactionIds);
             return new OperationResult<int>(requestStatus, this.Contract.LengthUnit.Value);
@@ -54,7 +54,7 @@ namespace LevelBasicWizards.Services.ConversionTable
             await Task.CompletedTask;
         }
 
-        private async Task ResetConversionPages()
+        public virtual async Task WizardClosing()
         {
             var tablePage = this.Pages.ToList().Any(p => p is TablePageContract);
 

@@ -7,11 +7,9 @@ using System.Threading.Tasks;
 using BasicWizardService.Contract.Hmi;
 using HandlebarsDotNet;
 using HMI.Core;
-using HMI.Core.Compat;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
 using HMI.Core.Services.Events.Wizard;
-using HMI.Core.Services.Tools;
 using HMI.Core.Services.UnitLibrary.ServiceModel;
 using HMI.Core.Utils;
 using Level.ConversionTable.Model;
@@ -19,24 +17,15 @@ using LevelBasicWizards.Services.ConversionTable.Html;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel;
-using LevelBasicWizardsServices.Contracts.Legacy;
-using LevelBasicWizardsServices.Contracts.Legacy.Html;
 
 namespace LevelBasicWizards.Services.ConversionTable
 {
     ///<summary>
     /// Common ConversionTableService used by Level
     ///</summary>
-    internal abstract partial class ConversionTableServiceBase<TConversionTableContract> : Service<TConversionTableContract>, IConversionTableService
-    where TConversionTableContract : class, IConversionTableContract
+    internal abstract partial class ConversionTableServiceBase<T> : Service<T>, IConversionTableService
+    where T : class, IConversionTableContract
     {
-        public virtual async Task<OperationResult<PageContract>> GetPreviousPage(PageContract currentPage)
-        {
-            // Yield keeps the method truly asynchronous; the current page is returned unchanged.
-            await Task.Yield();
-            return new OperationResult<PageContract>(currentPage);
-        }
-
         public virtual bool IsForwardNavigationEnabled(PageContract page)
         {
             if (page == null)
@@ -73,7 +62,7 @@ namespace LevelBasicWizards.Services.ConversionTable
 
         public virtual Task<OperationResult<bool>> PageChanging(PageContract currentPage, PageContract nextPage, bool isForwardDirection)
         {
-            return Task.FromResult(new OperationResult<bool>(RequestStatus.SUCCESS, true));
+            return Task.FromResult(new OperationResult<bool>(RequestStatus.Success, true));
         }
 
         public virtual IEnumerable<HistoryItem> GetHistoryItems(PageContract page)
@@ -110,9 +99,9 @@ namespace LevelBasicWizards.Services.ConversionTable
         public override void OnContractUpdated(IEnumerable<IArgument> args)
         {
             base.OnContractUpdated(args);
-            // Pages may hold an older service instance, so each page is pointed back at this one
-            // before listeners are told that parameters changed.
-            Pages.OfType<PageContractWithService>().ToList().ForEach(p => p.Service = this);
+            // Each page takes the updated arguments before listeners are told that parameters
+            // changed.
+            Pages.OfType<PageContractWithService>().ToList().ForEach(p => p.OnContractUpdated(args));
 
             // Published after the base update and page rewiring so that subscribers read the
             // updated contract through their pages.
@@ -225,7 +214,7 @@ namespace LevelBasicWizards.Services.ConversionTable
             {
                 // On any failure the error is logged and an empty string is returned instead of
                 // throwing.
-                Logger.Error($"Error during generation of BA report: {e.Message}", callerReferenceName: RecorderConstants.GenerateBAReport);
+                Logger.Error($"Error during generation of BA report: {e.Message}", e);
             }
 
             return string.Empty;

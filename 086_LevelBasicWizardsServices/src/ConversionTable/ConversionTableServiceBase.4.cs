@@ -2,7 +2,6 @@ using BasicWizardService.Contract;
 using BasicWizardService.Contract.ServiceModel;
 using HMI.Core;
 using LevelBasicWizards.Services.Internationalization;
-using LevelBasicWizards.Services.Utils;
 using HMI.Core.Services.Measurements;
 using HMI.Core.Services;
 using HMI.Core.Utils;
@@ -22,8 +21,8 @@ using System.Threading;
 
 namespace LevelBasicWizards.Services.ConversionTable
 {
-    internal abstract partial class ConversionTableServiceBase<TConversionTableContract> : Service<TConversionTableContract>, IConversionTableService, IBasicWizardService, IService, IRecordingBlockProvider, ILegacyDataBlockProvider, ISnapshotProvider
-        where TConversionTableContract : class, IConversionTableContract
+    internal abstract partial class ConversionTableServiceBase<T> : Service<T>, IConversionTableService, IBasicWizardService, IService, IRecordingBlockProvider, ILegacyDataBlockProvider, ISnapshotProvider
+        where T : class, IConversionTableContract
     {
         /// <summary>
         /// Empty by default; derived services override it to refresh dependent values before a
@@ -66,47 +65,6 @@ namespace LevelBasicWizards.Services.ConversionTable
         }
 
         public override ITextResource SnapshotName { get { return LocalizedTexts.ConversionTable_Report_ServiceName; } }
-
-        public override Task<bool> CanProvideSnapshotData()
-        {
-            return Task.FromResult(true);
-        }
-
-        /// <summary>
-        /// Reports failure with no rows when the supplier list cannot be read. Calculated fields
-        /// and dependencies are refreshed first so the summary, unit and table sections reflect
-        /// current values.
-        /// </summary>
-        public override async Task<(bool success, IEnumerable<IEnumerable<string>> snapshotData)> GetSnapshotDataAsync(CancellationToken cancellationToken)
-        {
-            UpdateCalculatedFields();
-            await UpdateDepedencies();
-
-            var supplierListResult = await GetSupplierSummaryListAsync();
-            if (!supplierListResult.Success)
-            {
-                return (false, Enumerable.Empty<IEnumerable<string>>());
-            }
-
-            var dataResult = await GetDataAsync();
-            var lengthUnitResult = await HmiCommonProviderHelper.GetLengthUnit(HmiCommonService.LengthUnit, false);
-            var massUnitResult = await HmiCommonProviderHelper.GetMassUnit(HmiCommonService.MassUnit, false);
-            var timeUnitResult = await HmiCommonProviderHelper.GetTimeUnit(HmiCommonService.TimeUnit, false);
-
-            var reportHandler = ConversionTableReportHandler.Instance;
-
-            var snapshotBuilder = new TabularSnapshotBuilder(
-                InternationalizationManager.CommonServicesTexts.Snapshot_TextResource_Data,
-                InternationalizationManager.CommonServicesTexts.Snapshot_TextResource_Value);
-
-            // Sections are filled in this order: summary, then units, then the table. The snapshot
-            // rows appear in the same order.
-            reportHandler.FillSnapshotSummary(snapshotBuilder, HmiCommonService, supplierListResult.ResultValue, dataResult.ResultValue, lengthUnitResult.ResultValue, timeUnitResult.ResultValue, GetMinimumFlowHeight(), GetConversionModeOptions(), GetLocalDisplayConversionUnit());
-            reportHandler.FillSnapshotUnits(snapshotBuilder, HmiCommonService, lengthUnitResult.ResultValue, massUnitResult.ResultValue, timeUnitResult.ResultValue, GetConversionModeOptions());
-            reportHandler.FillSnapshotConversionTable(snapshotBuilder, dataResult.ResultValue);
-
-            return (true, snapshotBuilder.ToList());
-        }
 
         /// <summary>
         /// Derived services return false to leave this table out of import and export.
@@ -222,42 +180,6 @@ namespace LevelBasicWizards.Services.ConversionTable
         public override Task<bool> CanProvideReportContent()
         {
             return Task.FromResult(true);
-        }
-
-        /// <summary>
-        /// Builds the HTML summary report. As with the snapshot, calculated fields and dependencies
-        /// are refreshed first, and a failed supplier lookup returns failure with default data.
-        /// </summary>
-        public override async Task<(bool success, ReportContentProviderData reportContentProviderData)> GetReportContentAsync()
-        {
-            UpdateCalculatedFields();
-            await UpdateDepedencies();
-
-            LevelBasicWizardsReport reportContent = ConversionTableReportHandler.Instance.CreateReportData(InternationalizationManager.ConversionTable_Report_Generic_Title);
-            LevelBasicWizardsReportSummary summary = GetSummaryInformation(reportContent.ReportSummary);
-
-            ConversionTableReportHandler reportHandler = ConversionTableReportHandler.Instance;
-
-            // Get Supplier Information
-            var supplierListResult = await GetSupplierSummaryListAsync();
-            if (!supplierListResult.Success)
-            {
-                return (false, default(ReportContentProviderData));
-            }
-
-            var lengthUnitResult = await HmiCommonProviderHelper.GetLengthUnit(HmiCommonService.LengthUnit, false);
-            var massUnitResult = await HmiCommonProviderHelper.GetMassUnit(HmiCommonService.MassUnit, false);
-            var timeUnitResult = await HmiCommonProviderHelper.GetTimeUnit(HmiCommonService.TimeUnit, false);
-
-            reportHandler.FillConversionTableSummary(summary, reportContent.ReportSections, HmiCommonService, supplierListResult.ResultValue, GetMinimumFlowHeight(), GetConversionModeOptions(), null, GetLocalDisplayConversionUnit(), lengthUnitResult.ResultValue, timeUnitResult.ResultValue);
-            // Takes ResultValue without checking Success, unlike the supplier lookup above.
-            ConversionTableData conversionTableData = (await GetDataAsync()).ResultValue;
-            reportHandler.FillUnitsAndConversionTableSection(reportContent.ReportSections, conversionTableData, HmiCommonService, lengthUnitResult.ResultValue, massUnitResult.ResultValue, timeUnitResult.ResultValue, GetConversionModeOptions());
-
-            string fileContent = reportHandler.BuildHtmlReportContent(reportContent);
-            // Each report gets a fresh Guid as its content id, so repeated calls never share an
-            // id.
-            return (true, new ReportContentProviderData(Guid.NewGuid(), fileContent, LevelBasicWizardsReportHandler.DefaultContentTypeId, GetReportFileName()));
         }
 
         protected virtual string GetConversionUnitLabel()

@@ -16,15 +16,15 @@ using BasicWizardService.Contract.ServiceModel;
 
 namespace LevelBasicWizards.Services.ConversionTable
 {
-    internal abstract partial class ConversionTableServiceBase<TContract> : Service<TContract>, IConversionTableService, IBasicWizardService, IService, IRecordingBlockProvider, ILegacyDataBlockProvider, ISnapshotProvider
-        where TContract : class, IConversionTableContract
+    internal abstract partial class ConversionTableServiceBase<T> : Service<T>, IConversionTableService, IBasicWizardService, IService, IRecordingBlockProvider, ILegacyDataBlockProvider, ISnapshotProvider
+        where T : class, IConversionTableContract
     {
         /// <summary>
         /// Reads type, conversion unit, length unit and table in that order, adding one label/value
         /// row per read. The first failed or canceled read returns false with only the rows
         /// gathered so far and no Html.
         /// </summary>
-        public async Task<(bool available, ReportContentProviderData content)> ProvideReportContent()
+        public override async Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
         {
             var reportContentProviderData = new ReportContentProviderData();
             reportContentProviderData.Rows = new List<List<string>>();
@@ -83,7 +83,7 @@ namespace LevelBasicWizards.Services.ConversionTable
             return (true, reportContentProviderData);
         }
 
-        public async Task<OperationResult<PageContract>> NextPage(PageContract page)
+        public virtual async Task<OperationResult<PageContract>> GetNextPage(PageContract page)
         {
             // If page is not in Pages, IndexOf returns -1, so the search starts at index 0 and
             // returns the first visible page.
@@ -99,7 +99,7 @@ namespace LevelBasicWizards.Services.ConversionTable
                     continue;
                 }
 
-                return await PageChanged(page, nextPage, forwards:true);
+                return await PageChanged(page, nextPage, true);
             }
 
             // Reached when no visible page follows, so the wizard cannot move forward from the
@@ -107,7 +107,7 @@ namespace LevelBasicWizards.Services.ConversionTable
             return OperationResult.Failure<PageContract>(null);
         }
 
-        public async Task<OperationResult<PageContract>> PreviousPage(PageContract page)
+        public virtual async Task<OperationResult<PageContract>> GetPreviousPage(PageContract page)
         {
             // If page is not in Pages, IndexOf returns -1 and the loop does not run, so the result
             // is a failure.
@@ -121,7 +121,7 @@ namespace LevelBasicWizards.Services.ConversionTable
                     continue;
                 }
 
-                return await PageChanged(page, previousPage, forwards:false);
+                return await PageChanged(page, previousPage, false);
             }
 
             // Reached when no visible page comes before, so the wizard cannot move back from the

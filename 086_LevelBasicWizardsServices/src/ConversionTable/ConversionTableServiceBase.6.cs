@@ -1,6 +1,3 @@
-using HMI.Base.Definition;
-using HMI.Base.Usage;
-using HMI.Core.Definition;
 using HMI.Core.Services;
 using HMI.Core.Services.Measurements;
 using HMI.Core.Services.WriteLock.ServiceModel;
@@ -8,9 +5,6 @@ using HMI.Core.Utils;
 using HMI.RecordingLib.Providers;
 using HMI.RecordingLib.Providers.ConversionTable;
 using HMI.RecordingLib.Recording;
-using BasicWizardService.Contract.Definition;
-using LevelBasicWizards.Services.PlugIn.Implementations;
-using LevelBasicWizards.Services.PlugIn.Observer;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel;
@@ -20,16 +14,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Level.ImportExport.Ccf;
-using HMI.RecordingLib.AxisLabel;
 using BasicWizardService.Contract.ServiceModel;
 using DeviceMetaInfo;
 using Level.ConversionTable;
-using Level.ConversionTable.Definition;
 using Level.ConversionTable.Model;
 using LevelBasicWizardsServices.Contracts.HmiCommon;
 using Google.Protobuf;
 using Level.ImportExport;
+using HMI.Core.Services.DeviceIdentification.ServiceModel;
 
 namespace LevelBasicWizards.Services.ConversionTable
 {
@@ -40,10 +32,10 @@ namespace LevelBasicWizards.Services.ConversionTable
         /// Exports the table as rows of cells. Any failed device read aborts the whole export with
         /// (false, null), so a partial table is never returned.
         /// </summary>
-        async Task<(bool, IEnumerable<IEnumerable<string>>)> IBasicWizardService.GetConversionTableToExportAsync()
+        private async Task<(bool, IEnumerable<IEnumerable<string>>)> GetConversionTableToExportAsync()
         {
             List<IEnumerable<string>> conversionTableData = new List<IEnumerable<string>>();
-            var readResult = await ReadConversionTableSize();
+            OperationResult readResult = await ReadConversionTableSize();
             if (!readResult.IsSuccess)
             {
                 return (false, null);
@@ -101,11 +93,11 @@ namespace LevelBasicWizards.Services.ConversionTable
         }
 
         /// <summary>
-        /// Loads conversion-table blocks from a recording file. An import must come from an MC
-        /// device and any other load from an IDI device. Otherwise an error notification is shown
-        /// and no blocks are loaded.
+        /// Loads conversion-table blocks from a recording file. The file must come from a device of
+        /// the connected device's type. Otherwise an error notification is shown and no blocks are
+        /// loaded.
         /// </summary>
-        async Task IConversionTableService.LoadDataBlocksFromRecordingAsync(string fileName, bool isImport)
+        protected virtual async Task InitializeRecordingConversionTableBlocks(string fileName, bool isImport)
         {
             await Task.CompletedTask;
             // The block list is replaced before the file is checked. A rejected file therefore
@@ -122,8 +114,12 @@ namespace LevelBasicWizards.Services.ConversionTable
                 options.ParseDataForProviders(providerIds.ToArray());
                 Recording recording = new RecordingFileParser(null).Parse(fs, options);
                 var dataProviders = recording.DataProviders;
-                if ((isImport && recording.Header.BaseDeviceType != DeviceType.MC.ToString()) ||
-                    (!isImport && recording.Header.BaseDeviceType != DeviceType.IDI.ToString()))
+                DeviceType connectedDeviceType;
+                using (var identification = this.serviceManager.Get<IDeviceIdentificationService>())
+                {
+                    connectedDeviceType = identification.Service.BaseDeviceType;
+                }
+                if (recording.Header.BaseDeviceType != connectedDeviceType.ToString())
                 {
                     UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.Conversion_InvalidImportedFileTitle.Value, LocalizedTexts.Conversion_InvalidImportedFileDescription.Value, true);
                     return;
@@ -141,16 +137,6 @@ namespace LevelBasicWizards.Services.ConversionTable
                     }
                 }
             }
-        }
-
-        /// <summary>
-        /// Gets data to be exported in the report.
-        /// </summary>
-        /// <returns>A task with exported report data.</returns>
-        async Task<(bool, ReportContentProviderData)> IRecordingBlockProvider.GetDeviceSpecificReportContentAsync()
-        {
-            // The report content comes from the shared routine.
-            return await GetDeviceSpecificReportContentAsync();
         }
     }
 }

@@ -21,10 +21,10 @@ namespace LevelBasicWizards.Services.ConversionTable
     /// Abstract base class for the basic wizards services. Provides methods and properties to get and
     /// set the values of the contract and various utility methods.
     /// </summary>
-    /// <typeparam name="TContract">The type of the contract</typeparam>
-    internal abstract partial class ConversionTableServiceBase<TContract> : Service<TContract>,
+    /// <typeparam name="T">The type of the contract</typeparam>
+    internal abstract partial class ConversionTableServiceBase<T> : Service<T>,
         IConversionTableService
-        where TContract : class, IConversionTableContract
+        where T : class, IConversionTableContract
     {
         #region Private Methods
 
@@ -34,7 +34,7 @@ namespace LevelBasicWizards.Services.ConversionTable
         /// </summary>
         private async Task<bool> CheckAccessRoleAsync()
         {
-            var serviceManager = (IServiceManager)this.Context.IoCContainer.Resolve(typeof(IServiceManager));
+            var serviceManager = (IServiceManager)this.Context.IoCContainer.Resolve(typeof(IServiceManager), null);
 
             // The using declaration releases the service reference when the method exits,
             // including on the early false return.
@@ -55,17 +55,17 @@ namespace LevelBasicWizards.Services.ConversionTable
             return true;
         }
 
-        private async Task ReadDistanceAsync()
+        public virtual async Task ReadActualDistance()
         {
             await this.DeviceCommunication.ReadAsync(
                 new IArgument[] { this.Contract.Distance }, -1, this.Id, this.ActiveTransactionIds, false);
         }
 
-        private async Task<OperationResult<bool>> SubscribeToRecordingStatusAsync()
+        public virtual async Task<OperationResult<bool>> ReadConfiguration()
         {
             // The finally block below hides this indicator on every exit path, including the
             // NotAvailable return and exceptions.
-            this.UserInteraction?.ShowProgress(ProgressType.Default);
+            this.UserInteraction?.ShowProgress(ProgressType.Read);
 
             try
             {
@@ -81,10 +81,10 @@ namespace LevelBasicWizards.Services.ConversionTable
 
                 if (!this.IsAvailable)
                 {
-                    return new OperationResult<bool>(RequestStatus.NotAvailable, false);
+                    return new OperationResult<bool>(RequestStatus.Discarded, false);
                 }
 
-                await this.CheckConfigurationState();
+                await this.CheckAccessRoleAsync();
 
                 var allPagesInitialArguments = new List<IArgument>();
 
@@ -144,7 +144,7 @@ namespace LevelBasicWizards.Services.ConversionTable
             }
         }
 
-        private async Task<OperationResult<int>> GetOriginalConversionTableSizeAsync()
+        protected virtual async Task<OperationResult<int>> ReadConversionTableSize()
         {
             RequestStatus requestResult = await this.DeviceCommunication.ReadAsync(
                 new IArgument[] { this.Contract.Size }, -1, this.Id, this.ActiveTransactionIds, false);
@@ -154,7 +154,7 @@ namespace LevelBasicWizards.Services.ConversionTable
             return new OperationResult<int>(requestResult, this.Contract.Size.Value);
         }
 
-        private async Task<OperationResult<ConversionTableType>> GetOriginalConversionTableTypeAsync()
+        public virtual async Task<OperationResult<ConversionTableType>> ReadConversionTableType()
         {
             RequestStatus requestResult = await this.DeviceCommunication.ReadAsync(
                 new IArgument[] { this.Contract.ConversionTableType }, -1, this.Id, this.ActiveTransactionIds, false);

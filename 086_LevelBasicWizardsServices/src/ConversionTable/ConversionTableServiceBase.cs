@@ -5,40 +5,25 @@ namespace LevelBasicWizards.Services.ConversionTable
 	using System.Linq;
 	using System.Reflection;
 	using System.Threading.Tasks;
-	using BasicWizardService.Contract.Converters;
 	using BasicWizardService.Contract.Hmi;
-	using BasicWizardService.Contract.Hmi.Communication;
 	using BasicWizardService.Contract.ServiceModel;
 	using HMI.Base.Communication;
-	using HMI.Base.Tags;
-	using HMI.Base.Tags.DynamicTags;
-	using HMI.Base.TypedValues;
 	using HMI.Core;
-	using HMI.Core.EventAggregator;
-	using HMI.Core.Extensions;
 	using HMI.Core.IoCContainer;
 	using HMI.Core.Services;
 	using HMI.Core.Services.Events.General;
 	using HMI.Core.Services.Events.Measurements;
-	using HMI.Core.Services.Events.Recording;
 	using HMI.Core.Services.Measurements;
-	using HMI.Core.Services.Measurements.DataTypes;
-	using HMI.Core.Services.Measurements.DataTypes.BasicMeasuredDataTypes;
-	using HMI.Core.Services.Measurements.Markers;
-	using HMI.Core.Services.Sidecar.Events;
-	using HMI.Core.Services.Snapshots;
 	using HMI.Core.Services.UnitLibrary.ServiceModel;
 	using HMI.Core.Services.WriteLock;
 	using HMI.Core.Services.WriteLock.ServiceModel.Common;
 	using HMI.Core.Utils;
-	using HMI.Core.ValueConversion.Options;
 	using HMI.RecordingLib.Providers.ConversionTable;
 	using Level.ConversionTable.Model;
 	using Level.ImportExport;
 	using LevelBasicWizards.Services.Internationalization;
 	using LevelBasicWizardsServices.Contracts.ConversionTable;
 	using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
-	using LevelBasicWizardsServices.Contracts.ConversionTable.Recording;
 	using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel;
 	using LevelImportExport.API.Generic;
 	using LevelImportExport.API.Specific;
@@ -172,13 +157,13 @@ namespace LevelBasicWizards.Services.ConversionTable
 
 		protected ConversionTableServiceBase(
 			IContext context,
-			ServiceFunctionality serviceFunctionality = ServiceFunctionality.None)
+			ServiceFunctionality serviceFunctionality = ServiceFunctionality.Undefined)
 			: base(context, serviceFunctionality)
 		{
-			// Works on a copy of the contract's pages with every page deselected, so the wizard
-			// starts with no page selected.
+			// Works on a copy of the contract's pages with every page clean, so the wizard
+			// starts with no page changed.
 			List<PageContract> pages = this.Contract.Pages.ToList();
-			pages.ForEach(page => page.IsSelected = false);
+			pages.ForEach(page => page.IsDataDirty = false);
 			this.Pages = pages;
 			this.localizedTexts = context.TextResourceManager.LevelBasicWizardsServicesTexts();
 			this.serviceManager = context.IoCContainer.Resolve<IServiceManager>();
@@ -337,10 +322,10 @@ namespace LevelBasicWizards.Services.ConversionTable
 		public Task ApplyConfiguration()
 		{
 			this.SetPointsParametersValues();
-			this.UserInteraction.ShowNotification(WizardNotificationType.Information, this.LocalizedTexts.ConversionTable_ApplyButtonNotificationText.Value, String.Empty, false);
-			// Deselects the page objects themselves. ToList copies only the list, so the flags
+			this.UserInteraction.ShowNotification(WizardNotificationType.Success, this.LocalizedTexts.ConversionTable_ApplyButtonNotificationText.Value, String.Empty, false);
+			// Marks the page objects themselves clean. ToList copies only the list, so the flags
 			// change on the shared pages.
-			this.Pages.ToList().ForEach(p => p.IsSelected = false);
+			this.Pages.ToList().ForEach(p => p.IsDataDirty = false);
 			
 			return Task.CompletedTask;
 		}
@@ -364,45 +349,5 @@ namespace LevelBasicWizards.Services.ConversionTable
 			return Task.FromResult(operationResult);
 		}
 
-		/// <summary>
-		/// A size of -1 means the size is not known for this device.
-		/// </summary>
-		protected virtual Task<OperationResult<int>> ReadConversionTableSize()
-		{
-			OperationResult<int> operationResult = OperationResult<int>.Success(-1);
-			return Task.FromResult(operationResult);
-		}
-
-		/// <summary>
-		/// Reports true only when the focused context carries a dynamic variable identifier. With
-		/// no focused element, the result is false.
-		/// </summary>
-		private Task<bool> CheckConfigurationState()
-		{
-			bool isDynamic = false;
-
-			IContextService contextService = this.Context.IoCContainer.Resolve<IContextService>();
-
-			IContextReference reference = contextService.Contract.Create(this.Contract.Context);
-			if (reference.Focused != null)
-			{
-				IIdentifier identifier = reference.Focused.Identifiers.FirstOrDefault(id => id is IDynamicVariableIdentifier);
-				if (identifier != null)
-				{
-					isDynamic = true;
-				}
-			}
-
-			return Task.FromResult(isDynamic);
-		}
-
-		/// <summary>
-		/// By default the configuration counts as read successfully with a true result.
-		/// </summary>
-		public virtual Task<OperationResult<bool>> ReadConfiguration()
-		{
-			OperationResult<bool> operationResult = OperationResult<bool>.Success(true);
-			return Task.FromResult(operationResult);
-		}
 	}
 }

@@ -11,7 +11,7 @@ namespace LevelBasicWizards.Services.ConversionTable
     /// Entry service for the Conversion Table wizard, specialized
     /// per communication path:
     ///   - HART           : <see cref="HartConversionTableService"/>
-    ///   - GDC-Scanport   : <see cref="GdcConversionTableService"/>
+    ///   - GDC            : <see cref="GdcConversionTableService"/>
     /// Any other path yields no service instance.
     /// </summary>
     public class EntryPointConversionTableService : ServiceContainer
@@ -19,9 +19,9 @@ namespace LevelBasicWizards.Services.ConversionTable
         protected override IEnumerable<IService> CreateServices()
         {
             IService service = null;
-            // The tunnel is checked before the bus, so a Scanport tunnel selects the GDC service
+            // The tunnel is checked before the bus, so a GDC tunnel selects the GDC service
             // even when the bus is HART.
-            if (Context.CommunicationTunnel == TunnelType.Scanport)
+            if (Context.CommunicationTunnel == TunnelType.GDC)
             {
                 service = new GdcConversionTableService(Context);
             }

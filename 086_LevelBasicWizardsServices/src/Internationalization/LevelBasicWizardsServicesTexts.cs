@@ -60,15 +60,26 @@ namespace LevelBasicWizards.Services.Internationalization
       private TextResources.ITextResource _QuickSetup_WriteConfigurationParametersFailure = null;
       private TextResources.ITextResource _QuickSetup_FinishConfigurationFunctionsFailed = null;
       private TextResources.ITextResource _QuickSetup_WriteDefaultUnitsFailed = null;
+      private TextResources.ITextResource _QuickSetup_ReadCommunicationAreaForced = null;
+      private TextResources.ITextResource _QuickSetup_PageWriteFailedRequestStatus = null;
+      private TextResources.ITextResource _QuickSetup_FailedWriteDefaultUnits = null;
+      private TextResources.ITextResource _QuickSetup_FailedToWriteCurrentOutputParametersFailed = null;
+      private TextResources.ITextResource _QuickSetup_WriteConfigurationArgumentsFailed = null;
+      private TextResources.ITextResource _QuickSetup_WriteConfigurationParametersRequestStatus = null;
+      private TextResources.ITextResource _QuickSetup_QuickSetupDataAvailableRequestStatus = null;
+      private TextResources.ITextResource _QuickSetup_StartOpBleRequestDeviceRequestStatus = null;
+      private TextResources.ITextResource _QuickSetup_OperationCompletionStatusStalled = null;
+      private TextResources.ITextResource _QuickSetup_ReadSyncParametersRequestStatus = null;
+      private TextResources.ITextResource _QuickSetup_WriteSyncFlagRequestStatus = null;
       
       /// <summary>
       /// The assembly passed to the base table is the one containing this class, so moving the
       /// class into another assembly changes what the base receives. Besides this table's own path,
-      /// six contract-name paths are handed over as a fixed array. The constructor body does
+      /// the six language codes are handed over as a fixed array. The constructor body does
       /// nothing more.
       /// </summary>
       public LevelBasicWizardsServicesTexts(TextResources.ITextResourceManager textResourceManager) 
-         : base(textResourceManager, typeof(LevelBasicWizardsServicesTexts).Assembly, LocalizationTextResourcePathes.LevelBasicWizardsServicesTexts_Path,new[] {LocalizationTextResourcePathes.QuickSetupService_ContractName2_Path,LocalizationTextResourcePathes.QuickSetupService_ContractName_Path,LocalizationTextResourcePathes.ConversionTableService_ContractName2_Path,LocalizationTextResourcePathes.BasicWizardService_ContractName3_Path,LocalizationTextResourcePathes.ConversionTableService_ContractName_Path,LocalizationTextResourcePathes.BasicWizardService_ContractName_Path})
+         : base(textResourceManager, typeof(LevelBasicWizardsServicesTexts).Assembly, LocalizationTextResourcePathes.LevelBasicWizardsServicesTexts_Path,new[] {"deu", "eng", "fra", "por", "spa", "zho"})
       {
       }
       
@@ -527,6 +538,105 @@ namespace LevelBasicWizards.Services.Internationalization
          get
          {
             return _QuickSetup_WriteDefaultUnitsFailed ?? (_QuickSetup_WriteDefaultUnitsFailed = CreateResource(LocalizationTextResourcePathes.QuickSetup_WriteDefaultUnitsFailed_Path));
+         }
+      }
+      
+      ///<summary>Logs that the communication area is read forced.</summary>
+      public TextResources.ITextResource QuickSetup_ReadCommunicationAreaForced
+      {
+         get
+         {
+            return _QuickSetup_ReadCommunicationAreaForced ?? (_QuickSetup_ReadCommunicationAreaForced = CreateResource(LocalizationTextResourcePathes.QuickSetup_ReadCommunicationAreaForced_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed page write. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_PageWriteFailedRequestStatus
+      {
+         get
+         {
+            return _QuickSetup_PageWriteFailedRequestStatus ?? (_QuickSetup_PageWriteFailedRequestStatus = CreateResource(LocalizationTextResourcePathes.QuickSetup_PageWriteFailedRequestStatus_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed write of the default units. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_FailedWriteDefaultUnits
+      {
+         get
+         {
+            return _QuickSetup_FailedWriteDefaultUnits ?? (_QuickSetup_FailedWriteDefaultUnits = CreateResource(LocalizationTextResourcePathes.QuickSetup_FailedWriteDefaultUnits_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed write of the current output parameters. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_FailedToWriteCurrentOutputParametersFailed
+      {
+         get
+         {
+            return _QuickSetup_FailedToWriteCurrentOutputParametersFailed ?? (_QuickSetup_FailedToWriteCurrentOutputParametersFailed = CreateResource(LocalizationTextResourcePathes.QuickSetup_FailedToWriteCurrentOutputParametersFailed_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed write of the configuration arguments. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_WriteConfigurationArgumentsFailed
+      {
+         get
+         {
+            return _QuickSetup_WriteConfigurationArgumentsFailed ?? (_QuickSetup_WriteConfigurationArgumentsFailed = CreateResource(LocalizationTextResourcePathes.QuickSetup_WriteConfigurationArgumentsFailed_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed write of the local display length unit. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_WriteConfigurationParametersRequestStatus
+      {
+         get
+         {
+            return _QuickSetup_WriteConfigurationParametersRequestStatus ?? (_QuickSetup_WriteConfigurationParametersRequestStatus = CreateResource(LocalizationTextResourcePathes.QuickSetup_WriteConfigurationParametersRequestStatus_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed write of the quick setup data state. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_QuickSetupDataAvailableRequestStatus
+      {
+         get
+         {
+            return _QuickSetup_QuickSetupDataAvailableRequestStatus ?? (_QuickSetup_QuickSetupDataAvailableRequestStatus = CreateResource(LocalizationTextResourcePathes.QuickSetup_QuickSetupDataAvailableRequestStatus_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed start of the quick setup operation. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_StartOpBleRequestDeviceRequestStatus
+      {
+         get
+         {
+            return _QuickSetup_StartOpBleRequestDeviceRequestStatus ?? (_QuickSetup_StartOpBleRequestDeviceRequestStatus = CreateResource(LocalizationTextResourcePathes.QuickSetup_StartOpBleRequestDeviceRequestStatus_Path));
+         }
+      }
+      
+      ///<summary>Logs an operation completion status that did not change in time. {0} is the status.</summary>
+      public TextResources.ITextResource QuickSetup_OperationCompletionStatusStalled
+      {
+         get
+         {
+            return _QuickSetup_OperationCompletionStatusStalled ?? (_QuickSetup_OperationCompletionStatusStalled = CreateResource(LocalizationTextResourcePathes.QuickSetup_OperationCompletionStatusStalled_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed read of the synchronization parameters. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_ReadSyncParametersRequestStatus
+      {
+         get
+         {
+            return _QuickSetup_ReadSyncParametersRequestStatus ?? (_QuickSetup_ReadSyncParametersRequestStatus = CreateResource(LocalizationTextResourcePathes.QuickSetup_ReadSyncParametersRequestStatus_Path));
+         }
+      }
+      
+      ///<summary>Logs a failed write of the synchronization flag. {0} is the request status.</summary>
+      public TextResources.ITextResource QuickSetup_WriteSyncFlagRequestStatus
+      {
+         get
+         {
+            return _QuickSetup_WriteSyncFlagRequestStatus ?? (_QuickSetup_WriteSyncFlagRequestStatus = CreateResource(LocalizationTextResourcePathes.QuickSetup_WriteSyncFlagRequestStatus_Path));
          }
       }
    }

@@ -8,8 +8,8 @@ namespace LevelBasicWizards.Services.QuickSetup
     public class EntryPointQuickSetupService : ServiceContainer
     {
         /// <summary>
-        /// Yields at most one service: HART only when no tunnel is used, any other bus only for
-        /// device type 51; every other case yields none.
+        /// Yields at most one service: HART only when no tunnel is used, any other bus only through
+        /// the GDC tunnel; every other case yields none.
         /// </summary>
         protected override IEnumerable<IService> CreateServices()
         {
@@ -20,7 +20,7 @@ namespace LevelBasicWizards.Services.QuickSetup
                     yield return new QuickSetup.HART.HartQuickSetupService(Context);
                 }
             }
-            else if (Context.DeviceType == 51)
+            else if (Context.CommunicationTunnel == TunnelType.GDC)
             {
                 yield return new QuickSetup.GDC.GdcQuickSetupService(Context);
             }

@@ -79,7 +79,7 @@ namespace LevelBasicWizards.Services.QuickSetup
         /// </summary>
         /// <param name="context">Context to create execution environment.</param>
         /// <param name="functionality">Flags to indicate what functionality root service provides.</param>
-        protected QuickSetupServiceBase(IContext context, ServiceFunctionality functionality = ServiceFunctionality.Default)
+        protected QuickSetupServiceBase(IContext context, ServiceFunctionality functionality = ServiceFunctionality.Undefined)
             : base(context, functionality)
         {
             // Pages start clean; ReadConfiguration marks them dirty again before each device read.
@@ -206,9 +206,9 @@ namespace LevelBasicWizards.Services.QuickSetup
             // before any device data is read.
             this.InitializeServiceConfiguration();
 
-            // Stays Locked with false if the service is not available, so callers see that nothing
+            // Stays Discarded with false if the service is not available, so callers see that nothing
             // was read.
-            OperationResult<bool> operationResult = new OperationResult<bool>(RequestStatus.Locked, false);
+            OperationResult<bool> operationResult = new OperationResult<bool>(RequestStatus.Discarded, false);
             if (IsAvailable)
             {
                 // The role is read first so that availability is published with the current write
@@ -228,7 +228,7 @@ namespace LevelBasicWizards.Services.QuickSetup
 
                 //Reading data during page changes is not executed via SafeTask.Run() as it will start async
                 //methods that will not complete before service reaches operation mode or results will be evaluated.
-                var requestResult = await DeviceCommunication.ReadAsync(arguments, cancel: this.Id, additionalTransactionIds: this.ActiveTransactionIds);
+                var requestResult = await DeviceCommunication.ReadAsync(arguments, -1, this.Id, this.ActiveTransactionIds);
                 // Any status other than Success is passed through to the caller together with
                 // false.
                 operationResult = requestResult != RequestStatus.Success ? new OperationResult<bool>(requestResult, false) : new OperationResult<bool>(requestResult, true);
@@ -452,7 +452,7 @@ namespace LevelBasicWizards.Services.QuickSetup
         {
             //Reading data during page changes is not executed via SafeTask.Run() as it will start async
             //methods that will not complete before service reaches operation mode or results will be evaluated. 
-            await DeviceCommunication.ReadAsync(new TypedArgument<double>[] { this.Contract.Distance }, cancel: this.Id, additionalTransactionIds: this.ActiveTransactionIds);
+            await DeviceCommunication.ReadAsync(new TypedArgument<double>[] { this.Contract.Distance }, -1, this.Id, this.ActiveTransactionIds);
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace LevelBasicWizards.Services.QuickSetup
         {
             //Reading data during page changes is not executed via SafeTask.Run() as it will start async
             //methods that will not complete before service reaches operation mode or results will be evaluated.
-            RequestStatus requestResult = await DeviceCommunication.ReadAsync(new TypedArgument<int>[] { this.Contract.ConversionTableSize }, cancel: this.Id, additionalTransactionIds: this.ActiveTransactionIds);
+            RequestStatus requestResult = await DeviceCommunication.ReadAsync(new TypedArgument<int>[] { this.Contract.ConversionTableSize }, -1, this.Id, this.ActiveTransactionIds);
 
             return new OperationResult(requestResult);
         }
@@ -562,7 +562,7 @@ namespace LevelBasicWizards.Services.QuickSetup
         {
             //Reading data during page changes is not executed via SafeTask.Run() as it will start async
             //methods that will not complete before service reaches operation mode or results will be evaluated.
-            RequestStatus readResult = await this.DeviceCommunication.ReadAsync(GetReportParameters(), cancel: this.Id, additionalTransactionIds: this.ActiveTransactionIds);
+            RequestStatus readResult = await this.DeviceCommunication.ReadAsync(GetReportParameters(), -1, this.Id, this.ActiveTransactionIds);
 
             return readResult;
         }

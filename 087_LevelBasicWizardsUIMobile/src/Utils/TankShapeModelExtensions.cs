@@ -31,7 +31,7 @@ namespace LevelBasicWizards.UI.Mobile.Utils
 
                 case TankShapeIdentificator.Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal:
                     return "V2_Cylindrical_Horizontal_Ellipsoidal_Ellipsoidal.png";
-                case TankShapeIdentificator.Venturi_Trapezodial:
+                case TankShapeIdentificator.Venturi_Trapezoidal:
                     return "V2_Venturi_Trapezodial.png";
 
                 case TankShapeIdentificator.Cylindrical_Horizontal_Hemispherical_Hemispherical:
@@ -46,7 +46,7 @@ namespace LevelBasicWizards.UI.Mobile.Utils
 
                 case TankShapeIdentificator.Cylindrical_Vertical_Ellipsoidal_Ellipsoidal:
                     return "V5_Cylindrical_Vertical_Ellipsoidal_Ellipsoidal.png";
-                case TankShapeIdentificator.Rectangular:
+                case TankShapeIdentificator.Rectangular_Notch:
                     return "V5_Rectangular.png";
 
                 case TankShapeIdentificator.Cylindrical_Vertical_Spherical_Spherical:
@@ -57,7 +57,7 @@ namespace LevelBasicWizards.UI.Mobile.Utils
                 case TankShapeIdentificator.Cylindrical_Vertical_Void_Conical:
                     return "V7_Cylindrical_Vertical_Void_Conical.png";
 
-                case TankShapeIdentificator.Cylindrical_Vertical_Void_Slant:
+                case TankShapeIdentificator.Cylindrical_Vertical_Void_SLant:
                     return "V8_Cylindrical_Vertical_Void_Slant.png";
 
                 case TankShapeIdentificator.Spherical:

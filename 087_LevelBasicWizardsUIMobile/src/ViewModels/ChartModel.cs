@@ -64,7 +64,7 @@ internal class ChartModel : PlotModel
         // constant names.
         lineSeries = new LineSeries()
         {
-            LineJoin = LineJoin.Round,
+            LineJoin = OxyPlot.LineJoin.Round,
 
             MarkerType = MarkerType.Circle,
 

@@ -57,8 +57,8 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
     public override void UpdateToolbar(IToolbarConfig currentToolbar)
     {
         base.UpdateToolbar(currentToolbar);
-        currentToolbar.ConfigureSlot(ToolbarSlot.SaveButton, AddPointCommand, type: ToolbarItemType.AddPoint);
-        currentToolbar.ConfigureSlot(ToolbarSlot.ResetButton, OptionsCommand, type: ToolbarItemType.Options);
+        currentToolbar.ConfigureSlot(ToolbarSlot.First, AddPointCommand, itemType: ToolbarItemType.Add);
+        currentToolbar.ConfigureSlot(ToolbarSlot.Options, OptionsCommand, itemType: ToolbarItemType.Options);
     }
 
     /// <summary>
@@ -158,7 +158,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         vm.DialogTitle = Texts.EditMinFlowHeight.Value;
         vm.PositiveButtonText = Texts.PositivePopupButton.Value;
         vm.CancelButtonText = Texts.DismissPopupButton.Value;
-        if (await Plugin.Context.IoCContainer.Resolve<IPopupService>().ShowMultiInputPopup(vm) == PopupResult.Positive &&
+        if (await Plugin.Context.IoCContainer.Resolve<IPopupService>().ShowMultiInputPopup(vm) == PopupResult.Yes &&
             minFlowHeightInput.Value != MinFlowHeight)
         {
             MinFlowHeight = minFlowHeightInput.Value;
@@ -228,13 +228,13 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         // in place, so its values are read after the popup closes.
         var rowData = new FloatRowData(0, 0, appsettingsService.MaxDigits);
         var vm = DependencyService.Resolve<RowPopupViewModel>();
-        vm.Type = RowPopupViewModel.RowPopupViewModelType.EditRow;
+        vm.Type = RowPopupViewModel.RowPopupViewModelType.Edit;
         vm.FirstValueLabel = FirstColumnName;
         vm.SecondValueLabel = SecondColumnName;
         vm.Data = rowData;
         var popupView = new RowPopupView(vm);
         var result = await DependencyService.Resolve<IPopupService>().ShowPopup(popupView);
-        if (result == PopupResult.Positive)
+        if (result == PopupResult.Yes)
         {
             // Adding the row raises DataChanged, which writes the point to the contract, refreshes
             // IsValid from the contract, redraws and checks errors.
@@ -281,7 +281,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         };
 
         var result = await Plugin.Context.IoCContainer.Resolve<IPopupService>().ShowPickerPopup(vm);
-        if (result.Result == PopupResult.Positive)
+        if (result.Result == PopupResult.Yes)
         {
             PageContract.ConversionTableContext.DisplayConversionUnitId = result.Data.SelectedItem.Key;
             // Reloads the column titles and rows so they show values in the newly selected unit.
@@ -355,7 +355,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         var filePickerService = Plugin.Context.IoCContainer.Resolve<IFilePickerService>();
         try
         {
-            var result = await filePickerService.PickFile(FileType.Json, FileType.Binary);
+            var result = await filePickerService.PickFile(FileType.Csv, FileType.Ecfg);
 
             if (result == null)
             {
@@ -369,7 +369,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
                 // DataChanged is raised so the chart and error check follow.
                 if (result.FileName.ToLower().Contains(".ecfg"))
                 {
-                    await Plugin.GetService<IConversionTableService>().ImportConfigurationFile(result.FullPath, parameterId: 0, ".ecfg");
+                    await Plugin.GetService<IConversionTableService>().ImportConfigurationFile(result.FullPath, configurationBlockNumber: 0, ".ecfg");
                     UpdateUI();
                     ConversionData.TriggerDataChanged();
                 }
@@ -383,7 +383,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         catch (Exception ex)
         {
             Plugin.Logger.Error("Conversion table import failed", ex);
-            await Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotificationAsync(text: Texts.ImportFailed.Value, notificationLevel: NotificationLevel.Error);
+            await Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotificationAsync(message: Texts.ImportFailed.Value, notificationLevel: NotificationLevel.Error);
             // Any failure, including a malformed file or a point missing a value, leaves the table
             // empty instead of partly imported.
             ReplaceConversionData(Enumerable.Empty<IDataPoint>());
@@ -414,7 +414,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         catch (Exception ex)
         {
             Plugin.Logger.Error("Conversion table export failed", ex);
-            await Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotificationAsync(text: Texts.ExportFailed.Value, notificationLevel: NotificationLevel.Error);
+            await Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotificationAsync(message: Texts.ExportFailed.Value, notificationLevel: NotificationLevel.Error);
         }
     }
 }

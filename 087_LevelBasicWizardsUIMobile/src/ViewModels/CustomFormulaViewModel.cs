@@ -5,7 +5,6 @@ using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Parameters;
 using HMI.Core.IoCContainer;
 using LevelBasicWizards.UI.Mobile.Internationalization;
-using LevelBasicWizards.UI.Mobile.Pages;
 using LevelBasicWizardsServices.Contracts.SharedPageContracts;
 using System.Windows.Input;
 

@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Core.Extensions;
 using HMI.Controls.Mobile.Controls.Content.ViewModels;
 using HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters;
 using HMI.Controls.Mobile.Navigation;
@@ -8,7 +7,6 @@ using HMI.Core.IoCContainer;
 using HMI.Runtime.DeviceModel.Services;
 using HMI.Runtime.Mobile.Services;
 using LevelBasicWizards.UI.Mobile.Internationalization;
-using LevelBasicWizards.UI.Mobile.Pages;
 using LevelBasicWizardsServices.Contracts.HmiCommon;
 using System.Collections.Generic;
 using System.Linq;

@@ -11,9 +11,7 @@ using HMI.Controls.Mobile.Parameters;
 using HMI.Controls.Mobile.Services;
 using HMI.Controls.Mobile.Utils;
 using HMI.Core.IoCContainer;
-using LevelBasicWizards.UI.Mobile.Filters;
 using LevelBasicWizards.UI.Mobile.Internationalization;
-using LevelBasicWizards.UI.Mobile.Messages;
 using LevelBasicWizards.UI.Mobile.Utils;
 using LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape;
 

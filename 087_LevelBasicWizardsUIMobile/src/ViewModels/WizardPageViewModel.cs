@@ -5,12 +5,12 @@ using System.Threading.Tasks;
 using BasicWizardService.Contract.Hmi;
 using BasicWizardService.Contract.ServiceModel;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
+using HMI.Controls.Mobile.Controls.Toolbar;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Services;
 using HMI.Controls.Mobile.Utils;
 using HMI.Core.IoCContainer;
 using LevelBasicWizards.UI.Mobile.Internationalization;
-using LevelBasicWizards.UI.Mobile.Messages;
 
 namespace LevelBasicWizards.UI.Mobile.ViewModels
 {
@@ -136,6 +136,15 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels
                 DialogDescription = message,
                 PositiveButtonText = Texts.PositivePopupButton.Value
             });
+        }
+
+        /// <summary>
+        /// Called each time the page is shown. The default clears the toolbar items an earlier
+        /// page may have set; pages with their own items override this.
+        /// </summary>
+        public virtual void UpdateToolbar(IToolbarConfig currentToolbar)
+        {
+            currentToolbar.ResetSlots(ToolbarSlot.First, ToolbarSlot.Options);
         }
 
         /// <summary>

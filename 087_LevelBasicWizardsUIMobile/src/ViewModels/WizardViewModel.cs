@@ -317,7 +317,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels
                 CancelButtonText = Texts.DismissPopupButton.Value
             });
 
-            if (result == PopupResult.Positive)
+            if (result == PopupResult.Yes)
             {
                 await ExecuteRestartWizard();
                 // Restart first, then clear the staged transaction, then switch to page 0. The
@@ -409,17 +409,17 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels
                 CancelButtonText = Texts.NoText.Value
             };
             // The popup is shown on the main thread, since callers may run on other threads. Any
-            // answer other than Positive counts as No.
+            // answer other than Yes counts as No.
             var res = await MainThread.InvokeOnMainThreadAsync(() => popupService.ShowPopup(popupViewModel));
-            return res == PopupResult.Positive ? UserAction.Yes : UserAction.No;
+            return res == PopupResult.Yes ? UserAction.Yes : UserAction.No;
         }
 
         /// <summary>
-        /// Returns Ok at once and shows no dialog.
+        /// Returns Yes at once and shows no dialog.
         /// </summary>
         public Task<UserAction> InformUserDialog(string message, string title = null, string buttonText = null)
         {
-            return Task.FromResult(UserAction.Ok);
+            return Task.FromResult(UserAction.Yes);
 
         }
 

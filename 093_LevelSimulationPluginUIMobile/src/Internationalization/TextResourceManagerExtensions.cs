@@ -1,4 +1,3 @@
-using HMI.Core.Internationalization;
 
 namespace LevelSimulationPlugin.UI.Mobile.Internationalization
 {

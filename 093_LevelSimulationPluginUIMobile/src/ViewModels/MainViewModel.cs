@@ -10,6 +10,7 @@ using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Parameters;
 using HMI.Controls.Mobile.Services;
 using HMI.Core;
+using HMI.Core.DeviceAccess;
 using HMI.Core.IoCContainer;
 using HMI.Core.TransactionStaging;
 using HMI.Core.Utils;
@@ -103,7 +104,7 @@ namespace LevelSimulationPlugin.UI.Mobile.ViewModels
 
         protected override void SetupToolbar()
         {
-            ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.Menu;
+            ToolbarConfig.NavigationItem = HMI.Controls.Mobile.Controls.Toolbar.NavigationItemType.Home;
             ToolbarConfig.Title = Texts.SimulationTitle.Value;
         }
 
@@ -121,7 +122,7 @@ namespace LevelSimulationPlugin.UI.Mobile.ViewModels
                 if (enabledSimulation is not null)
                 {
                     var popupResult = await MainThreadInvokerHelper.InvokeAsync(ShowDisableSimulationPopup);
-                    if (popupResult is not PopupResult.Positive)
+                    if (popupResult is not PopupResult.Yes)
                     {
                         CollapseSimulation(simulation);
                     }
@@ -246,7 +247,7 @@ namespace LevelSimulationPlugin.UI.Mobile.ViewModels
             var result = await Plugin.TransactionStage.AddDefaultTransaction(EnableOrUpdateSimulationTransactionId, async () =>
             {
                 var popupResult = await MainThreadInvokerHelper.InvokeAsync(ShowEnableSimulationPopup);
-                if (popupResult is PopupResult.Positive)
+                if (popupResult is PopupResult.Yes)
                 {
                     return await service.EnableSimulation(simulation.Id, simulation.Value, false);
                 }
@@ -262,18 +263,18 @@ namespace LevelSimulationPlugin.UI.Mobile.ViewModels
 
             switch (result.Result.Status)
             {
-                case OperationStatus.Success:
+                case RequestStatus.Success:
                     simulation.Enable();
                     RaisePropertyChanged(nameof(IsSimulationEnabled));
 
                     notificationService.ShowNotification(Texts.OperationCompleted.Value, HMI.Controls.Mobile.Services.NotificationLevel.Success);
                     break;
-                case OperationStatus.Failed:
+                case RequestStatus.Failure:
                     notificationService.ShowNotification(Texts.OperationFailed.Value, HMI.Controls.Mobile.Services.NotificationLevel.Error);
                     break;
                 // Cancelled comes from the declined confirmation popup. It must not show a failure
                 // notice or mark the simulation enabled.
-                case OperationStatus.Cancelled:
+                case RequestStatus.Cancelled:
                     return;
             }
         }
@@ -294,10 +295,10 @@ namespace LevelSimulationPlugin.UI.Mobile.ViewModels
 
             switch (result.Result.Status)
             {
-                case OperationStatus.Success:
+                case RequestStatus.Success:
                     notificationService.ShowNotification(Texts.OperationCompleted.Value, HMI.Controls.Mobile.Services.NotificationLevel.Success);
                     break;
-                case OperationStatus.Failed:
+                case RequestStatus.Failure:
                     notificationService.ShowNotification(Texts.OperationFailed.Value, HMI.Controls.Mobile.Services.NotificationLevel.Error);
                     break;
             }
@@ -306,7 +307,7 @@ namespace LevelSimulationPlugin.UI.Mobile.ViewModels
         private async Task ConfirmDisableSimulation()
         {
             var popupResult = await MainThreadInvokerHelper.InvokeAsync(ShowDisableSimulationPopup);
-            if (popupResult is PopupResult.Positive)
+            if (popupResult is PopupResult.Yes)
             {
                 await DisableSimulation();
             }

@@ -3,6 +3,7 @@ using OxyPlot.Annotations;
 using OxyPlot.Axes;
 using OxyPlot.Series;
 using System;
+using LineJoin = OxyPlot.LineJoin;
 
 namespace MeasurementValuesPlugin.UI.Mobile.Plots;
 

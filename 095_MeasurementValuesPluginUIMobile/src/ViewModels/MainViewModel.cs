@@ -79,7 +79,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
             await base.Initialize();
             LiveFeed.Initialize(this.measurementsService.AllMeasurements);
             await measurementsService.SetupRecorderCompatibility();
-            RecsFeed.Initialize(recordingLoader.ImportRecordings());
+            RecsFeed.Initialize(recordingLoader.ImportRecordings(null));
         }
 
         public override async Task ViewAppearing(bool refresh)
@@ -95,7 +95,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
 
             var measurementIds = LiveFeed.Items.Select(m => m.Id).ToArray();
             // Activation is silent here, while deactivation on disappearing is not.
-            await measurementsService.ActivateMeasurements(this.Plugin.PluginId, measurementIds, silent:true);
+            await measurementsService.ActivateMeasurements(this.Plugin.PluginId, measurementIds, addToExisting: true);
 
             // Refreshes the list right away from the current values instead of waiting for the
             // next event.
@@ -114,7 +114,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
             }
 
             var measurementIds = LiveFeed.Items.Select(m => m.Id).ToArray();
-            await measurementsService.DeactivateMeasurements(this.Plugin.PluginId, measurementIds, silent: false);
+            await measurementsService.DeactivateMeasurements(this.Plugin.PluginId, measurementIds, keepTotalizerSyncActive: false);
 
             eventManager.OnDemandUnsubscribe();
 
@@ -156,9 +156,9 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
             // because the popup is built from that list.
             if(measurementsService.SupportedQualityStatuses != null)
             {
-                this.ToolbarConfig.ConfigureSlot(ToolbarSlot.Center, ShowQualityStatusInfoCommand, ToolbarItemType.ImageWithoutBackground, null, ToolbarItemIconSize.Small, null);
+                this.ToolbarConfig.ConfigureSlot(ToolbarSlot.Third, ShowQualityStatusInfoCommand, ToolbarItemType.Common, null, ToolbarItemIconSize.Small, null);
             }
-            this.ToolbarConfig.ConfigureSlot(ToolbarSlot.Right, ToggleRecorderCommand, ToolbarItemType.ImageWithText, ImageSource.FromFile("no_rec"), ToolbarItemIconSize.Tiny, "Rec");
+            this.ToolbarConfig.ConfigureSlot(ToolbarSlot.Options, ToggleRecorderCommand, ToolbarItemType.Common, ImageSource.FromFile("no_rec"), ToolbarItemIconSize.Small, "Rec");
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
             if (recorder.IsRecording)
             {
                 var result = await ShowStopRecordingPopup();
-                if (result == PopupResult.PopupResultCancel)
+                if (result == PopupResult.No)
                 {
                     return true;
                 }
@@ -186,11 +186,11 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
             if (recorder.IsRecording)
             {
                 var result = await ShowStopRecordingPopup();
-                if (result == PopupResult.PopupResultSuccess)
+                if (result == PopupResult.Yes)
                 {
                     await StopRecording();
                     // Reloads the list so the recording just exported shows up.
-                    RecsFeed.Initialize(recordingLoader.ImportRecordings());
+                    RecsFeed.Initialize(recordingLoader.ImportRecordings(null));
                 }
             }
             else 
@@ -223,12 +223,12 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
             measurementsService.ActivateChartDataProviders();
             recorder.StartRecording();
             stopRecordingTimer = new CancellationTokenSource();
-            this.ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Right, ImageSource.FromFile("rec"));
-            this.ToolbarConfig.UpdateToolbarSlotText(ToolbarSlot.Right, $"{TimeSpan.FromSeconds(0):hh\\:mm\\:ss}");
+            this.ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Options, ImageSource.FromFile("rec"));
+            this.ToolbarConfig.UpdateToolbarSlotText(ToolbarSlot.Options, $"{TimeSpan.FromSeconds(0):hh\\:mm\\:ss}");
             // Each tick shows the elapsed time as hh:mm:ss, for example 00:01:05 after 65 seconds.
             PeriodicTask.Run((elapsed) =>
             {
-                this.ToolbarConfig.UpdateToolbarSlotText(ToolbarSlot.Right, $"{elapsed:hh\\:mm\\:ss}");
+                this.ToolbarConfig.UpdateToolbarSlotText(ToolbarSlot.Options, $"{elapsed:hh\\:mm\\:ss}");
             }, TimeSpan.FromSeconds(1), stopRecordingTimer.Token);
         }
 
@@ -244,12 +244,12 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
             }
             measurementsService.DeactivateChartDataProviders();
             await recorder.StopRecording();
-            recorder.ExportCurrentRecording();
+            recorder.ExportCurrentRecording(null);
             stopRecordingTimer?.Cancel();
             stopRecordingTimer?.Dispose();
             stopRecordingTimer = null;
-            this.ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Right, ImageSource.FromFile("no_rec"));
-            this.ToolbarConfig.UpdateToolbarSlotText(ToolbarSlot.Right, "Rec");
+            this.ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Options, ImageSource.FromFile("no_rec"));
+            this.ToolbarConfig.UpdateToolbarSlotText(ToolbarSlot.Options, "Rec");
         }
 
         private Task ShowQualityStatusInfo()

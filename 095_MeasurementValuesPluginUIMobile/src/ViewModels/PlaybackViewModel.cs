@@ -89,7 +89,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
 
         protected override void SetupToolbar()
         {
-            this.ToolbarConfig.NavigationItem = NavigationItemType.Close;
+            this.ToolbarConfig.NavigationItem = NavigationItemType.Back;
         }
 
         private void OnPlayerProgressChanged(object sender, (DateTimeOffset dateTimeOffset, int blockNo, List<HMI.Core.Services.Measurements.MeasurementData> measurementsData, Dictionary<string, HMI.Core.ChartData.IChartData> _) e)
@@ -165,7 +165,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
 
         public MeasurementValuesPluginUIMobileTexts Texts { get; }
 
-        public bool IsBlocksPlayMode => player.Mode == PlayMode.Blocks;
+        public bool IsBlocksPlayMode => player.Mode == PlayMode.DataBlocks;
 
         public bool IsPlaying
         {
@@ -275,7 +275,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
 
             var result = await popupService.ShowStepInputPopup(stepInputPopup);
 
-            if (result == PopupResult.PopupResultSuccess)
+            if (result == PopupResult.Yes)
             {
                 player.JumpToBlock(stepInputPopup.Value);
             }

@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Core.Extensions;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Runtime.Mobile.Utils;
 using MeasurementValuesPlugin.UI.Mobile.ViewModels;

@@ -22,6 +22,8 @@ namespace MeasurementValuesService.Internationalization
 
         #endregion Constructors
 
+		private ITextResource CreateResource(int id) => CreateResource(id.ToString());
+
         #region Fields
 
 		/// <summary>

@@ -21,15 +21,13 @@ namespace NE107.Business.Bus
             // have their own fixed bus types.
             switch (busType)
             {
-                case BusType.FF:
+                case BusType.FoundationFieldbus:
                     return new FF.NE107ConfigFF(tunnelType);
 
                 case BusType.HART:
-                case BusType.HART_ISA:
-                case BusType.GDC_400:
                     return new GDC.NE107ConfigGDC(busType, tunnelType);
 
-                case BusType.PA:
+                case BusType.Profibus:
                     return new PB.NE107ConfigPB(tunnelType);
 
                 default:
@@ -49,15 +47,13 @@ namespace NE107.Business.Bus
         {
             switch (busType)
             {
-                case BusType.FF:
+                case BusType.FoundationFieldbus:
                     return new FF.MappingConfigFF(tunnelType);
 
                 case BusType.HART:
-                case BusType.HART_ISA:
-                case BusType.GDC_400:
                     return new GDC.MappingConfigGDC(busType, tunnelType);
 
-                case BusType.PA:
+                case BusType.Profibus:
                     return new PB.MappingConfigPB(tunnelType);
 
                 default:

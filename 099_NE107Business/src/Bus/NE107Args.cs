@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using HMI.Core;
 using HMI.Core.StateMachine;
 using Components.Contract;
+using HMI.Core.ContractGeneration;
 
 namespace NE107.Business.Bus
 {

@@ -7,6 +7,7 @@ using HMI.Core.StateMachine.Clock;
 using NE107.Business.Mapping;
 using NE107.Contract;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using TextResources;
 
 namespace NE107.Business.Configuration

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using HMI.Base.Communication;
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.StateMachine;
@@ -9,6 +9,7 @@ using HMI.Core.StateMachine.Clock;
 using HMI.Core.Utils;
 using NE107.Contract;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using TextResources;
 
 namespace NE107.Business.Configuration

@@ -2,6 +2,7 @@ using HMI.Base.Communication;
 using HMI.Core.DeviceAccess;
 using HMI.Core.StateMachine;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Business.Mapping
 {

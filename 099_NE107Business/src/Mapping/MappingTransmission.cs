@@ -5,6 +5,7 @@ using HMI.Core.DeviceAccess;
 using HMI.Core.StateMachine;
 using NE107.Business.Bus;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Business.Mapping
 {
@@ -112,7 +113,7 @@ namespace NE107.Business.Mapping
         /// <param name="readStatus">status of read.</param>
         private void RegularReadRequestCompleted(IEnumerable<HMI.Core.DeviceAccess.ArgumentResult> readResults, RequestStatus readStatus)
         {
-            if (readStatus == RequestStatus.OK)
+            if (readStatus == RequestStatus.Success)
             {
                 // Update the Value of all Requestet args with the new ones
                 foreach (var argumentReadResult in readResults)

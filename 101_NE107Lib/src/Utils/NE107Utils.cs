@@ -57,7 +57,7 @@ namespace NE107.Lib.Utils
         /// <summary>
         /// Returns a stream with the image of a NE107 status, taken from the embedded resources of this assembly
         /// </summary>
-        public static Stream GetStreamImageForStatus( NE107DeviceStatus namurStatus, ILogger logger )
+        public static Stream GetStreamImageForStatus( this NE107DeviceStatus namurStatus, ILogger logger )
         {
             // Images are looked up among the manifest resources of this assembly, so the PNG files
             // must be embedded in this library.

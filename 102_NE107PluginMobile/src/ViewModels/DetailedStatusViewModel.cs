@@ -4,30 +4,21 @@ using System.ComponentModel;
 using System.Linq;
 using CommunityToolkit.Mvvm.Input;
 using HMI.Core;
+using HMI.Core.DeviceAccess;
 using HMI.Core.Services.Events;
 using HMI.Core.Services.Events.NE107;
 using HMI.Core.TransactionStaging;
-using HMI.Core.Services.Unloading;
 using HMI.Core.Utils;
-using HMI.Core.Utils.Logging;
 using HMI.Controls.Mobile;
-using HMI.Controls.Mobile.Context;
-using HMI.Controls.Mobile.ValueConversion;
-using HMI.Controls.Mobile.ValueConversion.BaseConverters;
-using HMI.LogLibrary;
 using Microsoft.Maui.Controls;
 using NE107.Plugin.Mobile.Internationalization;
 using NE107.Lib.Utils;
 using NE107.Lib.Payload;
 using NE107.Service.API;
 using HMI.Controls.Mobile.Navigation;
-using HMI.ProcessData;
-using HMI.ProcessData.Tags.CrossSection;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using HMI.Controls.Mobile.Services;
-using HMI.Core.Services.Events.NE107.Compat;
-using HMI.Core.Services.Navigation;
 using HMI.Core.Services.PluginNavigation;
 using HMI.Core.Services.PluginNavigation.Messages;
 using HMI.Runtime.Mobile.Services;
@@ -158,7 +149,7 @@ namespace NE107.Plugin.Mobile.ViewModels
                             eventList.Add(eventModel);
                         }
 
-                        var groupModel = new GroupViewModel(deviceStatusIconResolver.StatusIconFromCategoryMask((NE107DeviceStatus)raisedCategory.Mask), raisedCategory.Mask, group.Id) {
+                        var groupModel = new GroupViewModel(deviceStatusIconResolver.StatusIconFromCategoryMask((NE107DeviceStatus)raisedCategory.Mask, false), raisedCategory.Mask, group.Id) {
                             Category = raisedCategory.Label.Value,
                             Name = group.Label.Value,
                             Events = eventList,
@@ -260,10 +251,10 @@ namespace NE107.Plugin.Mobile.ViewModels
             if (isClosed) return;
 
             switch (result.Result.Status) {
-                case OperationStatus.SUCCESS:
+                case RequestStatus.Success:
                     DependencyService.Resolve<INotificationService>().ShowNotification(plugin.Context.TextResourceManager.NE107PluginMobileTexts().ErrorsReset.Value);
                     break;
-                case OperationStatus.FAILED:
+                case RequestStatus.Failure:
                     DependencyService.Resolve<INotificationService>().ShowNotification(plugin.Context.TextResourceManager.NE107PluginMobileTexts().ResetErrorsFailed.Value);
                     break;
                 // Any other status is ignored without a notice.

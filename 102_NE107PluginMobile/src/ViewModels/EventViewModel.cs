@@ -1,14 +1,10 @@
 using System.ComponentModel;
 using HMI.Controls.Mobile.Utils;
-using HMI.Core.Validation;
-using HMI.Util.Extensions;
-using HMI.Controls.Mobile.ValueConversion;
 using Microsoft.Maui.Graphics;
 using NE107.Lib.Payload;
 using Command = Microsoft.Maui.Controls.Command;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
-using HMI.Core.Utils.Commands;
 using HMI.Controls.Mobile.Services;
 using Microsoft.Maui.Controls;
 using NE107.Plugin.Mobile.Internationalization;

@@ -1,15 +1,11 @@
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Controls;
 using NE107.Lib.Utils;
-using HMI.Controls.Mobile.ResourceResolver;
 using HMI.Core;
-using HMI.Core.Services.ProcessService;
 using HMI.Runtime.Mobile.Services;
 using NE107.Lib.Payload;
-using HMI.Core.Extensions;
 using NE107.Service.API;
 using HMI.Core.Utils;
-using HMI.Core.Utils.Logging;
 
 namespace NE107.Plugin.Mobile.ViewModels
 {
@@ -23,22 +19,22 @@ namespace NE107.Plugin.Mobile.ViewModels
         public static Color ColorFromCategoryMask(ulong mask, Theme theme = Theme.Light)
         {
             switch ((NE107DeviceStatus)mask) {
-                case NE107DeviceStatus.CATEGORY_NORMAL: // "Normal":
+                case NE107DeviceStatus.Information:
                     if (theme == Theme.Dark) {
                         return Color.FromArgb("#FFFFFF");
                     }
                     else {
                         return Color.FromArgb("#333333");
                     }
-                case NE107DeviceStatus.CATEGORY_INFO: // "Infoausgabe":
+                case NE107DeviceStatus.MaintenanceRequired:
                     return Color.FromArgb("#0000FF");
-                case NE107DeviceStatus.CATEGORY_FAILURE: // "Fehler, Reglerstillstand":
+                case NE107DeviceStatus.FunctionCheck:
                     return Color.FromArgb("#FE8040");
-                case NE107DeviceStatus.CATEGORY_MAINTENANCE_REQUEST: // "Wartungsanforderung":
+                case NE107DeviceStatus.OutOfSpec:
                     return Color.FromArgb("#FFFF00");
-                case NE107DeviceStatus.CATEGORY_OUT_OF_SPECIFICATION: // "Außerhalb der Spezifikation":
+                case NE107DeviceStatus.Failure:
                     return Color.FromArgb("#FF0000");
-                default: // "Funktionskontrolle":
+                default:
                     return Color.FromArgb("#00CC01");
             }
         }

@@ -45,10 +45,10 @@ internal abstract class StatusBaseViewModel : MobileViewModel<NE107PluginMobileT
     {
         // Opened from the config menu the toolbar has no back item; from anywhere else it shows
         // Back.
-        ToolbarConfig.NavigationItem = this.Plugin.NavigationInfo.Source == NavigationInfo.NavigationSource.ConfigMenu ? NavigationItemType.None : NavigationItemType.Back;
+        ToolbarConfig.NavigationItem = this.Plugin.NavigationInfo.Source == NavigationInfo.NavigationSource.Drawer ? NavigationItemType.Home : NavigationItemType.Back;
         ToolbarConfig.HasNamurItem = false;
-        this.filterToolbarItem = ToolbarConfig.ConfigureSlot(ToolbarSlot.RightFirst, this.FilterCommand, ToolbarItemType.Filter, null, ToolbarItemIconSize.Default, null);
-        this.searchToolbarItem = ToolbarConfig.ConfigureSearchToolbarItem(ToolbarSlot.RightSecond, this.SearchCommand, this.Texts.ToolbarSearchPlaceholder.Value, (state) =>
+        this.filterToolbarItem = ToolbarConfig.ConfigureSlot(ToolbarSlot.First, this.FilterCommand, ToolbarItemType.Filter, null, ToolbarItemIconSize.Standard, null);
+        this.searchToolbarItem = ToolbarConfig.ConfigureSearchToolbarItem(ToolbarSlot.Second, this.SearchCommand, this.Texts.ToolbarSearchPlaceholder.Value, (state) =>
         {
             // Toggling search resets both the search and the status filter before the info bar
             // follows the new search state.
@@ -202,7 +202,7 @@ internal abstract class StatusBaseViewModel : MobileViewModel<NE107PluginMobileT
 
             var popupResult = await DependencyService.Resolve<HMI.Controls.Mobile.Services.IPopupService>().ShowPickerPopup(filterPopup);
 
-            if (popupResult.Result == PopupResult.OkClicked)
+            if (popupResult.Result == PopupResult.Yes)
             {
                 // Filtering runs before the checked states are copied back, so the next popup
                 // opens with the same boxes ticked that produced this filter.

@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Core.Extensions;
 using HMI.Controls.Mobile.Controls;
 using HMI.Controls.Mobile.Controls.NE107;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
@@ -6,7 +5,7 @@ using HMI.Controls.Mobile.Controls.Toolbar;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Services;
 using HMI.Core;
-using HMI.Core.Extensions;
+using HMI.Core.DeviceAccess;
 using HMI.Core.IoCContainer;
 using HMI.Core.TransactionStaging;
 using HMI.Core.Utils;
@@ -20,7 +19,7 @@ using NE107.Lib.Utils;
 using NE107.Plugin.Mobile.Internationalization;
 using NE107.Service.API;
 using System.Windows.Input;
-using static NE107.Lib.Payload.StatusInfo;
+using static NE107.Lib.Payload.Components.StatusInfo;
 using NE107.Service.API.Model;
 using System;
 using System.Collections.Generic;
@@ -53,7 +52,7 @@ namespace NE107.Plugin.Mobile.ViewModels
         protected override void SetupToolbar()
         {
             base.SetupToolbar();
-            ToolbarConfig.NavigationItem = NavigationItemType.Main;
+            ToolbarConfig.NavigationItem = NavigationItemType.Home;
         }
 
         /// <summary>
@@ -108,7 +107,7 @@ namespace NE107.Plugin.Mobile.ViewModels
 
             var categories = statusData.GetCategories();
             var groupViewModels = new List<GroupViewModel>();
-            var eventGroups = statusData.GetEventGroups(allEvents: true).Where(g => g != null).ToArray();
+            var eventGroups = statusData.GetEventGroups(true).Where(g => g != null).ToArray();
 
             foreach (var eg in eventGroups)
             {
@@ -152,7 +151,7 @@ namespace NE107.Plugin.Mobile.ViewModels
                     eventViewModels.Add(evm);
                 }
 
-                GroupViewModel gvm = new GroupViewModel(deviceStatusIconResolver.StatusIconFromCategoryMask((NE107DeviceStatus)eg.CategoryMask), eg.CategoryMask, eg.Id)
+                GroupViewModel gvm = new GroupViewModel(deviceStatusIconResolver.StatusIconFromCategoryMask((NE107DeviceStatus)eg.CategoryMask, false), eg.CategoryMask, eg.Id)
                 {
                     Category = category.Label.Value,
                     Name = eg.Label.Value,
@@ -196,7 +195,7 @@ namespace NE107.Plugin.Mobile.ViewModels
             var categoryViewModels = Enum.GetValues(typeof(NE107DeviceStatus)).Cast<NE107DeviceStatus>().OrderByDescending(status => status)
                 .Select(status => statusCategoryFactory.BuildCategory(status));
 
-            var popupViewModel = new NamurPopupViewModel(ControlItems: categoryViewModels)
+            var popupViewModel = new NamurPopupViewModel(categoryViewModels)
             {
                 DialogTitle = Texts.NamurRadioPopupTitle.Value,
                 CancelButtonText = Texts.PopupCancelButtonText.Value,
@@ -213,7 +212,7 @@ namespace NE107.Plugin.Mobile.ViewModels
 
             // Cancel, or Ok with nothing selected, runs the stored close action; nothing is
             // changed.
-            if (result.Result != PopupResult.Ok || !selectedCategories.Any())
+            if (result.Result != PopupResult.Yes || !selectedCategories.Any())
             {
                 onSelectionPopupClosed?.Invoke();
                 return;
@@ -242,12 +241,12 @@ namespace NE107.Plugin.Mobile.ViewModels
                 // Only Success and Failed show a notification; any other status shows none.
                 switch (writeResult.Result.Status)
                 {
-                    case OperationStatus.Success:
+                    case RequestStatus.Success:
                         {
                             DependencyService.Resolve<INotificationService>().ShowNotification(Texts.MappingWritten.Value, NotificationLevel.Success, 3000);
                             break;
                         }
-                    case OperationStatus.Failed:
+                    case RequestStatus.Failure:
                         {
                             DependencyService.Resolve<INotificationService>().ShowNotification(Texts.MappingWriteError.Value, NotificationLevel.Error, 3000);
                             break;

@@ -56,7 +56,7 @@ namespace Spectrum.Service.Factories
                     return serviceTexts.TBMEnlargement;
                 case SpectrumAnnotation.Type.Limits:
                     return serviceTexts.LimitsAnnotation;
-                case SpectrumAnnotation.Type.MiniPeak:
+                case SpectrumAnnotation.Type.MinimumPeak:
                     return serviceTexts.MiniPeakAnnotation;
                 default:
                     return type.ToString().ToTextResource();
@@ -81,16 +81,16 @@ namespace Spectrum.Service.Factories
                 case SpectrumAnnotation.Type.Limits:
                 case SpectrumAnnotation.Type.TBMEnlargement:
                     {
-                        return Axis.XAxis;
+                        return Axis.X;
                     }
                 case SpectrumAnnotation.Type.Threshold:
-                case SpectrumAnnotation.Type.MiniPeak:
+                case SpectrumAnnotation.Type.MinimumPeak:
                     {
-                        return Axis.YAxis;
+                        return Axis.Y;
                     }
                 default:
                     {
-                        return Axis.XAxis;
+                        return Axis.X;
                     }
             }
         }
@@ -118,7 +118,7 @@ namespace Spectrum.Service.Factories
                         return axesInfo.XAxisUnit.Symbol;
                     }
                 case SpectrumAnnotation.Type.Threshold:
-                case SpectrumAnnotation.Type.MiniPeak:
+                case SpectrumAnnotation.Type.MinimumPeak:
                     {
                         return axesInfo.YAxisUnit.Symbol;
                     }

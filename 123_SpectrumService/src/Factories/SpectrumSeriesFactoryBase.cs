@@ -39,15 +39,15 @@ namespace Spectrum.Service.Factories
         {
             switch (type)
             {
-                case DataPointsType.Corrected:
+                case DataPointsType.CorrectedSpectrum:
                     {
                         return serviceTexts.Report_CorrectedSpectrumTitle;
                     }
-                case DataPointsType.Raw:
+                case DataPointsType.RawSpectrum:
                     {
                         return serviceTexts.Report_RawSpectrumTitle;
                     }
-                case DataPointsType.Empty:
+                case DataPointsType.EmptySpectrum:
                     {
                         return serviceTexts.Report_EmptySpectrumTitle;
                     }

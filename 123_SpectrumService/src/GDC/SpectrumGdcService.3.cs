@@ -31,10 +31,10 @@ namespace Spectrum.Service.GDC
 
             // The operation type is only validated after the device has accepted the request; any
             // other status skips validation.
-            if (operationPreparation == RequestStatus.OK)
+            if (operationPreparation == RequestStatus.Success)
             {
                 operationStatus =
-                    await ValidateActionAsync(contract.DeletePartialEmptySpectrumOperationType, statusCallback, progress);
+                    await StartOperationAsync(contract.DeletePartialEmptySpectrumOperationType, progress, statusCallback);
             }
 
             return operationStatus;
@@ -52,18 +52,18 @@ namespace Spectrum.Service.GDC
             var operationPreparation =
                 await DeviceCommunication.WriteAsync(contract.ExtendSpectrum, Id, ActiveTransactionIds);
 
-            if (operationPreparation == RequestStatus.OK)
+            if (operationPreparation == RequestStatus.Success)
             {
-                operationStatus = await ValidateActionAsync(contract.ExtendEmptySpectrumOperationType, statusCallback, progress);
+                operationStatus = await StartOperationAsync(contract.ExtendEmptySpectrumOperationType, progress, statusCallback);
             }
 
             return operationStatus;
         }
 
-        public async Task<OperationResult<IChartData>> GetChartDataAsync(string serviceName,
-            CancellationToken cancellationToken)
+        public override async Task<OperationResult<IChartData>> GetChartData(string serviceName,
+            CancellationToken cancellationToken = default)
         {
-            Logger.Debug("Start", nameof(GetChartDataAsync));
+            Logger.Debug("Start", nameof(GetChartData));
 
             // Stays a failure with null data if loading never assigns a result.
             var result = OperationResult.Failure<IChartData>(null);
@@ -77,7 +77,7 @@ namespace Spectrum.Service.GDC
                 result = await LoadChartDataAsync(null, null, cancellationToken);
             }
 
-            Logger.Debug("End", nameof(GetChartDataAsync));
+            Logger.Debug("End", nameof(GetChartData));
 
             return result;
         }

@@ -19,11 +19,11 @@ internal partial class SpectrumGdcService : SpectrumServiceBase<ISpectrumService
     {
         // Starts as Aborted so that a status that is neither success, cancelled nor failed still
         // reports Aborted.
-        var operationResultValue = OperationResult.Failure(SpectrumActionResult.Aborted);
+        var operationResultValue = OperationResult.Failure(SpectrumActionResult.Failed);
         var wasCyclicReadingActive = IsCyclicReadingActive;
         // Cyclic reading is paused around every other action so its polling does not share the
         // device with the terminate request; a cyclic-reading action itself is never paused here.
-        if (wasCyclicReadingActive && action.ActionType != SpectrumActionType.CyclicReading)
+        if (wasCyclicReadingActive && action.ActionType != SpectrumActionType.CyclicRead)
         {
             await StopCyclicReading();
         }
@@ -39,27 +39,25 @@ internal partial class SpectrumGdcService : SpectrumServiceBase<ISpectrumService
             // Just terminate action at the device, no further action.
             switch (action.ActionType)
             {
-                case SpectrumActionType.CancelProcess:
-                    backCommunicationStatus = await SaveEmptyContractAsync(Contract.EmptySpectrumContract,
+                case SpectrumActionType.NewEmptySpectrum:
+                    backCommunicationStatus = await BeginNewAsync(result, Contract.EmptySpectrumContract);
+                    break;
+
+                case SpectrumActionType.ExtendEmptySpectrum:
+                    backCommunicationStatus = await ExtendEmptySpectrumAsync(Contract.EmptySpectrumContract,
                         result);
                     break;
 
-                case SpectrumActionType.BackCommunication:
-                    backCommunicationStatus = await CheckEmptyContractAsync(Contract.EmptySpectrumContract,
+                case SpectrumActionType.DeleteEmptySpectrumPart:
+                    backCommunicationStatus = await DeletePartialSpectrumAsync(Contract.EmptySpectrumContract,
                         result);
                     break;
 
-                case SpectrumActionType.Resume:
-                    backCommunicationStatus = await ValidateEmptyContractAsync(Contract.EmptySpectrumContract,
-                        result);
+                case SpectrumActionType.DeleteEmptySpectrumAll:
+                    backCommunicationStatus = await DeleteAllAsync(result, Contract.EmptySpectrumContract);
                     break;
 
-                case SpectrumActionType.Abort:
-                    backCommunicationStatus = await EmptySpectrumAsync(Contract.EmptySpectrumContract,
-                        result);
-                    break;
-
-                case  SpectrumActionType.CyclicReading:
+                case  SpectrumActionType.CyclicRead:
                     // Thrown inside the using block, so the suspended services are still resumed,
                     // but streaming is not restarted for this action type.
                     throw new Exception("Cyclic reading must be cancelled locally not in here.");
@@ -78,11 +76,11 @@ internal partial class SpectrumGdcService : SpectrumServiceBase<ISpectrumService
             var requestStatus = await DeviceCommunication.ReadAsync(Contract.EmptySpectrumContract.UpdateParameters, -1, Id, ActiveTransactionIds);
 
             backCommunicationStatus =
-                new OperationResult<bool>(requestStatus, requestStatus == RequestStatus.Ok);
+                new OperationResult<bool>(requestStatus, requestStatus == RequestStatus.Success);
         }
 
         // Restore last streaming service state.
-        if (wasCyclicReadingActive && action.ActionType != SpectrumActionType.CyclicReading)
+        if (wasCyclicReadingActive && action.ActionType != SpectrumActionType.CyclicRead)
         {
             // Mirrors the stop above with the same condition, so streaming resumes only if it was
             // running and was paused here.
@@ -93,15 +91,15 @@ internal partial class SpectrumGdcService : SpectrumServiceBase<ISpectrumService
         // falls through and stays Aborted.
         if (backCommunicationStatus is {IsSuccess: true, ExtendedStatus: true })
         {
-            operationResultValue = OperationResult.Success(SpectrumActionResult.Ready);
+            operationResultValue = OperationResult.Success(SpectrumActionResult.Success);
         }
         else if (backCommunicationStatus.IsCancelled)
         {
-            operationResultValue = OperationResult.Failure(SpectrumActionResult.Notready);
+            operationResultValue = OperationResult.Failure(SpectrumActionResult.Canceld);
         }
         else if (backCommunicationStatus.IsFailed)
         {
-            operationResultValue = OperationResult.Failure(SpectrumActionResult.Aborted);
+            operationResultValue = OperationResult.Failure(SpectrumActionResult.Failed);
         }
         
 
@@ -112,7 +110,7 @@ internal partial class SpectrumGdcService : SpectrumServiceBase<ISpectrumService
 
     private async Task<OperationResult> BackCommunicationAsync()
     {
-        var requestStatus = RequestStatus.Ok;
+        var requestStatus = RequestStatus.Success;
         // With no readable arguments no request is sent and the status stays Ok.
         if (Contract.AnnotationsContract.GetReadableArguments().Any())
         {
@@ -129,7 +127,7 @@ internal partial class SpectrumGdcService : SpectrumServiceBase<ISpectrumService
     private async Task<OperationResult<List<SpectrumAdditionalParameter>>> ReadAdditionalSpectrumInformationAsync(
         ISpectrumDataContract spectrumDataContract)
     {
-        var requestStatus = RequestStatus.Ok;
+        var requestStatus = RequestStatus.Success;
         var result = new List<SpectrumAdditionalParameter>();
         // Reading additional parameters for example: EchoConfidence, statusCode from measurement image
         var readableArguments =
@@ -138,7 +136,7 @@ internal partial class SpectrumGdcService : SpectrumServiceBase<ISpectrumService
         if (readableArguments is not null && readableArguments.Any())
         {
             requestStatus = await DeviceCommunication.ReadAsync(readableArguments, -1, Id, ActiveTransactionIds);
-            if (requestStatus == RequestStatus.Ok)
+            if (requestStatus == RequestStatus.Success)
             {
                 // Values are taken from the same argument objects the read filled, so they are
                 // copied only when the read returned Ok; any other status returns an empty list.

@@ -31,15 +31,15 @@ namespace Spectrum.Service.GDC
             progressInfo?.NextOperation();
             progress?.Invoke(progressInfo);
 
-            if (await TryQuickOperationAsync(Contract.CorrectedSpectrumContract.SpectrumData.RequestDataContract, cancellationToken))
+            if (await WaitForQuickReadingCompletionAsync(Contract.CorrectedSpectrumContract.SpectrumData.RequestDataContract, cancellationToken))
             {
                 // Read SpectrumData
-                OperationResult informationResult = await GetDataInformationAsync(Contract.CorrectedSpectrumContract.SpectrumData.SpectrumInformation, cancellationToken);
+                OperationResult informationResult = await ReadMetadataAsync(Contract.CorrectedSpectrumContract.SpectrumData.SpectrumInformation, cancellationToken);
                 if (informationResult.IsSuccess)
                 {
                     // Read Spectrum Data (Raw Spectrum Data).
                     // Binary Data Type
-                    OperationResult<byte[]> readValuesResult = await ExportDataAsync(Contract.CorrectedSpectrumContract.SpectrumData, progress, progressInfo, cancellationToken);
+                    OperationResult<byte[]> readValuesResult = await ReadSpectrumDataAsync(Contract.CorrectedSpectrumContract.SpectrumData, progress, progressInfo, null, cancellationToken);
 
                     // On a failed export the result stays the initial Failure, so callers never
                     // see partial export data.
@@ -51,7 +51,7 @@ namespace Spectrum.Service.GDC
             // Runs the request-data operation again on every path, including failure and
             // cancellation, so the device never stays in data-request mode after this method
             // returns.
-            await RunQuickOperationAsync(Contract.CorrectedSpectrumContract.SpectrumData.RequestDataContract);
+            await ClearDetectorBufferAsync(Contract.CorrectedSpectrumContract.SpectrumData.RequestDataContract);
 
             return result;
         }
@@ -67,32 +67,32 @@ namespace Spectrum.Service.GDC
             // step never start for a canceled call.
             if (cancellationToken.IsCancellationRequested)
             {
-                return OperationResult.Canceled<byte[]>();
+                return OperationResult.Canceled<byte[]>(null);
             }
 
             // Reads the enable flag from the device first; a failed read or a zero value returns
             // Failure before any data request is opened.
-            RequestStatus isEmptySpectrumEnable = await this.DeviceCommunication.ReadAsync(new[] { Contract.EmptySpectrumContract.IsEmptySpectrumEnable }, id: this.Id, activeTransactionIds: ActiveTransactionIds);
+            RequestStatus isEmptySpectrumEnable = await this.DeviceCommunication.ReadAsync(new[] { Contract.EmptySpectrumContract.IsEmptySpectrumEnable }, -1, this.Id, ActiveTransactionIds);
             //Check whether the dependent Eth is enable for reading Empty
             if (isEmptySpectrumEnable != RequestStatus.Success || Contract.EmptySpectrumContract.IsEmptySpectrumEnable.Value == 0)
             {
                 return result;
             }
 
-            if (await TryQuickOperationAsync(Contract.EmptySpectrumContract.SpectrumData.RequestDataContract, cancellationToken))
+            if (await WaitForQuickReadingCompletionAsync(Contract.EmptySpectrumContract.SpectrumData.RequestDataContract, cancellationToken))
             {
                 // Read SpectrumData
-                OperationResult informationResult = await GetDataInformationAsync(Contract.EmptySpectrumContract.SpectrumData.SpectrumInformation, cancellationToken);
+                OperationResult informationResult = await ReadMetadataAsync(Contract.EmptySpectrumContract.SpectrumData.SpectrumInformation, cancellationToken);
                 if (informationResult.IsSuccess)
                 {
                     // Read Empty Spectrum Data
-                    result = await ExportDataAsync(Contract.EmptySpectrumContract.SpectrumData, progress, progressInfo, cancellationToken);
+                    result = await ReadSpectrumDataAsync(Contract.EmptySpectrumContract.SpectrumData, progress, progressInfo, null, cancellationToken);
                 }
             }
 
             // Runs on every path that gets past the enable check, even after a failed or canceled
             // read, to end the empty-spectrum data request.
-            await RunQuickOperationAsync(Contract.EmptySpectrumContract.SpectrumData.RequestDataContract);
+            await ClearDetectorBufferAsync(Contract.EmptySpectrumContract.SpectrumData.RequestDataContract);
 
             return result;
         }

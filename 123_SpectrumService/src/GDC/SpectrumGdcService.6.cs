@@ -24,15 +24,15 @@ namespace Spectrum.Service.GDC
         /// <summary>
         /// Loads spectrum data from a measurement device.
         /// </summary>
-        public async Task<OperationResult<IChartData?>> LoadDataAsync(SpectrumOperationStatus onStatusChanged, IUserInteraction? userInteraction, CancellationToken cancellationToken)
+        public async Task<OperationResult<IChartData?>> LoadChartDataAsync(SpectrumOperationStatus onStatusChanged, IUserInteraction? userInteraction, CancellationToken cancellationToken)
         {
-            Logger.Debug(nameof(LoadDataAsync), "SpectrumServiceGDC", 583, nameof(LoadDataAsync));
+            Logger.Debug(nameof(LoadChartDataAsync), "SpectrumServiceGDC", 583, nameof(LoadChartDataAsync));
 
             // The SIL check runs before any device read, so nothing is requested from a device
             // that cannot accept the writes this load may need.
             if (!await CanContinueIfInSILMode())
             {
-                Logger.Debug("Can not continue if some device properties have to be written but the device is in SIL mode.", "SpectrumServiceGDC", 587, nameof(LoadDataAsync));
+                Logger.Debug("Can not continue if some device properties have to be written but the device is in SIL mode.", "SpectrumServiceGDC", 587, nameof(LoadChartDataAsync));
                 return OperationResult.Failure<IChartData?>(null);
             }
 
@@ -43,14 +43,14 @@ namespace Spectrum.Service.GDC
 
             if (cancellationToken.IsCancellationRequested)
             {
-                Logger.Debug("// Canceled", "SpectrumServiceGDC", 596, nameof(LoadDataAsync));
+                Logger.Debug("// Canceled", "SpectrumServiceGDC", 596, nameof(LoadChartDataAsync));
                 return OperationResult.Canceled<IChartData?>(null);
             }
 
             var requestStatus = await DeviceCommunication.ReadAsync(new[] { Contract.LengthUnit }, -1, Id, ActiveTransactionIds);
             if (requestStatus != RequestStatus.Success)
             {
-                Logger.Debug("return OperationResult.Failure<IChartData?>(null);", "SpectrumServiceGDC", 604, nameof(LoadDataAsync));
+                Logger.Debug("return OperationResult.Failure<IChartData?>(null);", "SpectrumServiceGDC", 604, nameof(LoadChartDataAsync));
                 return OperationResult.Failure<IChartData?>(null);
             }
 
@@ -59,14 +59,14 @@ namespace Spectrum.Service.GDC
 
             if (cancellationToken.IsCancellationRequested)
             {
-                Logger.Debug("// Canceled", "SpectrumServiceGDC", 612, nameof(LoadDataAsync));
+                Logger.Debug("// Canceled", "SpectrumServiceGDC", 612, nameof(LoadChartDataAsync));
                 return OperationResult.Canceled<IChartData?>(null);
             }
 
-            var operationResult = await ApplyStatusAsync(onStatusChanged, spectrumOperationProgress);
+            var operationResult = await BackCommunicationAsync();
             if (!operationResult.IsSuccess)
             {
-                Logger.Debug(string.Format("return OperationResult.Failure<IChartData?>(null);   operationResult.IsSuccess = {0}", operationResult.IsSuccess), "SpectrumServiceGDC", 620, nameof(LoadDataAsync));
+                Logger.Debug(string.Format("return OperationResult.Failure<IChartData?>(null);   operationResult.IsSuccess = {0}", operationResult.IsSuccess), "SpectrumServiceGDC", 620, nameof(LoadChartDataAsync));
                 return OperationResult.Failure<IChartData?>(null);
             }
 
@@ -76,10 +76,10 @@ namespace Spectrum.Service.GDC
             RawSpectrumData? correctedSpectrumLines = null;
             RawSpectrumData? emptySpectrumLines = null;
 
-            OperationResult<byte[]?> readCorrectedSpectrumResult = await ReadSpectrumBytesAsync(onStatusChanged, spectrumOperationProgress, userInteraction, cancellationToken);
+            OperationResult<byte[]?> readCorrectedSpectrumResult = await GetSpectrumJsonData(spectrumOperationProgress, onStatusChanged, cancellationToken);
             if (readCorrectedSpectrumResult.IsSuccess)
             {
-                OperationResult<List<SpectrumAdditionalParameter>> readCorrectedAdditionalParameterResult = await GetAdditionalParametersAsync(Contract.CorrectedSpectrumContract.SpectrumData, onStatusChanged, spectrumOperationProgress);
+                OperationResult<List<SpectrumAdditionalParameter>> readCorrectedAdditionalParameterResult = await ReadAdditionalSpectrumInformationAsync(Contract.CorrectedSpectrumContract.SpectrumData);
                 if (readCorrectedAdditionalParameterResult.IsSuccess)
                 {
                     // The current output percent is added to the corrected spectrum's parameters
@@ -92,34 +92,34 @@ namespace Spectrum.Service.GDC
                     });
                     // Success of the read implies data is present, which is why the null-forgiving
                     // operator is used here.
-                    correctedSpectrumLines = new RawSpectrumData(readCorrectedSpectrumResult.ExtendedStatus!, SpectrumChartDataBase.DataPointsType.AmplitudeSelectCorrected, readCorrectedAdditionalParameterResult.ExtendedStatus);
+                    correctedSpectrumLines = new RawSpectrumData(readCorrectedSpectrumResult.ExtendedStatus!, SpectrumChartDataBase.DataPointsType.CorrectedSpectrum, readCorrectedAdditionalParameterResult.ExtendedStatus);
                 }
                 else
                 {
-                    Logger.Debug(string.Format("return OperationResult.Failure<IChartData?>(null);   readCorrectedAdditionalParameterResult.IsSuccess = {0}", readCorrectedAdditionalParameterResult.IsSuccess), "SpectrumServiceGDC", 646, nameof(LoadDataAsync));
+                    Logger.Debug(string.Format("return OperationResult.Failure<IChartData?>(null);   readCorrectedAdditionalParameterResult.IsSuccess = {0}", readCorrectedAdditionalParameterResult.IsSuccess), "SpectrumServiceGDC", 646, nameof(LoadChartDataAsync));
                     return OperationResult.Failure<IChartData?>(null);
                 }
             }
             else
             {
-                Logger.Debug(string.Format("return OperationResult.Failure<IChartData?>(null);   readCorrectedSpectrumResult.IsSuccess = {0}", readCorrectedSpectrumResult.IsSuccess), "SpectrumServiceGDC", 652, nameof(LoadDataAsync));
+                Logger.Debug(string.Format("return OperationResult.Failure<IChartData?>(null);   readCorrectedSpectrumResult.IsSuccess = {0}", readCorrectedSpectrumResult.IsSuccess), "SpectrumServiceGDC", 652, nameof(LoadChartDataAsync));
                 return OperationResult.Failure<IChartData?>(null);
             }
 
             // A placeholder with no data is created first. If reading the empty spectrum or its
             // parameters fails, the load still continues with this placeholder, because only the
             // corrected spectrum is mandatory.
-            emptySpectrumLines = new RawSpectrumData(null, SpectrumChartDataBase.DataPointsType.AmplitudeSelectEmpty, Enumerable.Empty<SpectrumAdditionalParameter>());
+            emptySpectrumLines = new RawSpectrumData(null, SpectrumChartDataBase.DataPointsType.EmptySpectrum, Enumerable.Empty<SpectrumAdditionalParameter>());
 
             // A failed result here does not abort the load. Only the corrected spectrum read above
             // ends it with failure.
-            OperationResult<byte[]?> readEmptySpectrumResult = await WriteSpectrumBytesAsync(onStatusChanged, spectrumOperationProgress, userInteraction, cancellationToken);
+            OperationResult<byte[]?> readEmptySpectrumResult = await GetEmptySpectrumJsonData(spectrumOperationProgress, onStatusChanged, cancellationToken);
             if (readEmptySpectrumResult.IsSuccess)
             {
-                OperationResult<List<SpectrumAdditionalParameter>> readEmptyAdditionalParameterResult = await GetAdditionalParametersAsync(Contract.EmptySpectrumContract.SpectrumData, onStatusChanged, spectrumOperationProgress);
+                OperationResult<List<SpectrumAdditionalParameter>> readEmptyAdditionalParameterResult = await ReadAdditionalSpectrumInformationAsync(Contract.EmptySpectrumContract.SpectrumData);
                 if (readEmptyAdditionalParameterResult.IsSuccess)
                 {
-                    emptySpectrumLines = new RawSpectrumData(readEmptySpectrumResult.ExtendedStatus, SpectrumChartDataBase.DataPointsType.AmplitudeSelectEmpty, readEmptyAdditionalParameterResult.ExtendedStatus);
+                    emptySpectrumLines = new RawSpectrumData(readEmptySpectrumResult.ExtendedStatus, SpectrumChartDataBase.DataPointsType.EmptySpectrum, readEmptyAdditionalParameterResult.ExtendedStatus);
                 }
             }
 
@@ -127,7 +127,7 @@ namespace Spectrum.Service.GDC
             // reads is honoured inside the block loops, and again here.
             if (cancellationToken.IsCancellationRequested)
             {
-                Logger.Debug("// Canceled", "SpectrumServiceGDC", 668, nameof(LoadDataAsync));
+                Logger.Debug("// Canceled", "SpectrumServiceGDC", 668, nameof(LoadChartDataAsync));
                 return OperationResult.Canceled<IChartData?>(null);
             }
 
@@ -139,7 +139,7 @@ namespace Spectrum.Service.GDC
                 requestStatus = await DeviceCommunication.ReadAsync(autoZoomReadableParameters, -1, Id, ActiveTransactionIds);
                 if (requestStatus != RequestStatus.Success)
                 {
-                    Logger.Debug("return OperationResult.Failure<IChartData?>(null);", "SpectrumServiceGDC", 678, nameof(LoadDataAsync));
+                    Logger.Debug("return OperationResult.Failure<IChartData?>(null);", "SpectrumServiceGDC", 678, nameof(LoadChartDataAsync));
                     return OperationResult.Failure<IChartData?>(null);
                 }
             }
@@ -171,10 +171,10 @@ namespace Spectrum.Service.GDC
             {
                 // Exceptions are logged rather than rethrown, so callers only ever see a failure
                 // result.
-                Logger.Error(nameof(LoadDataAsync), e, "SpectrumServiceGDC", 699);
+                Logger.Error(nameof(LoadChartDataAsync), e, "SpectrumServiceGDC", 699);
             }
 
-            Logger.Debug("return OperationResult.Failure<IChartData?>(null);", "SpectrumServiceGDC", 702, nameof(LoadDataAsync));
+            Logger.Debug("return OperationResult.Failure<IChartData?>(null);", "SpectrumServiceGDC", 702, nameof(LoadChartDataAsync));
             return OperationResult.Failure<IChartData?>(null);
         }
 
@@ -213,7 +213,7 @@ namespace Spectrum.Service.GDC
             {
                 if (cancellationToken.IsCancellationRequested)
                 {
-                    requestStatus = RequestStatus.Canceled;
+                    requestStatus = RequestStatus.Cancelled;
                     Logger.Warn("return", "SpectrumServiceGDC", 251);
                     break;
                 }
@@ -230,7 +230,7 @@ namespace Spectrum.Service.GDC
 
                 if (blockIndex == firstBlockIndex)
                 {
-                    requestStatus = RequestStatus.Wait;
+                    requestStatus = RequestStatus.Failure;
                     if (requestStatus != RequestStatus.Success)
                     {
                         break;
@@ -280,7 +280,7 @@ namespace Spectrum.Service.GDC
                 {
                     // A conversion error is reported as a non-success status instead of being
                     // thrown, so the caller treats it like a failed read.
-                    requestStatus = RequestStatus.Wait;
+                    requestStatus = RequestStatus.Failure;
                     Logger.Error("", e, "SpectrumServiceGDC", 301);
                 }
             }

@@ -50,7 +50,7 @@ namespace Spectrum.Service.GDC
                         TimeSpan subTime = DateTime.Now - LastChangeTime;
                         if (subTime.TotalSeconds > 60)
                         {
-                            Logger.Error($"StartOperationAsync failed, no equipment response for current operation {Contract.OperationCompleteStatus.Value}", module: Module);
+                            Logger.Error($"StartOperationAsync failed, no equipment response for current operation {Contract.OperationCompleteStatus.Value}", filePath: Module);
                             return OperationResult.Failure(true);
                         }
                     }
@@ -72,12 +72,12 @@ namespace Spectrum.Service.GDC
                 } while (RequestResult == RequestStatus.Success && IsStatusAccepted(Contract.OperationCompleteStatus.Value));
             }
 
-            Logger.Info($"StartOperationAsync completed with idx: {TriggerValue} and result: {RequestResult} and operartion time{Contract.OperationCompleteStatus.Value}", module: Module);
+            Logger.Info($"StartOperationAsync completed with idx: {TriggerValue} and result: {RequestResult} and operartion time{Contract.OperationCompleteStatus.Value}", filePath: Module);
             // Success needs both a good read and a success code; a status that merely stops being
             // accepted still fails.
             if (RequestResult != RequestStatus.Success || (RequestResult == RequestStatus.Success && !IsSuccessCode(Contract.OperationCompleteStatus.Value)))
             {
-                Logger.Error($"StartOperationAsync failed with result: {Contract.OperationCompleteStatus.Value} and communication {RequestResult}", module: Module);
+                Logger.Error($"StartOperationAsync failed with result: {Contract.OperationCompleteStatus.Value} and communication {RequestResult}", filePath: Module);
                 return OperationResult.Failure(false);
             }
             return OperationResult.Success(true);
@@ -91,14 +91,14 @@ namespace Spectrum.Service.GDC
         /// </summary>
         private async Task<bool> WaitForQuickReadingCompletionAsync(QuickOperationRequestDataContract Request, CancellationToken CancelToken)
         {
-            Logger.Info("WaitForQuickReadingCompletionAsync started.", module: Module);
+            Logger.Info("WaitForQuickReadingCompletionAsync started.", filePath: Module);
 
             var StartTime = DateTime.Now;
             Request.ReadingRequest.Value = 1;
             var result = await DeviceCommunication.WriteAsync(new[] { Request.ReadingRequest }, Id, ActiveTransactionIds);
             if (result != RequestStatus.Success)
             {
-                Logger.Error("WaitForQuickReadingCompletionAsync failed to write the reading request.", module: Module);
+                Logger.Error("WaitForQuickReadingCompletionAsync failed to write the reading request.", filePath: Module);
                 return false;
             }
 
@@ -111,7 +111,7 @@ namespace Spectrum.Service.GDC
                 // first.
                 if (CancelToken.IsCancellationRequested)
                 {
-                    Logger.Info("WaitForQuickReadingCompletionAsync is aborting the operation triggered by user cancellation.", module: Module);
+                    Logger.Info("WaitForQuickReadingCompletionAsync is aborting the operation triggered by user cancellation.", filePath: Module);
                     return false;
                 }
                 result = await DeviceCommunication.ReadAsync(
@@ -125,7 +125,7 @@ namespace Spectrum.Service.GDC
                 TimeSpan elapsedTime = DateTime.Now - StartTime;
                 if (elapsedTime.TotalSeconds > 30)
                 {
-                    Logger.Error("WaitForQuickReadingCompletionAsync timed out while waiting for the data.", module: Module);
+                    Logger.Error("WaitForQuickReadingCompletionAsync timed out while waiting for the data.", filePath: Module);
                     return false;
                 }
             } while (result == RequestStatus.Success && !IsArgumentSet(Request.DataAvailable));

@@ -17,7 +17,7 @@ namespace Spectrum.Service.GDC
     {
         public async Task<OperationResult<bool>> BeginNewAsync(SpectrumOperationStatus operationStatus, IEmptySpectrumContract spectrumContract)
         {
-            this.Logger.Info(Module.GetName(), nameof(SpectrumGdcService), 318);
+            this.Logger.Info(Module, nameof(SpectrumGdcService), 318);
             // Default failure, returned unchanged when the write is not accepted.
             OperationResult<bool> result = OperationResult.Failure(false);
             // Progress starts at step 1 and is reported before the device write; a null callback
@@ -31,8 +31,8 @@ namespace Spectrum.Service.GDC
             // with a false value.
             switch ((await this.DeviceCommunication.WriteAsync(spectrumContract.NewEmptySpectrum, this.Id, this.ActiveTransactionIds)))
             {
-                case RequestStatus.RequestOk:
-                    result = await this.ValidateActionAsync(spectrumContract.CreateNewEmptySpectrumOperationType, operationStatus, spectrumProgress);
+                case RequestStatus.Success:
+                    result = await this.StartOperationAsync(spectrumContract.CreateNewEmptySpectrumOperationType, spectrumProgress, operationStatus);
                     break;
             }
             return result;
@@ -40,19 +40,19 @@ namespace Spectrum.Service.GDC
 
         public async Task<OperationResult<bool>> DeleteAllAsync(SpectrumOperationStatus operationStatus, IEmptySpectrumContract spectrumContract)
         {
-            this.Logger.Info(Module.GetName(), nameof(DeleteAllAsync), 336);
+            this.Logger.Info(Module, nameof(DeleteAllAsync), 336);
             SpectrumOperationProgress spectrumProgress = new SpectrumOperationProgress(1);
             if (operationStatus != null)
             {
                 operationStatus(spectrumProgress);
             }
             // No device write here; the deletion is validated through its operation type only.
-            return await this.ValidateActionAsync(spectrumContract.DeleteAllEmptySpectrumOperationType, operationStatus, spectrumProgress);
+            return await this.StartOperationAsync(spectrumContract.DeleteAllEmptySpectrumOperationType, spectrumProgress, operationStatus);
         }
 
-        private async Task<OperationResult<IChartData>> ReadChartDataAsync(SpectrumOperationStatus operationStatus, IUserInteraction userInteraction, CancellationToken cancellationToken)
+        public override async Task<OperationResult<IChartData>> ReadSpectrums(SpectrumOperationStatus operationStatus = null, IUserInteraction userInteraction = null, CancellationToken cancellationToken = default)
         {
-            this.Logger.Info(Module.GetName(), nameof(ReadChartDataAsync), 729);
+            this.Logger.Info(Module, nameof(ReadSpectrums), 729);
             OperationResult<IChartData> chartResult;
             // Captured before stopping, so the restart below matches the state on entry.
             bool isCyclicReadingActive = this.IsCyclicReadingActive;

@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using HMI.Core;
+using HMI.Core.DeviceAccess;
 using HMI.Core.Utils;
+using Comunication.Utils;
 using Spectrum.Service.API;
+using Spectrum.Service.Contracts.GDC;
 using SpectrumServiceContracts = Spectrum.Service.Contracts.GDC;
 
 namespace Spectrum.Service.GDC
@@ -22,6 +26,11 @@ namespace Spectrum.Service.GDC
 		/// Poll delay
 		/// </summary>
 		private const int PollDelay = 33;
+
+		/// <summary>
+		/// Module name the operation logs carry.
+		/// </summary>
+		private const string Module = "SpectrumServiceGDC";
 
 		#endregion
 
@@ -47,7 +56,7 @@ namespace Spectrum.Service.GDC
 		#region Constructor
 
 		/// <inheritdoc />
-		public SpectrumGdcService(IContext context, ServiceFunctionality functionality = ServiceFunctionality.None)
+		public SpectrumGdcService(IContext context, ServiceFunctionality functionality = ServiceFunctionality.Undefined)
 			: base(context, functionality)
 		{ }
 
@@ -68,6 +77,121 @@ namespace Spectrum.Service.GDC
 
 		#endregion
 
+		#region Cyclic Reading
+
+		public override IEnumerable<ISpectrumAction> GetSupportedActions()
+		{
+			Logger.Info(GetType().Name, MethodBase.GetCurrentMethod().Name, 758);
+			return Contract.GetSupportedActions();
+		}
+
+		/// <inheritdoc />
+		public override bool IsCyclicReadingActive => cyclicReadingTask != null;
+
+		/// <summary>
+		/// Starts the periodic spectrum refresh.
+		/// </summary>
+		/// <returns>True when the check has completed</returns>
+		public override async Task<bool> StartCyclicReading()
+		{
+			Logger.Info("Checking Detector preparation for measurements", "GasDetector", 764);
+			if (await CanContinueIfInSILMode())
+			{
+				// A fresh source per start, so a token cancelled by an earlier stop does not end
+				// the new loop at once.
+				cancellationSource = new CancellationTokenSource();
+				// Unwrap makes the stored task track the whole async refresh loop rather than only
+				// its start; LongRunning keeps the loop off the shared thread pool.
+				cyclicReadingTask = Task.Factory.StartNew(RunPeriodicRefresh, cancellationSource.Token, TaskCreationOptions.DenyChildAttach | TaskCreationOptions.LongRunning, TaskScheduler.Default).Unwrap();
+			}
+			UpdateAvaliableActions();
+			// Returns true even when the mode check fails and no cyclic reading was started.
+			return true;
+		}
+
+		/// <summary>
+		/// Stops the periodic spectrum refresh.
+		/// </summary>
+		/// <returns>Task</returns>
+		public override async Task<bool> StopCyclicReading()
+		{
+			Logger.Info("Checking if background worker can be started", "GasDetector", 782);
+			await Task.Run(CancelCyclicReading).ConfigureAwait(continueOnCapturedContext: false);
+			UpdateAvaliableActions();
+			return true;
+		}
+
+		private async Task RunPeriodicRefresh()
+		{
+			// Repeats the refresh every 33 seconds until cancellationSource is cancelled;
+			// cancellationSource must be non-null here or this line throws.
+			await PeriodicTask.Run(CancelShowCorrectedSpectrumAsync, TimeSpan.FromSeconds(33), cancellationSource.Token);
+		}
+
+		private async Task CancelCyclicReading()
+		{
+			// Does nothing when no refresh was started, so calling stop twice is harmless locally.
+			if (cyclicReadingTask != null)
+			{
+				cancellationSource?.Cancel();
+				try
+				{
+					// If the refresh task throws (including a cancellation exception),
+					// cyclicReadingTask is not cleared, so IsCyclicReadingActive stays true, while
+					// the token source is still disposed and nulled.
+					await cyclicReadingTask.ConfigureAwait(false);
+					cyclicReadingTask = null;
+				}
+				finally
+				{
+					cancellationSource?.Dispose();
+					cancellationSource = null;
+				}
+			}
+		}
+
+		#endregion
+
+		#region Spectrum Information
+
+		public async Task<OperationResult> ReadMetadataAsync(SpectrumDataInformationContract spectrumDataInformationContract, CancellationToken cancellationToken)
+		{
+			Logger.Info("Reading Meta data information using contract",
+				"GasDetector", 413);
+			foreach (SpectrumMetaDataContract metaDataInformationContract in spectrumDataInformationContract.MetaDataBlocks)
+			{
+				// Checked before each block, so blocks already read stay read when cancelling
+				// stops the loop.
+				if (cancellationToken.IsCancellationRequested)
+				{
+					return OperationResult.Canceled();
+				}
+				if (await this.DeviceCommunication.ReadAsync(metaDataInformationContract.MetaDataInformation, 0, Id, ActiveTransactionIds) != RequestStatus.Success)
+				{
+					// Stops at the first block that does not read successfully; later blocks are
+					// not tried.
+					return OperationResult.Failure(null);
+				}
+			}
+			// An empty block list also counts as success.
+			return OperationResult.Success();
+		}
+
+		/// <summary>
+		/// Clears the Detector buffer
+		/// </summary>
+		public async Task ClearDetectorBufferAsync(QuickOperationRequestDataContract quickOperationRequestDataContract)
+		{
+			Logger.Info("Sending request to perform clear for Detector buffer Request",
+				"GasDetector", 505);
+			// Setting the value to 1 before the write is what asks the detector to clear its
+			// buffer.
+			quickOperationRequestDataContract.ClearReadingRequest.Value = 1;
+			await this.DeviceCommunication.WriteAsync(new TypedArgument<int>[] { quickOperationRequestDataContract.ClearReadingRequest }, Id, ActiveTransactionIds);
+		}
+
+		#endregion
+
 		#region Protected Methods
 
 		/// <inheritdoc />
@@ -77,10 +201,10 @@ namespace Spectrum.Service.GDC
 
 			// No action description is matched here, so every spectrum action ends as
 			// NotSupported.
-			switch (spectrumAction.ActionDescription)
+			switch (spectrumAction.ActionType)
 			{
 				default:
-					return new OperationResult<SpectrumActionResult>(OperationResult.NotSupported);
+					return await TerminateActionAsync(spectrumAction, status);
 			}
 
 			#endregion
@@ -105,7 +229,7 @@ namespace Spectrum.Service.GDC
 			switch (commandNumber)
 			{
 				default:
-					return new OperationResult<bool>(OperationResult.NotSupported);
+					return new OperationResult<bool>(RequestStatus.NotSupported);
 			}
 
 			#endregion
@@ -141,6 +265,31 @@ namespace Spectrum.Service.GDC
 		}
 
 		/// <summary>
+		/// An operation is still running while its completion code is 0 (not started yet) or one
+		/// of the progress codes 3 to 11.
+		/// </summary>
+		private static bool IsStatusAccepted(int value)
+		{
+			return value == 0 || (value >= 3 && value <= 11);
+		}
+
+		/// <summary>
+		/// Codes 1 and 12 end an operation successfully; code 2 ends it with an error.
+		/// </summary>
+		private static bool IsSuccessCode(int value)
+		{
+			return value == 1 || value == 12;
+		}
+
+		/// <summary>
+		/// A flag argument is set when its value is not 0.
+		/// </summary>
+		private static bool IsArgumentSet(TypedArgument<int> argument)
+		{
+			return argument.Value != 0;
+		}
+
+		/// <summary>
 		/// Get additional parameters task
 		/// </summary>
 		/// <param name="clientParameters">Client parameters</param>
@@ -166,7 +315,7 @@ namespace Spectrum.Service.GDC
 		{
 			// The result is returned with Value -1 and no change is made to the status or progress
 			// objects.
-			var ret = new OperationResult { Value = -1 };
+			var ret = new OperationResult<int> { Value = -1 };
 
 			return ret;
 		}

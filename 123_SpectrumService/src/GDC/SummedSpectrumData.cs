@@ -35,7 +35,7 @@ namespace Spectrum.Service.GDC
         }
 
         /// <inheritdoc/>
-        public SpectrumChartDataBase.DataPointsType DataPointsType => SpectrumChartDataBase.DataPointsType.Int;
+        public SpectrumChartDataBase.DataPointsType DataPointsType => SpectrumChartDataBase.DataPointsType.RawSpectrum;
 
         /// <inheritdoc/>
         public IList<uint> Lines => lines;

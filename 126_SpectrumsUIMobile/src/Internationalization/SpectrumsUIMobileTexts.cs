@@ -29,6 +29,7 @@ public class SpectrumsUIMobileTexts: LocalTextTableBase
     ITextResource _ExecutingAction;
     ITextResource _CyclicReadToggledOn;
     ITextResource _CyclicReadToggledOff;
+    ITextResource _LoadingText;
 
     /// <summary>
     /// The format string gets a language code, so "eng" loads
@@ -74,6 +75,7 @@ public class SpectrumsUIMobileTexts: LocalTextTableBase
     public ITextResource ExecutingAction => _ExecutingAction ?? ( _ExecutingAction = CreateResource("ExecutingAction"));
     public ITextResource CyclicReadToggledOn => _CyclicReadToggledOn ?? ( _CyclicReadToggledOn = CreateResource("CyclicReadToggledOn"));
     public ITextResource CyclicReadToggledOff => _CyclicReadToggledOff ?? ( _CyclicReadToggledOff = CreateResource("CyclicReadToggledOff"));
+    public ITextResource LoadingText => _LoadingText ?? ( _LoadingText = CreateResource("LoadingText"));
 }
 
 /// <summary>

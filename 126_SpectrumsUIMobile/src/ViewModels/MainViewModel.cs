@@ -192,10 +192,10 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
 
     protected override void SetupToolbar()
     {
-        ToolbarConfig.NavigationItem = NavigationItemType.BackArrow;
-        ToolbarConfig.ConfigureSlot(ToolbarSlot.Slot2, AddAnnotationCommand, ToolbarItemType.Button, ResourceResolver.Svg("add"));
-        ToolbarConfig.ConfigureSlot(ToolbarSlot.Slot3, ToggleCyclicReadCommand, ToolbarItemType.Button, ResourceResolver.Svg("autostop"));
-        ToolbarConfig.ConfigureSlot(ToolbarSlot.Slot4, ExecuteSpectrumActionCommand);
+        ToolbarConfig.NavigationItem = NavigationItemType.Back;
+        ToolbarConfig.ConfigureSlot(ToolbarSlot.Second, AddAnnotationCommand, ToolbarItemType.Common, ResourceResolver.Svg("add"));
+        ToolbarConfig.ConfigureSlot(ToolbarSlot.Third, ToggleCyclicReadCommand, ToolbarItemType.Common, ResourceResolver.Svg("autostop"));
+        ToolbarConfig.ConfigureSlot(ToolbarSlot.Options, ExecuteSpectrumActionCommand);
     }
 
     /// <summary>
@@ -342,13 +342,13 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
         if (service.IsCyclicReadingActive)
         {
             await service.StopCyclicReading();
-            ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Slot3, ResourceResolver.Svg("autoplay"));
+            ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Third, ResourceResolver.Svg("autoplay"));
             await notificationService.ShowNotificationAsync(Texts.CyclicReadToggledOff.Value, NotificationLevel.Info);
         }
         else
         {
             await service.StartCyclicReading();
-            ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Slot3, ResourceResolver.Svg("autostop"));
+            ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Third, ResourceResolver.Svg("autostop"));
             await notificationService.ShowNotificationAsync(Texts.CyclicReadToggledOn.Value, NotificationLevel.Info);
         }
     }
@@ -357,10 +357,9 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
     {
         // The busy page is hidden in finally, so a failing popup or picker build cannot leave it
         // showing.
-        var busyViewModel = BusyViewModel.Default(Texts.LoadingText.Value);
         try
         {
-            busyPageService.Show(busyViewModel);
+            await busyPageService.SetTitle(Texts.LoadingText.Value).Show();
 
             var activeItemsId = ActiveAnnotationsId;
             var items = new List<StringDetailedPickerViewModelItem>();
@@ -391,7 +390,7 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
             };
 
             var popupResult = await popupService.ShowPickerPopup(pickerViewModel);
-            if (popupResult.Result == PopupResult.Positive)
+            if (popupResult.Result == PopupResult.Yes)
             {
                 // The selection is compared against the list captured before the popup. Only the
                 // difference is applied, so annotations that were already shown are not added
@@ -409,7 +408,7 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
         }
         finally
         {
-            busyPageService.Hide(busyViewModel);
+            await busyPageService.Hide();
         }
     }
 
@@ -470,7 +469,7 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
         };
 
         var popupResult = await popupService.ShowPickerPopup(selectionViewModel);
-        if (popupResult.Result == PopupResult.Positive)
+        if (popupResult.Result == PopupResult.Yes)
         {
             var action = popupResult.Data.SelectedItem.Key;
             var actionType = action.ActionType;
@@ -556,7 +555,7 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
         };
 
         var popupResult = await popupService.ShowPopup(confirmationViewModel);
-        if (popupResult is PopupResult.Positive)
+        if (popupResult is PopupResult.Yes)
         {
             await Plugin.TransactionStage
                 .AddDefaultTransaction("delete_empty_spectrum_all", () => ExecuteAction(action));

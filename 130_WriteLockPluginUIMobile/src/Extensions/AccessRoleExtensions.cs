@@ -1,4 +1,5 @@
 using HMI.Base.Communication;
+using HMI.Core;
 using WriteLockPlugin.UI.Mobile.Internationalization;
 
 namespace WriteLockPlugin.UI.Mobile.Extensions

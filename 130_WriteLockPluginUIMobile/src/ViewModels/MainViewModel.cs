@@ -3,10 +3,12 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Controls.Mobile.Controls.Toolbar;
 using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Navigation.Infrastructure;
 using HMI.Controls.Mobile.Services;
+using HMI.Core.DeviceAccess;
 using HMI.Core.Services.Events;
 using HMI.Core.Services.Events.WriteLock;
 using HMI.Core.Services.WriteLock.ServiceModel;
@@ -60,9 +62,9 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
         public override async Task Initialize()
         {
             // A full navigation shows Back; any other source shows Cancel.
-            ToolbarConfig.NavigationItem = (Plugin.NavigationInfo.Source == NavigationInfo.NavigationSource.Full)
+            ToolbarConfig.NavigationItem = (Plugin.NavigationInfo.Source == NavigationInfo.NavigationSource.Drawer)
                 ? NavigationItemType.Back
-                : NavigationItemType.Cancel;
+                : NavigationItemType.Home;
             
             // Commits flip IsBusy so role selection waits until staged password writes have been
             // applied.
@@ -77,12 +79,12 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
         /// Reloads roles from the device, feeding each password controller and the current role;
         /// returns the read status.
         /// </summary>
-        public async Task<OperationStatus> Refresh()
+        public async Task<RequestStatus> Refresh()
         {
             IsBusy = true;
             (var result, var accessRoles) = await writeLock.GetAccessRoles();
 
-            if (result.Status == OperationStatus.Successful)
+            if (result.Status == RequestStatus.Success)
             {
                 foreach (var role in accessRoles)
                 {
@@ -180,7 +182,7 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
 
                 (var result, var accessRoles) = await writeLock.GetAccessRoles();
 
-                if (result.Status == OperationStatus.Successful)
+                if (result.Status == RequestStatus.Success)
                 {
                     var selectRoleViewModel = new SelectRoleViewModel(
                         accessRoles, Texts,
@@ -188,7 +190,7 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
 
                     // CurrentRole must already be set here; Refresh sets it only when some role
                     // reports being logged in.
-                    if (await DependencyService.Resolve<IPopupService>().ShowPopup(new SelectRoleView(selectRoleViewModel)) == PopupResult.Ok
+                    if (await DependencyService.Resolve<IPopupService>().ShowPopup(new SelectRoleView(selectRoleViewModel)) == PopupResult.Yes
                         && selectRoleViewModel.CurrentRole.Id != CurrentRole.Id)
                     {
                         await LoginAs(selectRoleViewModel.CurrentRole.Id,

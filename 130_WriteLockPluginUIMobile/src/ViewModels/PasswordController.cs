@@ -1,7 +1,9 @@
 using System;
 using System.Threading.Tasks;
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Controls.Mobile.Services;
+using HMI.Core.DeviceAccess;
 using HMI.Core.Services.WriteLock.ServiceModel;
 using HMI.Core.TransactionStaging;
 using HMI.Core.Utils;
@@ -73,7 +75,7 @@ public class PasswordController
             return;
         }
 
-        if (stageResult.Result.Status == OperationStatus.Successful)
+        if (stageResult.Result.Status == RequestStatus.Success)
         {
             DependencyService.Resolve<INotificationService>().ShowNotification(
                 string.Format(texts.RolePasswordDisabled.Value, 
@@ -109,7 +111,7 @@ public class PasswordController
             return;
         }
 
-        if (stageResult.Result.Status == OperationStatus.Successful)
+        if (stageResult.Result.Status == RequestStatus.Success)
         {
             DependencyService.Resolve<INotificationService>().ShowNotification(texts.PasswordWritten.Value, 
                 NotificationLevel.Info, 3000);

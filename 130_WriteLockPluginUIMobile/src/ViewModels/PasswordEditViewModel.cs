@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Input;
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Services;
@@ -136,7 +137,7 @@ public class PasswordEditViewModel : NotificationObject
         popupVm.Placeholder = texts.EnterPasswordPlaceholder.Value;
         PopupResult popupResult = await DependencyService.Resolve<IPopupService>().ShowInputPopup(popupVm);
         
-        return (popupResult == PopupResult.Ok, popupVm.Password);
+        return (popupResult == PopupResult.Yes, popupVm.Password);
     }
 #pragma warning restore CS0168
 

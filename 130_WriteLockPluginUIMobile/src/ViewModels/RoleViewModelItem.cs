@@ -1,5 +1,6 @@
 using System.Linq;
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Controls.Mobile.Utils;
 using HMI.Core.Services.WriteLock.ServiceModel.Common;
 

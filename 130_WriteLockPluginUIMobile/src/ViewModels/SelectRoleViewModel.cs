@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Input;
 using FluentValidation;
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Core.Services.WriteLock.ServiceModel.Common;
 using Microsoft.Maui.Controls;

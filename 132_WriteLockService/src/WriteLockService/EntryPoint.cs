@@ -1,5 +1,6 @@
-using HMI.Base.Communication;
 using HMI.Core.Services;
+using HMI.Core.Services.WriteLock.Contract.GDC;
+using HMI.Core.Services.WriteLock.Contract.Profibus;
 using System.Collections.Generic;
 
 namespace WriteLockService
@@ -16,21 +17,13 @@ namespace WriteLockService
         /// </summary>
         protected override IEnumerable<IService> CreateServices()
         {
-            // The general GDC write lock is yielded for every bus type, and always ahead of any
-            // bus-specific service.
-            yield return new GDC.GdcWriteLockService(Context);
-
-            // Bus types without a case here, Profibus or KBL excepted, get only the GDC service.
-            switch (Context.CommunicationBus)
+            if (Context.HmiContract is IGDCWriteLockContract)
             {
-                case BusType.Profibus:
-                    yield return new Profibus.WriteLockService(Context);
-                    break;
-                // Kbl and Kbl2 share one service.
-                case BusType.Kbl:
-                case BusType.Kbl2:
-                    yield return new KBL.WriteLockService(Context);
-                    break;
+                yield return new GDC.GdcWriteLockService(Context);
+            }
+            else if (Context.HmiContract is IProfibusWriteLockContract)
+            {
+                yield return new Profibus.WriteLockService(Context);
             }
         }
 

@@ -13,10 +13,10 @@ namespace DeviceBackupService.Proto
      {
       switch (protoItem.Type)
       {
-      case HMI.Base.Communication.DeviceObjectIdType.GDC:
+      case HMI.Base.Communication.DeviceObjectIdType.Gdc:
           var g = new Communication.GdcDeviceObjectId
           {
-              WriteAccessLevel = protoItem.WriteAccessGroup,
+              WriteAccessLevel = ToAccessRole(protoItem.WriteAccessGroup),
               ObjNo = protoItem.DeviceObjectId.ObjNo,
               SubNo = protoItem.DeviceObjectId.SubNo,
               AslCategory = protoItem.AslCategory,
@@ -39,6 +39,19 @@ namespace DeviceBackupService.Proto
 
       default:
           return null;
+      }
+     }
+
+     private static HMI.Core.AccessRole ToAccessRole(De.Jaldeto.DeviceBackup.AccessRight accessRight)
+     {
+      switch (accessRight)
+      {
+      case De.Jaldeto.DeviceBackup.AccessRight.User: return HMI.Core.AccessRole.User;
+      case De.Jaldeto.DeviceBackup.AccessRight.Operator: return HMI.Core.AccessRole.Operator;
+      case De.Jaldeto.DeviceBackup.AccessRight.Expert: return HMI.Core.AccessRole.Expert;
+      case De.Jaldeto.DeviceBackup.AccessRight.Service: return HMI.Core.AccessRole.Service;
+      case De.Jaldeto.DeviceBackup.AccessRight.Factory: return HMI.Core.AccessRole.Factory;
+      default: return HMI.Core.AccessRole.NoAccess;
       }
      }
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Communication;
 using DeviceBackupService.Contract.ServiceModel;
-using HMI.Base.Logging;
+using LogLibrary;
 using System.IO;
 using DeviceBackupService.Internationalization;
 using ProtoBuf;

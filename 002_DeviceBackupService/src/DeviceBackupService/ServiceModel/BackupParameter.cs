@@ -30,16 +30,16 @@ namespace DeviceBackupService.ServiceModel
         {
             string realValue = string.Empty;
 
-            // Only Command and Offs ids produce text; every other id type yields an empty string.
+            // Only data model parameter and GDC ids produce text; every other id type yields an empty string.
             switch (Id.Type)
             {
-                case HMI.Base.Communication.DeviceObjectIdType.Command:
-                    // Command values are decoded as UTF-16 little-endian text.
+                case HMI.Base.Communication.DeviceObjectIdType.DataModelParameter:
+                    // Data model parameter values are decoded as UTF-16 little-endian text.
                     realValue = ByteArrayToString(Value);
                     break;
 
-                case HMI.Base.Communication.DeviceObjectIdType.Offs:
-                    // Offs values become uppercase hex with no separators, e.g. bytes 0A 1F give
+                case HMI.Base.Communication.DeviceObjectIdType.Gdc:
+                    // GDC values become uppercase hex with no separators, e.g. bytes 0A 1F give
                     // "0A1F".
                     realValue = ByteArrayToHexString(Value);
                     break;

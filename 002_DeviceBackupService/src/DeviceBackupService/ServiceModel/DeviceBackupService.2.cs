@@ -21,14 +21,8 @@ namespace DeviceBackupService.ServiceModel
     {
       // GroupBy keeps first-seen order, so when several ids share a ComponentId the batch of the
       // earliest id wins.
-      return deviceObjectIds.Select(baseDeviceObjectId => baseDeviceObjectId.Batch).GroupBy(batchInfo => batchInfo.ComponentId).Select(group => group.First()).OrderBy(batchInfo => batchInfo.DependencyRank);
+      return deviceObjectIds.Select(baseDeviceObjectId => baseDeviceObjectId.Batch).GroupBy(batchInfo => batchInfo.Name).Select(group => group.First()).OrderBy(batchInfo => batchInfo.Priority);
     }
-
-    /// <summary>
-    /// Checks every version the remote side advertises; one version above 111 is enough, and an
-    /// empty list gives false.
-    /// </summary>
-    public bool IsCategoryBasedRestoreAvailable => ((IEnumerable<ServiceVersion>) ((IService<global::DeviceBackupService.Contract.Common.IDeviceBackupServiceContract>) this).RemoteDescription.SupportedVersions).Any<ServiceVersion>((Func<ServiceVersion, bool>) (serviceVersion => (int) serviceVersion.Version > 111));
 
     private IDictionary<BaseDeviceObjectId, IBackupParameter> MatchBackupParameters(
       IEnumerable<BaseDeviceObjectId> deviceObjectIds,

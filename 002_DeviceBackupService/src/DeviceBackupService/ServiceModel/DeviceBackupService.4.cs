@@ -39,7 +39,7 @@ namespace DeviceBackupService.ServiceModel
           throw new OperationCanceledException();
         }
 
-        var readResult = await this.ReadParameterAsync(currentId);
+        var readResult = await this.ReadAsync(currentId);
         var status = readResult.Item1;
         if (status == RequestStatus.Success)
         {
@@ -48,14 +48,14 @@ namespace DeviceBackupService.ServiceModel
           readResult.Item2.AslCategory = readResult.Item2.AslCategory.Intersect(categories);
           parameters.Add(readResult.Item2);
         }
-        else if (status == RequestStatus.CommunicationError)
+        else if (status == RequestStatus.Failure)
         {
           this.Logger.Error(ResourceStrings.LookupString(18538), null, ResourceStrings.LookupString(18449), 556);
           // A communication failure aborts the whole backup and returns no entry. Parameters read
           // before this point are discarded.
           return (OperationResult.Failure(new BackupRestoreStatus
           {
-            OperationError = OperationError.CommunicationError,
+            OperationError = OperationError.DeviceNotResponding,
             FailedParameters = failedParameterNames
           }), null);
         }
@@ -81,6 +81,9 @@ namespace DeviceBackupService.ServiceModel
 
     private sealed partial class OperationContext
     {
+      internal DeviceBackupService Owner;
+      internal OperationResult<WriteLockStatus> Result;
+
       internal async Task CheckWriteLockAsync(IWriteLockService writeLockService)
       {
         this.Result = await writeLockService.CheckIfAccessRoleChanged(this.Owner.accessRole);

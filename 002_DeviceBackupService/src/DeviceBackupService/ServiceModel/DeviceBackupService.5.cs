@@ -18,7 +18,7 @@ namespace DeviceBackupService.ServiceModel
         /// </summary>
         private async Task<(OperationResult<BackupRestoreStatus> status, IBackupFile file)> CreateBackupByType(
             Action<double> progressCallBack, string name,
-            BackupType type = BackupType.None, IEnumerable<string> categories = null,
+            BackupType type = BackupType.Partial, IEnumerable<string> categories = null,
             CancellationToken cancellationToken = default)
         {
             Logger.Info("Backup is started.");
@@ -29,17 +29,17 @@ namespace DeviceBackupService.ServiceModel
             if (deviceHwInfo == null)
             {
                 return (OperationResult.Failure(new BackupRestoreStatus
-                    { OperationError = OperationError.BackupError }), null);
+                    { OperationError = OperationError.InternalError }), null);
             }
 
             // The returned handle keeps the cyclic services paused until this method exits by any
             // path, including the early returns and both catch blocks; the hardware-info check
             // above runs before the pause.
-            using var _ = serviceManager.SuspendCyclicServices();
+            using var _ = serviceManager.BeginSuspendingCyclicServices();
 
             try
             {
-                var (status, backupEntry) = await BackupAsync(type, categories, cancellationToken, progressCallBack);
+                var (status, backupEntry) = await CollectBackupAsync(categories, cancellationToken, progressCallBack, type);
 
                 if (!status.IsSuccess)
                 {
@@ -52,7 +52,7 @@ namespace DeviceBackupService.ServiceModel
                 {
                     Logger.Error(HmiCoreUtilsResources.General_CreatingBackupFile);
                     return (OperationResult.Failure(new BackupRestoreStatus
-                        { OperationError = OperationError.BackupError }), null);
+                        { OperationError = OperationError.InternalError }), null);
                 }
 
                 return (status, backupEntry);
@@ -67,25 +67,24 @@ namespace DeviceBackupService.ServiceModel
             {
                 Logger.Error(HmiCoreUtilsResources.General_CreatingBackupFileFailed, ex);
                 return (OperationResult.Failure(new BackupRestoreStatus
-                    { OperationError = OperationError.BackupError }), null);
+                    { OperationError = OperationError.InternalError }), null);
             }
         }
 
-        public async Task<(OperationResult<BackupRestoreStatus> status, IBackupFile file)> Backup(
-            Action<double> progressCallBack = null, string name = null,
-            CancellationToken cancellationToken = default)
+        public async Task<(OperationResult<BackupRestoreStatus> result, IBackupFile backupFile)> CreateFullBackup(
+            CancellationToken cancellationToken, Action<double> progressCallBack, string name = null)
         {
             // A full backup passes every known category key together with BackupType.Full.
             return await CreateBackupByType(progressCallBack, name, BackupType.Full, GetCategories().Select(x => x.Key),
                 cancellationToken);
         }
 
-        public async Task<(OperationResult<BackupRestoreStatus> status, IBackupFile file)> Backup(
-            Action<double> progressCallBack, string name, IEnumerable<string> categories,
-            CancellationToken cancellationToken = default)
+        public async Task<(OperationResult<BackupRestoreStatus> result, IBackupFile backupFile)> CreatePartialBackup(
+            CancellationToken cancellationToken, Action<double> progressCallBack, string name = null,
+            IEnumerable<string> categories = null)
         {
-            // A partial backup uses BackupType.None with only the caller's categories.
-            return await CreateBackupByType(progressCallBack, name, BackupType.None, categories, cancellationToken);
+            // A partial backup uses BackupType.Partial with only the caller's categories.
+            return await CreateBackupByType(progressCallBack, name, BackupType.Partial, categories, cancellationToken);
         }
     }
 }

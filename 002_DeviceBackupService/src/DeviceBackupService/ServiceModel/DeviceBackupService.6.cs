@@ -10,14 +10,10 @@ namespace DeviceBackupService.ServiceModel
     using Contract.Common;
     using Contract.ServiceModel;
     using DeviceIdentificationService.Contract.ServiceModel;
-    using global::TextResources.Contract.ServiceModel;
     using HMI.Core.DeviceAccess;
-    using HMI.Core.DeviceAccess.Config;
     using HMI.Core.Services;
     using HMI.Core.Services.WriteLockService.ServiceModel;
     using HMI.Core.Utils;
-    using HMI.Core.Utils.Extensions;
-    using HMI.Core.Utils.Logging;
 
     /// <summary>
     /// Service to ease the refurbishing of devices. This service can backup a set of settings
@@ -144,7 +140,7 @@ namespace DeviceBackupService.ServiceModel
 
         private async Task<Tuple<RequestStatus, byte[]>> GetDataAsync(Task<Tuple<RequestStatus, byte[]>> requestTask, int timeoutMs)
         {
-            var receivedData = Tuple.Create(RequestStatus.Timeout, new byte[0]);
+            var receivedData = Tuple.Create(RequestStatus.Cancelled, new byte[0]);
 
             // Runs TotalRetriesOnTimeout + 1 attempts. For example, 2 retries means at most 3
             // waits of timeoutMs each, and 0 means a single attempt.
@@ -152,7 +148,7 @@ namespace DeviceBackupService.ServiceModel
             {
                 var (status, data) = await TimeoutTask.Run(requestTask, receivedData, timeoutMs);
 
-                if (status != RequestStatus.Timeout)
+                if (status != RequestStatus.Cancelled)
                 {
                     // Valid data
                     return Tuple.Create(status, data);

@@ -7,7 +7,6 @@ using DeviceBackupService.Contract.ServiceModel;
 using DeviceIdentificationService.Contract.ServiceModel;
 using HMI.Base.Communication;
 using HMI.Core;
-using HMI.Core.Communication;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
 using HMI.Core.Services.WriteLockService.ServiceModel;
@@ -41,7 +40,7 @@ namespace DeviceBackupService.ServiceModel
 
         private async Task<RequestStatus> GetBackupParameterStatusAsync(IEnumerable<IArgument> arguments)
         {
-            var responseTask = deviceCommunication.ReadAsync(arguments, transactionId: Id, activeTransactionIds: ActiveTransactionIds);
+            var responseTask = deviceCommunication.ReadAsync(arguments, MaxAge.None, pluginId: Id, transactionIds: ActiveTransactionIds);
             var responseCode = await responseTask;
 
             return responseCode;
@@ -56,9 +55,9 @@ namespace DeviceBackupService.ServiceModel
 #pragma warning disable 612
                 // Processing is the value returned when the timeout elapses first, so it cannot be
                 // told apart from a real Processing result.
-                var status = await TimeoutTask.Run(responseTask, RequestStatus.Processing, timeoutMs);
+                var status = await TimeoutTask.Run(responseTask, RequestStatus.Cancelled, timeoutMs);
 
-                if (status != RequestStatus.Processing)
+                if (status != RequestStatus.Cancelled)
 #pragma warning restore 612
                 {
                     return status;
@@ -68,7 +67,7 @@ namespace DeviceBackupService.ServiceModel
 #pragma warning disable 612
             // Every attempt timed out, so the caller gets the timeout value rather than an
             // exception.
-            return RequestStatus.Processing;
+            return RequestStatus.Cancelled;
 #pragma warning restore 612
         }
 
@@ -78,10 +77,10 @@ namespace DeviceBackupService.ServiceModel
             // started.
             if (!HasCommunicationLink(parameter))
             {
-                return (RequestStatus.InvalidArguments, default(BackupParameter));
+                return (RequestStatus.NotSupported, default(BackupParameter));
             }
 
-            var (responseCode, value) = await AwaitReadDataAsync(
+            var (responseCode, value) = await GetDataAsync(
                 deviceCommunication.ReadAsync(parameter),
                 ResponseTimeoutMs);
 

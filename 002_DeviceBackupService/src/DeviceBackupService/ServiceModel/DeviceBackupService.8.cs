@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Communication;
 using DeviceBackupService.Contract.Common;
 using DeviceBackupService.Contract.ServiceModel;
-using HMI.Base.Logging;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
 using HMI.Core.Services.WriteLockService.ServiceModel;
@@ -40,20 +39,20 @@ namespace DeviceBackupService.ServiceModel
                 int index = 0;
                 // Cyclic services stay suspended for the whole read loop, and the finally block
                 // releases them even on cancellation or error.
-                pendingDisposable = serviceManager.SuspendCyclicServices();
+                pendingDisposable = serviceManager.BeginSuspendingCyclicServices();
 
                 foreach (var currentParameter in backupFile.DeviceParameters)
                 {
                     if (token.IsCancellationRequested)
                         throw new TaskCanceledException();
 
-                    var(status, parameter) = await ReadParameterAsync(currentParameter.Id);
+                    var(status, parameter) = await ReadAsync(currentParameter.Id);
                     switch (status)
                     {
                         case RequestStatus.Success:
                             parameters.Add(parameter);
                             break;
-                        case RequestStatus.Error:
+                        case RequestStatus.Failure:
                             Logger.Error("ReadParameter failed, operation error.");
 						    // On an Error status the read stops, and the parameters read so far
 						    // are returned inside the failure result.
@@ -81,11 +80,11 @@ namespace DeviceBackupService.ServiceModel
         }
 
         /// <inheritdoc />
-	    public async  Task<OperationResult<BackupRestoreStatus>> WriteParameters(
+	    public async  Task<OperationResult<BackupRestoreStatus>> RestoreBackup(
             IBackupFile backupFile,
-            IEnumerable<string> parametersNotToBackup = null,
-            Action<double> progressCallback = null,
-            CancellationTokenSource cts = null
+            Action<double> progressCallback,
+            CancellationTokenSource cts,
+            IEnumerable<string> parametersNotToBackup = null
         )
 	    {
 	        var wafResult = OperationResult.Canceled();
@@ -94,13 +93,13 @@ namespace DeviceBackupService.ServiceModel
 
             // Only fully compatible backups, or backups with a minor configuration mismatch, may
             // be written to the device.
-            if (compatibilityStatus != CompatibilityStatus.IsCompatible && compatibilityStatus != CompatibilityStatus.MinorConfigurationMismatch)
+            if (compatibilityStatus != CompatibilityStatus.Compatible && compatibilityStatus != CompatibilityStatus.CGProductionNumberMismatch)
             {
                 Logger.Error("Restore parameters failed, backup file has incompatibility");
 
                 return OperationResult.Failure(new BackupRestoreStatus()
                 {
-                    OperationError = OperationError.IncompatibleConfiguration,
+                    OperationError = OperationError.CompatibilityIssue,
                     CompatibilityStatus = backupFile.CompatibilityStatus
                 });
             }
@@ -115,7 +114,7 @@ namespace DeviceBackupService.ServiceModel
 
             // Preparation runs before the try block, so an exception thrown here skips the cleanup
             // in finally.
-            await PrepareAsync();
+            await UpdateAccessRoleAsync();
 
             bool batchOk = false;
             // ChunkSize is the fallback index if ComputeStatusAsync throws before returning one;
@@ -128,7 +127,7 @@ namespace DeviceBackupService.ServiceModel
                 {
                     int processedTotal = 0;
 
-                    (batchOk, batchIndex) = await ComputeStatusAsync(ChunkSize);
+                    (batchOk, batchIndex) = await SetWriteLoginTimeoutOnDevices(ChunkSize);
 
                     var parametersById = MatchBackupParameters(deviceObjectIds, backupFile.DeviceParameters);
                     var objectIds = FilterByCategoryAndAccess(parametersById.Keys, parametersNotToBackup, accessRole);
@@ -143,24 +142,24 @@ namespace DeviceBackupService.ServiceModel
 
                         // A parameter belongs to a batch only when both its batch name and its
                         // device address match.
-                        var batchParameters = parametersById.Where(p => p.Key.BatchName == batch.Name && p.Key.DeviceAddress == batch.UnitAddress.DeviceAddress);
+                        var batchParameters = parametersById.Where(new BatchFilterClosure { Batch = batch }.MatchesBatch);
 
                         var startBatchingResult = await Contract.OnStartRestoringBatch(batch.Name);
                         // A Cancel from the batch hook stops further batches, but the warm start
                         // step and the cleanup in finally still run.
-                        if (startBatchingResult == CustomStepResult.Cancel)
+                        if (startBatchingResult == CustomStepResult.Failure)
                             break;
 
-                        var requestStatus = await WriteParametersAsync(batchParameters.Select(p => p.Value));
-                        if (requestStatus == RequestStatus.Error)
+                        var requestStatus = await WriteSequentiallyWithDelayAsync(batchParameters.Select(p => p.Value));
+                        if (requestStatus == RequestStatus.Failure)
                         {
                             Logger.Error("WriteParameters failed, operation error.");
                             return OperationResult.Failure(new BackupRestoreStatus
                             {
-                                OperationError = OperationError.ConnectionCloseOrCorrupted
+                                OperationError = OperationError.DeviceNotResponding
                             });
                         }
-                        else if (requestStatus == RequestStatus.PartialSuccess)
+                        else if (requestStatus == RequestStatus.Discarded)
                         {
                             var failedPNames = string.Join(", ", batchParameters.Select(p => p.Value.Name));
                             var failedPIDs = string.Join(", ", batchParameters.Select(p => p.Key.ToString()));
@@ -176,7 +175,7 @@ namespace DeviceBackupService.ServiceModel
                         ReportProgress(progressCallback, processedTotal, objectIds.Count());
 
                         var endBatchingResult = await Contract.OnEndRestoringBatch(batch.Name);
-                        if (endBatchingResult == CustomStepResult.Cancel)
+                        if (endBatchingResult == CustomStepResult.Failure)
                             break;
                     }
 
@@ -185,11 +184,11 @@ namespace DeviceBackupService.ServiceModel
                     // far.
                     var wsResult = await Contract.ExecuteWarmStartStep();
 
-                    if (wsResult == CustomStepResult.Cancel)
+                    if (wsResult == CustomStepResult.Failure)
                     {
                         return OperationResult.Failure(new BackupRestoreStatus
                         {
-                            OperationError = OperationError.WarmStartFailed,
+                            OperationError = OperationError.InternalError,
                             FailedParameters = failedParameters
                         });
                     }
@@ -199,7 +198,7 @@ namespace DeviceBackupService.ServiceModel
                     Logger.Warn("Parameter restoring process is cancelled");
                     return OperationResult.Canceled(new BackupRestoreStatus
                     {
-                        OperationError = OperationError.Success
+                        OperationError = OperationError.None
                     });
                 }
                 catch
@@ -207,7 +206,7 @@ namespace DeviceBackupService.ServiceModel
                     Logger.Error("Parameter restoring process has failed");
                     return OperationResult.Failure(new BackupRestoreStatus
                     {
-                        OperationError = OperationError.UnknownError,
+                        OperationError = OperationError.InternalError,
                         FailedParameters = failedParameters
                     });
                 }
@@ -218,13 +217,12 @@ namespace DeviceBackupService.ServiceModel
                 // ComputeStatusAsync call, but only if that call succeeded and the restore was not
                 // cancelled through cts.
                 if (batchOk && !(cts != null && cts.IsCancellationRequested))
-                    await ComputeStatusAsync(batchIndex);
+                    await SetWriteLoginTimeoutOnDevices(batchIndex);
 
                 // Remote write access is disabled on every exit path, including early failure
                 // returns and cancellation.
                 await serviceManager.ExecuteOnService<IWriteLockService>(
-                    async wls =>
-                        await wls.DisableRemoteWrite());
+                    new OperationContext { Owner = this }.CheckWriteLockAsync);
             }
 
             // This is reached when cancellation is requested after the batch loop has completed
@@ -234,14 +232,14 @@ namespace DeviceBackupService.ServiceModel
                 Logger.Warn("Parameter restoring process is cancelled");
                 return OperationResult.Canceled(new BackupRestoreStatus
                 {
-                    OperationError = OperationError.Success
+                    OperationError = OperationError.None
                 });
             }
 
             Logger.Info("Parameters are successfully restored");
             
             return OperationResult.Success(new BackupRestoreStatus{
-                OperationError = OperationError.Success, 
+                OperationError = OperationError.None, 
                 FailedParameters = failedParameters
                 });
         }

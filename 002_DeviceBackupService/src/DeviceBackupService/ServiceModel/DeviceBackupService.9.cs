@@ -32,27 +32,27 @@ namespace DeviceBackupService.ServiceModel
         /// </summary>
         private async Task<RequestStatus> WriteSequentiallyWithDelayAsync(IEnumerable<IBackupParameter> backupParameters)
         {
-            var writeParams = new List<KeyValuePair<IDeviceObjectId, byte[]>>();
+            var writeParams = new List<KeyValuePair<IDeviceObject, byte[]>>();
             foreach (var backupParameter in backupParameters)
             {
                 if (!HasCommunicationLink(backupParameter.Id))
                 {
-                    return RequestStatus.ParameterInvalid;
+                    return RequestStatus.NotSupported;
                 }
 
                 if (backupParameter.Value == null)
                 {
-                    return RequestStatus.ParameterBlockInvalid;
+                    return RequestStatus.NotSupported;
                 }
 
-                writeParams.Add(new KeyValuePair<IDeviceObjectId, byte[]>(backupParameter.Id, backupParameter.Value));
+                writeParams.Add(new KeyValuePair<IDeviceObject, byte[]>(backupParameter.Id, backupParameter.Value));
             }
 
             // Checks stop at the first bad parameter, so nothing is written unless every one has a
             // link and a value. The time limit grows with the count: for 4 parameters at a
             // ResponseTimeoutMs of 500, the block may take 2000 ms.
             var writeRequestStatus =
-                await AwaitStatusAsync(DeviceCommunicationExtensions.WriteAsync(deviceCommunication, writeParams, Id), ResponseTimeoutMs * writeParams.Count());
+                await GetBackupParameterStatusWithRetriesAsync(DeviceCommunicationExtensions.WriteAsync(deviceCommunication, writeParams, Id), ResponseTimeoutMs * writeParams.Count());
 
             return writeRequestStatus;
         }
@@ -66,16 +66,16 @@ namespace DeviceBackupService.ServiceModel
         {
             if (!HasCommunicationLink(backupParameter.Id))
             {
-                return RequestStatus.ParameterInvalid;
+                return RequestStatus.NotSupported;
             }
 
             if (backupParameter.Value == null)
             {
-                return RequestStatus.ParameterBlockInvalid;
+                return RequestStatus.NotSupported;
             }
 
             var writeRequestStatus =
-                await AwaitStatusAsync(DeviceCommunicationExtensions.WriteAsync(deviceCommunication, backupParameter.Id, backupParameter.Value, Id), ResponseTimeoutMs);
+                await GetBackupParameterStatusWithRetriesAsync(DeviceCommunicationExtensions.WriteAsync(deviceCommunication, backupParameter.Id, backupParameter.Value, Id), ResponseTimeoutMs);
 
             return writeRequestStatus;
         }

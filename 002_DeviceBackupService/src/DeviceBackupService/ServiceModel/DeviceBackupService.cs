@@ -1,9 +1,7 @@
 using DeviceBackupService.Contract.Common;
 using DeviceBackupService.Contract.ServiceModel;
 using DeviceBackupService.Internationalization;
-using DeviceMetaInfo.Contract.ServiceModel;
 using HMI.Core;
-using HMI.Core.Enums;
 using HMI.Core.IoCContainer;
 using HMI.Core.Services;
 using HMI.Core.Utils;
@@ -14,6 +12,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using De.Jaldeto.DeviceBackup;
+using DeviceIdentificationService.Contract.ServiceModel;
 using HMI.Core.DeviceAccess;
 
 namespace DeviceBackupService.ServiceModel
@@ -59,13 +58,13 @@ namespace DeviceBackupService.ServiceModel
 
 		private async Task<RequestStatus> RunBackupOperation(IEnumerable<IArgument> args)
 		{
-			return await Contract.ReadDeviceQuery((ushort)ParameterReadingAccessLevel.Read);
+			return await GetBackupParameterStatusAsync(args);
 		}
 
 		private async Task<RequestStatus> RunRestoreOperation(IEnumerable<IArgument> args)
 		{
 
-			return await Contract.WriteConfigurations((ushort)ParameterReadingAccessLevel.Write);
+			return await WriteWithDelayAsync(args);
 		}
 
 		private string GetLocalizedText(string aslCategory)
@@ -75,48 +74,15 @@ namespace DeviceBackupService.ServiceModel
 			return Resources.GetResource("Restore" + aslCategory.Replace("ReadAccessLevel", ""));
 		}
 		
-		protected async Task<BackupEntryHeader> GetDeviceHwInfo()
-		{
-			var getDevicetype = await serviceManager.GetService<ISensorTypeIdentificationService>()
-				.GetSensorType(await Context.DeviceAccess.DeviceCommunication.ReadElectronicSerialNumber(), true);
-
-			if (!getDevicetype.Success)
-			{
-				// An unidentified sensor yields a header with an empty system name and zeroed type
-				// fields rather than failing.
-				return new BackupEntryHeader("")
-				{
-					DeviceSTypeId = 0,
-					DeviceHwType = 0,
-					DeviceVersionInfo = 0
-				};
-			}
-
-			return new BackupEntryHeader(Context.SystemName)
-			{
-				DeviceSTypeId = getDevicetype.Result.STypeId,
-				DeviceHwType = getDevicetype.Result.SType?.HardwareVersion ?? 0,
-				DeviceVersionInfo = getDevicetype.Result.SType?.VersionInfo ?? 0,
-				DeviceEsn = getDevicetype.Result.ElectronicSerialNumber
-			};
-		}
-		
 		private async Task<(bool Success, string ElectronicRevision)> ValidateBackupAsync()
 		{
-			var esn = await deviceCommunication.ReadElectronicSerialNumber();
+			var (hwRead, hwIdentification) = await serviceManager.ExecuteOnService<IDeviceInfo, (bool, HwIdentificationData)>(deviceInfo => deviceInfo.ReadHwIdentification());
+			var esn = hwRead ? hwIdentification?.SerialNumber : null;
 			// A missing or blank serial number fails validation; an unknown sensor type still
 			// passes with a null revision.
 			if (string.IsNullOrWhiteSpace(esn)) return (false, null);
 
-			string electronicRevision = null;
-
-			var sensorTypeIdentification = serviceManager?.GetService<ISensorTypeIdentificationService>();
-
-			var result = await sensorTypeIdentification.GetSensorType(esn);
-			if (result.Success)
-			{
-				electronicRevision = result.Result?.SType?.Name;
-			}
+			string electronicRevision = hwIdentification.ElectronicRevision;
 			return (true, electronicRevision);
 		}
 
@@ -135,7 +101,7 @@ namespace DeviceBackupService.ServiceModel
 			}
 			catch (Exception ex)
 			{
-				Logger.Error("Error while loading DeviceBackup : " + ex.Message, methodName: nameof(InitializeParametersMetaInfo), sourceLineNumber: 133);
+				Logger.Error("Error while loading DeviceBackup : " + ex.Message, null, nameof(InitializeParametersMetaInfo), 133);
 			}
 
 			deviceObjectIds = new List<Communication.BaseDeviceObjectId>();
@@ -143,7 +109,7 @@ namespace DeviceBackupService.ServiceModel
 			{
 				// Parameter ids come only from a successfully parsed backup definition; if parsing
 				// failed, the list stays empty and no categories are offered.
-				deviceObjectIds = backup.Parameters.Select(p=> new Communication.BaseDeviceObjectId(p.Definition, p.ElementIndex)).ToList();
+				deviceObjectIds = backup.Parameters.Select(Proto.ObjectIdMapper.MapFromProto).Where(id => id != null).ToList();
 			}
 
 			categories = new HashSet<string>();
@@ -178,59 +144,12 @@ namespace DeviceBackupService.ServiceModel
 
 		public async Task<IEnumerable<IBackupFile>> GetBackupFileEntries()
 		{
-			var sensorTypeIdentification = serviceManager?.GetService<ISensorTypeIdentificationService>();
-			var currentSensorVersion = await Contract.GetSensorVersionMetaData(Context.DeviceAccess);
-			string electronicRevision = null;
-			// Returns null, not an empty list, when no sensor version was read or the sensor type
-			// cannot be identified.
-			if (currentSensorVersion.CurrentReadSensorVersion != null)
-			{
-				var result = await sensorTypeIdentification
-					.GetSensorType(await Context.DeviceAccess.DeviceCommunication.ReadElectronicSerialNumber());
-				if (result.Success)
-				{
-					electronicRevision = result.Result?.SType?.Name;
-					var deviceHwInfo = await GetDeviceHwInfo();
-
-					return await Contract
-						.GetBackupFileEntries();
-				}
-			}
-			return null;
+			return await GetAvailableBackupFiles();
 		}
 		
 		public async Task<OperationResult<IEnumerable<IBackupParameter>>> ReadParametersFromDevice(IBackupFile backupFile, CancellationToken stopRead, Action<double> progressCallback)
 		{
-			if (await InitializeContractPropertiesBeforeAction(stopRead))
-			{
-				// When this context already holds the device lock, the read runs directly and the
-				// lock is left with its current owner instead of being requested and released
-				// here.
-				if (Context.DeviceLocker.IsLocked(Context.LockId))
-					return await Task<OperationResult<IEnumerable<IBackupParameter>>>.Run(() => Contract.ReadDataByIdsFromDevice(backupFile, stopRead, progressCallback, OperationType.DeviceLockingSingleRead, deviceCommunication));
-				
-				// WaitTillFree blocks until the lock is free; a refusal is reported as a message
-				// timeout.
-				var deviceResult = await Context.DeviceLocker.RequestDevice(DeviceLockingOption.WaitTillFree, Context.LockId);
-				if (!deviceResult.Granted)
-				{
-					return OperationResult<IEnumerable<IBackupParameter>>.CreateFailureResult((int)ComFailureCodes.MessageTimeOut, ErrorCode.MessageTimeOut, "");
-				}
-				
-				try
-				{
-					return await Task<OperationResult<IEnumerable<IBackupParameter>>>.Run(() => Contract.ReadDataByIdsFromDevice(backupFile, stopRead, progressCallback, OperationType.DeviceLockingSingleRead, deviceCommunication));
-				}
-				finally
-				{
-					// Releases only the lock taken above, even when the read throws or is
-					// cancelled.
-					Context.DeviceLocker.ReleaseDevice(Context.LockId);
-				}
-			}
-
-			// Reached when the contract properties could not be initialized before the read.
-			return OperationResult<IEnumerable<IBackupParameter>>.CreateFailureResult((int)ComFailureCodes.CommunicationError, ErrorCode.CommunicationError, "");
+			return await ReadParameters(backupFile, progressCallback, stopRead);
 		}
 	}
 }

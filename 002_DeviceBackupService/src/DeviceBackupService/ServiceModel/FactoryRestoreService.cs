@@ -48,14 +48,14 @@ namespace DeviceBackupService.ServiceModel
 						if (response.StatusCode == HttpStatusCode.NotFound)
 						{
 							base.Logger.Error("Missing uploaded detailed backup", null);
-							return new Tuple<OperationResult<FactoreRestoreStatus>, byte[]>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.MissingBackupFile), null);
+							return new Tuple<OperationResult<FactoreRestoreStatus>, byte[]>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.BadSerial), null);
 						}
 					}
 					else
 					{
 						byte[] item = await response.Content.ReadAsByteArrayAsync();
 						base.Logger.Info("Reading uploaded detailed backup successful");
-						return new Tuple<OperationResult<FactoreRestoreStatus>, byte[]>(OperationResult.Success(FactoreRestoreStatus.Ok), item);
+						return new Tuple<OperationResult<FactoreRestoreStatus>, byte[]>(OperationResult.Success(FactoreRestoreStatus.None), item);
 					}
 				}
 				catch (Exception ex)
@@ -63,7 +63,7 @@ namespace DeviceBackupService.ServiceModel
 					base.Logger.Error("Failed to read detailed backup", ex);
 				}
 			}
-			return new Tuple<OperationResult<FactoreRestoreStatus>, byte[]>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.GeneralError), null);
+			return new Tuple<OperationResult<FactoreRestoreStatus>, byte[]>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), null);
 		}
 
 		public async Task<ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>> FactoryRestore(string packageName, Action<double> progressCallback)
@@ -87,12 +87,12 @@ namespace DeviceBackupService.ServiceModel
 			catch (Exception ex)
 			{
 				base.Logger.Error("Failed to parse the detailed backup", ex);
-				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.GeneralError), list);
+				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
 			}
-			if (await TimeoutTask.Run(deviceCommunication.WriteAsync(new IArgument[] { base.Contract.CopyParameterBlock }, Id), RequestStatus.Failed, WriteTimeoutMs) != RequestStatus.Ok)
+			if (await TimeoutTask.Run(deviceCommunication.WriteAsync(new IArgument[] { base.Contract.CopyParameterBlock }, Id), RequestStatus.Failure, WriteTimeoutMs) != RequestStatus.Success)
 			{
 				base.Logger.Error("CopyParameterBlock failed on enabling parameter writing", null);
-				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.GeneralError), list);
+				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
 			}
 			int num = 0;
 			foreach (PickPacket current in obj.Entries)
@@ -103,12 +103,12 @@ namespace DeviceBackupService.ServiceModel
 					SubNo = (uint)current.MessageType
 				};
 				RequestStatus requestStatus = await deviceCommunication.WriteAsync(id, current.Payload, Id);
-				if (requestStatus == RequestStatus.Aborted)
+				if (requestStatus == RequestStatus.Cancelled)
 				{
 					base.Logger.Error("SetClear can not be executed", null);
-					return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.GeneralError), list);
+					return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
 				}
-				if (requestStatus == RequestStatus.Failed)
+				if (requestStatus == RequestStatus.Failure)
 				{
 					base.Logger.Warn("SetClear Data failed " + current.ToString());
 					list.Add(current.ToString());
@@ -116,13 +116,13 @@ namespace DeviceBackupService.ServiceModel
 				progressCallback?.Invoke(100.0 * (double)(num + 1) / (double)obj.Entries.Count);
 				num++;
 			}
-			if (await TimeoutTask.Run(deviceCommunication.WriteAsync(new IArgument[] { base.Contract.Warmstart }, Id), RequestStatus.Failed, WriteTimeoutMs) != RequestStatus.Ok)
+			if (await TimeoutTask.Run(deviceCommunication.WriteAsync(new IArgument[] { base.Contract.Warmstart }, Id), RequestStatus.Failure, WriteTimeoutMs) != RequestStatus.Success)
 			{
 				base.Logger.Error("Send Warmstart failed", null);
-				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.GeneralError), list);
+				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
 			}
 			base.Logger.Info("Executed Parameterset copy, Restart initiated");
-			return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Success(FactoreRestoreStatus.Ok), list);
+			return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Success(FactoreRestoreStatus.None), list);
 		}
 
 		public AccessRole GetFactoryRestoreRequiredAccessLevel()

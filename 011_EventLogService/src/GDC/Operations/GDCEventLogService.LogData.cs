@@ -1,3 +1,5 @@
+using System;
+
 namespace EventLog.Service.GDC.Operations;
 
 /// <summary>

@@ -50,9 +50,9 @@ namespace EventLog.Service.GDC.Operations
         {
             var logs = new List<LogData>();
             var isLastOperationCanceled = false;
-            var (readResult, lastLogs) = await ReadEntryAsync(ServiceContract.ReadLastLogEntry, DesignatorType.ReadLastLog, cancellationToken);
+            var (readResult, lastLogs) = await ReadEntryAsync(ServiceContract.ReadLastLogEntry, DesignatorType.Last, cancellationToken);
             var readStatus = readResult.Status;
-            if (readStatus == OperationStatus.Failure)
+            if (readStatus == RequestStatus.Failure)
             {
                 Logger.Info("ReadLastLogPropertiesHandler", "ReadLogEntries", 53);
                 // Task.Delay takes milliseconds: -1 waits forever and other negative values throw.
@@ -61,14 +61,14 @@ namespace EventLog.Service.GDC.Operations
                 {
                     await Task.Delay(_delayForFailedTransaction);
                 }
-                return (OperationResult.Failure<EventLogStatus>(EventLogStatus.NoLogsFound), lastLogs, true);
+                return (OperationResult.Failure<EventLogStatus>(EventLogStatus.NoLogs), lastLogs, true);
             }
             // ReadEntryAsync uses Error to signal cancellation, so this branch returns Canceled
             // with the flag false.
-            if (readStatus == OperationStatus.Error)
+            if (readStatus == RequestStatus.Cancelled)
             {
                 Logger.Debug("Reading the last log entry was canceled.", "ReadLogEntries", 59, "ReadLastLogPropertiesHandler");
-                return (OperationResult.Canceled<EventLogStatus>(EventLogStatus.OperationCancelled), lastLogs, false);
+                return (OperationResult.Canceled<EventLogStatus>(EventLogStatus.CommunicationError), lastLogs, false);
             }
             // A successful read always yields exactly one entry.
             logs.Add(lastLogs.FirstOrDefault());
@@ -80,7 +80,7 @@ namespace EventLog.Service.GDC.Operations
                 logs.AddRange(previousLogs);
                 isLastOperationCanceled = previousCanceled;
             }
-            var resultTuple = previousResult.IsFailedOrCanceled ? OperationResult.Failure<EventLogStatus>(EventLogStatus.OperationCancelled) : OperationResult.Success(EventLogStatus.None);
+            var resultTuple = previousResult.IsFailedOrCanceled ? OperationResult.Failure<EventLogStatus>(EventLogStatus.CommunicationError) : OperationResult.Success(EventLogStatus.None);
             return (resultTuple, logs, isLastOperationCanceled);
         }
 
@@ -91,10 +91,10 @@ namespace EventLog.Service.GDC.Operations
             // covers a count of zero or less. Only earlier entries are read here, without reading
             // the newest one first.
             var resultTuple = logs.Count() == 0
-                ? OperationResult.Failure<EventLogStatus>(EventLogStatus.NoLogsFound)
+                ? OperationResult.Failure<EventLogStatus>(EventLogStatus.NoLogs)
                 : logResult.IsSuccess
                     ? OperationResult.Success(EventLogStatus.None)
-                    : OperationResult.Failure<EventLogStatus>(EventLogStatus.OperationCancelled);
+                    : OperationResult.Failure<EventLogStatus>(EventLogStatus.CommunicationError);
             return (resultTuple, logs, isLastOperationCanceled);
         }
 
@@ -108,14 +108,14 @@ namespace EventLog.Service.GDC.Operations
             var isLastReadCanceled = false;
             while (operationResult.IsSuccess && logs.Count() < numberOfLogEntriesToRead)
             {
-                var (readResult, readLogs) = await ReadEntryAsync(ServiceContract.ReadPreviousLogEntry, DesignatorType.ReadPreviousLog, cancellationToken);
+                var (readResult, readLogs) = await ReadEntryAsync(ServiceContract.ReadPreviousLogEntry, DesignatorType.Previous, cancellationToken);
                 operationResult.Status = readResult.Status;
                 if (operationResult.IsFailedOrCanceled)
                 {
                     // The status is reset to Success, so entries collected before the stop are
                     // kept, and the flag records the early stop. Failure and cancellation are not
                     // told apart here.
-                    operationResult.Status = OperationStatus.Success;
+                    operationResult.Status = RequestStatus.Success;
                     isLastReadCanceled = true;
                     break;
                 }
@@ -125,19 +125,19 @@ namespace EventLog.Service.GDC.Operations
                 }
             }
             IEnumerable<LogData> result = logs;
-            if (operationResult.Status != OperationStatus.Success)
+            if (operationResult.Status != RequestStatus.Success)
             {
                 result = new List<LogData>();
                 Logger.Error("An error occurred while reading the previous log entries.", null, "ReadLastLogEntries", 121);
             }
-            var resultTuple = operationResult.IsFailedOrCanceled ? OperationResult.Failure<EventLogStatus>(EventLogStatus.OperationCancelled) : OperationResult.Success(EventLogStatus.None);
+            var resultTuple = operationResult.IsFailedOrCanceled ? OperationResult.Failure<EventLogStatus>(EventLogStatus.CommunicationError) : OperationResult.Success(EventLogStatus.None);
             return (resultTuple, result, isLastReadCanceled);
         }
 
         private async Task<(OperationResult, IEnumerable<LogData>)> ReadEntryAsync(IArgument argument, DesignatorType designatorType, CancellationToken cancellationToken)
         {
             // Every path below overwrites this initial status.
-            var operationResult = new OperationResult(RequestStatus.ArgumentNotImplemented);
+            var operationResult = new OperationResult(RequestStatus.NotSupported);
             // The trigger argument goes first. After a successful read, the entry is built from
             // the Value of the same contract arguments for this designator.
             IArgument[] arguments =
@@ -157,17 +157,17 @@ namespace EventLog.Service.GDC.Operations
             };
             if (cancellationToken.IsCancellationRequested)
             {
-                operationResult.Status = OperationStatus.Error;
+                operationResult.Status = RequestStatus.Cancelled;
                 return (operationResult, null);
             }
             var requestStatus = await DeviceAccess.DeviceCommunication.ReadAsync(arguments, -1, DeviceName, _tags);
             // A result that arrives after cancellation is discarded.
             if (cancellationToken.IsCancellationRequested)
             {
-                operationResult.Status = OperationStatus.Error;
+                operationResult.Status = RequestStatus.Cancelled;
                 return (operationResult, null);
             }
-            operationResult.Status = requestStatus == RequestStatus.Success ? OperationStatus.Success : OperationStatus.Failure;
+            operationResult.Status = requestStatus == RequestStatus.Success ? RequestStatus.Success : RequestStatus.Failure;
             var logs = new List<LogData>();
             if (operationResult.IsSuccess)
             {

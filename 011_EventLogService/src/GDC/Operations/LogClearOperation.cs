@@ -3,6 +3,7 @@ using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Utils;
 using LogLibrary;
+using System.Threading.Tasks;
 
 namespace EventLog.Service.GDC.Operations;
 
@@ -82,7 +83,7 @@ internal class LogClearOperation
 
         // Only Error is logged. Every status, including Error, is still returned to the caller
         // inside the OperationResult.
-        if (result == RequestStatus.Error)
+        if (result == RequestStatus.Failure)
         {
             Logger.Error("Error during write request in ExecuteClearCmdAsync", null, "GDCEventLogService", 33);
         }

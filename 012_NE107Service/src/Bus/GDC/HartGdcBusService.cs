@@ -8,6 +8,7 @@ using HMI.Core.Services;
 using HMI.Core.Utils;
 using NE107.Lib.Bus.HART;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using NE107.Service.Contract.Bus.GDC;
 
 namespace NE107.Service.Bus.GDC;
@@ -38,12 +39,12 @@ internal class HartGdcBusService : NE107ServiceBase
         if (Contract.CommunicationFlag != null && !isBusy)
             arguments.Add(Contract.CommunicationFlag);
         var status = await DeviceCommunication.ReadAsync(arguments, -1, Id, ActiveTransactionIds);
-        if (status != RequestStatus.Completed)
+        if (status != RequestStatus.Success)
             return OperationResult.Failure<StatusInfo>(null);
         IEnumerable<Tuple<ulong, IArgument>> groupArguments = null;
         // Only a serial bus with a non-GDC mapping gets its HART mapping converted to GDC form.
         // Every other case uses the device text as read.
-        string mapping = Context.CommunicationBus == HMI.Base.Communication.BusType.Serial && !statusInfo.IsGDCMapping
+        string mapping = Context.CommunicationBus == HMI.Base.Communication.BusType.HART && !statusInfo.IsGDCMapping
             ? ConversionHART.ConvertMappingHART2GDC(hartContract.StatusMapping.Value)
             : hartContract.StatusMapping.Value;
         // Group arguments are built only when the mapping is accepted and the group status yields
@@ -55,7 +56,7 @@ internal class HartGdcBusService : NE107ServiceBase
         // With no raised group the second read is skipped and the status is returned as it stands.
         if (groupArguments.Any())
         {
-            if (await DeviceCommunication.ReadAsync(groupArguments.Select(entry => entry.Item2), -1, Id, ActiveTransactionIds) != RequestStatus.Completed)
+            if (await DeviceCommunication.ReadAsync(groupArguments.Select(entry => entry.Item2), -1, Id, ActiveTransactionIds) != RequestStatus.Success)
                 return OperationResult.Failure<StatusInfo>(null);
             // The first group detail that is rejected fails the whole read.
             foreach (var entry in groupArguments)
@@ -78,7 +79,7 @@ internal class HartGdcBusService : NE107ServiceBase
             // waits before returning.
             if (hartContract.ApplyDelayForBroadcastCommand)
                 await Task.Delay(ResetDelayMs);
-            if (status == RequestStatus.Failed)
+            if (status == RequestStatus.Failure)
             {
                 Logger.Error("", null);
             }
@@ -86,14 +87,14 @@ internal class HartGdcBusService : NE107ServiceBase
         }
         // Without a reset argument nothing is written and the result is Failed.
         Logger.Error("", null);
-        return new OperationResult(RequestStatus.Failed);
+        return new OperationResult(RequestStatus.Failure);
     }
     public override async Task<OperationResult> SaveMapping(StatusInfo statusInfo)
     {
         string mapping = statusInfo.GetMapping(true);
         // The mapping is turned back into HART form under the same bus condition, before it is
         // written.
-        if (Context.CommunicationBus == HMI.Base.Communication.BusType.Serial && !Contract.Config.IsGDCMapping)
+        if (Context.CommunicationBus == HMI.Base.Communication.BusType.HART && !Contract.Config.IsGDCMapping)
         {
             mapping = ConversionHART.ConvertMappingGDC2HART(mapping);
         }

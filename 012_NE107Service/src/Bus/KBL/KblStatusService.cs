@@ -64,7 +64,7 @@ namespace NE107.Service.Bus.KBL
                 if (!bit.Item2)
                     continue;
 
-                var matchingEvent = events.FirstOrDefault(evt => evt.Id == bit.Item1);
+                var matchingEvent = events.FirstOrDefault(evt => evt.Id == (ulong)bit.Item1);
                 if (matchingEvent != null)
                     matchingEvent.Raised = true;
             }
@@ -91,7 +91,7 @@ namespace NE107.Service.Bus.KBL
             // Each byte takes two hex digits, so an odd length throws, and a non-hex pair makes
             // Convert.ToByte throw. An empty string yields no bits.
             if ((hex.Length % 2) > 0)
-                throw new ArgumentException(ResourceStrings.GetString(12208));
+                throw new ArgumentException(ResourceStrings.LookupString(12208));
 
             byte[] bytes = new byte[hex.Length / 2];
             for (int index = 0; index < bytes.Length; index++)
@@ -149,7 +149,7 @@ namespace NE107.Service.Bus.KBL
 
             // When no group is writable, nothing is sent and the call throws instead.
             if (arguments.Count <= 0)
-                throw new InvalidOperationException(ResourceStrings.GetString(12179));
+                throw new InvalidOperationException(ResourceStrings.LookupString(12179));
 
             RequestStatus status = await this.DeviceCommunication.WriteAsync(arguments, this.Id, this.ActiveTransactionIds, false);
             if (status != RequestStatus.Success)

@@ -28,7 +28,7 @@ namespace NE107.Service.Bus.PB
         /// </summary>
         /// <param name="context">Context to act within.</param>
         /// <param name="functionality">Functionality this instance serves.</param>
-        public ProfibusService(IContext context, ServiceFunctionality functionality = ServiceFunctionality.MASTER) : base(context, functionality)
+        public ProfibusService(IContext context, ServiceFunctionality functionality = default) : base(context, functionality)
         {
             // This is null when the base contract is not a Profibus contract.
             Contract = base.Contract as IProfibusNE107ServiceContract;
@@ -93,7 +93,7 @@ namespace NE107.Service.Bus.PB
         /// <inheritdoc/>
         public override async Task<OperationResult<StatusInfo>> ReadStatusData()
         {
-            RequestStatus requestResult = RequestStatus.UNKNOWN;
+            RequestStatus requestResult = RequestStatus.Failure;
 
             StatusInfo retVal = GetContractData();
 
@@ -111,12 +111,12 @@ namespace NE107.Service.Bus.PB
             // The first request fetches the status type on its own, because it decides which
             // mapping argument the second request must read.
             requestResult = await DeviceCommunication.ReadAsync(
-                data: args,
-                parallelQueryCount: -1,
-                serviceId: Id,
-                currentProcessIds: ActiveTransactionIds);
+                args,
+                -1,
+                Id,
+                ActiveTransactionIds);
 
-            if (requestResult != RequestStatus.SUCCESS)
+            if (requestResult != RequestStatus.Success)
             {
                 return OperationResult.Failure<StatusInfo>();
             }
@@ -141,12 +141,12 @@ namespace NE107.Service.Bus.PB
             args.AddRange(GetDetailedGroupStatus());
 
             requestResult = await DeviceCommunication.ReadAsync(
-                data: args,
-                parallelQueryCount: -1,
-                serviceId: Id,
-                currentProcessIds: ActiveTransactionIds);
+                args,
+                -1,
+                Id,
+                ActiveTransactionIds);
 
-            if (requestResult != RequestStatus.SUCCESS)
+            if (requestResult != RequestStatus.Success)
             {
                 return OperationResult.Failure<StatusInfo>();
             }
@@ -166,7 +166,7 @@ namespace NE107.Service.Bus.PB
             string completeEventStatus = GetDetailedGroupStatusCVS();
 
             //extact the response data from each EventGroup
-            foreach (EventGroup eventGroup in retVal.GetEventGroups(evenNotConfigured: false, evenNotChecked: true))
+            foreach (EventGroup eventGroup in retVal.GetEventGroups(false, true))
             {
                 if (eventGroup is null) continue;
                 ulong eventGroupMask = eventGroup.Id;
@@ -217,7 +217,7 @@ namespace NE107.Service.Bus.PB
                     }
                 }
 
-                retVal.Value = mask.ToString(ResourceStrings.GetString(12214));
+                retVal.Value = mask.ToString(ResourceStrings.LookupString(12214));
             }
 
             return retVal;
@@ -257,7 +257,7 @@ namespace NE107.Service.Bus.PB
             CurrentMapping.Value = profibusMapping;
 
             // Save filtered events
-            foreach (var eventGroup in status.GetEventGroups(evenNotConfigured: false, evenNotChecked: true))
+            foreach (var eventGroup in status.GetEventGroups(false, true))
             {
                 if (eventGroup is null) continue;
                 IArgument? argGroupStatus = PrepareFilteredGroup(eventGroup);
@@ -270,11 +270,17 @@ namespace NE107.Service.Bus.PB
 
             // The mapping and all filters are sent in one write request.
             RequestStatus requestResult = await DeviceCommunication.WriteAsync(
-                data: args,
-                serviceId: Id,
-                currentProcessIds: ActiveTransactionIds);
+                args,
+                Id,
+                ActiveTransactionIds);
 
             return new OperationResult(requestResult);
+        }
+
+        /// <inheritdoc/>
+        public override Task<OperationResult> ResetErrors()
+        {
+            throw new NotImplementedException();
         }
     }
 }

@@ -1,7 +1,5 @@
 using CurrentOutputService.Contract.ServiceModel.Chart;
 
-using HMI.Core.Assertions;
-
 using System;
 using System.Collections.Generic;
 
@@ -67,7 +65,7 @@ namespace CurrentOutputService.ServiceModel.Chart
             {
                 // Bipolar symmetric mirrors the curve: negative x uses the current of its absolute
                 // value.
-                var isBipolar = _inputParams.Polarity == Polarity.BipolarSymmetric;
+                var isBipolar = _inputParams.Polarity == Polarity.AbsoluteValue;
                 var newPoint = new ChartPoint(x,
                     CalculateLinearValue(isBipolar ? Math.Abs(x) : x, isBipolar)); //Positiv if bipolar
                 // Order matters: the cutoff value is then clamped to CurrentMin and CurrentMax, so
@@ -88,7 +86,7 @@ namespace CurrentOutputService.ServiceModel.Chart
         internal (double, double) GetBounds()
         {
             var polarity = _inputParams.Polarity;
-            return (polarity == Polarity.BipolarSymmetric ? -MaxX : MinX, //If bipolar, inverse of MaxX
+            return (polarity == Polarity.AbsoluteValue ? -MaxX : MinX, //If bipolar, inverse of MaxX
                 MaxX);
         }
 
@@ -130,23 +128,23 @@ namespace CurrentOutputService.ServiceModel.Chart
 
         private void ApplyBipolarRange(ChartPoint chartPoint, Polarity polarity)
         {
-            if (polarity != Polarity.Unipolar && polarity != Polarity.Bipolar)
+            if (polarity != Polarity.Positive && polarity != Polarity.Negative)
             {
                 return;
             }
 
-            if (polarity == Polarity.Unipolar)
+            if (polarity == Polarity.Positive)
             {
                 if (chartPoint.X <= 0)
                 {
-                    chartPoint.Y = CalculateLinearValue(polarity == Polarity.BipolarSymmetric);
+                    chartPoint.Y = CalculateLinearValue(polarity == Polarity.AbsoluteValue);
                 }
             }
             else
             {
                 if (chartPoint.X >= 0)
                 {
-                    chartPoint.Y = CalculateLinearValue(polarity == Polarity.BipolarSymmetric);
+                    chartPoint.Y = CalculateLinearValue(polarity == Polarity.AbsoluteValue);
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace CurrentOutputService.ServiceModel.Parameters
         /// </summary>
         public static global::CurrentOutputService.Contract.ServiceModel.Parameters.ITerminalParams FromArgs(
             CurrentOutputService.Contract.GDC.ICurrentOutputArgs args,
-            global::HMI.Base.Logging.ILogger logger)
+            global::LogLibrary.ILogger logger)
         {
             // Both range ends are needed because the minimum and maximum measurement values are
             // built unconditionally below.
@@ -59,7 +59,7 @@ namespace CurrentOutputService.ServiceModel.Parameters
             result.CurrentMax20 = GetParam(args.CurrentMax20, ref result);
             // Polarity is looked up as an int parameter; if the stored entry has another type, the
             // cast gives null.
-            result.Polarity = GetParam<int>(args.Polarity, ref result);
+            result.Polarity = GetParam<int>(args.Polarity as global::HMI.Core.TypedArgument<int>, ref result);
             result.Limitation = GetParam(args.LimitationThreshold, ref result);
             result.LimitationHysteresis = GetParam(args.LimitationHysteresis, ref result);
             result.LowFlowCutoff = GetParam(args.LFCThreshold, ref result);

@@ -51,12 +51,14 @@ namespace DeviceIdentificationService.Service.DeviceIdentification
                 // The slot is added before the read so that index i always exists; on failure it
                 // stays null, marking which object failed.
                 receivedDataGdc.Add(null);
-                var readResult = await this.deviceCommunication.ReadAsync(id);
+                var completion = new TaskCompletionSource<(RequestStatus, byte[])>();
+                this.deviceCommunication.ReadAsync(id, (data, status) => completion.TrySetResult((status, data)));
+                var readResult = await completion.Task;
                 var (requestStatus, dataBytes) = readResult;
 
-                // Any status other than Finished counts as a communication error for the whole
+                // Any status other than Success counts as a communication error for the whole
                 // request.
-                if (requestStatus == RequestStatus.Finished)
+                if (requestStatus == RequestStatus.Success)
                 {
                     receivedDataGdc[i] = dataBytes;
                 }

@@ -4,5 +4,11 @@ public enum SimulationStatus
 {
     NotAvailable,
     Active,
-    Inactive
+    Inactive,
+    Unknown,
+    Enabled,
+    Disabled,
+    ActivationPossible,
+    ActivationNotPossible,
+    AllSimulationsStopped
 }

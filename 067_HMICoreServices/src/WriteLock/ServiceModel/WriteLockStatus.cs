@@ -20,5 +20,13 @@ namespace HMI.Core.Services.WriteLock.ServiceModel
         FailureAnotherInterfaceLoggedIn,
         [Base.Localization.Module(Core.Services.WriteLockService.LocalizationModule.LocalizationModule.Name)]
         NotSupported,
+        [Base.Localization.Module(Core.Services.WriteLockService.LocalizationModule.LocalizationModule.Name)]
+        Succeeded,
+        [Base.Localization.Module(Core.Services.WriteLockService.LocalizationModule.LocalizationModule.Name)]
+        Failed,
+        [Base.Localization.Module(Core.Services.WriteLockService.LocalizationModule.LocalizationModule.Name)]
+        WrongPassword,
+        [Base.Localization.Module(Core.Services.WriteLockService.LocalizationModule.LocalizationModule.Name)]
+        WrongPasswordFormat,
     }
 }

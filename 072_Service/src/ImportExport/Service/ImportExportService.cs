@@ -1,7 +1,5 @@
 using HMI.Core;
-using HMI.Core.Communication;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Internationalization;
 using HMI.Core.IoCContainer;
 using HMI.Core.Services;
 using HMI.Core.Utils;
@@ -10,18 +8,14 @@ using ImportExport.Service.API;
 using ImportExport.Service.Contract.Common;
 using ImportExport.Service.Exporters;
 using ImportExport.Service.Internationalization;
-using ImportExport.Service.LevelSpecific;
-using Level.ImportExport.Service;
 using LevelBasicWizardsServices.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using HMI.RecordingLib.Recording;
-using HMI.LogLibrary;
 using BasicWizardService.Contract.ServiceModel;
 using BasicWizardService.Contract.Hmi;
-using ImportExport.Service.Contract.Common.Block;
 using HMI.Core.Services.Measurements;
 using HMI.Core.Services.Events.Measurements;
 
@@ -46,19 +40,19 @@ namespace ImportExport.Service
 
         private readonly IList<BlockType> defaultImportableBlocks = new List<BlockType>()
         {
-            BlockType.SingleShotSettings,
-            BlockType.ContinuousSettings
+            BlockType.Configuration,
+            BlockType.ConversionTable
         };
         private readonly IList<BlockType> defaultExportableBlocks = new List<BlockType>()
         {
-            BlockType.SingleShotSettings,
-            BlockType.ContinuousSettings
+            BlockType.Configuration,
+            BlockType.ConversionTable
         };
         private readonly IList<PageContract> _pages = new List<PageContract>();
         private readonly IEnumerable<BlockType> importableBlocks = new List<BlockType>();
         private readonly IEnumerable<BlockType> exportableBlocks = new List<BlockType>();
 
-        public ImportExportService(IContext context) : base(context, ServiceFunctionality.Recording)
+        public ImportExportService(IContext context) : base(context, ServiceFunctionality.Undefined)
         {
             // Flags are cleared on the contract's own page objects before they are copied into
             // _pages, so every page starts out not dirty.
@@ -114,7 +108,7 @@ namespace ImportExport.Service
 
         public IExporterFactory CreateExporterFactory()
         {
-            return new ExporterFactory(SerializationMode.Json, exportableBlocks, importContext);
+            return new ExporterFactory(SerializationMode.Enhanced, exportableBlocks, importContext);
         }
 
         public ProviderHeader ProviderHeader => providerHeader;

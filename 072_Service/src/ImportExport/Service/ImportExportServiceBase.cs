@@ -1,24 +1,18 @@
 using ImportExport.Service.API;
 using ImportExport.Service.Contract.Common;
-using ImportExport.Service.Contract.Generic;
 using LevelImportExport.API.Generic;
+using BlockType = ImportExport.Service.Contract.Common.BlockType;
 using LogLibrary;
 using HMI.Core.Services;
 using System;
 using System.Collections.Generic;
 using Level.ImportExport;
 using ImportExport.Service.Internationalization;
-using ImportExport.Service.Contract.Import;
 using DeviceMetaInfo.FieldDeviceIdentification;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel;
 using Configuration.Service.Contract.ServiceModel;
 using System.Runtime.CompilerServices;
-using ImportExport.Service.Contract.Common.ImportBlocks;
-using LevelImportExport.File.Generic;
-using LevelImportExport.File.Generic.Blocks;
-using DeviceMetaInfo.InspectionProtocol;
-using LevelBasicWizardsServices.Contracts.ConversionTable.FieldDeviceData;
 
 namespace ImportExport.Service
 {
@@ -72,16 +66,16 @@ namespace ImportExport.Service
         {
             switch (blockType)
             {
-                case BlockType.Inspection:
+                case BlockType.Information:
                     return ServiceManager.Get<IImportExportService>();
 
-                case BlockType.DeviceInformation:
+                case BlockType.Configuration:
                     return ServiceManager.Get<IConfigurationService>();
 
-                case BlockType.DeviceIdentification:
+                case BlockType.Identification:
                     return ServiceManager.Get<IDeviceIdentificationService>();
 
-                case BlockType.ParameterInformation:
+                case BlockType.ConversionTable:
                     return ServiceManager.Get<IConversionTableService>();
 
                 // Any block type without a case, including values added to the enum later, throws

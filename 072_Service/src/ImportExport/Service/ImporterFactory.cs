@@ -29,13 +29,13 @@ namespace ImportExport.Service
             // yields an empty list.
             switch (_serializationMode)
             {
-                case SerializationMode.Binary:
+                case SerializationMode.Legacy:
                     result.AddRange(DataFileImporter.SupportedExtensions);
                     break;
-                case SerializationMode.Json:
+                case SerializationMode.Enhanced:
                     result.AddRange(RecordingFileImporter.SupportedExtensions);
                     break;
-                case SerializationMode.ZippedJson:
+                case SerializationMode.LegacyAndEnhanced:
                     result.AddRange(DataFileImporter.SupportedExtensions);
                     result.AddRange(RecordingFileImporter.SupportedExtensions);
                     break;
@@ -70,8 +70,8 @@ namespace ImportExport.Service
         private readonly IEnumerable<BlockType> _optionalBlockTypes;
         private readonly IList<BlockType> MandatoryToImportBlocks = new List<BlockType>()
         {
-            BlockType.IdentificationData,
-            BlockType.TransmitterConfigData
+            BlockType.Identification,
+            BlockType.Configuration
         };
     }
 }

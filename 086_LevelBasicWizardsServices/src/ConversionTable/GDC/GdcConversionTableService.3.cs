@@ -18,14 +18,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 {
   internal partial class GdcConversionTableService : ConversionTableServiceBase<IGdcConversionTableContract>
   {
-    public override ProviderHeader ProviderHeader => conversionTableHeader;
-
     #region minimum flow height methods
-
-    public override async Task<OperationResult> WriteMinimumFlowHeight(double value)
-    {
-      return OperationResult.Succeeded();
-    }
 
     public override double GetMinimumFlowHeightRangeMin()
     {
@@ -44,7 +37,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
     protected override string GetConversionUnitLabel()
     {
       return GetSummaryPageContract().ConversionUnitConditionalTexts.AllValues
-        .FirstOrDefault(member => member.Value == _conversionUnit)
+        .FirstOrDefault(member => member.Value == Contract.ConversionUnit.Value)
         .Name.Value;
     }
 
@@ -53,14 +46,6 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
       // Table data goes to import/export only while the device reports the table as enabled (value
       // 1).
       return Contract.ConversionTableEnabled.Value == 1;
-    }
-
-    public override async Task<OperationResult> WriteConversionUnitAndLengthUnit(int cu, int lu)
-    {
-      _conversionUnit = cu;
-      _lengthUnit = lu;
-
-      return OperationResult.Succeeded();
     }
 
     #endregion
@@ -136,7 +121,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
       // Every device point is unselected first, so slots beyond the edited points are not left
       // selected from an earlier table.
-      points.ForEach(point => point.ClearSelection = 0);
+      points.ForEach(point => { point.XValue.Value = double.NaN; point.YValue.Value = double.NaN; });
 
       for (int i = 0; i < contractPoints.Count; i++)
       {
@@ -161,19 +146,6 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         pointStruc.XValue.Value = UnitService.Convert(pointModel.XValue.Value, Contract.LengthUnit.Value, Contract.DeviceLengthUnitId);
         pointStruc.YValue.Value = UnitService.Convert(pointModel.YValue.Value, Contract.ConversionUnit.Value, Contract.DeviceConversionUnitId);
       }
-    }
-
-    #endregion
-
-    #region import/export configuration file methods
-
-    protected async override Task<(bool, HMI.Core.Services.ReportContentProviderData)> GetDeviceSpecificReportContentAsync()
-    {
-      return (false, null);
-    }
-
-    public override async Task ImportConfigurationFile(string sourcePath, int languageId, string deviceSerialNumber)
-    {
     }
 
     #endregion

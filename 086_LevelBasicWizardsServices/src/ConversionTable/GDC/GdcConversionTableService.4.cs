@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using BasicWizardService.Contract.Hmi;
 using BasicWizardService.Contract.ServiceModel;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
-using LevelBasicWizardsServices.Contracts.ConversionTable.HmiModel.GDC;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.GDC;
 using TextResources;
 using HMI.Core.Utils;
@@ -21,12 +20,12 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         /// delete. Returns Success only when every step succeeded, and warns the user on failure.
         /// The progress indicator is always hidden in the finally block.
         /// </summary>
-        async Task<OperationResult<bool>> WriteDataToAllPagesAsync()
+        public override async Task<OperationResult<bool>> FinishConfiguration()
         {
             OperationResult result = default;
             if (UserInteraction is { } userInteraction)
             {
-                userInteraction.ShowProgress(ProgressType.LittleWaitProgress);
+                userInteraction.ShowProgress(ProgressType.Write);
             }
 
             try
@@ -35,22 +34,22 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
                 if (IsConfigurationFinishingWithDelete())
                 {
-                    Logger.Info(nameof(LMSG_INFO_CHANGES_NOT_APPLIED_SINCE_FILE_WAS_DELETED), nameof(GdcConversionTableService));
+                    Logger.Info("LMSG_INFO_CHANGES_NOT_APPLIED_SINCE_FILE_WAS_DELETED", nameof(GdcConversionTableService));
 
                     result = await DeleteConversionTable();
                     if (!result.IsSuccess)
                     {
-                        Logger.Error(nameof(LMSG_ERROR_WRITE_SIZE_TABLE_TYPE_FAILED), null, nameof(GdcConversionTableService));
+                        Logger.Error("LMSG_ERROR_WRITE_SIZE_TABLE_TYPE_FAILED", null, nameof(GdcConversionTableService));
                         errorMessage = LocalizedTexts.ConversionTable_WriteSizeTableTypeFailed.Value;
                     }
                     else if (this.IsUnitChanged)
                     {
                         // After a successful delete, the follow-up settings are written only when
                         // the unit changed; otherwise the delete result stands.
-                        result = await ValidateAsync();
+                        result = await SetupSubContractsAsync();
                         if (!result.IsSuccess)
                         {
-                            Logger.Error(nameof(LMSG_ERROR_WRITE_CURRENT_OUTPUT_PARAMS_FAILED), null, nameof(GdcConversionTableService));
+                            Logger.Error("LMSG_ERROR_WRITE_CURRENT_OUTPUT_PARAMS_FAILED", null, nameof(GdcConversionTableService));
                             errorMessage = LocalizedTexts.ConversionTable_WriteCurrentOutputParamsFailed.Value;
                         }
                     }
@@ -61,12 +60,12 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
                     if (result.IsSuccess)
                     {
-                        Logger.Info(nameof(LMSG_CONVERSION_TABLE_DISABLED_WHEN_FINISHING), nameof(GdcConversionTableService));
+                        Logger.Info("LMSG_CONVERSION_TABLE_DISABLED_WHEN_FINISHING", nameof(GdcConversionTableService));
                         return new OperationResult<bool>(RequestStatus.Success, result.IsSuccess);
                     }
                     else
                     {
-                        Logger.Info(nameof(LMSG_NOTIFY_USER_THAT_ERROR_OCCURED), nameof(GdcConversionTableService));
+                        Logger.Info("LMSG_NOTIFY_USER_THAT_ERROR_OCCURED", nameof(GdcConversionTableService));
                         UserInteraction?.ShowNotification(WizardNotificationType.Warning, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, errorMessage, true);
                     }
 
@@ -103,7 +102,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
                 if (!result.IsSuccess)
                 {
-                    Logger.Error(nameof(LMSG_ERROR_WRITE_PAGE_CONTRACT_WITH_SERVICE_FAILED), null, nameof(GdcConversionTableService));
+                    Logger.Error("LMSG_ERROR_WRITE_PAGE_CONTRACT_WITH_SERVICE_FAILED", null, nameof(GdcConversionTableService));
                     errorMessage = LocalizedTexts.ConversionTable_WritePageContractWithServiceFailed.Value;
                 }
                 else
@@ -111,18 +110,18 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                     // Commit and save run only after all visible pages were written, and each runs
                     // only if the step before it succeeded. The error message therefore names the
                     // first step that failed.
-                    result = await CommitAsync();
+                    result = await FinishOperationAsync();
                     if (!result.IsSuccess)
                     {
-                        Logger.Error(nameof(LMSG_ERROR_WRITE_CURRENT_OUTPUT_PARAMS_FAILED), null, nameof(GdcConversionTableService));
+                        Logger.Error("LMSG_ERROR_WRITE_CURRENT_OUTPUT_PARAMS_FAILED", null, nameof(GdcConversionTableService));
                         errorMessage = LocalizedTexts.ConversionTable_WriteCurrentOutputParamsFailed.Value;
                     }
                     else
                     {
-                        result = await SaveAsync();
+                        result = await EnableVolumeUnitsAsync();
                         if (!result.IsSuccess)
                         {
-                            Logger.Error(nameof(LMSG_ERROR_WRITE_DEFAULT_CONVERSION_UNITS_FAILED), null, nameof(GdcConversionTableService));
+                            Logger.Error("LMSG_ERROR_WRITE_DEFAULT_CONVERSION_UNITS_FAILED", null, nameof(GdcConversionTableService));
                             errorMessage = LocalizedTexts.ConversionTable_WriteDefaultConversionUnitsFailed.Value;
                         }
                     }
@@ -134,11 +133,11 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
                 if (result.IsSuccess)
                 {
-                    Logger.Info(nameof(LMSG_WRITE_VALUES_TO_PAGES_SUCCEED), nameof(GdcConversionTableService));
+                    Logger.Info("LMSG_WRITE_VALUES_TO_PAGES_SUCCEED", nameof(GdcConversionTableService));
                     return new OperationResult<bool>(RequestStatus.Success, result.IsSuccess);
                 }
 
-                Logger.Info(nameof(LMSG_NOTIFY_USER_THAT_ERROR_OCCURED), nameof(GdcConversionTableService));
+                Logger.Info("LMSG_NOTIFY_USER_THAT_ERROR_OCCURED", nameof(GdcConversionTableService));
                 UserInteraction?.ShowNotification(WizardNotificationType.Warning, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, errorMessage, true);
 
                 return new OperationResult<bool>(RequestStatus.Failure, result.IsSuccess);
@@ -153,7 +152,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         /// Builds the summary for the configuration report. The flag is false only when the point
         /// count could not be read, and the rows stay empty in that case.
         /// </summary>
-        internal async Task<(bool, ReportContentProviderData)> GetTableSummaryReportTable()
+        public override async Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
         {
             IsDataValid = true;
 
@@ -162,7 +161,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                 Rows = new List<List<string>>()
             };
 
-            OperationResult<int> result = await GetPointCountAsync();
+            OperationResult<int> result = await ReadConversionTableEnabledAsync();
 
             if (!result.IsSuccess)
             {
@@ -170,11 +169,11 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
             }
 
-            // ExtendedStatus of 1 hands the report to FetchReportContent. Any other value yields a
+            // ExtendedStatus of 1 hands the report to the base report. Any other value yields a
             // single row showing whether the conversion table is enabled.
             if (result.ExtendedStatus == 1)
             {
-                return await FetchReportContent();
+                return await base.GetReportContentAsync();
 
             }
 

@@ -10,6 +10,7 @@ using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.GDC;
 using LevelBasicWizardsServices.Contracts.HmiCommon;
+using SummaryPageContract = LevelBasicWizardsServices.Contracts.ConversionTable.Hmi.SummaryPageContract;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,8 +28,8 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
         #region Public Methods
 
-        /// <inheritdoc cref="Handle"/>
-        public async Task Handle(string configurationFilePath, int indexOfConversionTable)
+        /// <inheritdoc />
+        public override async Task ImportConfigurationFile(string configurationFilePath, int indexOfConversionTable, string fileExtension)
         {
             // Loads the conversion table block at the given index from a configuration file into
             // the table page. The type, units and minimum flow height are set before the points
@@ -60,13 +61,13 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             // User-defined tables cannot be imported from a file, so the load stops with a warning
             // before any contract value is overwritten.
             if (Contract.MapConversionTableType(conversionTableBlock.Configuration.ConversionTableType) ==
-                ConversionTableType.UserDefined)
+                ConversionTableType.None)
             {
                 UserInteraction?.ShowNotification(
                     WizardNotificationType.Warning,
-                    Contract.ScopeName,
+                    string.Empty,
                     LocalizedTexts.ConversionTable_InvalidImportTableType.Value,
-                    log: false);
+                    false);
                 return;
             }
 
@@ -158,10 +159,10 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         /// Prepares the target page on forward navigation according to its type, then validates it.
         /// Going back from the table page only hides its dynamic controls.
         /// </summary>
-        public override async Task<OperationResult<PageContract>> NavigatePageRequest(
-            bool isForwardNavigation,
+        public override async Task<OperationResult<PageContract>> PageChanged(
+            PageContract activePage,
             PageContract targetPage,
-            PageContract activePage)
+            bool isForwardNavigation)
         {
             if (isForwardNavigation)
             {
@@ -177,7 +178,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                     tablePageContract.ShouldDisplayConversionLossOfPrecisionMessage = false;
                     tablePageContract.IsDataReadyForValidation = false;
 
-                    UserInteraction?.ShowProgress(ProgressType.Indeterminate);
+                    UserInteraction?.ShowProgress(ProgressType.Read);
 
                     // An existing table is read from the device again unless it was changed and
                     // none of the connected or valid flags is set. This keeps user edits when the
@@ -188,7 +189,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                         IsTableModified = true;
                         IsDeviceConnected = false;
                         IsPageValid = false;
-                        Contract.TableImportedStatus.Value = (byte)GdcConversionTableStatus.NoActionOnTable;
+                        Contract.TableImportedStatus.Value = 0;
                     }
 
                     if (IsCheckImportData())
@@ -260,22 +261,22 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                 else if (targetPage is UnitsPageContract)
                 {
                     UnitsPageContract unitsPageContract = targetPage as UnitsPageContract;
-                    UserInteraction?.ShowProgress(ProgressType.Indeterminate);
+                    UserInteraction?.ShowProgress(ProgressType.Read);
 
                     IsTableModified = false;
-                    await ApplyFlowValuesAsync(
+                    await ReadFlowValuesAsync(
                         unitsPageContract.LevelMax,
                         unitsPageContract.LevelMin);
-                    Contract.TableImportedStatus.Value = (byte)GdcConversionTableStatus.NoActionOnTable;
+                    Contract.TableImportedStatus.Value = 0;
                     UserInteraction?.HideProgress();
                 }
                 else if (targetPage is UnitsDeletePageContract)
                 {
                     UnitsDeletePageContract UnitsDeletePageContract = targetPage as UnitsDeletePageContract;
-                    UserInteraction?.ShowProgress(ProgressType.Indeterminate);
+                    UserInteraction?.ShowProgress(ProgressType.Read);
 
                     IsTableModified = false;
-                    await ApplyFlowValuesAsync(
+                    await ReadFlowValuesAsync(
                         UnitsDeletePageContract.LevelMax,
                         UnitsDeletePageContract.LevelMin);
                     await ReadLengthUnit();
@@ -293,7 +294,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                         IsUnitChanged = false;
                     }
 
-                    Contract.TableImportedStatus.Value = (byte)GdcConversionTableStatus.NoActionOnTable;
+                    Contract.TableImportedStatus.Value = 0;
                     UserInteraction?.HideProgress();
                 }
                 else if (targetPage is SummaryPageContract)
@@ -347,9 +348,9 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             {
                 UserInteraction?.ShowNotification(
                     WizardNotificationType.Warning,
-                    Contract.ScopeName,
+                    string.Empty,
                     targetPage.PageError.Value,
-                    log: false);
+                    false);
             }
 
             if (targetPage is TablePageContract)
@@ -358,24 +359,6 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             }
 
             return new OperationResult<PageContract>(RequestStatus.Success, targetPage);
-        }
-
-        /// <summary>
-        /// Resets the contract and copies the table values into it. Any exception is reported as a
-        /// Failed result instead of being rethrown.
-        /// </summary>
-        public async Task<OperationResult<int>> CreateConversionTableBindingAndReset(int maxLevel, int minLevel)
-        {
-            try
-            {
-                ResetContractValues();
-                RequestStatus requestStatus = await TransferTableValuesToContract(maxLevel, minLevel);
-                return new OperationResult<int>(requestStatus, 0);
-            }
-            catch (Exception)
-            {
-                return new OperationResult<int>(RequestStatus.Failed, 0);
-            }
         }
         #endregion Public Methods
     }

@@ -6,20 +6,11 @@ using BasicWizardService.Contract.Hmi;
 using Google.Protobuf.Reflection;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Extensions;
-using HMI.Core.Ioc;
 using HMI.Core.Utils;
 using Level.ConversionTable.Model;
 using LevelBasicWizardsServices.Contracts;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
-using LevelBasicWizardsServices.Contracts.ConversionTable.Gdc;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.GDC;
-using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.GDC.Lgs;
-using LevelBasicWizardsServices.ConversionTable.Gdc;
-using LevelBasicWizardsServices.DataService.Lgs;
-using LevelBasicWizardsServices.Exceptions;
-using LevelBasicWizardsServices.Models;
-using LevelBasicWizardsServices.Services.ConversionTable.GDC;
 using Prism.Events;
 
 namespace LevelBasicWizards.Services.ConversionTable.GDC
@@ -29,38 +20,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         #region Methods
 
         ///<inheritdoc/>
-        public override async Task InitializeCommStateAsync()
-        {
-
-            // The reset applies only when a page whose display name contains "other", in any case,
-            // is present.
-            if (Pages.Any(x => x.DisplayName.ToLower().Contains("other")))
-            {
-                // Units are reset only while no table has been imported, so the units of an
-                // imported table are kept.
-                if (Contract.TableImportedStatus.Value == default(UploadStatus))
-                {
-                    // IMPORTANT 
-                    // Write after read to avoid initial values wrote to Hw when modbus connnection occurs
-                    // Note: Only can write here because contract.TableImportedStatus has been initialized in base service
-
-                    Contract.FlowUnits.ResetValue();
-                    Contract.VolumeUnits.ResetValue();
-                    Contract.LengthUnit.ResetValue();
-                    
-                    // Make sure to reset the volume conversion value
-                    Contract.ConversionUnit.ResetValue();
-                }
-            }
-
-            // The base initialization runs after the units are reset, so it sees the reset values.
-            await base.InitializeCommStateAsync();
-
-
-        }
-
-        ///<inheritdoc/>
-        protected override async Task<OperationResult<ConversionTableData>> ReadTableAsync()
+        public override async Task<OperationResult<ConversionTableData>> ReadConversionTable()
         {
             var tableData = new ConversionTableData(GetConversionTableContext());
             List<IArgument> readArguments = new List<IArgument>();
@@ -73,14 +33,15 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
             RequestStatus status = await DeviceCommunication.ReadAsync(
                 readArguments,
-                communicationId: Id,
-                activeTransactionIds: ActiveTransactionIds);
+                -1,
+                Id,
+                ActiveTransactionIds);
 
             // On a failed read the table is returned empty, with the failing status, rather than
             // partly filled.
             if(status != RequestStatus.Success)
             {
-                Logger.Error($"{nameof(ReadTableAsync)} Failed - {nameof(DeviceCommunication.ReadAsync)}:{status}");
+                Logger.Error($"{nameof(ReadConversionTable)} Failed - {nameof(DeviceCommunication.ReadAsync)}:{status}");
                 return new OperationResult<ConversionTableData>(status, tableData);
             }
 
@@ -112,9 +73,10 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         private async Task<OperationResult<int>> ReadConversionTableEnabledAsync()
         {
             RequestStatus status = await DeviceCommunication.ReadAsync(
-                Contract.ConversionTableEnabled,
-                communicationId: Id,
-                activeTransactionIds: ActiveTransactionIds);
+                new IArgument[] { Contract.ConversionTableEnabled },
+                -1,
+                Id,
+                ActiveTransactionIds);
 
             // The value is returned whatever the status, so it is only meaningful when the status
             // is Success.
@@ -127,19 +89,20 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         private async Task ReadFlowValuesAsync(TypedArgument<double> firstArgument, TypedArgument<double> secondArgument)
         {
             await DeviceCommunication.ReadAsync(
-                firstArgument,
-                secondArgument,
-                communicationId: Id,
-                activeTransactionIds: ActiveTransactionIds);
+                new IArgument[] { firstArgument, secondArgument },
+                -1,
+                Id,
+                ActiveTransactionIds);
         }
 
         /// <inheritdoc/>
-        public override async Task<OperationResult<double>> ReadMinimumFlowHeightAsync(LevelModel model)
+        public override async Task<OperationResult<double>> ReadMinimumFlowHeight()
         {
 
-            var status = await DeviceCommunication.ReadAsync(Contract.MinimumFlowHeight,
-                communicationId: Id,
-                activeTransactionIds: ActiveTransactionIds);
+            var status = await DeviceCommunication.ReadAsync(new IArgument[] { Contract.MinimumFlowHeight },
+                -1,
+                Id,
+                ActiveTransactionIds);
 
             // On failure the result carries double.MinValue, so callers must check the status
             // before using the value.

@@ -11,7 +11,6 @@ using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.GDC;
 using Level.ConversionTable.Model;
 using LogLibrary;
 using TextResources;
-using TextResources.LevelBus;
 
 namespace LevelBasicWizards.Services.ConversionTable.GDC
 {
@@ -19,7 +18,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
     {
         #region Private Methods
 
-        private async Task<OperationResult> WriteConversionLengthUnit(int conversionUnit, int lengthUnit)
+        public override async Task<OperationResult> WriteConversionUnitAndLengthUnit(int conversionUnit, int lengthUnit)
         {
             // The local display unit always mirrors the conversion unit, and both are written in
             // one request.
@@ -42,7 +41,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             return OperationResult.Failure();
         }
 
-        private async Task<OperationResult> WriteConversionUnit(int conversionUnit)
+        public override async Task<OperationResult> WriteConversionUnit(int conversionUnit)
         {
             Contract.ConversionUnit.Value = conversionUnit;
             Contract.LocalDisplayConversionUnit.Value = conversionUnit;
@@ -61,7 +60,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             return OperationResult.Failure();
         }
 
-        private async Task<OperationResult> WriteConversionType(ConversionTableType conversionType)
+        public override async Task<OperationResult> WriteConversionTableType(ConversionTableType conversionType)
         {
             // The table type is mapped back to the device's value and written together with the
             // enable flag, so a new type always leaves the table enabled.
@@ -83,7 +82,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             return OperationResult.Failure();
         }
 
-        private async Task<OperationResult> WriteConversionTableDataPoints(ConversionTableData dataPoints)
+        public override async Task<OperationResult> WriteConversionTable(ConversionTableData dataPoints)
         {
             ILogger logger = Logger;
             logger.Info("WriteConversionTableDataPoints", "GdcConversionTableService.cs", 223);
@@ -104,7 +103,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
             // Clears every point argument before any value is assigned, so nothing left over from
             // an earlier run can be carried into this write.
-            allArgs.ForEach(pointArg => pointArg.ClearValue());
+            allArgs.ForEach(pointArg => { pointArg.XValue.Value = double.NaN; pointArg.YValue.Value = double.NaN; });
             writeArgs.AddRange(CollectPointValues());
 
             // Only the leading run of complete points is used, and the loop stops at the first
@@ -157,7 +156,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
             // Arguments past the written size are cleared whether or not the writes succeeded.
             var resetArgs = allArgs.Skip(writeIndex).ToList();
-            resetArgs.ForEach(pointArg => pointArg.ClearValue());
+            resetArgs.ForEach(pointArg => { pointArg.XValue.Value = double.NaN; pointArg.YValue.Value = double.NaN; });
 
             // This status holds the size write's result when the point write succeeded, and the
             // point write's result otherwise.

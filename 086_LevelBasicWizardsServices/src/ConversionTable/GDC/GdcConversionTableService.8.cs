@@ -3,8 +3,6 @@ using System.Threading.Tasks;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
-using HMI.Core.Services.CriticalArguments;
-using HMI.Core.Services.ViewModelServices;
 using HMI.Core.Utils;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.GDC;
@@ -17,15 +15,15 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
         #region private Methods
 
         /// <summary>
-        /// Writes the unit parameter that matches the table type: volume units for a level table,
+        /// Writes the unit parameter that matches the table type: volume units for a volume table,
         /// flow units for a flow table. Any other type writes nothing and still reports success.
         /// </summary>
-        protected override async Task<OperationResult> EnableVolumeUnitsAsync()
+        private async Task<OperationResult> EnableVolumeUnitsAsync()
         {
             RequestStatus requestStatus = RequestStatus.Success;
 
             ConversionTableType conversionTableType = Contract.MapConversionTableType(Contract.ConversionTableType.Value);
-            if (conversionTableType == ConversionTableType.Level)
+            if (conversionTableType == ConversionTableType.Volume)
             {
                 requestStatus = await DeviceCommunication.WriteAsync(new[] { Contract.VolumeUnits }, Id, ActiveTransactionIds);
             }
@@ -37,7 +35,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             return requestStatus == RequestStatus.Success ? new OperationResult<bool>(requestStatus, true) : new OperationResult<bool>(requestStatus, false);
         }
 
-        protected override async Task<OperationResult> FinishOperationAsync()
+        private async Task<OperationResult> FinishOperationAsync()
         {
             // Switches the output to the converted value only at the end, after the table has been
             // set up while the output still showed level.
@@ -55,13 +53,13 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             OperationResult operationResult = await ReadCriticalArguments();
             if (!operationResult.IsSuccess)
             {
-                return new OperationResult<bool>(RequestStatus.OtherError, false);
+                return new OperationResult<bool>(RequestStatus.Failure, false);
             }
 
             return new OperationResult<bool>(RequestStatus.Success, true);
         }
 
-        protected override async Task<OperationResult> SetupSubContractsAsync()
+        private async Task<OperationResult> SetupSubContractsAsync()
         {
             // During setup the output stays on level, so the device shows no converted value while
             // the table is incomplete.
@@ -83,13 +81,13 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             OperationResult operationResult = await ReadCriticalArguments();
             if (!operationResult.IsSuccess)
             {
-                return new OperationResult<bool>(RequestStatus.OtherError, false);
+                return new OperationResult<bool>(RequestStatus.Failure, false);
             }
 
             return new OperationResult<bool>(RequestStatus.Success, true);
         }
 
-        protected override async Task<OperationResult> WriteMinimumFlowHeight(double value)
+        public override async Task<OperationResult> WriteMinimumFlowHeight(double value)
         {
             // The contract value is set before the write and is not rolled back if the write
             // fails.

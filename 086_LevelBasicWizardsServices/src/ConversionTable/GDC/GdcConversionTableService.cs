@@ -46,7 +46,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
          } else if (tableType == ConversionTableType.Flow)
          {
             Contract.ConversionUnit.Value = Contract.FlowUnits.Value;
-         } else if (tableType == ConversionTableType.Level)
+         } else if (tableType == ConversionTableType.Length)
          {
             Contract.ConversionUnit.Value = Contract.LengthUnit.Value;
          }
@@ -64,7 +64,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
          } else if (tableType == ConversionTableType.Flow)
          {
             Contract.FlowUnits.Value = Contract.ConversionUnit.Value;
-         } else if (tableType == ConversionTableType.Level)
+         } else if (tableType == ConversionTableType.Length)
          {
             Contract.LengthUnit.Value = Contract.ConversionUnit.Value;
          }
@@ -85,14 +85,14 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
 
          switch (option)
          {
-            case ConversionModeOptions.Linear:
+            case ConversionModeOptions.UserDefined:
                // Linear mode yields Contract.MaxSize blank points, e.g. MaxSize 32 gives 32
                // default points.
                points = Enumerable.Range(1, Contract.MaxSize).Select(x => new ConversionTableDataPoint()).ToList();
                break;
-            case ConversionModeOptions.Tank:
+            case ConversionModeOptions.PreDefinedTanks:
             // Tank and volume modes both take their points from the tank shape page.
-            case ConversionModeOptions.Volume:
+            case ConversionModeOptions.PredefinedTanksOpenChannel:
                {
                   var tanksShapePage = Pages.OfType<TanksShapePageContract>().FirstOrDefault();
                   if (tanksShapePage != null)
@@ -101,7 +101,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                   }
                   break;
                }
-            case ConversionModeOptions.Formula:
+            case ConversionModeOptions.CustomFormula:
                {
                   var customFormulaPage = Pages.OfType<CustomFormulaPageContract>().FirstOrDefault();
                   if (customFormulaPage != null)
@@ -127,7 +127,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
       #endregion
 
       private readonly HMI.RecordingLib.Recording.ProviderHeader conversionTableHeader = HMI.RecordingLib.Recording.ProviderHeader.ConversionTable;
-      public GdcConversionTableService(HMI.Core.IContext context) : base(context, HMI.Core.ServiceFunctionality.None)
+      public GdcConversionTableService(HMI.Core.IContext context) : base(context, HMI.Core.ServiceFunctionality.Undefined)
       {
       }
       public override ConversionTableType TableType

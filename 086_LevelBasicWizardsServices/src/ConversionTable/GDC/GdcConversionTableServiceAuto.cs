@@ -7,6 +7,8 @@ using HMI.RecordingLib.Providers;
 using HMI.RecordingLib.Providers.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.GDC;
+using LevelImportExport.API.Generic;
+using LevelImportExport.API.Specific;
 
 namespace LevelBasicWizards.Services.ConversionTable.GDC
 {
@@ -38,11 +40,48 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             // and enabled; with zero or one, the status fields keep their previous values.
             if (Contract.Points.Where(i => !double.IsNaN(i.XValue.Value) && !double.IsNaN(i.YValue.Value)).Count() > 1)
             {
-                Contract.TableImportedStatus.Value = (int)ImportStatus.Imported;
-                Contract.ConversionTableEnabled.Value = (int)EnabledStatus.Enabled;
+                Contract.TableImportedStatus.Value = 1;
+                Contract.ConversionTableEnabled.Value = 1;
             }
 
             return OperationResult.Success();
+        }
+
+        /// <summary>
+        /// Restores a conversion table from a legacy configuration file block, the same way as a
+        /// recorded block; a block without conversion table information fails without touching the
+        /// contract.
+        /// </summary>
+        public override Task<OperationResult> SetInstanceDataFromDataBlock(IDataBlock dataBlock)
+        {
+            if (!(dataBlock.GetInfo() is IConversionTableInformation information))
+            {
+                return Task.FromResult(OperationResult.Failure());
+            }
+
+            Contract.ConversionTableType.Value = information.TableTypeId;
+            Contract.LengthUnit.Value = information.LengthUnitId;
+            Contract.ConversionUnit.Value = information.ConversionUnitId;
+            if (information.MinimumFlowHeight.HasValue)
+            {
+                Contract.MinimumFlowHeight.Value = UnitService.Convert(information.MinimumFlowHeight.Value, Contract.DeviceLengthUnitId, Contract.LengthUnit.Value);
+            }
+            PushConversionUnit();
+
+            var points = new Google.Protobuf.Collections.RepeatedField<ConversionTablePoint>();
+            if (information.ConversionTablePoints != null)
+            {
+                points.AddRange(information.ConversionTablePoints.Select(p => new ConversionTablePoint { XValue = p.XValue, YValue = p.YValue }));
+            }
+            ApplyConversionPoints(points);
+
+            if (Contract.Points.Where(i => !double.IsNaN(i.XValue.Value) && !double.IsNaN(i.YValue.Value)).Count() > 1)
+            {
+                Contract.TableImportedStatus.Value = 1;
+                Contract.ConversionTableEnabled.Value = 1;
+            }
+
+            return Task.FromResult(OperationResult.Success());
         }
 
         /// <summary>
@@ -97,10 +136,10 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             }
         }
 
-        protected override async Task<OperationResult> SetupWizardFromServiceAsync()
+        public override async Task<OperationResult> DeleteConversionTable()
         {
             Contract.Size.Value = 0;
-            Contract.ConversionTableEnabled.Value = (int)EnabledStatus.Disabled;
+            Contract.ConversionTableEnabled.Value = 0;
             
             var result = await DeviceCommunication.WriteAsync(new IArgument[]
             {

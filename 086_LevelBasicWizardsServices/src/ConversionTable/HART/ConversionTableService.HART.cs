@@ -22,7 +22,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// 공통 종료 동작에 필요한 파라미터를 장치에 요청합니다.
         /// </summary>
         /// <returns> 요청 결과 </returns>
-        internal async Task<OperationResult> StartCalibration()
+        internal async Task<OperationResult> SaveTable(bool forceValidate)
         {
             // Any status other than RequestStatus.Success becomes a plain Failure, and the
             // specific status is not passed on.
@@ -32,7 +32,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
                     -1,
                     this.Id,
                     this.ActiveTransactionIds,
-                    false);
+                    forceValidate);
 
             return finishResult == RequestStatus.Success
                        ? OperationResult.Success()
@@ -45,7 +45,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// <param name="sender">이벤트 발생자</param>
         /// <param name="e">이벤트 인자</param>
         /// <returns> Task </returns>
-        protected override async Task<OperationResult> LoadTableAndUnitFromDevice(object sender, EventArgs e)
+        private async Task<OperationResult> ResetTable()
         {
             var tablePageContract = this.GetConversionPageContract();
 
@@ -99,7 +99,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// <summary>
         /// Summary 페이지의 길이 단위를 장치에 요청합니다.
         /// </summary>
-        internal async Task UpdateConnectionStateToDevice()
+        internal async Task ApplyDefaults()
         {
             // The request status is discarded, so a failed request is not reported to the caller.
             await this.DeviceCommunication.ReadAsync(
@@ -117,7 +117,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// Both arguments go in one request, and its status is discarded, so the caller cannot tell
         /// whether the read succeeded.
         /// </summary>
-        private async Task TraceCalibration(TypedArgument<double> firstArgument, TypedArgument<double> secondArgument)
+        private async Task SetLevelRange(TypedArgument<double> firstArgument, TypedArgument<double> secondArgument)
         {
             await this.DeviceCommunication.ReadAsync(
                 new TypedArgument<double>[]
@@ -131,7 +131,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
                 false);
         }
 
-        private async Task<OperationResult> WriteConversionTypeToDevice()
+        private async Task<OperationResult> ValidateTable()
         {
             // ConversionValid and ConversionTableType go together in one request, and the result
             // is Success only if the whole request succeeds.

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.DeviceAccess;
@@ -12,8 +13,27 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 
 	internal partial class HartConversionTableService : ConversionTableServiceBase<IHartConversionTableContract>
 	{
+		/// <summary>
+		/// Writes the output function and the conversion range, reads the units back and writes the
+		/// range again in them.
+		/// </summary>
+		private Task<OperationResult> SaveConfiguration()
+		{
+			OutputWriteStateMachine stateMachine = default;
+			stateMachine.Owner = this;
+			stateMachine.Builder = AsyncTaskMethodBuilder<OperationResult>.Create();
+			stateMachine.State = -1;
+			stateMachine.Builder.Start(ref stateMachine);
+			return stateMachine.Builder.Task;
+		}
+
 		private partial struct OutputWriteStateMachine : IAsyncStateMachine
 		{
+			public int State;
+			public AsyncTaskMethodBuilder<OperationResult> Builder;
+			public HartConversionTableService Owner;
+			private TaskAwaiter<RequestStatus> awaiter;
+
 			/// <summary>
 			/// Resumable step: State below zero means a fresh start, 0 to 2 mean resuming after
 			/// that request, -2 means finished. Each resume falls through the later checks in
@@ -49,7 +69,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 
 					if (num == 0)
 					{
-						if (current.GetResult() == RequestStatus.Ok)
+						if (current.GetResult() == RequestStatus.Success)
 						{
 							// The range is only written again after the units are read back, so a
 							// write or read failure stops the sequence with an Unknown result.
@@ -62,14 +82,14 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						}
 						else
 						{
-							result = new OperationResult<bool>(RequestStatus.Unknown, isSuccessful: false);
+							result = new OperationResult<bool>(RequestStatus.Failure, false);
 						}
 					}
 
 					// The result check keeps a failed write from being treated as a finished read.
 					if (result == null && num == 1)
 					{
-						if (current.GetResult() == RequestStatus.Ok)
+						if (current.GetResult() == RequestStatus.Success)
 						{
 							current = owner.DeviceCommunication.WriteAsync(new TypedArgument<double>[2] { owner.Contract.ConversionMin, owner.Contract.ConversionMax }, owner.Id, owner.ActiveTransactionIds).GetAwaiter();
 							num = 2;
@@ -80,7 +100,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						}
 						else
 						{
-							result = new OperationResult<bool>(RequestStatus.Unknown, isSuccessful: false);
+							result = new OperationResult<bool>(RequestStatus.Failure, false);
 						}
 					}
 
@@ -89,7 +109,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						RequestStatus status = current.GetResult();
 						// Only the status of the second range write decides success; any other
 						// status is passed through as a failure.
-						result = ((status == RequestStatus.Ok) ? new OperationResult<bool>(status, isSuccessful: true) : new OperationResult<bool>(status, isSuccessful: false));
+						result = ((status == RequestStatus.Success) ? new OperationResult<bool>(status, true) : new OperationResult<bool>(status, false));
 					}
 				}
 				catch (Exception exception)

@@ -3,15 +3,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using HMI.Core.Utils;
 using Level.ConversionTable.Model;
-using LevelBasicWizards.Contracts.HartAPI.Service;
-using LevelBasicWizardsServices.Contracts.CIU.API;
-using LevelBasicWizardsServices.Contracts.CIU.API.Arguments;
-using LevelBasicWizardsServices.Contracts.CIU.API.Record;
-using LevelBasicWizardsServices.Contracts.CIU.Service;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.HART;
-using LevelBasicWizardsServices.Contracts.Hmi.ConversionTable;
 
 namespace LevelBasicWizards.Services.ConversionTable.HART
 {
@@ -91,35 +85,6 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
             return Task.CompletedTask;
         }
 
-        public override async Task<OperationResult<ConversionTableData>> ReadConversionTable()
-        {
-            var unit = await CIUService.GetUnit();
-
-            // Only the request status is forwarded; the table data is always reported as invalid
-            // here.
-            OperationResult<ConversionTableData> result = new OperationResult<ConversionTableData>(unit.RequestStatus, ConversionTableData.InvalidData);
-
-            return result;
-        }
-
-        public override async Task<OperationResult> WriteConversionUnitAndLengthUnit(int conversionUnitId, int lengthUnitId)
-        {
-            var selectArgument = new SelectArgument(conversionUnitId);
-            var res11 = await CIUService.Select(SDConstants.NameSelectionsList.LEVEL_CONVERSION_TABLE, SDConstants.NameSelectionsList.CONVERSION_UNIT, selectArgument);
-
-            // The length unit is only written after the conversion unit succeeded, so a failure
-            // leaves the length unit untouched.
-            if (res11.RequestStatus != HMI.Core.DeviceAccess.RequestStatus.Done)
-            {
-                return new OperationResult(res11.RequestStatus);
-            }
-
-            var selectArgument2 = new SelectArgument(lengthUnitId);
-            var res21 = await CIUService.Select(SDConstants.NameSelectionsList.LEVEL_CONVERSION_TABLE, SDConstants.NameSelectionsList.LENGTH_UNIT, selectArgument2);
-
-            return new OperationResult(res21.RequestStatus);
-        }
-
         /// <summary>
         /// Set the parameters of the points for the conversion table.
         /// </summary>
@@ -151,7 +116,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 
             // Every device slot is invalidated first, so slots beyond the written points end up
             // unused.
-            contractPoints.ForEach(x => x.MakeInvalid());
+            contractPoints.ForEach(x => { x.XValue.Value = double.NaN; x.YValue.Value = double.NaN; });
 
             for (var i = 0; i < conversionTableDataPoints.Count; ++i)
             {
@@ -183,7 +148,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         public override Task<OperationResult<double>> ReadMinimumFlowHeight()
         {
             // HART has no minimum flow height
-            return Task.FromResult(new OperationResult<double>(HMI.Core.DeviceAccess.RequestStatus.Done, -1));
+            return Task.FromResult(new OperationResult<double>(HMI.Core.DeviceAccess.RequestStatus.Success, -1));
         }
 
         /// <summary>
@@ -194,14 +159,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         public override Task<OperationResult> WriteMinimumFlowHeight(double minimumFlowHeight)
         {
             // Minimum flow height cannot be written on HART, so the write always reports failure.
-            return Task.FromResult(new OperationResult(HMI.Core.DeviceAccess.RequestStatus.VerificationOperationFailed));
-        }
-
-        protected override async Task<(bool reportContentAboveFrameIsNotEmpty, HMI.Core.Services.ReportContentProviderData data)> GetDeviceSpecificReportContentAsync()
-        {
-            // No device-specific report data is added, though the content above the frame is
-            // flagged as present.
-            return await Task.FromResult((true, new HMI.Core.Services.ReportContentProviderData(0, 0)));
+            return Task.FromResult(new OperationResult(HMI.Core.DeviceAccess.RequestStatus.NotSupported));
         }
     }
 }

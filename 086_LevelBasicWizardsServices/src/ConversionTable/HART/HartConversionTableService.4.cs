@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using BasicWizardService.Contract.Hmi;
-using HMI.Base.Extensions;
 using HMI.Core;
-using HMI.Core.Collections;
 using HMI.Core.ContractGeneration;
-using HMI.Core.Generators;
-using HMI.Core.Logger.Contracts;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using Level.ConversionTable;
@@ -29,8 +25,6 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
     internal partial class HartConversionTableService : ConversionTableServiceBase<IHartConversionTableContract>
     {
         #region IServices
-
-        public override ProviderHeader ProviderHeader => conversionTableHeader;
 
         /// <inheritdoc/>
         public override OperationResult SetBase64BlockData(string data)
@@ -69,7 +63,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
             }
             catch (Exception ex)
             {
-                Logger.Error(Texts.DESERIALIZE_CONFIGURATION_FROM_RECORDING_ERROR, ex);
+                Logger.Error("DESERIALIZE_CONFIGURATION_FROM_RECORDING_ERROR", ex);
                 operationResult = OperationResult.Failure();
             }
 

@@ -5,7 +5,6 @@ using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Utils;
 using HMI.Core.ContractGeneration;
-using HMI.Core.ContractGenerationCompat;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.HART;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
@@ -19,7 +18,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// locally only after the write succeeds. A failed write returns a failure result and
         /// leaves points unrounded; exceptions propagate to the caller.
         /// </summary>
-        public override async Task<OperationResult> SetToLevelTableTypeAsync()
+        public override async Task<OperationResult> DeleteConversionTable()
         {
             // The type value is set on the contract before writing, so the write sends the level
             // type.
@@ -31,7 +30,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
                 if (Contract.Points != null)
                 {
                     // We need to round the percentage points to 2 digits for this type of Table.
-                    Contract.Points.ToList().ForEach(p => p.Percentage = Math.Round(p.Percentage, 2));
+                    Contract.Points.ToList().ForEach(p => p.YValue.Value = Math.Round(p.YValue.Value, 2));
                 }
                 return OperationResult.Success();
             }

@@ -17,9 +17,9 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 		/// returns DeviceCommunicationError with false. Steps already written to the device are not
 		/// undone.
 		/// </summary>
-		private async Task<OperationResult<bool>> FinishConfiguration()
+		public override async Task<OperationResult<bool>> FinishConfiguration()
 		{
-			base.UserInteraction?.ShowProgress();
+			base.UserInteraction?.ShowProgress(ProgressType.Write);
 			try
 			{
 				// Set before any device write and cleared only on a successful finish. On every
@@ -35,7 +35,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					{
 						base.Logger.Error(StringDecoder.GetString(23512), null, "InstrumentExposure");
 						base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateTableTypeParameterFailed.Value, true);
-						return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 					// The table type is re-read after the delete. Only the success of this read is
 					// checked; the returned type is not used here.
@@ -44,7 +44,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					{
 						base.Logger.Error(StringDecoder.GetString(23458), null, "InstrumentExposure");
 						base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateTableTypeParameterFailed.Value, true);
-						return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 					// Min and max are captured before the save and written back into the contract
 					// after it succeeds, so the later steps use the range the user had, whatever
@@ -56,7 +56,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					{
 						base.Logger.Error(StringDecoder.GetString(23659), null, "InstrumentExposure");
 						base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);
-						return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 					(base.Contract as IConversionTableContract).ConversionMin.Value = savedMinimum;
 					(base.Contract as IConversionTableContract).ConversionMax.Value = savedMaximum;
@@ -69,7 +69,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						{
 							base.Logger.Error(StringDecoder.GetString(23755), null, "InstrumentExposure");
 							base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_WriteCurrentOutputParamsFailed.Value, true);
-							return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+							return new OperationResult<bool>(RequestStatus.Failure, false);
 						}
 					}
 					// The configuration is saved a second time, after the optional table save, so
@@ -79,20 +79,20 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					{
 						base.Logger.Error(StringDecoder.GetString(23659), null, "InstrumentExposure");
 						base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);
-						return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 					// Size is re-read from the device after the saves, so the contract holds the
 					// size the device reports once the table is deleted.
 					RequestStatus deleteReadStatus = await base.DeviceCommunication.ReadAsync(new TypedArgument<int>[] { (base.Contract as IConversionTableContract).Size }, -1, Id, ActiveTransactionIds, false);
-					if (deleteReadStatus != RequestStatus.Ok)
+					if (deleteReadStatus != RequestStatus.Success)
 					{
 						base.Logger.Error(StringDecoder.GetString(23732), null, "InstrumentExposure");
 						base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateSizeParameterFailed.Value, true);
-						return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 					AllowUserToSendDataToDevice = false;
 					base.Logger.Info(StringDecoder.GetString(23924), "InstrumentExposure");
-					return new OperationResult<bool>(RequestStatus.Ok, true);
+					return new OperationResult<bool>(RequestStatus.Success, true);
 				}
 				base.Logger.Info(StringDecoder.GetString(23855), "InstrumentExposure");
 				operationResult = await WriteConversionUnitAndLengthUnit(conversionTablePageContract.ConversionTableContext.DisplayConversionUnitId, conversionTablePageContract.ConversionTableContext.DisplayLengthUnitId);
@@ -100,7 +100,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				{
 					base.Logger.Error(StringDecoder.GetString(24032), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_WriteConversionUnitAndLengthUnitFailed.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				// The summary page takes the length unit from the contract after the unit write.
 				// It therefore shows the value held once the write succeeded.
@@ -112,14 +112,14 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				{
 					base.Logger.Error(StringDecoder.GetString(23512), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateTableTypeParameterFailed.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				operationResult = await WriteConversionTable(conversionTablePageContract.ConversionTableContext.Table);
 				if (!operationResult.IsSuccess)
 				{
 					base.Logger.Error(StringDecoder.GetString(23978), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_WriteConversionTableDataPairsFailed.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				// Validation runs only after the unit, type and data points have all been written.
 				// A failure here stops the finish before any configuration save.
@@ -128,7 +128,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				{
 					base.Logger.Error(StringDecoder.GetString(24191), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_ReadTableTypeAndConversionValidFailed.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				// Same capture-and-restore of the conversion range as on the delete path. The
 				// values must be read before SaveConfiguration runs, not after it.
@@ -139,7 +139,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				{
 					base.Logger.Error(StringDecoder.GetString(23659), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				(base.Contract as IConversionTableContract).ConversionMin.Value = value;
 				(base.Contract as IConversionTableContract).ConversionMax.Value = value2;
@@ -148,7 +148,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				{
 					base.Logger.Error(StringDecoder.GetString(23755), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_WriteCurrentOutputParamsFailed.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				// Second configuration save, after SaveTable, mirroring the order on the delete
 				// path: save configuration, restore range, save table, save configuration again.
@@ -157,20 +157,20 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				{
 					base.Logger.Error(StringDecoder.GetString(23659), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				// Size is re-read last, so the contract holds the size reported after the new data
 				// points and configuration were written.
 				RequestStatus requestStatus = await base.DeviceCommunication.ReadAsync(new TypedArgument<int>[] { (base.Contract as IConversionTableContract).Size }, -1, Id, ActiveTransactionIds, false);
-				if (requestStatus != RequestStatus.Ok)
+				if (requestStatus != RequestStatus.Success)
 				{
 					base.Logger.Error(StringDecoder.GetString(23732), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateSizeParameterFailed.Value, true);
-					return new OperationResult<bool>(RequestStatus.DeviceCommunicationError, false);
+					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
 				AllowUserToSendDataToDevice = false;
 				base.Logger.Info(StringDecoder.GetString(24286), "InstrumentExposure");
-				return new OperationResult<bool>(RequestStatus.Ok, true);
+				return new OperationResult<bool>(RequestStatus.Success, true);
 			}
 			finally
 			{

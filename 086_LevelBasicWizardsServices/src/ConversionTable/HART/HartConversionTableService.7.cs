@@ -12,7 +12,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
     internal partial class HartConversionTableService : ConversionTableServiceBase<LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.HART.IHartConversionTableContract>
     {
         /// <inheritdoc/>
-        public async Task<(bool, ReportContentProviderData)> GenerateConversionTableReportContentProviderDataAsync()
+        public override async Task<(bool success, ReportContentProviderData result)> GetReportContentAsync()
         {
             // Validity is reset before reading, so the flag never carries over from an earlier
             // report.
@@ -32,30 +32,12 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
             // of the single size row.
             if (result.ExtendedStatus > 1)
             {
-                return await this.GetReportContentAsync();
+                return await base.GetReportContentAsync();
             }
 
             reportContentProviderData.Rows.Add(new List<string>() { this.Contract.Size.Label.Value, this.Contract.Size.DisplayValue });
 
             return (true, reportContentProviderData);
-        }
-
-        /// <inheritdoc/>
-        public async Task PostWriteConversionTableAsync(string unitName, int columnIndex, string columnName)
-        {
-            // Handle multiple conversion tables
-            if (unitName.ToLower().Equals(nameof(this.Contract.CalculatedVolumeConversionTable).ToLower()) ||
-                unitName.ToLower().Equals(nameof(this.Contract.LinearizedMassConversionTable).ToLower()))
-            {
-                // The calculated and linearized tables take the configuration path, while the
-                // plain volume and mass tables reload from the file.
-                await this.ApplyConfigurationAsync(columnIndex, columnName);
-            }
-            else if (unitName.ToLower().Equals(nameof(this.Contract.VolumeConversionTable).ToLower()) ||
-                    unitName.ToLower().Equals(nameof(this.Contract.MassConversionTable).ToLower()))
-            {
-                await this.ApplyConfigurationFileAsync(columnIndex, columnName);
-            }
         }
 
         /// <summary>
@@ -68,7 +50,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         {
             if (this.UserInteraction != null)
             {
-                this.UserInteraction.ShowProgress(BasicWizardService.Contract.ServiceModel.ProgressType.Visible);
+                this.UserInteraction.ShowProgress(BasicWizardService.Contract.ServiceModel.ProgressType.Read);
             }
 
             var pageContract = this.GetConversionPageContract();
@@ -78,7 +60,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
             // list.
             if (!pageContract.ConfigurationFilePath.Equals(configurationFilePath, StringComparison.OrdinalIgnoreCase))
             {
-                await this.ImportDataAsync(configurationFilePath);
+                await this.LoadConversionTableInformation(configurationFilePath);
 
                 pageContract.NumberOfConversionBlocks = this.informationList.Count();
                 pageContract.ConfigurationFilePath = configurationFilePath;

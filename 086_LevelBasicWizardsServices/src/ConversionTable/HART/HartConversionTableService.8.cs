@@ -2,29 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using BasicWizardService.Contract.Conditions;
 using BasicWizardService.Contract.Hmi;
 using BasicWizardService.Contract.ServiceModel;
-using HMI.Base.Container;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Utils;
-using HMI.Core.Utils.Base;
-using HMI.Core.Utils.DeviceAccess;
-using HMI.Core.Utils.Extensions;
-using HMI.Core.Utils.ReadOnly;
-using HMI.Core.Utils.Service;
 using HMI.RecordingLib.Providers.ConversionTable;
 using Level.ConversionTable;
 using Level.ConversionTable.Model;
 using Level.ImportExport;
-using LevelBasicWizards.Services.Utils.Extensions;
 using LevelBasicWizardsServices.Contracts;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.HART;
-using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.Helper;
-using LevelBasicWizardsServices.Contracts.GenericConversionTable;
 using LevelBasicWizardsServices.Contracts.HmiCommon;
 using LevelImportExport.API;
 using LevelImportExport.API.Generic;
@@ -66,7 +56,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         // A type that maps to CustomTable is rejected after the table is cleared and the type is
         // set, so the page keeps that type with an empty table, and units and points stay
         // unchanged.
-        if (Contract.MapConversionTableType(conversionTableBlock.Configuration.ConversionTableType) == ConversionTableType.CustomTable)
+        if (Contract.MapConversionTableType(conversionTableBlock.Configuration.ConversionTableType) == ConversionTableType.None)
         {
           UserInteraction?.ShowNotification(WizardNotificationType.Error, nameof(Resources.ConversionTable_InvalidImportTableType), LocalizedTexts.ConversionTable_InvalidImportTableType.Value, false);
           return;

@@ -9,7 +9,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 {
     internal partial class HartConversionTableService : ConversionTableServiceBase<LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.HART.IHartConversionTableContract>
     {
-        public override async Task LoadSummaryPage()
+        private async Task LoadSummaryPage()
         {
             var page = GetSummaryPageContract();
             // Without availability, no defaults are applied and the summary takes the plain length
@@ -29,7 +29,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// holds only the leading run of complete points. An invalid table as a whole writes
         /// nothing and fails.
         /// </summary>
-        public override async Task<OperationResult> LoadTablePage(Level.ConversionTable.Model.ConversionTableData data)
+        public override async Task<OperationResult> WriteConversionTable(Level.ConversionTable.Model.ConversionTableData data)
         {
             var conversionPage = GetConversionPageContract();
             int displayLengthUnitId = conversionPage.ConversionTableContext.DisplayLengthUnitId;
@@ -91,12 +91,12 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
             return writeStatus == RequestStatus.Success ? OperationResult.Success() : OperationResult.Failure();
         }
 
-        public override async Task<OperationResult> WriteUnits(int unitValue, int lengthUnitValue)
+        public override async Task<OperationResult> WriteConversionUnitAndLengthUnit(int unitValue, int lengthUnitValue)
         {
             RequestStatus writeStatus;
             // A distance table has no separate conversion unit, so lengthUnitValue is ignored and
             // unitValue becomes the length unit.
-            if (TableType == ConversionTableType.Distance)
+            if (TableType == ConversionTableType.Length)
             {
                 Contract.LengthUnit.Value = unitValue;
                 writeStatus = await DeviceCommunication.WriteAsync(

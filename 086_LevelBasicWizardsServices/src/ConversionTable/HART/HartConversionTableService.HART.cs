@@ -5,16 +5,11 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 {
 	using BasicWizardService.Contract.ServiceModel;
 	using HMI.Core;
-	using HMI.Core.DataExchange.SchemaType;
 	using HMI.Core.DeviceAccess;
-	using HMI.Core.LineOfSight;
-	using HMI.Core.LineOfSight.Style;
 	using HMI.Core.Utils;
 	using Level.ConversionTable;
 	using Level.ConversionTable.Model;
 	using Level.ImportExport;
-	using Level.ImportExport.Argument;
-	using Level.ImportExport.ConversionTable.Model;
 	using LevelBasicWizards.Services.ConversionTable;
 	using LevelBasicWizardsServices.Contracts.ConversionTable;
 	using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
@@ -26,7 +21,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 
 	internal partial class HartConversionTableService : ConversionTableServiceBase<IHartConversionTableContract>
 	{
-		private async Task<OperationResult<ConversionTableData>> LoadTableData()
+		public override async Task<OperationResult<ConversionTableData>> ReadConversionTable()
 		{
 			// Only the table size is read first; point values are read afterwards, one request per
 			// point, so a failed size read returns before any point traffic.
@@ -91,7 +86,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 			return new OperationResult<ConversionTableData>(statusAndData, conversionTableData);
 		}
 
-		internal override async Task<OperationResult<PageContract>> togglePage(PageContract requestedPage, PageContract currentPage, bool shouldRefresh)
+		public override async Task<OperationResult<PageContract>> PageChanged(PageContract currentPage, PageContract requestedPage, bool shouldRefresh)
 		{
 			if (shouldRefresh)
 			{
@@ -99,7 +94,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				{
 					tablePageContract.ShouldDisplayConversionLossOfPrecisionMessage = false;
 					tablePageContract.IsDataReadyForValidation = false;
-					UserInteraction?.ShowProgress(ProgressType.Discrete);
+					UserInteraction?.ShowProgress(ProgressType.Read);
 					// An existing table is reset when it is unmodified, when the device data is
 					// connected, or when the page was valid; afterwards the flags mark it as
 					// modified and unvalidated.
@@ -170,7 +165,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				} 	
 				else if (requestedPage is UnitsPageContract unitsPageContract)
 				{
-					UserInteraction?.ShowProgress(ProgressType.Discrete);
+					UserInteraction?.ShowProgress(ProgressType.Read);
 					IsTableModified = false;
 					await SetLevelRange(Contract.TankHeight, unitsPageContract.LevelMin);
 					await ReadLengthUnit();
@@ -182,7 +177,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				}
 				else if (requestedPage is UnitsDeletePageContract unitsDeletePageContract)
 				{
-					UserInteraction?.ShowProgress(ProgressType.Discrete);
+					UserInteraction?.ShowProgress(ProgressType.Read);
 					IsTableModified = false;
 					await SetLevelRange(Contract.TankHeight, unitsDeletePageContract.LevelMin);
 					await ReadLengthUnit();
@@ -205,7 +200,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				}
 				else if (requestedPage is SummaryPageContract summaryPageContract)
 				{
-					UserInteraction?.ShowProgress(ProgressType.Discrete);
+					UserInteraction?.ShowProgress(ProgressType.Read);
 					var conversionPageContract = GetConversionPageContract();
 					summaryPageContract.IsConversionMaxOnDeleteCaseAlreadyCalculated = false;
 					var isConfigurationFinishingWithDelete = summaryPageContract.IsFinishingConfigurationWithDelete = IsConfigurationFinishingWithDelete();
@@ -222,7 +217,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					summaryPageContract.ShouldDistanceBeConverted = true;
 					// Deleting a non-user-defined table reads ConversionMax first, because the
 					// reset check below compares each point with the instrument maximum flow.
-					if (isConfigurationFinishingWithDelete && Contract.MapConversionTableType(Contract.ConversionTableType.Value) != LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.UserDefined)
+					if (isConfigurationFinishingWithDelete && Contract.MapConversionTableType(Contract.ConversionTableType.Value) != LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.None)
 					{
 						await DeviceCommunication.ReadAsync(new IArgument[]
 						{
@@ -234,15 +229,15 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						}
 
 						AllowUserToSendDataToDevice = true;
-						// After a delete, the table type is set to HartPVMax so the device falls
-						// back to its PV-maximum conversion.
-						Contract.ConversionTableType.Value = Contract.ReverseMapConversionTableType(LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.HartPVMax);
+						// After a delete, the table type is set back to level so the device falls
+						// back to its level conversion.
+						Contract.ConversionTableType.Value = Contract.ReverseMapConversionTableType(LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Length);
 					}
 					else
 					{
-						// Without a delete, sending to the device is allowed only when the import
+						// Without a delete, sending to the device is allowed only when the units
 						// page is part of this wizard.
-						AllowUserToSendDataToDevice = Pages.Any(p => p.UniqueId == GeneratedImportWizardPages.Import_ConversionTableV2.UniqueId);
+						AllowUserToSendDataToDevice = Pages.Any(p => p is UnitsPageContract);
 					}
 
 					summaryPageContract.InitializeNeededOuterArguments(UnitService, conversionPageContract.ConversionTableContext, conversionPageContract.MinimumFlowHeightValue, IsUnitChanged, true);
@@ -269,6 +264,15 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 			}
 
 			return new OperationResult<PageContract>(RequestStatus.Success, requestedPage);
+		}
+
+		/// <summary>
+		/// A row without a converted value counts as lower, so the padding rows of a table do not
+		/// stop the reset.
+		/// </summary>
+		private bool IsPointLowerThanInstrumentMaxFlow(ConversionTableDataPoint point)
+		{
+			return !point.YValue.HasValue || point.YValue.Value < Contract.ConversionMax.Value;
 		}
 	}
 }

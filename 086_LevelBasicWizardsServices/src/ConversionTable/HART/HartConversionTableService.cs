@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using HMI.Core;
-using HMI.Core.Extensions;
-using HMI.Core.Interface.Service.Contract.Recording;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using HMI.RecordingLib.Recording;
@@ -12,7 +11,6 @@ using Level.ConversionTable.Model;
 using LevelBasicWizardsServices.Contracts.ConversionTable;
 using LevelBasicWizardsServices.Contracts.ConversionTable.Hmi;
 using LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.HART;
-using LevelBasicWizardsServices.Contracts.PageContracts;
 using LevelBasicWizardsServices.Contracts.SharedPageContracts;
 using LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape;
 using LevelImportExport.API.Specific;
@@ -59,6 +57,22 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// <inheritdoc />
         public override ProviderHeader ProviderHeader { get; } = ProviderHeader.ConversionTable;
 
+        /// <summary>
+        /// A recording file is read through its conversion table blocks; configuration and data
+        /// files through their conversion table information.
+        /// </summary>
+        public override async Task ImportConfigurationFile(string configurationFilePath, int configurationBlockNumber, string fileExtension)
+        {
+            if (string.Equals(fileExtension, RecExtension, StringComparison.OrdinalIgnoreCase))
+            {
+                await this.GetDataFromRecording(configurationFilePath, configurationBlockNumber);
+            }
+            else
+            {
+                await this.ApplyConfigurationFileAsync(configurationBlockNumber, configurationFilePath);
+            }
+        }
+
         #region Data points
 
         /// <summary>
@@ -81,7 +95,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
             {
                 // One point per level from 1 to MaxSize, volume equal to level; for example,
                 // MaxSize 3 gives (1,1), (2,2), (3,3). MaxSize below 1 gives an empty table.
-                case ConversionModeOptions.Generic:
+                case ConversionModeOptions.UserDefined:
                 {
                     // Add Identity/ Pass through model conversion.
                     dataPoints = Enumerable.Range(1, this.Contract.MaxSize).Select(
@@ -91,8 +105,8 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 
                 // Both tank shapes take their points from the same tank-shape page, which holds
                 // the dimensions for either shape.
-                case ConversionModeOptions.TankShape_CircularHorizontal:
-                case ConversionModeOptions.TankShape_Rectangular:
+                case ConversionModeOptions.PreDefinedTanks:
+                case ConversionModeOptions.PredefinedTanksOpenChannel:
                 {
                     var tanksShapePage = this
                         .Pages.OfType<TanksShapePageContract>()
@@ -108,7 +122,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
                     break;
                 }
 
-                case ConversionModeOptions.Custom:
+                case ConversionModeOptions.CustomFormula:
                 {
                     // Only the first custom-formula page is used; any others are ignored.
                     var customFormulaPage = this

@@ -16,7 +16,6 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
     using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.GDC;
     using LevelBasicWizardsServices.Contracts.SharedPageContracts;
     using LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape;
-    using LevelImportExport.Contracts.Device;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -35,7 +34,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
         private bool isConversionWanted = false;
 
         public GdcQuickSetupService(HMI.Core.IContext context)
-            : base(context, HMI.Core.ServiceFunctionality.None)
+            : base(context, HMI.Core.ServiceFunctionality.Undefined)
         {
         }
 
@@ -44,12 +43,12 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
         /// <inheritdoc />
         public override async Task<OperationResult<bool>> ReadConfiguration()
         {
-            UserInteraction?.ShowProgress(ProgressType.ProgressBar);
+            UserInteraction?.ShowProgress(ProgressType.Read);
             try
             {
                 OperationResult<bool> readResult;
 
-                IServiceManager serviceManager = (IServiceManager)Context.IoCContainer.Resolve(typeof(IServiceManager))!;
+                IServiceManager serviceManager = (IServiceManager)Context.IoCContainer.Resolve(typeof(IServiceManager), null)!;
                 // Cyclic services are suspended during the read so that the base read and the
                 // conversion table loading do not compete with them for the device.
                 await using (await serviceManager.SuspendCyclicServicesAsync())
@@ -80,7 +79,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
         /// <inheritdoc />
         public override async Task<OperationResult<bool>> FinishConfiguration()
         {
-            UserInteraction?.ShowProgress(ProgressType.Wait);
+            UserInteraction?.ShowProgress(ProgressType.WriteLongOperation);
 
             try
             {
@@ -99,9 +98,9 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
                     if (UserInteraction != null)
                     {
                         var userAction = await UserInteraction?.RequestUserAction(Texts.QuickSetup_CurrentOutputInformation.Value, Texts.QuickSetup_CurrentOutputInformationTitle.Value)!;
-                        if (userAction != UserAction.Left)
+                        if (userAction != UserAction.Yes)
                         {
-                            return new OperationResult<bool>(RequestStatus.Canceled, true);
+                            return new OperationResult<bool>(RequestStatus.Cancelled, true);
                         }
                     }
                     else
@@ -110,7 +109,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
                     }
                 }
 
-                IServiceManager serviceManager = (IServiceManager)Context.IoCContainer.Resolve(typeof(IServiceManager))!;
+                IServiceManager serviceManager = (IServiceManager)Context.IoCContainer.Resolve(typeof(IServiceManager), null)!;
                 // Cyclic services stay suspended for the whole write and poll sequence, so their
                 // traffic does not interleave with these writes. Every early return still leaves
                 // the using block and resumes them.
@@ -128,7 +127,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
                             var pageWriteResult = await item.WriteData();
                             if (!pageWriteResult.IsSuccess)
                             {
-                                Logger.Error(string.Format(Texts.QuickSetup_PageWriteFailedRequestStatus.Value, pageWriteResult.RequestStatus), null);
+                                Logger.Error(string.Format(Texts.QuickSetup_PageWriteFailedRequestStatus.Value, pageWriteResult.Status), null);
                                 UserInteraction?.ShowNotification(WizardNotificationType.Error, Texts.ConversionTable_ErrorNotificationTitle.Value, Texts.QuickSetup_PageContractWithServiceWriteFailed.Value, true);
                                 return new OperationResult<bool>(RequestStatus.Failure, false);
                             }
@@ -186,7 +185,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
                     {
                         Logger.Error(Texts.QuickSetup_GetConfigurationArgumentsFailed.Value, null);
                         UserInteraction?.ShowNotification(WizardNotificationType.Error, Texts.ConversionTable_ErrorNotificationTitle.Value, Texts.QuickSetup_GetConfigurationArgumentsFailed.Value, true);
-                        return new OperationResult<bool>(RequestStatus.ApplicationError, false);
+                        return new OperationResult<bool>(RequestStatus.Failure, false);
                     }
 
                     requestStatus = await this.DeviceCommunication.WriteAsync(argumentGroups.ToArray(), this.Id, this.ActiveTransactionIds);
@@ -265,12 +264,12 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
 
                         previousOperationCompletionStatus = Contract.OperationCompletionStatus.Value;
                     }
-                    while (requestStatus == RequestStatus.Success && Contract.MapOperationStatus(Contract.OperationCompletionStatus.Value) == QuickSetupOperationStatus.OpInProgress);
+                    while (requestStatus == RequestStatus.Success && Contract.MapOperationStatus(Contract.OperationCompletionStatus.Value) == QuickSetupOperationStatus.InProgress);
 
                     // A successful read that ends on a status other than OpSuccessReady is
                     // reported with the transport status. That status is Success here, so callers
                     // must check the bool value, not only RequestStatus.
-                    if (requestStatus != RequestStatus.Success || Contract.MapOperationStatus(Contract.OperationCompletionStatus.Value) != QuickSetupOperationStatus.OpSuccessReady)
+                    if (requestStatus != RequestStatus.Success || Contract.MapOperationStatus(Contract.OperationCompletionStatus.Value) != QuickSetupOperationStatus.Succeeded)
                     {
                         Logger.Error(string.Format(Texts.QuickSetup_RequestStatusParameterFailed.Value, requestStatus, Contract.OperationCompletionStatus.Value), null);
                         UserInteraction?.ShowNotification(WizardNotificationType.Error, Texts.ConversionTable_ErrorNotificationTitle.Value, string.Format(Texts.QuickSetup_RequestStatusParameterFailed.Value, Contract.OperationCompletionStatus.Value), true);
@@ -299,7 +298,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
 
                     // Critical arguments are re-read as on a page change, so dependent values
                     // shown in the wizard match the device after setup.
-                    var criticalArgumentsResult = await this.ReadCriticalArguments(CriticalArguments.Trigger.PageChanged);
+                    var criticalArgumentsResult = await this.ReadCriticalArguments(CriticalArguments.Trigger.OnDemand);
                     if (!criticalArgumentsResult.IsSuccess)
                     {
                         return new OperationResult<bool>(RequestStatus.Failure, false);
@@ -360,7 +359,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
                 {
                     conversionTablePage.ShouldDisplayConversionLossOfPrecisionMessage = false;
                     conversionTablePage.IsDataReadyForValidation = false;
-                    UserInteraction?.ShowProgress(ProgressType.ProgressBar);
+                    UserInteraction?.ShowProgress(ProgressType.Read);
 
                     // The default option reads the existing table from the device. Other options
                     // generate points locally from the tank shape or formula page, and the minimum
@@ -501,8 +500,8 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
 
             switch (currentConversionMode)
             {
-                case ConversionModeOptions.Linear:
-                case ConversionModeOptions.TankShape:
+                case ConversionModeOptions.PreDefinedTanks:
+                case ConversionModeOptions.PredefinedTanksOpenChannel:
                     {
                         TanksShapePageContract? tankShapePage = this.Pages.OfType<TanksShapePageContract>().FirstOrDefault();
                         if (tankShapePage != null)
@@ -511,7 +510,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
                         }
                     }
                     break;
-                case ConversionModeOptions.Formula:
+                case ConversionModeOptions.CustomFormula:
                     {
                         CustomFormulaPageContract? customFormulaPage = this.Pages.OfType<CustomFormulaPageContract>().FirstOrDefault();
                         if (customFormulaPage != null)
@@ -671,7 +670,7 @@ namespace LevelBasicWizards.Services.QuickSetup.GDC
         /// </summary>
         private async Task<OperationResult<bool>> LoadConversionTableContext(ConversionTablePageContract conversionTablePage)
         {
-            IServiceManager serviceManager = (IServiceManager)Context.IoCContainer.Resolve(typeof(IServiceManager))!;
+            IServiceManager serviceManager = (IServiceManager)Context.IoCContainer.Resolve(typeof(IServiceManager), null)!;
 
             ServiceReference<IConversionTableService> conversionTableServiceReference = serviceManager.Get<IConversionTableService>()!;
 

@@ -28,7 +28,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
         /// </summary>
         public override Task<OperationResult<double>> ReadMinimumFlowHeight()
         {
-            return Task.FromResult(new OperationResult<double>(RequestStatus.SUCCESS,-1));
+            return Task.FromResult(new OperationResult<double>(RequestStatus.Success,-1));
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
         /// </summary>
         public override Task<OperationResult> WriteMinimumFlowHeight(double qhs)
         {
-            return Task.FromResult(new OperationResult(RequestStatus.NOT_SUPPORTED));
+            return Task.FromResult(new OperationResult(RequestStatus.NotSupported));
         }
     }
 

@@ -72,7 +72,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
                 return OperationResult.Failure(false);
             }
 
-            var status = await ResetDeviceAsync();
+            var status = await ReadDeviceFunctionsAsync();
             if (status == RequestStatus.Success)
             {
                 int readTries = 0;
@@ -81,7 +81,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
                     // At most four polls follow the first read. The loop ends early once a read
                     // fails or the function state is no longer 3.
                     readTries++;
-                    status = await ResetDeviceAsync();
+                    status = await ReadDeviceFunctionsAsync();
                     if (Contract.FunctionState.Value == 3)
                     {
                         // Waits for the device-reported function time in seconds, plus one
@@ -101,14 +101,14 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
 
         private async Task<OperationResult<bool>> CheckFunctionStateAsync()
         {
-            var requestStatus = await ResetDeviceAsync();
+            var requestStatus = await ReadDeviceFunctionsAsync();
             if (requestStatus == RequestStatus.Success)
             {
                 int readTries = 0;
                 do
                 {
                     readTries++;
-                    requestStatus = await ResetDeviceAsync();
+                    requestStatus = await ReadDeviceFunctionsAsync();
                     if (Contract.FunctionState.Value == 3)
                     {
                         int delayMs = Convert.ToInt32(Contract.FunctionTime.Value * 1000 + 1);

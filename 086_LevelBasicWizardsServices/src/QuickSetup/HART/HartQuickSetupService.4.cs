@@ -3,8 +3,6 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 	using HMI.Core;
 	using HMI.Core.DeviceAccess;
 	using HMI.Core.Utils;
-	using LevelBasicWizards.Services.Common.Extensions;
-	using LevelBasicWizards.Services.ConversionTable.Services;
 	using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.HART;
 	using System;
 	using System.Linq;
@@ -18,10 +16,10 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 		/// Approach to commissioning..
 		/// </summary>
 		/// <returns>OperationResult<bool>.</returns>
-		public async Task<OperationResult<bool>> DoQuickSetupAsync() {
+		public override async Task<OperationResult<bool>> FinishConfiguration() {
 			// A ticker progress is shown for the whole run, and the outer finally always hides it
 			// again, on early returns and on exceptions alike.
-			this.UserInteraction?.ShowProgress(ProgressType.Ticker);
+			this.UserInteraction?.ShowProgress(ProgressType.WriteLongOperation);
 			try {
 				this.Logger.Info(Resources.HartQuickSetupService_StartOfQuickSetup, Constants.THIS_SCOPE);
 				// Sending is enabled before the first device access and only switched off again
@@ -41,7 +39,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 					var operatorResponse = await this.UserInteraction?.RequestUserAction(this.Texts.QuickSetup_AbortFunctionMessage.Value, null);
-					if (operatorResponse != UserAction.Ok) {
+					if (operatorResponse != UserAction.Yes) {
 						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 					var checkWhetherAbortQuickSetupRequested = await this.WriteConfigurationAsync();
@@ -67,10 +65,10 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 						if (UserInteraction != null) {
 							var userActionForQuestionIfDataShouldBeSentToDevice = await UserInteraction?.RequestUserAction(this.Texts.QuickSetup_CurrentOutputInformation.Value, this.Texts.QuickSetup_CurrentOutputInformationTitle.Value);
 
-							if (userActionForQuestionIfDataShouldBeSentToDevice != UserAction.Ok) {
+							if (userActionForQuestionIfDataShouldBeSentToDevice != UserAction.Yes) {
 								// Declining is not an error: the result is true with
-								// ExecutedWithoutSending, and nothing is written.
-								return new OperationResult<bool>(RequestStatus.ExecutedWithoutSending, true);
+								// Cancelled, and nothing is written.
+								return new OperationResult<bool>(RequestStatus.Cancelled, true);
 							}
 						} else {
 							return new OperationResult<bool>(RequestStatus.Failure, false);
@@ -78,7 +76,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 					}
 
 					//Tag, Length
-					var transferTagAndLengthContractsOperationResult = await ReadFlowUnitsAsync();
+					var transferTagAndLengthContractsOperationResult = await GetParametersAsync();
 
 					if (!transferTagAndLengthContractsOperationResult.IsSuccess) {
 						Logger.Error($"{Resources.QuickSetupService_WriteLengthUnitAndTagFailed} {transferTagAndLengthContractsOperationResult}", null, Constants.THIS_SCOPE);
@@ -89,7 +87,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 
 					//Tank parameters
 					GetSummaryPageContract().LengthUnitValueForDistanceConversion = Contract.LengthUnit.Value;
-					OperationResult<bool> writeTankParameterToDevice = await WriteFlowUnitsAsync();
+					OperationResult<bool> writeTankParameterToDevice = await WriteMaterialTypeSettingsAsync();
 
 					if (!writeTankParameterToDevice.IsSuccess) {
 						this.Logger.Error($"{Resources.QuickSetupService_WriteTankParametersFailed} {writeTankParameterToDevice}", null, Constants.THIS_SCOPE);
@@ -98,7 +96,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 					}
 
 					//Writing the values that are known from the distance calculation to device
-					var operationResultWriteCurrentOutputParameters = await ReadDeviceStatusAsync();
+					var operationResultWriteCurrentOutputParameters = await SetParametersAsync();
 
 					if (!operationResultWriteCurrentOutputParameters.IsSuccess) {
 						this.Logger.Error($"{Resources.QuickSetupService_WriteCurrentOutputParamsFailure} {operationResultWriteCurrentOutputParameters}", null, Constants.THIS_SCOPE);
@@ -107,7 +105,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 					}
 
 					// Write configuration parameters to device
-					var operationResultWriteConfigurationParameters = await ReadPollAddressAsync();
+					var operationResultWriteConfigurationParameters = await WritePollAddressAsync();
 
 					if (!operationResultWriteConfigurationParameters.IsSuccess) {
 						this.Logger.Error($"{Resources.QuickSetupService_WriteConfigurationParametersFailure} {operationResultWriteConfigurationParameters}", null, Constants.THIS_SCOPE);
@@ -123,10 +121,8 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
 
-					// Sending is disabled and the transmitter main command group is made
-					// insensitive on every page only after every step succeeded.
+					// Sending is disabled only after every step succeeded.
 					this.AllowUserToSendDataToDevice = false;
-					Pages.ToList().ForEach(p => p.SetViewStorageBehaviorSensitivity((int)BlockTagGroupAccess.TagGroup.TransmitterMainCommandParameters, false));
 					return new OperationResult<bool>(RequestStatus.Success, true);
 				} finally {
 					// The end of the quick setup is logged on every exit from the write phase,

@@ -7,14 +7,11 @@ using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.HART;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using BasicWizardService.Contract.Configuration;
 using HMI.Core.DeviceAccess;
-using LevelBasicWizardsServices.Contracts.QuickSetup.Hart;
 using LevelBasicWizardsServices.Contracts.QuickSetup.Hmi;
 using BasicWizardService.Contract.Hmi;
 using BasicWizardService.Contract.ServiceModel;
 using HMI.Core;
-using HMI.Core.Extensions;
 
 namespace LevelBasicWizards.Services.QuickSetup.HART
 {
@@ -24,7 +21,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
         /// Shows the page, validates it and warns on invalid data; only a summary page is prepared
         /// first. The result is always Success, even when data is invalid or preparation runs.
         /// </summary>
-        public override async Task<OperationResult<PageContract>> OpenPageAsync(PageContract previousPage, PageContract openingPage)
+        public override async Task<OperationResult<PageContract>> PageChanged(PageContract previousPage, PageContract openingPage, bool isForward)
         {
             await Task.CompletedTask;
             if (openingPage is SummaryPageContract summaryPageContract)
@@ -33,12 +30,12 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
                 // place when prepared values arrive.
                 summaryPageContract.InitializeNeededOuterArguments(UnitLibraryService, false, null, null);
                 
-                // The blocking progress is hidden only after PrepareWizardAsync returns; if it
+                // The blocking progress is hidden only after ReadSummaryLengthUnitAsync returns; if it
                 // throws, the progress stays shown.
                 if (IsAvailable)
                 {
-                    UserInteraction?.ShowProgress(ProgressType.Blocking);
-                    await PrepareWizardAsync();
+                    UserInteraction?.ShowProgress(ProgressType.Read);
+                    await ReadSummaryLengthUnitAsync();
                     UserInteraction?.HideProgress();
                 }
                 
@@ -70,7 +67,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
                 return OperationResult.Failure<bool>(false);
             }
 
-            return await SaveConfigurationAsync();
+            return await CheckFunctionStateAsync();
         }
 
         /// <summary>
@@ -103,7 +100,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
         /// <summary>
         /// The read status is not checked, so a failed read goes unnoticed by the caller.
         /// </summary>
-        public async Task InitializeCompositeValueLimitsAsync()
+        private async Task ReadCurrentOutputPV()
         {
             await DeviceCommunication.ReadAsync(new IArgument[]
             {
@@ -115,16 +112,16 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
         /// IsServiceConfigured is set only on a successful read; a failure leaves it as it was.
         /// Progress is hidden in the finally block, so it also closes when reading throws.
         /// </summary>
-        protected async Task<OperationResult<bool>> PopulateExtraInformationPageAsync()
+        public override async Task<OperationResult<bool>> ReadConfiguration()
         {
             if (UserInteraction != null)
             {
-                UserInteraction.ShowProgress(ProgressType.Blocking);
+                UserInteraction.ShowProgress(ProgressType.Read);
             }
 
             try
             {
-                OperationResult<bool> result = await ReadConfigurationAsync();
+                OperationResult<bool> result = await base.ReadConfiguration();
                 if (result.IsSuccess)
                 {
                     IsServiceConfigured = true;

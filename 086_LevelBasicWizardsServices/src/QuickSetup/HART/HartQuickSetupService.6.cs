@@ -40,7 +40,7 @@ internal partial class HartQuickSetupService : QuickSetupServiceBase<IHartQuickS
 
   private async Task<OperationResult<bool>> WriteMaterialTypeSettingsAsync()
   {
-    IEnumerable<IArgument> arguments = this.Contract.SetAndGetParameters(ParametersSet.MaterialTypeSettings);
+    IEnumerable<IArgument> arguments = this.Contract.SetAndGetParameters(ParametersSet.TankParameters);
     RequestStatus writeStatus = await this.DeviceCommunication.WriteAsync(arguments, this.Id, this.ActiveTransactionIds);
     // Reads the same arguments back right after the write, so they hold the values the device
     // actually kept. The read's status is discarded, and the result carries only the write status.
@@ -48,19 +48,19 @@ internal partial class HartQuickSetupService : QuickSetupServiceBase<IHartQuickS
     return new OperationResult<bool>(writeStatus, true);
   }
 
-  private async Task CloseWizardAsync()
+  public override async Task WizardClosing()
   {
-    await this.WizardClosingAsync();
+    await base.WizardClosing();
   }
 
   private async Task<OperationResult<bool>> WritePollAddressAsync()
   {
-    IEnumerable<IArgument> arguments = this.Contract.SetAndGetParameters(ParametersSet.PollAddress);
+    IEnumerable<IArgument> arguments = this.Contract.SetAndGetParameters(ParametersSet.AdditionalParameters);
     RequestStatus writeStatus = await this.DeviceCommunication.WriteAsync(arguments, this.Id, this.ActiveTransactionIds);
     // Reports Failed for any non-success write status, so the exact status from the device is
     // dropped. No read-back follows, unlike the material type write.
     if (writeStatus != RequestStatus.Success)
-      return new OperationResult<bool>(RequestStatus.Failed, false);
+      return new OperationResult<bool>(RequestStatus.Failure, false);
     return new OperationResult<bool>(RequestStatus.Success, true);
   }
 }

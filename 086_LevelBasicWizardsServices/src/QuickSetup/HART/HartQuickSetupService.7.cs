@@ -16,7 +16,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
         /// Sets the system parameters.
         /// </summary>
         /// <returns>An <see cref="OperationResult" /> indicating Success or Failure of set operation.</returns>
-        public override async Task<OperationResult<bool>> SetParametersAsync()
+        private async Task<OperationResult<bool>> SetParametersAsync()
         {
             // The output function is written first and on its own, only when the current output
             // may be changed, so the parameter group below is applied with the level already
@@ -24,7 +24,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
             if (this.Contract.IsModifyingCurrentOutputAllowed())
             {
                 this.Contract.OutputFunctionPv.Value = this.Contract.CO_Output1Function_PV_Output_Level;
-                var requestStatus = await this.DeviceCommunication.WriteAsync(new[] { this.Contract.OutputFunctionPv }, this.Id, this.ActiveTransactionIds, pollResponse: false);
+                var requestStatus = await this.DeviceCommunication.WriteAsync(new[] { this.Contract.OutputFunctionPv }, this.Id, this.ActiveTransactionIds, false);
                 if (requestStatus != RequestStatus.Success)
                 {
                     return new OperationResult<bool>(RequestStatus.Failure, false);
@@ -33,7 +33,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
 
             // Any write failure stops the sequence; the output function may already have been
             // written by then.
-            var group_2CommandsStatus = await this.DeviceCommunication.WriteAsync(this.Contract.SetAndGetParameters(LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.HART.ParametersSet.SetParameters), this.Id, this.ActiveTransactionIds, false);
+            var group_2CommandsStatus = await this.DeviceCommunication.WriteAsync(this.Contract.SetAndGetParameters(LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.HART.ParametersSet.CurrentOutputParameters), this.Id, this.ActiveTransactionIds, false);
             if (group_2CommandsStatus != RequestStatus.Success)
             {
                 return new OperationResult<bool>(RequestStatus.Failure, false);
@@ -41,7 +41,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
 
             // A successful write is not enough: the loop current mode is read back and a failed
             // read reports the whole set as failed.
-            var saveParameterResult = await this.ReadLoopCurrentModeAsync();
+            var saveParameterResult = await this.ReadCurrentOutputParametersAsync();
             if (!saveParameterResult.IsSuccess)
             {
                 return new OperationResult<bool>(RequestStatus.Failure, false);
@@ -56,12 +56,12 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
         /// Gets system parameters.
         /// </summary>
         /// <returns>An <see cref="OperationResult" /> indicating Success or Failure of set operation.</returns>
-        public override async Task<OperationResult<bool>> GetParametersAsync()
+        private async Task<OperationResult<bool>> GetParametersAsync()
         {
             // The page parameters are fetched through WriteAsync with the commands from
             // GetParametersSetOnPages; the returned status is passed through unchanged, including
             // on failure.
-            var requestStatus = await this.DeviceCommunication.WriteAsync(this.Contract.GetParametersSetOnPages(), this.Id, this.ActiveTransactionIds, pollResponse: false);
+            var requestStatus = await this.DeviceCommunication.WriteAsync(this.Contract.GetParametersSetOnPages(), this.Id, this.ActiveTransactionIds, false);
             if (requestStatus == RequestStatus.Success)
             {
                 return new OperationResult<bool>(requestStatus, true);

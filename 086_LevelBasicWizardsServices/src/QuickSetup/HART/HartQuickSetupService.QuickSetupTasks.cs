@@ -31,7 +31,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 			// The function state is polled at most four times; state 3 means still running, and
 			// any other state or a failed read ends the loop early.
 			for (int i = 0; i < 4; i++) {
-				status = await ResetDeviceAsync();
+				status = await ReadDeviceFunctionsAsync();
 				if (Contract.FunctionState.Value == 3) {
 					// FunctionTime is taken as seconds and converted to milliseconds plus one; for
 					// example 2.5 gives a wait of 2501 ms.
@@ -52,7 +52,7 @@ namespace LevelBasicWizards.Services.QuickSetup.HART {
 		/// </summary>
 		/// <returns>OperationResult{bool}.</returns>
 		private async Task<OperationResult<bool>> WriteBurstModeAsync() {
-			RequestStatus status = await ResetDeviceAsync();
+			RequestStatus status = await ReadDeviceFunctionsAsync();
 			if (status == RequestStatus.Success) {
 				// ExtendedStatus here carries whether the reported function code is supported,
 				// which the caller treats as a function still running.

@@ -2,7 +2,6 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels.ConversionTable
 {
     using CommunityToolkit.Mvvm.Input;
     using HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters;
-    using HMI.Controls.Mobile.Dialogs.DataScalingDialog.ViewModels;
     using HMI.Controls.Mobile.Navigation;
     using HMI.Controls.Mobile.Parameters;
     using HMI.Core.IoCContainer;

@@ -6,7 +6,7 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
-using HMI.Core.Services.CriticalArguments;
+using static HMI.Core.Services.CriticalArguments;
 using HMI.Core.Services.Events.Simulation;
 using HMI.Core.Utils;
 using LevelSimulation.Service.Contract.HART;
@@ -65,7 +65,7 @@ namespace LevelSimulation.Service
         #region ISimulationService implementation
 
         /// <inheritdoc />
-        public async Task<(OperationResult operationResult, IEnumerable<ISimulation> simulations)> GetSimulations(bool notifyObservers = false)
+        public async Task<(OperationResult result, IEnumerable<ISimulation> simulations)> GetSimulations(bool notifyObservers = false)
         {
             var simulations = new List<ISimulation>();
             var readResult = await deviceCommunication.ReadAsync(new[] { Contract.SimulationVariable }, -1, Id, ActiveTransactionIds);
@@ -122,7 +122,7 @@ namespace LevelSimulation.Service
         }
 
         /// <inheritdoc />
-        public async Task<(OperationResult operationResult, ISimulation simulationNode)> GetSimulation(string simId)
+        public async Task<(OperationResult result, ISimulation simulation)> GetSimulation(string simId)
         {
             // simId must be a decimal integer in short range; "3" parses, while "3.0" or "40000"
             // fails.
@@ -240,7 +240,7 @@ namespace LevelSimulation.Service
         #endregion
 
         /// <inheritdoc />
-        public Task<(OperationResult operationResult, IEnumerable<(string, bool)> simulations)> GetSimulationStates(string[] simIds)
+        public Task<(OperationResult result, IEnumerable<(string simId, bool isEnabled)> states)> GetSimulationStates(string[] simIds)
         {
             // State queries by id are not offered, and the list is null.
             return Task.FromResult<(OperationResult, IEnumerable<(string, bool)>)>((new OperationResult(RequestStatus.NotSupported), null));

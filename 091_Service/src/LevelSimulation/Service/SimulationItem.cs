@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using HMI.Core;
-using HMI.Core.Compat;
 using HMI.Core.ContractGeneration;
 using HMI.Core.Utils;
 using Simulation.Service.API;

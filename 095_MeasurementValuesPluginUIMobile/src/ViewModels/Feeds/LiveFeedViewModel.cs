@@ -144,17 +144,17 @@ internal class LiveFeedViewModel : BaseFeedViewModel<MeasurementData, IMeasureme
         // Unknown categories fall back to a measurement item under the measurement header.
         return measurementData.Category switch
         {
-            MeasurementCategory.Measurement => new MeasurementViewModel(
+            MeasurementCategory.MeasuredValue => new MeasurementViewModel(
                 Texts.MeasurementHeader.Value,
                 measurementData,
                 QualityStatusFactory,
                 displayPrecision),
-            MeasurementCategory.Diagnostic => new MeasurementViewModel(
+            MeasurementCategory.DiagnosticValue => new MeasurementViewModel(
                 Texts.DiagnosticHeader.Value,
                 measurementData,
                 QualityStatusFactory,
                 displayPrecision),
-            MeasurementCategory.Totalizer => new TotalizerViewModel(Texts.TotalizerHeader.Value, measurementData, displayPrecision),
+            MeasurementCategory.Totaliser => new TotalizerViewModel(Texts.TotalizerHeader.Value, measurementData, displayPrecision),
             _ => new MeasurementViewModel(
                 Texts.MeasurementHeader.Value,
                 measurementData,

@@ -252,7 +252,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Feeds
                 var result = await this.popupService.ShowPopup(popup);
                 // Any result other than Positive, such as cancel, leaves both the files and the
                 // selection untouched.
-                if (result == PopupResult.Positive)
+                if (result == PopupResult.Yes)
                 {
                     foreach (var recording in recordings)
                     {
@@ -302,7 +302,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Feeds
         private async Task AddRecording()
         {
             // A null result means the user cancelled the picker, so nothing is copied or reloaded.
-            var sourceFile = await this.filePickerService.PickFile(FileType.Recording);
+            var sourceFile = await this.filePickerService.PickFile(FileType.Rec);
             if (sourceFile is not null)
             {
                 // The file keeps its picked name in the recordings folder. With overwrite false, a
@@ -313,7 +313,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Feeds
                 {
                     // Reloads the list from the loader instead of adding one item, which also
                     // clears the current selection.
-                    this.Initialize(this.recordingLoader.ImportRecordings());
+                    this.Initialize(this.recordingLoader.ImportRecordings(null));
                 }
             }
         }

@@ -1,4 +1,3 @@
-using HMI.Controls.Mobile.Controls.Toggler;
 using HMI.Controls.Mobile.Utils;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;

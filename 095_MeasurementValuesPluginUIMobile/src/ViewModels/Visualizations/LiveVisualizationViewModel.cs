@@ -142,9 +142,9 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Visualizations
 
         protected override void SetupToolbar()
         {
-            ToolbarConfig.ConfigureSlot(ToolbarSlot.Slot2, AddMeasurementCommand, ToolbarItemType.Action, ImageSource.FromFile("add"));
-            ToolbarConfig.ConfigureSlot(ToolbarSlot.Slot3, ToggleChartCommand, ToolbarItemType.Action, ImageSource.FromFile("trend"));
-            ToolbarConfig.NavigationItem = NavigationItemType.Menu;
+            ToolbarConfig.ConfigureSlot(ToolbarSlot.Second, AddMeasurementCommand, ToolbarItemType.Common, ImageSource.FromFile("add"));
+            ToolbarConfig.ConfigureSlot(ToolbarSlot.Third, ToggleChartCommand, ToolbarItemType.Common, ImageSource.FromFile("trend"));
+            ToolbarConfig.NavigationItem = NavigationItemType.Back;
         }
 
         #endregion
@@ -179,7 +179,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Visualizations
                 PositiveButtonText = Texts.DialogPositiveButtonText.Value,
                 CancelButtonText = Texts.DialogNegativeButtonText.Value
             });
-            if (popupResult.Result is PopupResult.Positive)
+            if (popupResult.Result is PopupResult.Yes)
             {
                 // An unchecked picker gives an empty selection, which removes every active
                 // measurement.
@@ -205,15 +205,15 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Visualizations
             {
                 case ChartType.Trend:
                     SelectedChartType = ChartType.Bar;
-                    ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Slot3, ImageSource.FromFile("bars"));
+                    ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Third, ImageSource.FromFile("bars"));
                     break;
                 case ChartType.Bar:
                     SelectedChartType = ChartType.Gauge;
-                    ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Slot3, ImageSource.FromFile("gauge"));
+                    ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Third, ImageSource.FromFile("gauge"));
                     break;
                 case ChartType.Gauge:
                     SelectedChartType = ChartType.Trend;
-                    ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Slot3, ImageSource.FromFile("trend"));
+                    ToolbarConfig.UpdateToolbarSlotIcon(ToolbarSlot.Third, ImageSource.FromFile("trend"));
                     break;
             }
         }

@@ -153,13 +153,13 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Visualizations
 
         protected override void SetupToolbar()
         {
-            ToolbarConfig.NavigationItem = NavigationItemType.MenuItem;
+            ToolbarConfig.NavigationItem = NavigationItemType.Home;
             ToolbarConfig.ConfigureSlot(
-                ToolbarSlot.Middle,
+                ToolbarSlot.Second,
                 AddAnnotationCommand,
-                ToolbarItemType.Icon,
+                ToolbarItemType.Common,
                 ImageSource.FromFile("add"),
-                ToolbarItemIconSize.Large,
+                ToolbarItemIconSize.Standard,
                 null);
         }
 
@@ -307,7 +307,7 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Visualizations
                 CancelButtonText = Texts.DialogNegativeButtonText.Value
             });
 
-            if (buttontask.Result == PopupResult.Positive)
+            if (buttontask.Result == PopupResult.Yes)
             {
                 // Differences are computed against the active list as it was when the picker
                 // closed. For example, active {A,B} and selected {B,C} remove A and add C.

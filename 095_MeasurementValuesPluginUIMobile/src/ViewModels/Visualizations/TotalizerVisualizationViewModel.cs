@@ -3,10 +3,10 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using HMI.Base.Communication;
+using HMI.Core;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Toolbar;
 using HMI.Controls.Mobile.Navigation;
-using HMI.Controls.Mobile.Navigation.Auth;
 using HMI.Controls.Mobile.Services;
 using HMI.Controls.Mobile.Utils;
 using HMI.Runtime.DeviceModel.Services;
@@ -136,7 +136,7 @@ internal class TotalizerVisualizationViewModel : MobileViewModel<MeasurementValu
         }
         else
         {
-            notificationService.ShowNotification(Texts.TotalizerSetFailure.Value, NotificationLevel.Failure);
+            notificationService.ShowNotification(Texts.TotalizerSetFailure.Value, NotificationLevel.Error);
         }
     }
 
@@ -176,7 +176,7 @@ internal class TotalizerVisualizationViewModel : MobileViewModel<MeasurementValu
         // Only the positive button leads to a reset; cancelling or dismissing does nothing.
         PopupResult popupResult = await popupService.ShowPopup(popupViewModel);
 
-        if (popupResult == PopupResult.Positive)
+        if (popupResult == PopupResult.Yes)
         {
             bool success = await service.ResetTotalizer(Totalizer.Id);
 
@@ -190,7 +190,7 @@ internal class TotalizerVisualizationViewModel : MobileViewModel<MeasurementValu
             }
             else
             {
-                notificationService.ShowNotification(Texts.TotalizerResetFailure.Value, NotificationLevel.Failure);
+                notificationService.ShowNotification(Texts.TotalizerResetFailure.Value, NotificationLevel.Error);
             }
         }
     }
@@ -205,7 +205,7 @@ internal class TotalizerVisualizationViewModel : MobileViewModel<MeasurementValu
         }
         else
         {
-            notificationService.ShowNotification(Texts.TotalizerStopFailure.Value, NotificationLevel.Failure);
+            notificationService.ShowNotification(Texts.TotalizerStopFailure.Value, NotificationLevel.Error);
         }
     }
 
@@ -218,7 +218,7 @@ internal class TotalizerVisualizationViewModel : MobileViewModel<MeasurementValu
         }
         else
         {
-            notificationService.ShowNotification(Texts.TotalizerStartFailure.Value, NotificationLevel.Failure);
+            notificationService.ShowNotification(Texts.TotalizerStartFailure.Value, NotificationLevel.Error);
         }
     }
 }

@@ -5,7 +5,7 @@ using NE107.Lib.Payload;
 using HMI.Core;
 using System.Text;
 using NE107.Lib.Payload.Components;
-using HMI.Base.Logging;
+using LogLibrary;
 
 namespace NE107.Business.Bus.FF
 {

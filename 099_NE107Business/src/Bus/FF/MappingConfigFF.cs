@@ -6,8 +6,8 @@ using HMI.Core.StateMachine;
 using NE107.Business.Configuration;
 using NE107.Business.Mapping;
 using NE107.Contract;
-using NE107.Lib.Execution;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Business.Bus.FF
 {
@@ -19,7 +19,7 @@ namespace NE107.Business.Bus.FF
     {
 
         public MappingConfigFF(TunnelType tunelType) :
-            base(BusType.ff, tunelType)
+            base(BusType.FoundationFieldbus, tunelType)
         {
 
         }
@@ -57,7 +57,7 @@ namespace NE107.Business.Bus.FF
         protected override void SetMappingTransmission(string pluginId, StatusInfo statusInfo, IArgumentGroups args, IDeviceAccess deviceAccess)
         {
             MappingTransmission = new MappingTransmissionFF();
-            MappingTransmission.Initialize(BusType.ff, pluginId, statusInfo, args, deviceAccess);
+            MappingTransmission.Initialize(BusType.FoundationFieldbus, pluginId, statusInfo, args, deviceAccess);
             // Detaching first keeps the handler attached exactly once if this runs more than once.
             MappingTransmission.MappingStateChanged -= OnMappingStateChanged;
             MappingTransmission.MappingStateChanged += OnMappingStateChanged;

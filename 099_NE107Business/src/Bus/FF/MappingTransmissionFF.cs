@@ -5,6 +5,7 @@ using HMI.Core.StateMachine;
 using HMI.Core.Utils;
 using NE107.Business.Mapping;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using System.Collections.Generic;
 
 namespace NE107.Business.Bus.FF
@@ -69,7 +70,7 @@ namespace NE107.Business.Bus.FF
 
         private void RegularWriteRequestCompleted(IEnumerable<ArgumentResult> writeResults, RequestStatus overallWriteStatus)
         {
-            if (overallWriteStatus == RequestStatus.Successful)
+            if (overallWriteStatus == RequestStatus.Success)
             {
                 OnWriteRequestSucceeded(TransactionId);
             }

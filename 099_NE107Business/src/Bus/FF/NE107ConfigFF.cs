@@ -6,8 +6,8 @@ using NE107.Business.Bus.FF.States;
 using NE107.Business.Configuration;
 using NE107.Business.Mapping;
 using NE107.Contract;
-using NE107.Lib.Execution;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using System;
 
 namespace NE107.Business.Bus.FF
@@ -18,7 +18,7 @@ namespace NE107.Business.Bus.FF
     /// </summary>
     public class NE107ConfigFF : NE107Config
     {
-        public NE107ConfigFF(TunnelType tunnelType) : base (BusType.ff, tunnelType)
+        public NE107ConfigFF(TunnelType tunnelType) : base (BusType.FoundationFieldbus, tunnelType)
         {
         }
 
@@ -69,6 +69,11 @@ namespace NE107.Business.Bus.FF
             StateMachine = new StateMachine();
             StateMachine.Initialize(new DetailedStatusStateFF(BusType, TunnelType, arguments, deviceAccess, StateMachine),
                                                             new StatusInfoPayload(statusInfo), clock);
+        }
+
+        public override System.Threading.Tasks.Task<HMI.Core.Utils.OperationResult> ResetErrors(string serviceId)
+        {
+            throw new NotImplementedException();
         }
     }
 }

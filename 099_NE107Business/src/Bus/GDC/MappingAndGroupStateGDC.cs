@@ -6,6 +6,7 @@ using HMI.Core.StateMachine;
 using NE107.Business.Bus.GDC.States;
 using NE107.Lib.Bus.HART;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Business.Bus.GDC
 {
@@ -56,7 +57,7 @@ namespace NE107.Business.Bus.GDC
         /// </summary>
         protected override void OnOnlineReadFailed()
         {
-            this.ParentStateMachine.Status = StateMachineStatus.Error;
+            this.ParentStateMachine.Status = StateMachineStatus.Failure;
             this.ParentStateMachine.CurrentState = new StartStateGDC(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
         }
 
@@ -85,7 +86,7 @@ namespace NE107.Business.Bus.GDC
 
             // Both the mapping and the group decoding must succeed; if either fails, the run ends
             // in Error and returns to the start state.
-            if (statusInfo.SetMapping(statusMapping) && statusInfo.ExtractRaisedGroupIndices(this.argumentsGDC.GroupStatus.Value, out var raisedGroupIndices))
+            if (statusInfo.SetMapping(statusMapping, true) && statusInfo.ExtractRaisedGroupIndices(this.argumentsGDC.GroupStatus.Value, out var raisedGroupIndices))
             {
                 // The raised indices are stored in the payload so DetailedStatusStateGDC reads
                 // only those groups.
@@ -95,7 +96,7 @@ namespace NE107.Business.Bus.GDC
             }
             else
             {
-                this.ParentStateMachine.Status = StateMachineStatus.Error;
+                this.ParentStateMachine.Status = StateMachineStatus.Failure;
                 this.ParentStateMachine.CurrentState = new StartStateGDC(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             }
         }

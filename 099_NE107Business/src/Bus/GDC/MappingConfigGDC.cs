@@ -5,6 +5,7 @@ using NE107.Business.Configuration;
 using NE107.Business.Mapping;
 using NE107.Contract;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using System;
 
 namespace NE107.Business.Bus.GDC

@@ -4,6 +4,7 @@ using HMI.Core.DeviceAccess;
 using HMI.Core.StateMachine;
 using NE107.Business.Mapping;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using NE107.Lib.Bus.HART;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,7 +40,7 @@ namespace NE107.Business.Bus.GDC
             {
                 mapping = ConversionHART.ConvertMappingHART2GDC(mappingHART);
             }
-            infoSet.SetMapping(mapping);
+            infoSet.SetMapping(mapping, true);
 
             base.WriteMappingToPayload(infoSet);
         }
@@ -50,7 +51,7 @@ namespace NE107.Business.Bus.GDC
             // mapping, so ResetDeviceMapping can restore it.
             RememberDeviceMapping();
 
-            var mapping = infoSet.GetMapping();
+            var mapping = infoSet.GetMapping(true);
 
             if (CommunicationBus == BusType.HART && !infoSet.IsGDCMapping)
             {
@@ -85,13 +86,13 @@ namespace NE107.Business.Bus.GDC
                     RememberDeviceMapping();
                     OnMappingStateChanged(MappingState.Written);
                     break;
-                case HMI.Core.DeviceAccess.RequestStatus.Error:
+                case HMI.Core.DeviceAccess.RequestStatus.Failure:
                     // On error or cancel the argument is put back to the last mapping known on the
                     // device.
                     ResetDeviceMapping();
                     OnMappingStateChanged(MappingState.WriteError);
                     break;
-                case HMI.Core.DeviceAccess.RequestStatus.Canceled:
+                case HMI.Core.DeviceAccess.RequestStatus.Cancelled:
                     ResetDeviceMapping();
                     OnMappingStateChanged(MappingState.WriteCanceled);
                     break;

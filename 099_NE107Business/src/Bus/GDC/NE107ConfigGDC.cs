@@ -10,6 +10,7 @@ using NE107.Business.Bus.GDC.States;
 using NE107.Business.Configuration;
 using NE107.Contract;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using Communication.Extensions;
 
 namespace NE107.Business.Bus.GDC
@@ -73,7 +74,7 @@ namespace NE107.Business.Bus.GDC
                     // result comes back.
                     await Task.Delay(broadcastDelayMilliseconds);
                 }
-                if (result == RequestStatus.Error)
+                if (result == RequestStatus.Failure)
                 {
                     Logger.Error("NE107: Reset Errors Failed");
                 }
@@ -82,7 +83,7 @@ namespace NE107.Business.Bus.GDC
 
             Logger.Error("NE107 contract missing Reset errors argument");
             // Without a reset argument no write is tried and Error is returned.
-            return new OperationResult(RequestStatus.Error);
+            return new OperationResult(RequestStatus.Failure);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace NE107.Business.Bus.GDC
         {
             // The first run step: it marks the machine Running, reports progress 0 and starts with
             // the mapping and group read.
-            this.ParentStateMachine.Status = StateMachineStatus.Running;
+            this.ParentStateMachine.Status = StateMachineStatus.Active;
             this.ParentStateMachine.CurrentState = new MappingAndGroupStateGDC(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             this.ParentStateMachine.OnProgressChanged(0);
         }

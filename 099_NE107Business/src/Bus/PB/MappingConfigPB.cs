@@ -10,6 +10,7 @@ using NE107.Business.Mapping;
 using NE107.Contract;
 using NE107.Contract.Status.ProfibusSpecific;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using TextResources;
 
 namespace NE107.Business.Bus.PB
@@ -23,7 +24,7 @@ namespace NE107.Business.Bus.PB
         /// Initializes a new instance of the <see cref="MappingConfigPB"/> class.
         /// </summary>
         /// <param name="tunelType">Tunneltype.</param>
-        public MappingConfigPB(TunnelType tunelType) : base(BusType.PA, tunelType)
+        public MappingConfigPB(TunnelType tunelType) : base(BusType.Profibus, tunelType)
         {
         }
 
@@ -84,7 +85,7 @@ namespace NE107.Business.Bus.PB
         protected override void SetMappingTransmission(string pluginId, StatusInfo statusInfo, IArgumentGroups args, IDeviceAccess deviceAccess)
         {
             this.MappingTransmission = new MappingTransmissionPB();
-            this.MappingTransmission.Initialize(BusType.PA, pluginId, statusInfo, args, deviceAccess);
+            this.MappingTransmission.Initialize(BusType.Profibus, pluginId, statusInfo, args, deviceAccess);
             // Removing before adding keeps a repeated setup from subscribing the handler twice on
             // the same transmission.
             this.MappingTransmission.MappingStateChanged -= this.OnMappingStateChanged;

@@ -253,7 +253,7 @@ namespace NE107.Business.Bus.PB
         /// <param name="writeStatus">status of write.</param>
         private void RegularWriteRequestCompleted(IEnumerable<ArgumentResult> writeResults, RequestStatus writeStatus)
         {
-            if (writeStatus == RequestStatus.OK)
+            if (writeStatus == RequestStatus.Success)
             {
                 this.OnWriteRequestSucceeded(TransactionId);
             }

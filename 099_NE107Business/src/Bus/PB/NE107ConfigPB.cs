@@ -10,6 +10,7 @@ using NE107.Business.Configuration;
 using NE107.Contract;
 using NE107.Contract.Status.ProfibusSpecific;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using TextResources;
 
 namespace NE107.Business.Bus.PB
@@ -24,7 +25,7 @@ namespace NE107.Business.Bus.PB
         /// </summary>
         /// <param name="tunnelType">Type of the tunnel.</param>
         public NE107ConfigPB(TunnelType tunnelType)
-            : base(BusType.PA, tunnelType)
+            : base(BusType.Profibus, tunnelType)
         {
         }
 

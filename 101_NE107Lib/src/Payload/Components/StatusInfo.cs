@@ -104,6 +104,11 @@ namespace NE107.Lib.Payload.Components
         public string DeviceMappingInformation { get; private set; }
 
         /// <summary>
+        /// Indices of the raised event groups, as extracted from the raw group status
+        /// </summary>
+        public List<ulong> RaisedGroupIndices { get; set; } = new List<ulong>();
+
+        /// <summary>
         /// Gets or sets a value indicating whether this <see cref="T:NE107.Lib.Payload.Components.StatusInfo"/> message compression is enabled
         /// </summary>
         /// <value><c>true</c> if message compression; otherwise, <c>false</c>.</value>
@@ -721,6 +726,43 @@ namespace NE107.Lib.Payload.Components
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Writes the enabled flags of the group's events into the raw event bit mask; bits of events the group does not hold are kept
+        /// </summary>
+        public string UpdateGroupMask(ulong groupID, string a_rawDataString)
+        {
+            CheckMappingCapabilities();
+
+            EventGroup eventGroup;
+            eventGroups.TryGetValue( groupID, out eventGroup );
+            int dataLength = (int)Math.Ceiling((double)(EventGroup.MaxNumberOfEvents) / 8);
+
+            if ( eventGroup == null || a_rawDataString.Length != dataLength * 2 )
+            {
+                return a_rawDataString;
+            }
+
+            var mappingString = new StringBuilder();
+
+            for (int i = 0; i < dataLength; i++)
+            {
+                int rawEventBits = (int)(Convert.ToUInt32( ( a_rawDataString[i * 2].ToString() + a_rawDataString[i * 2 + 1].ToString() ), 16 ));
+
+                for (int j = 0; j < sizeof(byte) * 8; j++)
+                {
+                    var eEvent = eventGroup.GetEvent( (ulong)(j + i * sizeof(byte) * 8), false, true );
+                    if ( eEvent != null )
+                    {
+                        rawEventBits = eEvent.Enabled ? ( rawEventBits | ( 1 << j ) ) : ( rawEventBits & ~( 1 << j ) );
+                    }
+                }
+
+                mappingString.Append( string.Format( "{0:X2}", rawEventBits ) );
+            }
+
+            return mappingString.ToString();
         }
 
         /// <summary>

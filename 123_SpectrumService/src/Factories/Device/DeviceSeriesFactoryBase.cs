@@ -14,15 +14,15 @@ namespace Spectrum.Service.Factories.Device
     abstract class DeviceSeriesFactoryBase : SpectrumSeriesFactoryBase
     {
         protected readonly IChartAxesInfo axesInfo;
-        protected readonly IList<DeviceSpectrumData> deviceSeries;
+        protected readonly IList<ISpectrumData> deviceSeries;
 
-        internal DeviceSeriesFactoryBase(IChartAxesInfo chartAxesInfo, SpectrumServiceTexts texts, IList<DeviceSpectrumData> spectrumData) : base (texts)
+        internal DeviceSeriesFactoryBase(IChartAxesInfo chartAxesInfo, SpectrumServiceTexts texts, IList<ISpectrumData> spectrumData) : base (texts)
         {
             axesInfo = chartAxesInfo;
             deviceSeries = spectrumData;
         }
 
-        protected abstract (DataPointsType Type, IChartSeriesData ChartSeriesData) CreateSeriesFromDeviceData(DeviceSpectrumData spectrumData);
+        protected abstract (DataPointsType Type, IChartSeriesData ChartSeriesData) CreateSeriesFromDeviceData(ISpectrumData spectrumData);
 
         /// <summary>
         /// Returns null for null input and an empty list for empty input; each entry is copied into
@@ -53,7 +53,7 @@ namespace Spectrum.Service.Factories.Device
         public override IList<Tuple<DataPointsType, IChartSeriesData>> CreateSeries()
         {
             List<Tuple<DataPointsType, IChartSeriesData>> chartSeriesList = new List<Tuple<DataPointsType, IChartSeriesData>>();
-            foreach (DeviceSpectrumData spectrumData in deviceSeries)
+            foreach (ISpectrumData spectrumData in deviceSeries)
             {
                 // The subclass builds the type and series; additional information is then attached
                 // here for every subclass alike.

@@ -97,24 +97,24 @@ namespace Spectrum.Service.GDC.Factories
 
                 if (annotationsContract.MaxPeakIndex != null)
                 {
-                    types.Add(SpectrumAnnotation.Type.MaxPeak);
+                    types.Add(SpectrumAnnotation.Type.MaxPeakDistance);
                 }
 
                 if (annotationsContract.CorrectedPeakIndex != null)
                 {
-                    types.Add(SpectrumAnnotation.Type.CorrectedPeak);
+                    types.Add(SpectrumAnnotation.Type.CorrectedPeakDistance);
                 }
 
                 // LimitLow and LimitUp together form one LevelValuesRange annotation, not two
                 // separate markers.
                 if (annotationsContract.LimitLow != null && annotationsContract.LimitUp != null)
                 {
-                    types.Add(SpectrumAnnotation.Type.LevelValuesRange);
+                    types.Add(SpectrumAnnotation.Type.Limits);
                 }
 
                 // Level is added whenever a contract exists, with no field check, so its presence
                 // depends only on the value factory returning a value.
-                types.Add(SpectrumAnnotation.Type.Level);
+                types.Add(SpectrumAnnotation.Type.TBMEnlargement);
             }
 
             return types;
@@ -166,8 +166,8 @@ namespace Spectrum.Service.GDC.Factories
 
             switch (annotationType)
             {
-                case SpectrumAnnotation.Type.MaxPeak:
-                    if (annotationType == SpectrumAnnotation.Type.MaxPeak)
+                case SpectrumAnnotation.Type.MaxPeakDistance:
+                    if (annotationType == SpectrumAnnotation.Type.MaxPeakDistance)
                     {
                         // MaxPeakIndex is non-null here because GetAnnotationTypes lists MaxPeak
                         // only when it is set; MaxPeakAmplitude has no such check, so a set index
@@ -177,8 +177,8 @@ namespace Spectrum.Service.GDC.Factories
                         spectrumAdditionalParameter.Add(new SpectrumAdditionalParameter { Name = serviceTexts.MaxPeakAmplitudeAnnotation, Value = baseUnitConverter.ToDecibels(annotationsContract.MaxPeakAmplitude.Value).ToString(), Unit = axesInfo.YAxisUnit.Symbol });
                     }
                     break;
-                case SpectrumAnnotation.Type.CorrectedPeak:
-                    if (annotationType == SpectrumAnnotation.Type.CorrectedPeak)
+                case SpectrumAnnotation.Type.CorrectedPeakDistance:
+                    if (annotationType == SpectrumAnnotation.Type.CorrectedPeakDistance)
                     {
                         // CorrectedPeakIndex is non-null here because GetAnnotationTypes lists
                         // CorrectedPeak only when it is set.

@@ -12,13 +12,13 @@ namespace Spectrum.Service.GDC.Factories
     /// </summary>
     internal class AnnotationValueFactory
     {
-        private SpectrumValueConverter spectrumServicePointPositionsFactory;
-        private SpectrumUnitInfo spectrumUnits;
+        private SpectrumUnitConverter spectrumServicePointPositionsFactory;
+        private SpectrumUnitSettings spectrumUnits;
         private ISpectrumAnnotationsContract spectrumAnnotations;
         private IUnitLibraryService  unitLibraryService;
 
-        internal AnnotationValueFactory(ISpectrumAnnotationsContract spectrumAnnotations, SpectrumValueConverter spectrumServicePointPositionsFactory,
-            IUnitLibraryService unitLibraryService, SpectrumUnitInfo spectrumUnits) 
+        internal AnnotationValueFactory(ISpectrumAnnotationsContract spectrumAnnotations, SpectrumUnitConverter spectrumServicePointPositionsFactory,
+            IUnitLibraryService unitLibraryService, SpectrumUnitSettings spectrumUnits) 
         {
             this.spectrumAnnotations = spectrumAnnotations ?? throw new ArgumentNullException(nameof(spectrumAnnotations));
             this.spectrumServicePointPositionsFactory = spectrumServicePointPositionsFactory ?? throw new ArgumentNullException(nameof(spectrumServicePointPositionsFactory));
@@ -34,25 +34,25 @@ namespace Spectrum.Service.GDC.Factories
         {
             switch (spectrumAnnotationType)
             {
-                case SpectrumAnnotation.Type.TankBottomReferenceMeasured:
+                case SpectrumAnnotation.Type.ZeroOffset:
                     return (spectrumAnnotations.ZeroOffset.Value, null);
-                case SpectrumAnnotation.Type.ProductCeilingMeasured:
+                case SpectrumAnnotation.Type.BlockingDistance:
                     return (spectrumAnnotations.BlockingDistance.Value, null);
-                case SpectrumAnnotation.Type.ProductMeasured:
+                case SpectrumAnnotation.Type.PlausibilityWindow:
                     return (spectrumAnnotations.PlausibilityWindowStart.Value, spectrumAnnotations.PlausibilityWindowEnd.Value);
-                case SpectrumAnnotation.Type.LevelEchoManual:
+                case SpectrumAnnotation.Type.Threshold:
                     return (spectrumAnnotations.Threshold.Value, null);
                 case SpectrumAnnotation.Type.TankHeight:
                     return (spectrumAnnotations.TankHeight.Value, null);
-                case SpectrumAnnotation.Type.Interface:
+                case SpectrumAnnotation.Type.DeadBand:
                     return (spectrumAnnotations.DeadBand.Value, null);
-                case SpectrumAnnotation.Type.FixedGainCurve:
+                case SpectrumAnnotation.Type.MaxPeakDistance:
                     return (spectrumAnnotations.MaxPeakIndex.Value, null);
-                case SpectrumAnnotation.Type.GainCurveAfterCloseRangeScaling:
+                case SpectrumAnnotation.Type.CorrectedPeakDistance:
                     return (spectrumAnnotations.CorrectedPeakIndex.Value, null);
-                case SpectrumAnnotation.Type.Locator:
+                case SpectrumAnnotation.Type.Limits:
                     return (spectrumAnnotations.LimitLow.Value, spectrumAnnotations.LimitUp.Value);
-                case SpectrumAnnotation.Type.ReferencePeak:
+                case SpectrumAnnotation.Type.TBMEnlargement:
                     return (spectrumAnnotations.TankHeight.Value, spectrumAnnotations.EndSearchIndex.Value);
                 default:
                     var annotations = (default(double), default(double?));
@@ -69,10 +69,10 @@ namespace Spectrum.Service.GDC.Factories
             var (x, y) = GetDoubleAnnotations(spectrumAnnotationType);
             switch (spectrumAnnotationType)
             {
-                case SpectrumAnnotation.Type.TankBottomReferenceMeasured:
+                case SpectrumAnnotation.Type.ZeroOffset:
                     // The tank bottom reference is always drawn at 0, whatever ZeroOffset holds.
                     return (0d, null);
-                case SpectrumAnnotation.Type.ProductMeasured:
+                case SpectrumAnnotation.Type.PlausibilityWindow:
                     // The window end is converted only when present; for this type both ends are
                     // always read, so y is set.
                     x = spectrumServicePointPositionsFactory.ConvertValue(x.Value);
@@ -81,7 +81,7 @@ namespace Spectrum.Service.GDC.Factories
                         y = spectrumServicePointPositionsFactory.ConvertValue(y.Value);
                     }
                     break;
-                case SpectrumAnnotation.Type.Locator:
+                case SpectrumAnnotation.Type.Limits:
                     // Locator limits are shown only with TBM enabled; otherwise both markers are
                     // dropped.
                     if (!spectrumUnits.IsTbmEnabled)
@@ -90,20 +90,20 @@ namespace Spectrum.Service.GDC.Factories
                         y = null;
                     }
                     break;
-                case SpectrumAnnotation.Type.FixedGainCurve:
-                case SpectrumAnnotation.Type.GainCurveAfterCloseRangeScaling:
+                case SpectrumAnnotation.Type.MaxPeakDistance:
+                case SpectrumAnnotation.Type.CorrectedPeakDistance:
                     x = spectrumServicePointPositionsFactory.ConvertValue(x.Value);
                     break;
-                case SpectrumAnnotation.Type.ReferencePeak:
+                case SpectrumAnnotation.Type.TBMEnlargement:
                     var abValues = CalcReferencePeak(x.Value, y.Value, spectrumServicePointPositionsFactory);
                     x = abValues.Item1;
                     y = abValues.Item2;
                     break;
-                case SpectrumAnnotation.Type.ProductCeilingMeasured:
-                case SpectrumAnnotation.Type.LevelEchoManual:
+                case SpectrumAnnotation.Type.BlockingDistance:
+                case SpectrumAnnotation.Type.Threshold:
                 // These values are passed through unconverted.
                 case SpectrumAnnotation.Type.TankHeight:
-                case SpectrumAnnotation.Type.Interface:
+                case SpectrumAnnotation.Type.DeadBand:
                     break;
                 default:
                     return (null, null);
@@ -118,7 +118,7 @@ namespace Spectrum.Service.GDC.Factories
         /// minimum distance, for example start 10 and distance 1 need an end above 12; otherwise
         /// both are null.
         /// </summary>
-        private (double?, double?) CalcReferencePeak(double start, double end, SpectrumValueConverter spectrumServicePointPositionsFactory)
+        private (double?, double?) CalcReferencePeak(double start, double end, SpectrumUnitConverter spectrumServicePointPositionsFactory)
         {
             if (spectrumUnits.IsTbmEnabled)
             {

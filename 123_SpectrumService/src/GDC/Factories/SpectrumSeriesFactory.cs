@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using HMI.Core.ChartData;
 using Level.Spectrum.Model;
 using Spectrum.Service.Factories.Device;
-using Spectrum.Service.Hart.SpectrumDetails;
 using Spectrum.Service.Internationalization;
 using static System.FormattableString;
 
@@ -31,7 +30,7 @@ namespace Spectrum.Service.GDC.Factories
         /// Returns the data points type with the series so the caller can tell raw, corrected and
         /// empty curves apart.
         /// </summary>
-        protected override (SpectrumChartDataBase.DataPointsType dataPointsType, IChartSeriesData series) CreateSeriesFromDeviceData(
+        protected override (SpectrumChartDataBase.DataPointsType Type, IChartSeriesData ChartSeriesData) CreateSeriesFromDeviceData(
             ISpectrumData result)
         {
             var title = GetSeriesTitle(result.DataPointsType);

@@ -71,7 +71,7 @@ namespace Spectrum.Service.GDC.Factories
 
             // Zoom strings are truncated to the axis precision before conversion, so precision is
             // applied in device units.
-            double? zoomstart = axisAutoZoom.StartZoom != null ? (double?)axisAutoZoom.StartZoom.StringToTruncateDoubleIgnoreCulture(precision) : null;
+            double? zoomstart = axisAutoZoom.StartZoom != null ? (double?)StringToNumberConverterHelper.StringToTruncateDoubleIgnoreCulture(axisAutoZoom.StartZoom, precision) : null;
             if (convertZoom != null && zoomstart.HasValue) //If zoom is null the convert is not used
                 zoomstart = convertZoom(zoomstart.Value);
 
@@ -83,7 +83,7 @@ namespace Spectrum.Service.GDC.Factories
             else
                 zoom = double.NaN;
 
-            double? zoomend = axisAutoZoom.EndZoom != null ? (double?)axisAutoZoom.EndZoom.StringToTruncateDoubleIgnoreCulture(precision) : null;
+            double? zoomend = axisAutoZoom.EndZoom != null ? (double?)StringToNumberConverterHelper.StringToTruncateDoubleIgnoreCulture(axisAutoZoom.EndZoom, precision) : null;
             if (convertZoom != null && zoomend != null) //If zoom is null the convert is not used
                 zoomend = convertZoom(zoomend.Value);
 

@@ -1,30 +1,27 @@
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
-using HMI.Core.Services.Interface;
-using HMI.Core.Services.WriteLockService;
-using HMI.Core.Services.WriteLockService.Contract;
-using HMI.Core.Services.WriteLockService.Contract.Profibus;
-using HMI.Core.Services.WriteLockService.ServiceModel;
-using HMI.Core.Services.WriteLockService.ServiceModel.Common;
+using HMI.Core.Services.Events.WriteLock;
+using HMI.Core.Services.WriteLock.Contract;
+using HMI.Core.Services.WriteLock.Contract.Profibus;
+using HMI.Core.Services.WriteLock.ServiceModel;
+using HMI.Core.Services.WriteLock.ServiceModel.Common;
 using HMI.Core.Utils;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Communication.Extensions;
-using Communication;
+using TextResources;
 using HMI.Core.Services.WriteLock.ServiceModel.Profibus;
-using DataProvider;
 
 namespace WriteLockService.Profibus
 {
-    public class WriteLockService : Service<IWriteLockContract>, IWriteLockService
+    public class WriteLockService : Service<IProfibusWriteLockContract>, IWriteLockService
     {
         private readonly IDeviceCommunication ebk;
 
         public int RequiredPasswordLength => Contract.RequiredPasswordLength;
 
-        public PasswordType PasswordType => PasswordType.Numeric;
+        public PasswordType PasswordType => PasswordType.Int;
 
         public bool AllowSpecialJaldetoPassword => Contract.AllowSpecialJaldetoPassword;
 
@@ -38,9 +35,9 @@ namespace WriteLockService.Profibus
             switch (accessRole)
             {
                 case AccessRole.User:
-                    return new AccessRoleDetails<IWriteLockContract>(AccessRole.User, Contract.UserRoleLabel, Contract);
+                    return new AccessRoleDetails<IProfibusWriteLockContract>(AccessRole.User, Contract.UserRoleLabel, Contract);
                 case AccessRole.Service:
-                    return new AccessRoleDetails<IWriteLockContract>(AccessRole.Service, Contract.ServiceRoleLabel, Contract);
+                    return new AccessRoleDetails<IProfibusWriteLockContract>(AccessRole.Service, Contract.ServiceRoleLabel, Contract);
             }
 
             // Roles other than User and Service yield null.
@@ -54,7 +51,7 @@ namespace WriteLockService.Profibus
             // Reads only the lock-status variable; its value is taken from
             // Contract.ServiceLockStatus after the read completes, so the read must succeed before
             // that value is used.
-            RequestStatus serviceLockStatusResult = await ebk.ReadAsync(new[] { Contract.ServiceLockStatus }, timeout: 0, Id, ActiveTransactionIds);
+            RequestStatus serviceLockStatusResult = await ebk.ReadAsync(new[] { Contract.ServiceLockStatus }, 0, Id, ActiveTransactionIds);
 
             writeLockStatusResult = new OperationResult<WriteLockStatus>(serviceLockStatusResult, default);
 
@@ -81,8 +78,8 @@ namespace WriteLockService.Profibus
             return (writeLockStatusResult, isLocked);
         }
 
-        public async Task<(OperationResult<WriteLockStatus> writeLockStatus,
-            IEnumerable<IAccessRoleDetails> accessRoles)> GetAccessRoles()
+        public async Task<(OperationResult<WriteLockStatus> Result,
+            IEnumerable<IAccessRoleDetails> Roles)> GetAccessRoles()
         {
             List<IAccessRoleDetails> accessRoles = new List<IAccessRoleDetails>();
 
@@ -95,7 +92,7 @@ namespace WriteLockService.Profibus
                 var currentUserRole = currentAccessRoleResult.accessRole;
                 // Service is listed first and is the entry available for login; it is current only
                 // when the device reports Service.
-                AccessRoleDetails<IWriteLockContract> accessRole = new ProfibusAccessRoleDetails(AccessRole.Service,
+                AccessRoleDetails<IProfibusWriteLockContract> accessRole = new ProfibusAccessRoleDetails(AccessRole.Service,
                     Contract.ServiceRoleLabel, Contract, currentUserRole == AccessRole.Service);
                 accessRole.ConfigureOptions();
                 accessRoles.Add(accessRole);
@@ -112,7 +109,7 @@ namespace WriteLockService.Profibus
             return (writeLockStatusResult, accessRoles);
         }
 
-        public async Task<(OperationResult<WriteLockStatus> writeLockStatus, IAccessRoleDetails accessRoleDetails)> GetCurrentAccessRole()
+        public async Task<(OperationResult<WriteLockStatus> Result, IAccessRoleDetails Role)> GetCurrentAccessRole()
         {
             OperationResult<WriteLockStatus> writeLockStatusResult;
 
@@ -127,7 +124,7 @@ namespace WriteLockService.Profibus
                 accessRoleDetails.ConfigureOptions();
                 // Every successful query raises AccessRoleChanged, whether or not the role
                 // actually changed since the last call.
-                NotifyObservers<IWriteLockStatusObserver>(async observer => await observer.AccessRoleChanged(accessRoleDetails));
+                eventAggregator.GetEvent<AccessRoleReadEvent>().Publish(accessRoleDetails);
 
                 return (writeLockStatusResult, accessRoleDetails);
             }
@@ -137,7 +134,7 @@ namespace WriteLockService.Profibus
             return (writeLockStatusResult, default);
         }
 
-        public async Task<(OperationResult<WriteLockStatus> writeLockStatus, IAccessRoleDetails accessRoleDetails)> LogIn(AccessRole accessRole, string password)
+        public async Task<(OperationResult<WriteLockStatus> Result, IAccessRoleDetails Role)> LogIn(AccessRole accessRole, string password)
         {
             OperationResult<WriteLockStatus> writeLockStatusResult;
 
@@ -156,10 +153,10 @@ namespace WriteLockService.Profibus
 
                 // prevent useless fail
                 // i.e.  login succeeded but service login n/a -> ok vs. login succeeded but service login n/a -> failing
-                if (ignoreResult.writeLockStatus.IsSuccess && ignoreResult.accessRoleDetails.Role == AccessRole.Service)
+                if (ignoreResult.Result.IsSuccess && ignoreResult.Role.Role == AccessRole.Service)
                 {
-                    var ignoreAccessRoleDetails = ignoreResult.accessRoleDetails;
-                    return (ignoreResult.writeLockStatus, ignoreAccessRoleDetails);
+                    var ignoreAccessRoleDetails = ignoreResult.Role;
+                    return (ignoreResult.Result, ignoreAccessRoleDetails);
                 }
             } else
             {
@@ -173,34 +170,34 @@ namespace WriteLockService.Profibus
             return (writeLockStatusResult, default);
         }
 
-        public Task<(OperationResult<WriteLockStatus> writeLockStatus, int timeout)> GetLoginTimeout()
+        public Task<(OperationResult<WriteLockStatus> result, int timeSeconds)> GetAutoLogoutTime()
         {
             throw new NotSupportedException();
         }
 
-        public Task<OperationResult<WriteLockStatus>> SetLoginTimeout(int timeout)
+        public Task<OperationResult<WriteLockStatus>> SetAutoLogoutTime(double timeout)
         {
             throw new NotSupportedException();
         }
 
-        public async Task<(OperationResult<WriteLockStatus> writeLockStatus, IAccessRoleInfo accessRoleInfo)> GetCurrentAccessRoleInfo()
+        public async Task<(OperationResult<WriteLockStatus> result, IAccessRoleInfo accessRoleResult)> GetCurrentAccessRoleInfo()
         {
             OperationResult<WriteLockStatus> writeLockStatusResult;
             IAccessRoleInfo accessRoleInfo;
 
             var resultTuple = await GetCurrentAccessRole();
-            writeLockStatusResult = resultTuple.writeLockStatus;
-            accessRoleInfo = resultTuple.accessRoleDetails;
+            writeLockStatusResult = resultTuple.Result;
+            accessRoleInfo = resultTuple.Role;
 
             return (writeLockStatusResult, accessRoleInfo);
         }
 
-        public Task<(OperationResult<WriteLockStatus> writeLockStatus, IAccessRoleDetails accessRoleDetails)> ExecuteAsRole(AccessRole accessRole, string password, Func<Task> func)
+        public Task<(OperationResult<WriteLockStatus> Result, IAccessRoleDetails Role)> ExecuteAsRole(AccessRole accessRole, string password, Func<Task> func)
         {
             throw new NotSupportedException();
         }
 
-        public Task<OperationResult<WriteLockStatus>> SetPassword(AccessRole accessRole, string password)
+        public Task<OperationResult<WriteLockStatus>> EnableAndSetPassword(AccessRole accessRole, string password)
         {
             // Password changes are unsupported; a failure result is returned instead of throwing,
             // unlike the timeout and ExecuteAsRole members.
@@ -217,16 +214,42 @@ namespace WriteLockService.Profibus
             return false;
         }
 
-        public override Task<bool> CanProvideSnapshotData() => Task.FromResult(false);
+        public Task<OperationResult<WriteLockStatus>> ChangePassword(string oldPassword, string newPassword)
+        {
+            return Task.FromResult(OperationResult.Failure<WriteLockStatus>(default));
+        }
 
-        public override Task<bool> CanProvideReportContent() => Task.FromResult(false);
+        public bool ValidateOldPasswordWhenChanging => Contract.ValidateOldPasswordWhenChanging;
 
-        public Task<OperationResult<WriteLockStatus>> CheckIfAccessRoleChanged(AccessRole accessRole)
+        public bool WriteOnlyPasswords => Contract.WriteOnlyPasswords;
+
+        public AccessRole GetAccessRole(int modelAccessRole) => Contract.GetAccessRole(modelAccessRole);
+
+        public IEnumerable<IAccessRoleDetails> GetOfflineAccessRoles()
+        {
+            var accessRoles = new List<IAccessRoleDetails>();
+            foreach (var accessRoleInfo in Contract.OfflineAccessRoles)
+            {
+                accessRoles.Add(new ProfibusAccessRoleDetails(accessRoleInfo.Role, accessRoleInfo.Name, Contract));
+            }
+            return accessRoles;
+        }
+
+        public void LogInOffline(AccessRole accessRole)
         {
             throw new NotSupportedException();
         }
 
-        private async Task<(OperationResult<WriteLockStatus> writeLockStatus, AccessRole accessRole, string roleLabel)> GetAccessRoleInternal()
+        public override Task<bool> CanProvideSnapshotData() => Task.FromResult(false);
+
+        public override Task<bool> CanProvideReportContent() => Task.FromResult(false);
+
+        public Task<OperationResult<WriteLockStatus>> NotifyIfAccessRoleChanged(AccessRole accessRole)
+        {
+            throw new NotSupportedException();
+        }
+
+        private async Task<(OperationResult<WriteLockStatus> writeLockStatus, AccessRole accessRole, ITextResource roleLabel)> GetAccessRoleInternal()
         {
             // Maps the hardware lock state to a role and its label; on failure role and label are
             // left at their defaults.

@@ -545,7 +545,7 @@ namespace De.Jaldeto.DeviceBackup {
     public global::HMI.Base.Communication.DeviceObjectIdType Type {
       get {
         // Yields None when no identifier is set or when the active type has no entry in the map.
-        return GetSubtypeType() != null && idTypeToClass.ContainsKey(GetSubtypeType()) ? idTypeToClass[GetSubtypeType()] : global::HMI.Base.Communication.DeviceObjectIdType.None;
+        return GetSubtypeType() != null && idTypeToClass.ContainsKey(GetSubtypeType()) ? idTypeToClass[GetSubtypeType()] : global::HMI.Base.Communication.DeviceObjectIdType.Unknown;
       }
     }
   }

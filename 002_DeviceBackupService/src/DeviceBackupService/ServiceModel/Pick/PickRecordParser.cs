@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HMI.Base.Communication;
-using HMI.Base.Logging;
+using LogLibrary;
 using System.Text;
 
 namespace DeviceBackupService.ServiceModel.Pick

@@ -10,5 +10,7 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.DeviceSpecific
         FailureAnotherInterfaceLoggedIn,
         [Base.Localization.Module(Services.WriteLockService.LocalizationModule.LocalizationModule.Name)]
         InvalidPassword,
+        [Base.Localization.Module(Services.WriteLockService.LocalizationModule.LocalizationModule.Name)]
+        WrongPasswordFormat,
     }
 }

@@ -73,7 +73,7 @@ namespace ImportExport.Service.Exporters
         try {
           Recording recording = new Recording(current);
           recording.UpdateFrom((IEnumerable<DataProvider>) recordedProviders);
-          recording.WriteTo((Stream) outputStream);
+          recording.WriteTo(outputStream);
         }
         finally {
           if (outputStream != null)

@@ -7,8 +7,6 @@ using ImportExport.Service.Contract.Common;
 using ImportExport.Service.Internationalization;
 using ImportExport.Service.API;
 using System.IO.Compression;
-using ImportExport.Service.Serialization;
-using HMI.Core.Services.Storages.ServiceModel;
 using HMI.Core.Services;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
 using HMI.RecordingLib.Recording;
@@ -27,8 +25,8 @@ namespace ImportExport.Service.Exporters
         /// </summary>
         private readonly IList<BlockType> CommonBlockTypes = new List<BlockType>
         {
-            BlockType.StringsCategories,
-            BlockType.StringsCategory
+            BlockType.Information,
+            BlockType.Identification
         };
 
         readonly ImportExportContext importExportContext;
@@ -107,10 +105,10 @@ namespace ImportExport.Service.Exporters
             // callers must check.
             switch (local_mode)
             {
-                case SerializationMode.Binary: exporter = new DeviceRecordingExporter(fileName, blockTypesToExport, importExportContext); break;
+                case SerializationMode.Enhanced: exporter = new DeviceRecordingExporter(fileName, blockTypesToExport, importExportContext); break;
 
-                case SerializationMode.XML:
-                case SerializationMode.Base64:
+                case SerializationMode.Legacy:
+                case SerializationMode.LegacyAndEnhanced:
                 default: break;
             }
 

@@ -94,11 +94,11 @@ namespace ImportExport.Service.Importers
             // imported without any mark.
             switch ((BlockType)blockType)
             {
-                case (BlockType.TestConfiguration):
+                case (BlockType.Configuration):
                     importStatus.ConfigurationBlockImported = true;
                     break;
 
-                case (BlockType.UnitConversion):
+                case (BlockType.ConversionTable):
                     importStatus.ConversionBlockImported = true;
                     break;
             }

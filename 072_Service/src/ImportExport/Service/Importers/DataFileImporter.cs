@@ -92,9 +92,8 @@ namespace ImportExport.Service.Importers
 
         private INonHeaderBlock FindBlock(SummarizedDataBlock summarizedBlock)
         {
-            // Returns null when no block matches. Because formula and group definition blocks also
-            // map to WorkflowBlock, the index is needed to tell apart blocks that share a
-            // converted type.
+            // Returns null when no block matches. The index is needed to tell apart blocks that
+            // share a converted type.
             return dataFile.Blocks.OfType<INonHeaderBlock>().FirstOrDefault(block => ConvertBlockType(block.Type) == summarizedBlock.BlockType && block.Index == summarizedBlock.Index);
         }
 
@@ -102,38 +101,28 @@ namespace ImportExport.Service.Importers
         {
             switch (blockType)
             {
-                // Several source types collapse into one target type here, so this mapping cannot
-                // be reversed.
-                case LevelImportExport.API.Generic.BlockType.IterationRuleBlock:
-                    return BlockType.IterationRuleBlock;
-                case LevelImportExport.API.Generic.BlockType.WorkflowBlock:
-                    return BlockType.WorkflowBlock;
-                case LevelImportExport.API.Generic.BlockType.FormulaBlock:
-                    return BlockType.WorkflowBlock;
-                case LevelImportExport.API.Generic.BlockType.GroupDefinitionBlock:
-                    return BlockType.WorkflowBlock;
-                case LevelImportExport.API.Generic.BlockType.MotionFileBlock:
-                    return BlockType.MotionFileBlock;
-                case LevelImportExport.API.Generic.BlockType.WorkflowItemDescriptionBlock:
-                    return BlockType.WorkflowItemDescriptionBlock;
-                case LevelImportExport.API.Generic.BlockType.EegProgramSettingsBlock:
-                    return BlockType.EegProgramSettingsBlock;
-                case LevelImportExport.API.Generic.BlockType.DeviceConfigurationBlock:
-                    return BlockType.DeviceConfigurationBlock;
-                case LevelImportExport.API.Generic.BlockType.OrthosisConfigurationBlock:
-                    return BlockType.OrthosisConfigurationBlock;
-                case LevelImportExport.API.Generic.BlockType.OrthosisStatusBlock:
-                    return BlockType.OrthosisStatusBlock;
-                case LevelImportExport.API.Generic.BlockType.PatientDataBlock:
-                    return BlockType.PatientDataBlock;
-                case LevelImportExport.API.Generic.BlockType.TreatmentBlock:
-                    return BlockType.TreatmentBlock;
-                case LevelImportExport.API.Generic.BlockType.ActivityItemBlock:
-                    return BlockType.ActivityItemBlock;
-                case LevelImportExport.API.Generic.BlockType.RecordingItemBlock:
-                    return BlockType.RecordingItemBlock;
-                case LevelImportExport.API.Generic.BlockType.SessionBlock:
-                    return BlockType.SessionBlock;
+                case LevelImportExport.API.Generic.BlockType.Configuration:
+                    return BlockType.Configuration;
+                case LevelImportExport.API.Generic.BlockType.ConversionTable:
+                    return BlockType.ConversionTable;
+                case LevelImportExport.API.Generic.BlockType.EmptySpectrum:
+                    return BlockType.EmptySpectrum;
+                case LevelImportExport.API.Generic.BlockType.Analysis:
+                    return BlockType.Analysis;
+                case LevelImportExport.API.Generic.BlockType.FFExtended:
+                    return BlockType.FFExtended;
+                case LevelImportExport.API.Generic.BlockType.ProfibusExtended:
+                    return BlockType.ProfibusExtended;
+                case LevelImportExport.API.Generic.BlockType.HARTExtended:
+                    return BlockType.HARTExtended;
+                case LevelImportExport.API.Generic.BlockType.Comment:
+                    return BlockType.Comment;
+                case LevelImportExport.API.Generic.BlockType.ProtocolExtended:
+                    return BlockType.ProtocolExtended;
+                case LevelImportExport.API.Generic.BlockType.Extended:
+                    return BlockType.Extended;
+                case LevelImportExport.API.Generic.BlockType.Spectrum:
+                    return BlockType.Spectrum;
                 default:
                     return default(BlockType);
             }
@@ -150,13 +139,13 @@ namespace ImportExport.Service.Importers
         }
 
         /// <summary>
-        /// The extensions are listed without a leading dot. The list is public, static and mutable,
+        /// The extensions carry their leading dot. The list is public, static and mutable,
         /// so a change to it affects every instance.
         /// </summary>
         public static IList<string> SupportedExtensions = new List<string>
         {
-            "dbdid",
-            "dbef"
+            FileExtensions.ConfigExtension,
+            FileExtensions.DataExtension
         };
     }
 }

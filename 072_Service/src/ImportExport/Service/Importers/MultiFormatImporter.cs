@@ -83,17 +83,17 @@ namespace ImportExport.Service.Importers
             // supported and no reader is picked.
             switch(serializationMode)
             {
-                case SerializationMode.ProtobufBinary:
+                case SerializationMode.Legacy:
                     {
                         importers.Add(new DataFileImporter(this.baseName, this.blockTypeList, this.Context));
                         break;
                     }
-                case SerializationMode.ProtobufJson:
+                case SerializationMode.Enhanced:
                     {
                         importers.Add(new RecordingFileImporter(this.baseName, this.blockTypeList, this.Context));
                         break;
                     }
-                case SerializationMode.GenericSerializer:
+                case SerializationMode.LegacyAndEnhanced:
                     {
                         importers.Add(new DataFileImporter(this.baseName, this.blockTypeList, this.Context));
                         importers.Add(new RecordingFileImporter(this.baseName, this.blockTypeList, this.Context));

@@ -1,8 +1,6 @@
 using HMI.Core.Services;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
-using HMI.Core.Services.Host;
 using HMI.Core.Services.Measurements;
-using HMI.Core.System.Common;
 using HMI.Core.Utils;
 using HMI.RecordingLib.Providers;
 using HMI.RecordingLib.Providers.Information;
@@ -195,7 +193,7 @@ namespace ImportExport.Service.Importers
 			}
 			if (providerId == ProviderHeader.Measurements.Id)
 			{
-				return BlockType.Measurement;
+				return BlockType.None;
 			}
 			if (providerId == ProviderHeader.Spectrum.Id)
 			{
@@ -205,7 +203,7 @@ namespace ImportExport.Service.Importers
 			{
 				return BlockType.Identification;
 			}
-			return BlockType.Unknown;
+			return BlockType.None;
 		}
 
 		/// <summary>

@@ -30,6 +30,8 @@ namespace ImportExport.Service.Internationalization
         public ITextResource DeviceTypeMismatch => this.deviceMismatch ?? (this.deviceMismatch = this.CreateResource("DeviceTypeMismatch"));
 
         public ITextResource BusTypeMismatch => this.busTypeMismatch ?? (this.busTypeMismatch = this.CreateResource("BusTypeMismatch"));
+
+        public string BlockTypeUnhandled => this.GetResource("BlockTypeUnhandled");
     }
 
     /// <summary>

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ImportExport.Service.CSV.Contract;
-using ImportExport.Service.PAMF.Contract;
 
 namespace ImportExport.Service.API 
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Comunication.Utils;
 using HMI.Base.Communication;
 using HMI.Core;
 using HMI.Core.ContractGeneration;
@@ -246,7 +247,7 @@ namespace Level.WriteLock.Service
 
             // On a failed read the role defaults to SoftwareOnly. The returned name still comes
             // from whatever combo value the contract parameter currently holds.
-            AccessRole accessRole = AccessRole.SoftwareOnly;
+            AccessRole accessRole = AccessRole.User;
             if (operationResult.IsSuccess)
             {
                 accessRole = Contract.GetAccessRole(Contract.AccessRoleStatus.Value);
@@ -279,8 +280,8 @@ namespace Level.WriteLock.Service
         }
 
         /// <inheritdoc />
-        public async Task<(OperationResult<WriteLockStatus> OperationResult,
-                IEnumerable<IAccessRoleDetails> AccessRoleDetails)>
+        public async Task<(OperationResult<WriteLockStatus> Result,
+                IEnumerable<IAccessRoleDetails> Roles)>
             GetAccessRoles()
         {
             (OperationResult<WriteLockStatus> operationResult,
@@ -310,8 +311,8 @@ namespace Level.WriteLock.Service
         }
 
         /// <inheritdoc />
-        public async Task<(OperationResult<WriteLockStatus> OperationResult,
-                IAccessRoleDetails AccessRoleDetails)>
+        public async Task<(OperationResult<WriteLockStatus> Result,
+                IAccessRoleDetails Role)>
             GetCurrentAccessRole()
         {
             var operationResult = await ReadCurrentAccessRoleInfo();
@@ -353,8 +354,8 @@ namespace Level.WriteLock.Service
         }
 
         /// <inheritdoc />
-        public async Task<(OperationResult<WriteLockStatus> OperationResult,
-                IAccessRoleInfo AccessRoleDetails)>
+        public async Task<(OperationResult<WriteLockStatus> result,
+                IAccessRoleInfo accessRoleResult)>
             GetCurrentAccessRoleInfo()
         {
             (OperationResult<WriteLockStatus> operationResult,
@@ -369,8 +370,8 @@ namespace Level.WriteLock.Service
         }
 
         /// <inheritdoc />
-        public async Task<(OperationResult<WriteLockStatus> OperationResult,
-                IAccessRoleDetails AccessRoleDetails)>
+        public async Task<(OperationResult<WriteLockStatus> Result,
+                IAccessRoleDetails Role)>
             LogIn(AccessRole accessRole, string password)
         {
             (OperationResult<WriteLockStatus> rolesResult,
@@ -405,7 +406,7 @@ namespace Level.WriteLock.Service
             }
 
             IAccessRoleDetails serviceMasterRole = accessRoles
-                .Where(role => role.Role == AccessRole.ServiceMaster).FirstOrDefault();
+                .Where(role => role.Role == AccessRole.Operator).FirstOrDefault();
             if (serviceMasterRole == null)
             {
                 Logger.Error($"{GetType().Name}: LogIn: "
@@ -415,7 +416,7 @@ namespace Level.WriteLock.Service
             }
 
             // Reject a SoftwareOnly log-in while the service master password is disabled.
-            if (accessRole == AccessRole.SoftwareOnly &&
+            if (accessRole == AccessRole.User &&
                 serviceMasterRole.IsPasswordDisabled)
             {
                 Logger.Error($"{GetType().Name}: LogIn: "
@@ -441,7 +442,7 @@ namespace Level.WriteLock.Service
             // A role without password protection, or the service master while its password is
             // disabled, is reached by writing the log-out parameter instead of sending a password.
             // Any other role goes through the device's log-in request.
-            bool logOut = (accessRole == AccessRole.ServiceMaster &&
+            bool logOut = (accessRole == AccessRole.Operator &&
                     serviceMasterRole.IsPasswordDisabled) ||
                 !Contract.IsPasswordProtected(accessRole);
 
@@ -500,12 +501,12 @@ namespace Level.WriteLock.Service
             var result = new OperationResult<WriteLockStatus>(status,
                 WriteLockStatus.Succeeded);
             // A device-level success is still turned into a failure unless the response code is
-            // GALRADEXWriteLockStatus.Succeeded. Any code not listed falls back to Failed.
+            // GALRADEXWriteLockStatus.Success. Any code not listed falls back to Failed.
             if (status == RequestStatus.Success)
             {
                 switch ((GALRADEXWriteLockStatus)Contract.LoginResponseCode.Value)
                 {
-                    case GALRADEXWriteLockStatus.Succeeded:
+                    case GALRADEXWriteLockStatus.Success:
                         // After a successful log-in, AccessRoleStatus is read again so that the
                         // role held in the contract is current. The status of this read is not
                         // checked.
@@ -513,9 +514,9 @@ namespace Level.WriteLock.Service
                             new[] { Contract.AccessRoleStatus }, -1, Id,
                             ActiveTransactionIds, false);
                         break;
-                    case GALRADEXWriteLockStatus.WrongPassword:
+                    case GALRADEXWriteLockStatus.InvalidPassword:
                         result = new OperationResult<WriteLockStatus>(
-                            RequestStatus.Failure, WriteLockStatus.WrongPassword);
+                            RequestStatus.Failure, WriteLockStatus.InvalidPassword);
                         break;
                     case GALRADEXWriteLockStatus.WrongPasswordFormat:
                         result = new OperationResult<WriteLockStatus>(
@@ -607,6 +608,68 @@ namespace Level.WriteLock.Service
                     .Publish(accessRoleDetails);
             }
             return operationResult;
+        }
+
+        /// <inheritdoc />
+        public async Task<(OperationResult<WriteLockStatus> Result,
+                IAccessRoleDetails Role)>
+            ExecuteAsRole(AccessRole accessRole, string password, Func<Task> func)
+        {
+            var (result, role) = await LogIn(accessRole, password);
+            if (!result.IsSuccess)
+            {
+                return (result, role);
+            }
+            await func();
+            return await GetCurrentAccessRole();
+        }
+
+        /// <inheritdoc />
+        public async Task<OperationResult<WriteLockStatus>> ChangePassword(
+            string oldPassword, string newPassword)
+        {
+            var (result, currentRole) = await GetCurrentAccessRole();
+            if (!result.IsSuccess)
+            {
+                return result;
+            }
+            if (ValidateOldPasswordWhenChanging)
+            {
+                (result, _) = await LogIn(currentRole.Role, oldPassword);
+                if (!result.IsSuccess)
+                {
+                    return result;
+                }
+            }
+            return await SetPassword(currentRole.Role, newPassword);
+        }
+
+        /// <inheritdoc />
+        public async Task<(OperationResult<WriteLockStatus> result, int timeSeconds)>
+            GetAutoLogoutTime()
+        {
+            if (Contract.AutoLogoutSeconds == null)
+            {
+                return (OperationResult.Failure(WriteLockStatus.NotSupported),
+                    Contract.DefaultAutoLogoutSeconds ?? 0);
+            }
+            var status = await _deviceCommunication.ReadAsync(
+                new[] { Contract.AutoLogoutSeconds }, -1, Id, ActiveTransactionIds, false);
+            return (new OperationResult<WriteLockStatus>(status, WriteLockStatus.Succeeded),
+                Contract.AutoLogoutSeconds.Value);
+        }
+
+        /// <inheritdoc />
+        public async Task<OperationResult<WriteLockStatus>> SetAutoLogoutTime(double timeout)
+        {
+            if (Contract.AutoLogoutSeconds == null)
+            {
+                return OperationResult.Failure(WriteLockStatus.NotSupported);
+            }
+            Contract.AutoLogoutSeconds.Value = (int)timeout;
+            var status = await _deviceCommunication.WriteAsync(
+                new[] { Contract.AutoLogoutSeconds }, Id, ActiveTransactionIds, true);
+            return new OperationResult<WriteLockStatus>(status, WriteLockStatus.Succeeded);
         }
 
         public AccessRole GetAccessRole(int modelAccessRole)

@@ -2,7 +2,7 @@ using HMI.Core;
 using HMI.Core.ContractGeneration;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Services;
-using HMI.Core.Services.CriticalArguments;
+using static HMI.Core.Services.CriticalArguments;
 using HMI.Core.Services.Events.Simulation;
 using HMI.Core.Utils;
 using LevelSimulation.Service.Contract.DeviceSpecific;
@@ -142,7 +142,7 @@ namespace LevelSimulation.Service.DeviceSpecific
             return operationResult;
         }
 
-        public Task<(OperationResult, IEnumerable<(string simId, bool isActive)>)> GetSimulationStates(string[] simIds)
+        public Task<(OperationResult result, IEnumerable<(string simId, bool isEnabled)> states)> GetSimulationStates(string[] simIds)
         {
             // Reading per-simulation states is not supported. The result is always NotSupported
             // with a null list.

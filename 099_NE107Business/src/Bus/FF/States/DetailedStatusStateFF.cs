@@ -3,7 +3,6 @@ using HMI.Base.Communication;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.StateMachine;
-using NE107.Lib.Execution;
 using NE107.Lib.Payload;
 using NE107.Lib.Payload.Components;
 using System.Collections.Generic;
@@ -49,7 +48,7 @@ namespace NE107.Business.Bus.FF.States
 
         protected override void OnOnlineReadFailed()
         {
-            ParentStateMachine.Status = StateMachineStatus.Read_Failed;
+            ParentStateMachine.Status = StateMachineStatus.Failure;
 
             // try again
             ParentStateMachine.CurrentState = new DetailedStatusStateFF(CommunicationBus, CommunicationTunnel, Arguments, DeviceAccess, ParentStateMachine);
@@ -83,13 +82,13 @@ namespace NE107.Business.Bus.FF.States
 
             if (isSuccess)
             {
-                ParentStateMachine.Status = StateMachineStatus.Read_Success;
+                ParentStateMachine.Status = StateMachineStatus.Success;
                 ParentStateMachine.CurrentState = new DetailedStatusStateFF(CommunicationBus, CommunicationTunnel,
                                                                             Arguments, DeviceAccess, ParentStateMachine);
             }
             else
             {
-                ParentStateMachine.Status = StateMachineStatus.Read_Failed;
+                ParentStateMachine.Status = StateMachineStatus.Failure;
                 // error occurred during parsing of arguments, therefore try again
                 ParentStateMachine.CurrentState = new DetailedStatusStateFF(CommunicationBus, CommunicationTunnel,
                                                                             Arguments, DeviceAccess, ParentStateMachine);

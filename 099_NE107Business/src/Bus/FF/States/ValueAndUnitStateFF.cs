@@ -30,7 +30,7 @@ namespace NE107.Business.Bus.FF.States
 
         protected override void OnOnlineReadFailed()
         {
-            ParentStateMachine.Status = StateMachineStatus.Read_Failed;
+            ParentStateMachine.Status = StateMachineStatus.Failure;
 
             // try again
             ParentStateMachine.CurrentState = new DetailedStatusStateFF(CommunicationBus, CommunicationTunnel, Arguments, DeviceAccess, ParentStateMachine);
@@ -38,7 +38,7 @@ namespace NE107.Business.Bus.FF.States
 
         protected override void OnOnlineReadSucceeded()
         {
-            ParentStateMachine.Status = StateMachineStatus.Read_Success;
+            ParentStateMachine.Status = StateMachineStatus.Success;
             ParentStateMachine.CurrentState = new DetailedStatusStateFF(CommunicationBus, CommunicationTunnel, Arguments, DeviceAccess, ParentStateMachine);
             // Progress is reported complete only after a successful unit read.
             ParentStateMachine.OnProgressChanged(100);

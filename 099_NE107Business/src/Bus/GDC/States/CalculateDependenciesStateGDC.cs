@@ -29,7 +29,7 @@ namespace NE107.Business.Bus.GDC.States
         {
             // Sets no dependencies itself; it only moves on to FinishStateGDC and reports progress
             // 90.
-            this.ParentStateMachine.Status = StateMachineStatus.Running;
+            this.ParentStateMachine.Status = StateMachineStatus.Active;
             this.ParentStateMachine.CurrentState = new FinishStateGDC(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             this.ParentStateMachine.OnProgressChanged(90);
         }

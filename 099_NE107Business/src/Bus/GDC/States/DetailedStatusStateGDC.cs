@@ -5,6 +5,7 @@ using HMI.Core.DeviceAccess;
 using HMI.Core.StateMachine;
 using HMI.Core.Utils;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Business.Bus.GDC.States
 {
@@ -76,7 +77,7 @@ namespace NE107.Business.Bus.GDC.States
         /// </summary>
         protected override void OnOnlineReadFailed()
         {
-            this.ParentStateMachine.Status = StateMachineStatus.Error;
+            this.ParentStateMachine.Status = StateMachineStatus.Failure;
             this.ParentStateMachine.CurrentState = new StartStateGDC(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
         }
 
@@ -101,7 +102,7 @@ namespace NE107.Business.Bus.GDC.States
                     // applied.
                     if (!statusInfo.SetGroupStatus(index, gdcStatus))
                     {
-                        this.ParentStateMachine.Status = StateMachineStatus.Error;
+                        this.ParentStateMachine.Status = StateMachineStatus.Failure;
                         this.ParentStateMachine.CurrentState = new StartStateGDC(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
                         return;
                     }

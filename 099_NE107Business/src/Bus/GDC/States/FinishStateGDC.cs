@@ -29,7 +29,7 @@ namespace NE107.Business.Bus.GDC.States
         {
             // Finishing re-arms the machine at StartStateGDC so the next run starts over; progress
             // 100 is reported last.
-            this.ParentStateMachine.Status = StateMachineStatus.Finished;
+            this.ParentStateMachine.Status = StateMachineStatus.Success;
             this.ParentStateMachine.CurrentState = new StartStateGDC(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             this.ParentStateMachine.OnProgressChanged(100);
         }

@@ -6,6 +6,7 @@ using HMI.Core.DeviceAccess;
 using HMI.Core.StateMachine;
 using NE107.Lib.Bus.PB;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 
 namespace NE107.Business.Bus.PB.States
 {
@@ -69,7 +70,7 @@ namespace NE107.Business.Bus.PB.States
         /// </summary>
         protected override void OnOnlineReadFailed()
         {
-            this.ParentStateMachine.Status = StateMachineStatus.Error;
+            this.ParentStateMachine.Status = StateMachineStatus.Failure;
             this.ParentStateMachine.CurrentState = new StartStatePB(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
         }
 
@@ -112,7 +113,7 @@ namespace NE107.Business.Bus.PB.States
 
                 // Read all groups because altough we only subscribed to a specific event, we want to know
                 // if another one is triggered, too. 
-                var groups = statusInfo.GetEventGroups(onlyActive: false, onlyWithEvents: true);
+                var groups = statusInfo.GetEventGroups(false, true);
                 foreach (var group in groups)
                 {
                     // Null groups are skipped rather than counted as failures.
@@ -138,12 +139,12 @@ namespace NE107.Business.Bus.PB.States
             // machine.
             if (isSuccessful)
             {
-                this.ParentStateMachine.Status = StateMachineStatus.Finished;
+                this.ParentStateMachine.Status = StateMachineStatus.Success;
                 this.ParentStateMachine.CurrentState = new FinishStatePB(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             }
             else
             {
-                this.ParentStateMachine.Status = StateMachineStatus.Error;
+                this.ParentStateMachine.Status = StateMachineStatus.Failure;
                 this.ParentStateMachine.CurrentState = new StartStatePB(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             }
         }

@@ -29,7 +29,7 @@ namespace NE107.Business.Bus.PB.States
         {
             // Finishing also re-arms the machine at StartStatePB, so the next run begins from the
             // top; progress 100 is reported last.
-            this.ParentStateMachine.Status = StateMachineStatus.Finished;
+            this.ParentStateMachine.Status = StateMachineStatus.Success;
             this.ParentStateMachine.CurrentState = new StartStatePB(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             this.ParentStateMachine.OnProgressChanged(100);
         }

@@ -29,7 +29,7 @@ namespace NE107.Business.Bus.PB.States
         {
             // The first run step: it marks the machine Running, reports progress 0 and moves on to
             // read the status mode.
-            this.ParentStateMachine.Status = StateMachineStatus.Running;
+            this.ParentStateMachine.Status = StateMachineStatus.Active;
             this.ParentStateMachine.CurrentState = new StatusModeStatePB(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
             this.ParentStateMachine.OnProgressChanged(0);
         }

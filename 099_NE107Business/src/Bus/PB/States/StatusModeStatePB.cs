@@ -51,7 +51,7 @@ namespace NE107.Business.Bus.PB.States
         /// </summary>
         protected override void OnOnlineReadFailed()
         {
-            this.ParentStateMachine.Status = StateMachineStatus.Error;
+            this.ParentStateMachine.Status = StateMachineStatus.Failure;
             this.ParentStateMachine.CurrentState = new StartStatePB(this.CommunicationBus, this.CommunicationTunnel, this.Arguments, this.DeviceAccess, this.ParentStateMachine);
         }
 
