@@ -36,13 +36,10 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
 
         public static Dictionary<string, byte[]> Responses = new()
         {
-            // Tank height 12.5 m, blocking distance 0.3 m (float, big-endian).
-            { "50010.0", new byte[] { 0x41, 0x48, 0x00, 0x00 } },
-            { "50011.0", new byte[] { 0x3E, 0x99, 0x99, 0x9A } },
-            // Tank type: process tank.
-            { "50018.0", new byte[] { 0x01 } },
-            // Tag name, 16 characters filled with spaces.
-            { "50600.0", System.Text.Encoding.ASCII.GetBytes("LT-101          ") },
+            { "50010.0", new byte[] { 0x41, 0x48, 0x00, 0x00 } }, // Par_50010_TankHeight
+            { "50011.0", new byte[] { 0x3E, 0x99, 0x99, 0x9A } }, // Par_50011_BlockingDistance
+            { "50018.0", new byte[] { 0x01 } }, // Par_50018_TankType
+            { "50600.0", new byte[] { 0x4C, 0x54, 0x2D, 0x31, 0x30, 0x31, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20 } }, // Par_50600_TagName
         };
 
         #endregion
