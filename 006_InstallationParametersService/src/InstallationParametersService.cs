@@ -7,7 +7,7 @@ namespace InstallationParameters.Service
 	using HMI.Core;
 	using HMI.Core.DeviceAccess;
 	using HMI.Core.Services;
-	using HMI.Core.Services.CriticalArguments;
+	using static HMI.Core.Services.CriticalArguments;
 	using HMI.Core.Utils;
 
 	using InstallationParameters.Service.Contract.HMI;
@@ -46,12 +46,12 @@ namespace InstallationParameters.Service
 
 			// Only a complete write triggers the wait and re-read; any other status returns
 			// immediately.
-			if (requestStatus == RequestStatus.Complete)
+			if (requestStatus == RequestStatus.Success)
 			{
 				// Workaround to allow device to apply installation parameters to HW.
 				await Task.Delay(2000);
 				// The re-read's outcome is discarded, so callers see only the write status.
-				await ReadCriticalArguments(Trigger.ExecutionRequest, false);
+				await ReadCriticalArguments(Trigger.OnDemand, false);
 			}
 
 			return requestStatus;

@@ -5,7 +5,6 @@ using ChangeLogService.Internationalization;
 using ChangeLogService.Operations;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Log;
 using HMI.Core.Services;
 using HMI.Core.Utils;
 using System;
@@ -49,7 +48,7 @@ namespace ChangeLogService
         //
         // Read the full changelog from history to service (including all from all past topics).
         //_______________________________________________________________________________________________
-        public async Task<(OperationResult orSuccess, IEnumerable<IChangeLogEntry> logEntries)> ReadLog(CancellationToken cancellationToken)
+        public async Task<(OperationResult operationResult, IEnumerable<IChangeLogEntry> changeLogEntries)> ReadLog(CancellationToken cancellationToken)
         {
             //
             // Accessing the SYSALIX interface should be done from a service implementation instead of calling
@@ -82,21 +81,21 @@ namespace ChangeLogService
             var logEntriesResult = await ReadLog(cancellationToken);
             // A failed or canceled read returns no table at all, while a read that is neither
             // failed nor successful still returns the header row.
-            if (logEntriesResult.orSuccess.IsFailedOrCanceled)
+            if (logEntriesResult.operationResult.IsFailedOrCanceled)
             {
                 Logger.Error("ReadLog failed.", null);
                 return (false, null);
             }
             // Any() enumerates the entries once more; with no entries the caller gets only the
             // header row and false.
-            if (!logEntriesResult.orSuccess.IsSuccess || !logEntriesResult.logEntries.Any())
+            if (!logEntriesResult.operationResult.IsSuccess || !logEntriesResult.changeLogEntries.Any())
             {
                 return (false, snapshotData);
             }
 
             // TimeStamp is nullable; OrderByDescending puts entries with no timestamp last, and
             // they produce a null cell rather than being dropped.
-            var sortedEntries = logEntriesResult.logEntries.OrderByDescending(entry => entry.TimeStamp);
+            var sortedEntries = logEntriesResult.changeLogEntries.OrderByDescending(entry => entry.TimeStamp);
             foreach (var entry in sortedEntries)
             {
                 // A row that cannot be formatted is logged and skipped, so one bad entry never
@@ -140,19 +139,19 @@ namespace ChangeLogService
             var cancellationToken = new CancellationTokenSource().Token;
 
             var logEntriesResult = await ReadLog(cancellationToken);
-            if (logEntriesResult.orSuccess.IsFailedOrCanceled)
+            if (logEntriesResult.operationResult.IsFailedOrCanceled)
             {
                 Logger.Error("ReadLog failed.", null);
                 return (false, null);
             }
-            if (!logEntriesResult.orSuccess.IsSuccess || !logEntriesResult.logEntries.Any())
+            if (!logEntriesResult.operationResult.IsSuccess || !logEntriesResult.changeLogEntries.Any())
             {
                 return (false, reportData);
             }
 
             // Same ordering as the snapshot so both outputs list entries newest first, with
             // untimestamped entries at the end.
-            var sortedEntries = logEntriesResult.logEntries.OrderByDescending(entry => entry.TimeStamp);
+            var sortedEntries = logEntriesResult.changeLogEntries.OrderByDescending(entry => entry.TimeStamp);
             foreach (var entry in sortedEntries)
             {
                 try

@@ -9,6 +9,7 @@ using DensityCalibrationService.Contract.ServiceModel;
 using DensityCalibrationService.Internationalization;
 using DensityCalibrationService.Model;
 using HMI.Core;
+using HMI.Core.ContractGeneration;
 using HMI.Core.DeviceAccess;
 using HMI.Core.IoCContainer;
 using HMI.Core.Services;
@@ -238,7 +239,7 @@ namespace DensityCalibrationService
          }
          // Any status other than Failed maps to Canceled, including Success on paths that never
          // reach the state check. The error log above only fires when the result counts as failed.
-         return status == RequestStatus.Failed ? OperationResult.Failure() : OperationResult.Canceled();
+         return status == RequestStatus.Failure ? OperationResult.Failure() : OperationResult.Canceled();
       }
       
       private async Task<RequestStatus> ReadAndWriteArgumentAsync(IArgument argument)

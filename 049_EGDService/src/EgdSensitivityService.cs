@@ -102,7 +102,7 @@ internal class EgdSensitivityService : CyclicService<IEGDContract>, IEGDService,
 		base.Contract.DetectionSensitivity.Value = sensitivity;
 		RequestStatus requestStatus = await base.DeviceCommunication.WriteAsync(new TypedArgument<double>[] { base.Contract.DetectionSensitivity }, base.Id, base.ActiveTransactionIds, false);
 		OperationResult result = new OperationResult(requestStatus);
-		if (result.Status == OperationStatus.Failed)
+		if (result.Status == RequestStatus.Failure)
 		{
 			base.Logger.Error(StringLookup.GetString(8171), null, StringLookup.GetString(8106), 116);
 		}
@@ -114,13 +114,13 @@ internal class EgdSensitivityService : CyclicService<IEGDContract>, IEGDService,
 		RequestStatus requestStatus = await base.DeviceCommunication.ReadAsync(new TypedArgument<double>[] { base.Contract.DetectionSensitivity }, 1, base.Id, base.ActiveTransactionIds, false);
 		if (requestStatus != RequestStatus.Success)
 		{
-			if (requestStatus == RequestStatus.Unavailable)
+			if (requestStatus == RequestStatus.NotSupported)
 			{
 				base.Logger.Error(StringLookup.GetString(7121), null, StringLookup.GetString(7059), 134);
-				return new ValueTuple<OperationResult, TypedArgument<double>>(new OperationResult(RequestStatus.Unavailable), base.Contract.DetectionSensitivity);
+				return new ValueTuple<OperationResult, TypedArgument<double>>(new OperationResult(RequestStatus.NotSupported), base.Contract.DetectionSensitivity);
 			}
 			base.Logger.Error(StringLookup.GetString(7038), null, StringLookup.GetString(7059), 137);
-			return new ValueTuple<OperationResult, TypedArgument<double>>(new OperationResult(RequestStatus.NotValid), base.Contract.DetectionSensitivity);
+			return new ValueTuple<OperationResult, TypedArgument<double>>(new OperationResult(RequestStatus.Failure), base.Contract.DetectionSensitivity);
 		}
 		// Removing before adding keeps exactly one handler attached, however many times a read
 		// succeeds; without the removal each successful read would add another subscription and
@@ -190,13 +190,13 @@ internal class EgdSensitivityService : CyclicService<IEGDContract>, IEGDService,
 			base.Contract.NE107StatusCategory.IsModifiedChanged += OnNamurStatusModifiedChanged;
 			return new ValueTuple<OperationResult, NE107DeviceStatus>(new OperationResult(RequestStatus.Success), status);
 		}
-		if (requestStatus == RequestStatus.Unavailable)
+		if (requestStatus == RequestStatus.NotSupported)
 		{
 			base.Logger.Error(StringLookup.GetString(6971), null, StringLookup.GetString(6376), 203);
-			return new ValueTuple<OperationResult, NE107DeviceStatus>(new OperationResult(RequestStatus.Unavailable), status);
+			return new ValueTuple<OperationResult, NE107DeviceStatus>(new OperationResult(RequestStatus.NotSupported), status);
 		}
 		base.Logger.Error(StringLookup.GetString(6231), null, StringLookup.GetString(6376), 206);
-		return new ValueTuple<OperationResult, NE107DeviceStatus>(new OperationResult(RequestStatus.NotValid), status);
+		return new ValueTuple<OperationResult, NE107DeviceStatus>(new OperationResult(RequestStatus.Failure), status);
 	}
 
 	public override TextResources.ITextResource SnapshotName => translations.ServiceName;

@@ -34,7 +34,7 @@ namespace GenericCalibration.Service
             return serviceType == typeof(IGenericCalibrationService);
         }
 
-        public async Task<(OperationResult status, ICalibrationData calibrationData)> ReadCalibrationData()
+        public async Task<(OperationResult operationResult, ICalibrationData calibrationData)> ReadCalibrationData()
         {
             CalibrationData calibrationData = new CalibrationData();
             RequestStatus requestStatus;
@@ -91,7 +91,7 @@ namespace GenericCalibration.Service
             return (OperationResult.Success(), calibrationData);
         }
 
-        public async Task<(OperationResult operationResult, ICalibrationData calibrationData)> RunCalibration(CalibrationType calibrationType, double calibrationValue = double.NaN, double targetValue = double.NaN)
+        public async Task<(OperationResult, ICalibrationData)> RunCalibration(CalibrationType calibrationType, double calibrationValue = double.NaN, double targetValue = double.NaN)
         {
             ICalibrationData calibrationData = new CalibrationData();
             OperationResult operationResult;
@@ -143,17 +143,17 @@ namespace GenericCalibration.Service
             CalibrationRunnerBase runner = null;
             switch (calibrationType)
             {
-                case CalibrationType.Zero:
+                case CalibrationType.Automatic:
                     {
                         runner = new CalibrationProcess(Id, Contract, DeviceCommunication, ActiveTransactionIds);
                         break;
                     }
-                case CalibrationType.Gain:
+                case CalibrationType.Factory:
                     {
                         runner = new FactoryCalibrationRestorer(Id, Contract, DeviceCommunication, ActiveTransactionIds);
                         break;
                     }
-                case CalibrationType.Delta:
+                case CalibrationType.Manual:
                     {
                         runner = new TargetValueCalibrator(Id, Contract, DeviceCommunication, ActiveTransactionIds);
                         break;
@@ -168,12 +168,12 @@ namespace GenericCalibration.Service
             // Delta and Zero share Contract.CalibrationLog and Gain uses
             // Contract.FactoryCalibrationLog; any other calibration type leaves logArgument null
             // and ends in Failure below.
-            if (calibrationType == CalibrationType.Delta || calibrationType == CalibrationType.Zero)
+            if (calibrationType == CalibrationType.Manual || calibrationType == CalibrationType.Automatic)
             {
                 logArgument = Contract.CalibrationLog;
                 logArguments = new IArgument[] { logArgument };
             }
-            else if (calibrationType == CalibrationType.Gain)
+            else if (calibrationType == CalibrationType.Factory)
             {
                 logArgument = Contract.FactoryCalibrationLog;
                 logArguments = new IArgument[] { logArgument };
@@ -204,10 +204,9 @@ namespace GenericCalibration.Service
                     {
                         return OperationResult.Success();
                     }
-                case RequestStatus.Canceled:
+                case RequestStatus.Cancelled:
                 // Canceled and Timeout both map to a canceled result; any other status that is not
                 // Success falls through to the logged failure.
-                case RequestStatus.Timeout:
                     {
                         return OperationResult.Canceled();
                     }
@@ -271,7 +270,7 @@ namespace GenericCalibration.Service
             return await IsCalibrationAvailableAsync().ConfigureAwait(false);
         }
 
-        public override async Task<(bool returnCode, IEnumerable<IEnumerable<string>> data)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
+        public override async Task<(bool, IEnumerable<IEnumerable<string>>)> GetSnapshotDataAsync(CancellationToken stopSnapshot)
         {
             List<IEnumerable<string>> snapshotRows = new List<IEnumerable<string>>();
             (OperationResult operationResult, ICalibrationData calibrationData) result = await ReadCalibrationData().ConfigureAwait(false);
@@ -299,7 +298,7 @@ namespace GenericCalibration.Service
             return await IsCalibrationAvailableAsync().ConfigureAwait(false);
         }
 
-        public override async Task<(bool returnCode, ReportContentProviderData reportContentData)> GetReportContentAsync()
+        public override async Task<(bool, ReportContentProviderData)> GetReportContentAsync()
         {
             List<List<string>> reportRows = new List<List<string>>();
             (OperationResult operationResult, ICalibrationData calibrationData) result = await ReadCalibrationData().ConfigureAwait(false);

@@ -8,7 +8,7 @@ namespace HMI.Core.Services
     /// <summary>
     /// Can be started and stopped. While in state 'running' the service performs cyclic doWork.
     /// </summary>
-    public abstract class CyclicService<TContract> : Service<TContract>, ICyclicService where TContract : class, IServiceHmiContract
+    public abstract class CyclicService<TContract> : Service<TContract>, ICyclicService where TContract : class, IHmiContract
     {
 
         /// <summary>
@@ -47,12 +47,17 @@ namespace HMI.Core.Services
         }
 
         /// <summary>
+        /// Whether the service starts by itself when the device comes online.
+        /// </summary>
+        protected virtual bool AutoStart => true;
+
+        /// <summary>
         /// Starts the service when the device comes online in auto read mode.
         /// </summary>
         protected async override Task OnDeviceOnline()
         {
             // the service is only started directly while the auto read mode is active
-            if (IsAutoReadMode())
+            if (AutoStart && IsAutoReadMode())
                 await Start();
         }
 

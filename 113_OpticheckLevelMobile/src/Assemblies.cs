@@ -48,10 +48,8 @@ namespace OpticheckLevelMobile
                 typeof(Spectrums.UI.Mobile.EntryPoint),
                 typeof(ImportExport.Service.EntryPoint),
                 typeof(ImportExport.UI.Mobile.EntryPoint),
-#if PLUGINS_PENDING
                 typeof(InstallationParameters.Service.EntryPoint),
                 typeof(Configuration.Service.EntryPoint)
-#endif
             ];
             // All resources from custom assemblies which are defined either via
             // "<BlazorWebAssemblyLazyLoad>...</BlazorWebAssemblyLazyLoad>"-statement

@@ -1,6 +1,5 @@
 using System;
-using HMI.Base.Logging;
-using HMI.Base.Diagnostics;
+using LogLibrary;
 using ChangeLogService.Contract.ServiceModel;
 
 namespace ChangeLogService.Model

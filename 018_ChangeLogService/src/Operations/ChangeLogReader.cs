@@ -1,4 +1,4 @@
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core;
 using HMI.Core.DeviceAccess;
 using HMI.Core.Utils;
@@ -41,24 +41,24 @@ namespace ChangeLogService.Operations
 
     public async Task<ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>>> ReadEntriesAsync(CancellationToken token)
     {
-      OperationResult result = new OperationResult(RequestStatus.Unknown);
-      ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>> lastLogEntryResult = await this.ReadEntryAsync(this.ChangeLog.ReadLastChangeLogEntry, DesignatorType.Single, token);
+      OperationResult result = new OperationResult(RequestStatus.Failure);
+      ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>> lastLogEntryResult = await this.ReadEntryAsync(this.ChangeLog.ReadLastChangeLogEntry, DesignatorType.Last, token);
       IEnumerable<IChangeLogEntry> lastEntries = lastLogEntryResult.Item2;
-      OperationStatus status = lastLogEntryResult.Item1.Status;
+      RequestStatus status = lastLogEntryResult.Item1.Status;
 
       // ReadEntryAsync maps every non-success device status to Unknown, so this branch means the
       // newest entry could not be read. It is reported as Success with an empty list, which is how
       // the no-entries case is signalled.
-      if (status == OperationStatus.Unknown)
+      if (status == RequestStatus.Failure)
       {
         this.Logger.Info(StringResources.GetString(34879), StringResources.GetString(34940), 52);
-        result.Status = OperationStatus.Success;
+        result.Status = RequestStatus.Success;
         return new ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>>(result, lastEntries);
       }
       // On cancellation ReadEntryAsync returns a null list, so callers receive null entries here.
-      if (status == OperationStatus.Cancelled)
+      if (status == RequestStatus.Cancelled)
       {
-        result.Status = OperationStatus.Cancelled;
+        result.Status = RequestStatus.Cancelled;
         return new ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>>(result, lastEntries);
       }
       ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>> firstLogEntryResult = await this.ReadEntryAsync(this.ChangeLog.ReadFirstChangeLogEntry, DesignatorType.First, token);
@@ -105,7 +105,7 @@ namespace ChangeLogService.Operations
 
     private async Task<ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>>> ReadEntryAsync(IArgument argument, DesignatorType designator, CancellationToken token)
     {
-      OperationResult result = new OperationResult(RequestStatus.Unknown);
+      OperationResult result = new OperationResult(RequestStatus.Failure);
       // The command argument goes first, followed by the fields that the device fills for the same
       // designator.
       IArgument[] args = new IArgument[12]
@@ -134,7 +134,7 @@ namespace ChangeLogService.Operations
         if (!token.IsCancellationRequested)
         {
           // Any non-success request status becomes Unknown, and in that case the list stays empty.
-          result.Status = (num == RequestStatus.Success) ? OperationStatus.Success : OperationStatus.Unknown;
+          result.Status = (num == RequestStatus.Success) ? RequestStatus.Success : RequestStatus.Failure;
           list = new List<IChangeLogEntry>();
           if (result.IsSuccess)
           {
@@ -144,7 +144,7 @@ namespace ChangeLogService.Operations
         }
       }
       // Reached only on cancellation, either before or after the read.
-      result.Status = OperationStatus.Cancelled;
+      result.Status = RequestStatus.Cancelled;
       return new ValueTuple<OperationResult, IEnumerable<IChangeLogEntry>>(result, null);
     }
   }

@@ -5,9 +5,8 @@ using Communication.Extensions;
 using Components.Contract;
 using GenericCalibration.Service.Contract.GDC;
 using HMI.Core;
+using HMI.Core.ContractGeneration;
 using HMI.Core.DeviceAccess;
-using HMI.Core.Extensions;
-using HMI.Core.IO.Extensions;
 using HMI.Core.Utils;
 using TextResources;
 
@@ -69,10 +68,9 @@ namespace GenericCalibration.Service.Process
             {
                 case RequestStatus.Success:
                     return OperationResult.Success();
-                case RequestStatus.TimeOut:
-                case RequestStatus.Canceled:
+                case RequestStatus.Cancelled:
                     return OperationResult.Canceled();
-                case RequestStatus.Failed:
+                case RequestStatus.Failure:
                 default:
                     this.Logger.Error("WriteTargetFailed");
                     return OperationResult.Failure();
@@ -96,7 +94,7 @@ namespace GenericCalibration.Service.Process
                 return OperationResult.Success();
             }
 
-            if (readStatus == RequestStatus.Failed)
+            if (readStatus == RequestStatus.Failure)
             {
                 this.Logger.Error("WriteModeFailed");
                 return OperationResult.Failure();
@@ -126,8 +124,7 @@ namespace GenericCalibration.Service.Process
             {
                 case RequestStatus.Success:
                     return OperationResult.Success();
-                case RequestStatus.TimeOut:
-                case RequestStatus.Canceled:
+                case RequestStatus.Cancelled:
                     return OperationResult.Canceled();
             }
 

@@ -1,7 +1,7 @@
 namespace GenericCalibration.Service.Process
 {
     using GenericCalibration.Service.Contract.GDC;
-    using HMI.Base.Logging;
+    using LogLibrary;
     using HMI.Core.DeviceAccess;
     using HMI.Core.Utils;
     using System;

@@ -37,7 +37,6 @@ namespace GenericCalibration.Service.Process
             {
                 case RequestStatus.Success:
                     break;
-                case RequestStatus.Timeout:
                 case RequestStatus.Cancelled:
                     return OperationResult.Canceled();
                 // Any status other than success, timeout or cancel is logged as a calibration
@@ -63,9 +62,8 @@ namespace GenericCalibration.Service.Process
             {
                 case RequestStatus.Success:
                     return OperationResult.Success();
-                case RequestStatus.Error:
+                case RequestStatus.Failure:
                     break;
-                case RequestStatus.Timeout:
                 case RequestStatus.Cancelled:
                     return OperationResult.Canceled();
             }

@@ -44,9 +44,8 @@ namespace GenericCalibration.Service.Process
             {
                 case RequestStatus.Success:
                     return OperationResult.Success();
-                case RequestStatus.Error:
+                case RequestStatus.Failure:
                     break;
-                case RequestStatus.Timeout:
                 case RequestStatus.Cancelled:
                     return OperationResult.Canceled();
             }
