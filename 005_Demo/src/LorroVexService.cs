@@ -184,8 +184,14 @@ namespace Demo {
 			// and no stored response is consulted.
 			if (gdcRequest.ControlByte == 0xC1) { // write
 				var written = _devices.DemoDevices.FirstOrDefault(demoDevice => demoDevice.LorroVexDevice.SerialNumber == device.SerialNumber);
+				var writtenKey = String.Format("{0}.{1}", gdcRequest.ObjectNumber, gdcRequest.SubNumber);
+				if (written?.TakesWrite != null && !written.TakesWrite(writtenKey)) {
+					responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber, new DeviceGdcResponse(gdcRequest.ObjectNumber,
+						gdcRequest.SubNumber, GdcResponse.GdcResultType.Failure, GdcResponse.GdcErrorType.WrongAccessRight)));
+					return true;
+				}
 				if (written != null)
-					written.Responses[String.Format("{0}.{1}", gdcRequest.ObjectNumber, gdcRequest.SubNumber)] = gdcRequest.Data;
+					written.Responses[writtenKey] = gdcRequest.Data;
 				responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber,
 					new LorroVexGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber, new byte[] {})));
 			} else {
@@ -196,6 +202,12 @@ namespace Demo {
 					// Stored responses are keyed as "object.sub", e.g. object 4 with sub 2 gives
 					// the key "4.2".
 					var key = String.Format("{0}.{1}", gdcRequest.ObjectNumber, gdcRequest.SubNumber);
+					if (dev.RequestResponses != null && dev.RequestResponses.TryGetValue(key, out var worked)) {
+						responseAvailable(this, new ResponseAvailableEventArgs(device.SerialNumber,
+							new LorroVexGdcResponse(gdcRequest.ObjectNumber, gdcRequest.SubNumber, worked(gdcRequest.Data))));
+						return true;
+					}
+
 					// Measurement responses are checked before plain responses, so a key present
 					// in both is answered with the measurement payload.
 					if (dev.MeasurementResponses.TryGetValue(key, out var value)) {

@@ -33,7 +33,7 @@ namespace NE107.Service
         INE107Service,
         INE107ServiceStatus
     {
-        private readonly NE107ServiceTexts ne107ServiceTexts;
+        private readonly Translations ne107ServiceTexts;
 
         protected bool isBusy;
 
@@ -41,7 +41,7 @@ namespace NE107.Service
 
         protected NE107ServiceBase(IContext context, ServiceFunctionality serviceFunctionality = default) : base(context, serviceFunctionality)
         {
-            ne107ServiceTexts = Context.TextResourceManager.NE107ServiceTexts();
+            ne107ServiceTexts = new Translations(Context.TextResourceManager);
         }
 
         /// <inheritdoc/>

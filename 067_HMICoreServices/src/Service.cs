@@ -186,11 +186,10 @@ namespace HMI.Core.Services
          if (this.context.DeviceAccess.ConnectionState.Online)
          {
             Logger.Debug($"Online state already set before initialize.", nameof(Service<TContract>), 91, "Initialize");
-            // OnDeviceOnline runs before IsAvailable becomes true, so derived initialization
-            // completes before the service reports itself available. No availability event is
-            // published on this path.
-            await this.OnDeviceOnline();
+            // As when going online, IsAvailable is set before OnDeviceOnline, so a cyclic service
+            // can start there. No availability event is published on this path.
             this.IsAvailable = true;
+            await this.OnDeviceOnline();
          }
          Logger.Debug($"Done initializing service {Id}!", nameof(Service<TContract>), 95, "Initialize");
          return true;

@@ -29,7 +29,7 @@ namespace MeasurementValuesService
         public const string TempMeasurementsFileNameExtension = ".tmp";
         public const string TempRecordingFileNameExtension = ".blocks.tmp";
         public const string RecordingNamePrefix = "Recording_";
-        public const string UnAvailableData = "N/A";
+        public const string UnAvailableData = "n/a";
 
         public bool OnDemandChartDataLoading => true;
 

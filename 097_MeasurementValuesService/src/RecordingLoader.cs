@@ -73,12 +73,12 @@ namespace MeasurementValuesService
 		}
 
 		/// <summary>
-		/// Only "*.hmi" files are read, newest write time first, so the list starts with the latest
+		/// Only "*.rec" files are read, newest write time first, so the list starts with the latest
 		/// recording. A file that fails to load adds a null entry instead of being skipped.
 		/// </summary>
 		public List<IRecording> ImportRecordingsFromFolder(string folder)
 		{
-			IOrderedEnumerable<FileInfo> source = from i in new DirectoryInfo(folder).GetFiles("*.hmi")
+			IOrderedEnumerable<FileInfo> source = from i in new DirectoryInfo(folder).GetFiles("*.rec")
 			orderby i.LastWriteTime descending
 			select i;
 			List<FileInfo> list = source.ToList<FileInfo>();

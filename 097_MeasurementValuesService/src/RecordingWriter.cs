@@ -40,19 +40,19 @@ namespace MeasurementValuesService
 			bool flush = true)
 		{
 			// The first header line uses the measurements provider id, then start time, name and
-			// both compatibility target parts, comma separated; a comma inside the name would add
+			// both compatibility target parts, ';' separated; a ';' inside the name would add
 			// a field.
-			_writer.WriteLine(
-				HMI.RecordingLib.Recording.ProviderHeader.Measurements.Id + "," +
-				_recording.StartTime.Serialize(false) + "," +
-				_recording.Name + "," +
-				_recording.CompatibilityTarget.Item1 + "," +
+			_writer.WriteLine("*" +
+				HMI.RecordingLib.Recording.ProviderHeader.Measurements.Id + ";" +
+				_recording.StartTime.Serialize(false) + ";" +
+				_recording.Name + ";" +
+				_recording.CompatibilityTarget.Item1 + ";" +
 				_recording.CompatibilityTarget.Item2);
 
 			foreach (IChartDataProvider provider in chartDataProviderHeaders.Keys)
 			{
 				HMI.RecordingLib.Recording.ProviderHeader providerHeader = chartDataProviderHeaders[provider];
-				_writer.WriteLine(providerHeader.Id + "," + providerHeader.ToByteString().ToBase64());
+				_writer.WriteLine("*" + providerHeader.Id + ";" + providerHeader.ToByteString().ToBase64());
 			}
 
 			if (flush)
@@ -63,7 +63,7 @@ namespace MeasurementValuesService
 
 		public void WriteFooter(bool flush = true)
 		{
-			_writer.WriteLine("END," + _recording.EndTime.Serialize(true));
+			_writer.WriteLine("@" + _recording.EndTime.Serialize(true));
 
 			if (flush)
 			{
@@ -82,16 +82,16 @@ namespace MeasurementValuesService
 			// of recording order.
 			foreach (var timeStamp in internalData.Keys)
 			{
-				_writer.WriteLine(timeStamp.Serialize(true) ?? "");
+				_writer.WriteLine("$" + timeStamp.Serialize(true));
 				string internalDataBlock;
 				Dictionary<string, string> externalDataBlock;
 				(internalDataBlock, externalDataBlock) = internalData[timeStamp];
 
-				_writer.WriteLine(HMI.RecordingLib.Recording.ProviderHeader.Measurements.Id);
+				_writer.WriteLine("#" + HMI.RecordingLib.Recording.ProviderHeader.Measurements.Id);
 				_writer.WriteLine(internalDataBlock);
 				foreach (string providerId in externalDataBlock.Keys)
 				{
-					_writer.WriteLine(providerId);
+					_writer.WriteLine("#" + providerId);
 					_writer.WriteLine(externalDataBlock[providerId]);
 				}
 			}

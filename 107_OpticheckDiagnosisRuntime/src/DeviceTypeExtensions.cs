@@ -17,17 +17,17 @@ namespace OpticheckDiagnosis.Runtime
             {
                 // The grouped case labels share one return, so adding a model to a family only
                 // needs one more label.
-                case DeviceType.HCS:
-                case DeviceType.HCS_LC:
-                case DeviceType.HCST_LC:
+                case DeviceType.MFC300:
+                case DeviceType.MFC400:
+                case DeviceType.MFC400s:
                     return ProductFamily.MASS;
-                case DeviceType.STQ:
-                case DeviceType.STW:
-                case DeviceType.STi_70:
-                case DeviceType.FC_L:
-                case DeviceType.FCP_L:
+                case DeviceType.IFC050:
+                case DeviceType.IFC070:
+                case DeviceType.IFC100:
+                case DeviceType.IFC300:
+                case DeviceType.IFC400:
                     return ProductFamily.EMF;
-                case DeviceType.GWB:
+                case DeviceType.EntryLevelRadar:
                     return ProductFamily.LEVEL;
                 default:
                     break;

@@ -1,5 +1,4 @@
 using HMI.Base.Communication;
-using HMI.Base.DeviceCommunication.Passive;
 using LogLibrary;
 using OpticheckDiagnosis.Runtime.Internationalization;
 using OpticheckDiagnosis.Runtime.TestFramework;
@@ -142,7 +141,7 @@ namespace OpticheckDiagnosis.Runtime
                 case TestStatus.Passed:
                     return Translations.StatusPassed;
 
-                case TestStatus.Ok:
+                case TestStatus.OK:
                     return Translations.StatusOk;
 
                 case TestStatus.Skipped:

@@ -157,8 +157,8 @@ namespace OpticheckDiagnosis.Runtime
                     var detailsText = environment.Translate(cat.Attribute.SkippedDetaisKey);
                     var skippedResults = new Result[]
                     {
-                        new GroupResult(environment, entryText, valueText: null, status: TestStatus.Skipped),
-                        new Result(environment, detailsText, valueText: null, status: TestStatus.Skipped)
+                        new GroupResult(environment, entryText, value: null, status: TestStatus.Skipped),
+                        new Result(environment, detailsText, value: null, status: TestStatus.Skipped)
                     };
                     verificationResult.AddTestResults(cat.Attribute.NameKey, skippedResults, TestStatus.Skipped, environment);
                     onTestCompleted?.Invoke(new ProgressEventArgs(verificationResult));
@@ -232,8 +232,8 @@ namespace OpticheckDiagnosis.Runtime
                 // nothing.
                 if (!group.HasTestsFor(Level))
                 {
-                    groupCollector.AddResultGroup(nameText, TestStatus.NotApplicable);
-                    groupCollector.OverallStatus = TestStatus.NotApplicable;
+                    groupCollector.AddResultGroup(nameText, TestStatus.Skipped);
+                    groupCollector.OverallStatus = TestStatus.Skipped;
                     return groupCollector;
                 }
                 else
@@ -257,7 +257,7 @@ namespace OpticheckDiagnosis.Runtime
                     // deselected are reported as not applicable with a required action.
                     if (additionalTests.TryGetValue(test.Attribute.Id, out var testSel) && testSel != null && !testSel.IsSelectedForExecution())
                     {
-                        groupCollector.AddSubResult(environment.Translate(testSel.Data.Attribute.SkippedEntryKey), TestStatus.NotApplicable)
+                        groupCollector.AddSubResult(environment.Translate(testSel.Data.Attribute.SkippedEntryKey), TestStatus.Skipped)
                             .AddRequiredAction(environment.Translate(testSel.Data.Attribute.SkippedDetaisKey));
                     }
                     else
@@ -388,7 +388,7 @@ namespace OpticheckDiagnosis.Runtime
                     }
                     else
                     {
-                        resultCollector.AddSubResult(environment.Translations.UnableToLoginAsHmi, TestStatus.FailedContinue);
+                        resultCollector.AddSubResult(environment.Translations.UnableToLoginAsHmi, TestStatus.Failed);
                     }
                 }
                 else

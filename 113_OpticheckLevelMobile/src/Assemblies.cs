@@ -29,12 +29,10 @@ namespace OpticheckLevelMobile
                 typeof(MeasurementValuesService.EntryPoint),
                 typeof(NE107.Plugin.Mobile.EntryPointDetails),
                 typeof(NE107.Service.EntryPoint),
-#if PLUGINS_PENDING
                 typeof(OpticheckDiagnosisPlugin.UI.Mobile.EntryPoint),
                 typeof(OpticheckDiagnosisService.EntryPoint),
                 typeof(OpticheckDiagnosis.Tests.Environment),
                 typeof(Pick.UI.Mobile.EntryPoint),
-#endif
                 typeof(LevelSimulationPlugin.UI.Mobile.EntryPoint),
                 typeof(LevelSimulation.Service.EntryPoint),
                 typeof(WriteLockPlugin.UI.Mobile.EntryPoint),

@@ -1,7 +1,7 @@
 // Stand-in for the phone (the Android host: 113's MainApplication and MainActivity, 116's Android
 // services). A console program that plays Android's part and no more: it starts the app through
 // MauiProgram.CreateMauiApp(), gives MAUI a dispatcher and the Essentials a plain host (preferences in a
-// data folder on this machine, app info, file system, main thread), registers the platform services
+// data folder on this machine, app info, file system, main thread, share sheet), registers the platform services
 // (IPlatformService, IPlatformInfoService, IPDFConverterService), opens the app's window and then is
 // screen and finger: after each change it prints the page on top, and it reads typed lines:
 //   <text>         tap the row, button, switch or entry showing that text
@@ -33,6 +33,7 @@ using LogLibrary;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Hosting;
@@ -55,6 +56,12 @@ namespace Phone
             string dataFolder = args.Length > 0 ? Path.GetFullPath(args[0])
                 : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "OpticheckLevelMobile");
             Directory.CreateDirectory(dataFolder);
+
+            // A phone always has a language; a machine without one (invariant culture) gets English (US).
+            if (CultureInfo.CurrentCulture.Name.Length == 0)
+            {
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+            }
 
             // The console's thread is the UI thread.
             SynchronizationContext.SetSynchronizationContext(Loop);
@@ -100,6 +107,7 @@ namespace Phone
                     service.Initialize(scope.ServiceProvider);
                 }
                 var window = application.CreateWindow(new ActivationState(windowContext));
+                ((Window)window).Handler = new HostHandler(windowContext);
                 window.Created();
                 window.Activated();
                 window.Resumed();
@@ -156,6 +164,23 @@ namespace Phone
             return 0;
         }
 
+        /// <summary>
+        /// The window's handler: no platform view, only the window's context, where MAUI finds the
+        /// services of the pages below it (the animation manager of a progress bar's ProgressTo).
+        /// </summary>
+        sealed class HostHandler : IElementHandler
+        {
+            public HostHandler(IMauiContext context) => MauiContext = context;
+            public object PlatformView => null;
+            public IElement VirtualView { get; private set; }
+            public IMauiContext MauiContext { get; private set; }
+            public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+            public void SetVirtualView(IElement view) => VirtualView = view;
+            public void UpdateValue(string property) { }
+            public void Invoke(string command, object args = null) { }
+            public void DisconnectHandler() { }
+        }
+
         static void Act(string line)
         {
             if (line.Equals("back", StringComparison.OrdinalIgnoreCase))
@@ -204,6 +229,7 @@ namespace Phone
             Hook(typeof(SecureStorage), "SetDefault", new PhoneSecureStorage(new PhonePreferences(Path.Combine(dataFolder, "secure.json"))));
             Hook(typeof(AppInfo), "SetCurrent", new PhoneAppInfo());
             Hook(typeof(FileSystem), "SetCurrent", new PhoneFileSystem(dataFolder));
+            Hook(typeof(Share), "SetDefault", new PhoneShare());
         }
     }
 
@@ -500,12 +526,12 @@ namespace Phone
             {
                 return null;
             }
-            var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
-            if (tap == null)
+            var taps = view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
+            if (taps.Count == 0)
             {
                 return null;
             }
-            return () => sendTapped.Invoke(tap, new object[] { view, null });
+            return () => taps.ForEach(tap => sendTapped.Invoke(tap, new object[] { view, null }));
         }
 
         static List<List<Token>> One(Token token) => new List<List<Token>> { new List<Token> { token } };
@@ -537,7 +563,7 @@ namespace Phone
                     return One(new Token { Text = "", Shown = toggle.IsToggled ? "[on]" : "[off]", Toggle = true, Action = () => toggle.IsToggled = !toggle.IsToggled });
                 case RadioButton radio:
                     string content = radio.Content as string ?? string.Empty;
-                    return One(new Token { Text = content, Shown = (radio.IsChecked ? "(o)" : "( )") + (content.Length > 0 ? " " + content : ""), Action = radio.InputTransparent ? tap : () => radio.IsChecked = true });
+                    return One(new Token { Text = content, Shown = (radio.IsChecked ? "(o)" : "( )") + (content.Length > 0 ? " " + content : ""), Action = radio.InputTransparent || GestureTap(radio) != null ? tap : () => radio.IsChecked = true });
                 case CheckBox check:
                     return One(new Token { Text = "", Shown = check.IsChecked ? "[x]" : "[ ]", Toggle = true, Action = () => check.IsChecked = !check.IsChecked });
                 case InputView input:
@@ -595,7 +621,7 @@ namespace Phone
                         foreach (var row in Children(grid).OfType<View>().GroupBy(Grid.GetRow).OrderBy(g => g.Key))
                         {
                             var cells = row.OrderBy(Grid.GetColumn).ToList();
-                            var rowLines = cells.SelectMany(c => Walk(c, tap)).ToList();
+                            var rowLines = cells.SelectMany(c => Walk(c, Covering(grid, c) ?? tap)).ToList();
                             if (cells.Select(Grid.GetColumn).Distinct().Count() > 1)
                             {
                                 var merged = rowLines.SelectMany(l => l).ToList();
@@ -624,6 +650,21 @@ namespace Phone
                         return children;
                     }
             }
+        }
+
+        /// <summary>
+        /// The tap a finger on a grid cell reaches through another cell over the same spot: a later
+        /// cell on top of it, or one beneath it when the cell lets taps through (InputTransparent).
+        /// </summary>
+        static Action Covering(Grid grid, View cell)
+        {
+            var cells = Children(grid).OfType<View>().ToList();
+            bool Covers(View other) => other != cell
+                && Grid.GetRow(other) <= Grid.GetRow(cell) && Grid.GetRow(cell) < Grid.GetRow(other) + Grid.GetRowSpan(other)
+                && Grid.GetColumn(other) <= Grid.GetColumn(cell) && Grid.GetColumn(cell) < Grid.GetColumn(other) + Grid.GetColumnSpan(other);
+            int index = cells.IndexOf(cell);
+            var over = cells.Skip(index + 1).Where(Covers).Select(GestureTap).LastOrDefault(t => t != null);
+            return over ?? (cell.InputTransparent ? cells.Take(index).Where(Covers).Select(GestureTap).LastOrDefault(t => t != null) : null);
         }
 
         static bool IsPassword(this InputView input) => input is Entry entry && entry.IsPassword;
@@ -754,6 +795,10 @@ namespace Phone
 
             if (items is StructuredItemsView { Header: View header })
             {
+                if (header.Parent == null)
+                {
+                    items.AddLogicalChild(header);
+                }
                 lines.AddRange(Walk(header, inherited));
             }
             foreach (var item in source)
@@ -786,6 +831,10 @@ namespace Phone
             }
             if (items is StructuredItemsView { Footer: View footer })
             {
+                if (footer.Parent == null)
+                {
+                    items.AddLogicalChild(footer);
+                }
                 lines.AddRange(Walk(footer, inherited));
             }
             foreach (var gone in cache.Keys.Where(k => !present.Contains(k)).ToList())
@@ -1010,6 +1059,24 @@ namespace Phone
 
         public Task<bool> AppPackageFileExistsAsync(string filename) =>
             Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+    }
+
+    /// <summary>
+    /// The share sheet: it shows what it is given to share.
+    /// </summary>
+    sealed class PhoneShare : IShare
+    {
+        static Task Show(IEnumerable<string> items)
+        {
+            Console.WriteLine("(share sheet: " + string.Join(", ", items) + ")");
+            return Task.CompletedTask;
+        }
+
+        public Task RequestAsync(ShareTextRequest request) => Show(new[] { request.Text ?? request.Uri });
+
+        public Task RequestAsync(ShareFileRequest request) => Show(new[] { request.File.FullPath });
+
+        public Task RequestAsync(ShareMultipleFilesRequest request) => Show(request.Files.Select(f => f.FullPath));
     }
 
     /// <summary>

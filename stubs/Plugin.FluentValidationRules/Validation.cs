@@ -15,6 +15,8 @@ namespace Plugin.FluentValidationRules
     {
         string Name { get; }
 
+        object UntypedValue { get; }
+
         bool IsValid { get; }
 
         void Clear(bool onlyValidation = true);
@@ -22,7 +24,7 @@ namespace Plugin.FluentValidationRules
         void ApplyFailures(IEnumerable<ValidationFailure> failures);
     }
 
-    public class Validatable<T> : IValidity, INotifyPropertyChanged
+    public class Validatable<T> : IValidity, INotifyPropertyChanged, System.IDisposable
     {
         T value;
         bool isValid = true;
@@ -48,6 +50,16 @@ namespace Plugin.FluentValidationRules
                     OnPropertyChanged();
                 }
             }
+        }
+
+        object IValidity.UntypedValue => Value;
+
+        /// <summary>
+        /// Detaches every listener of the value.
+        /// </summary>
+        public void Dispose()
+        {
+            PropertyChanged = null;
         }
 
         /// <summary>
@@ -124,14 +136,35 @@ namespace Plugin.FluentValidationRules
                 item.Clear(onlyValidation);
             }
         }
+
+        /// <summary>
+        /// Copies each value into the model's writable property of the same name.
+        /// </summary>
+        public void Populate<TModel>(TModel model)
+        {
+            foreach (var item in Items)
+            {
+                var property = typeof(TModel).GetProperty(item.Name);
+                if (property != null && property.CanWrite)
+                {
+                    property.SetValue(model, item.UntypedValue);
+                }
+            }
+        }
     }
 
     public class OverallValidationResult
     {
-        public OverallValidationResult(bool isValidOverall)
+        public OverallValidationResult(bool isValidOverall, IEnumerable<ValidationFailure> errors = null)
         {
             IsValidOverall = isValidOverall;
+            AllErrors = (errors ?? Enumerable.Empty<ValidationFailure>()).ToList();
         }
+
+        /// <summary>
+        /// Every failure of the validation result.
+        /// </summary>
+        public IReadOnlyList<ValidationFailure> AllErrors { get; }
 
         /// <summary>
         /// True only when the validation result had no failure at all.
@@ -164,7 +197,7 @@ namespace Plugin.FluentValidationRules
                 validity.ApplyFailures(result.Errors);
             }
 
-            return new OverallValidationResult(result.IsValid);
+            return new OverallValidationResult(result.IsValid, result.Errors);
         }
 
         public static OverallValidationResult ApplyResultsTo(this ValidationResult result, Validatables validatables)

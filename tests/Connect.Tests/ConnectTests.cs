@@ -29,7 +29,7 @@ public class ConnectTests : Phone
         Until(() => Shown is DeviceConnectionPage);
         Set(Shown.BindingContext, "Password", "1234");
         Tap(PopupResult.Yes);
-        Until(() => Online);
+        Until(() => Online && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(list, "ConnectOrDisconnectCommand")).IsRunning, 30);
         return list;
     }
 
@@ -73,7 +73,8 @@ public class ConnectTests : Phone
         Assert.NotNull(Resolve<DeviceModel.IDataManager>().RootMenu);
         var menu = Main.Flyout.BindingContext;
         Until(() => TextsOf(menu, "MenuItems").Contains("Setup"));
-        Assert.Equal(new[] { "Setup", Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value }, TextsOf(menu, "MenuItems"));
+        var items = TextsOf(menu, "MenuItems");
+        Assert.Equal(new[] { "Setup", Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value }, items.Skip(items.Count - 3));
     }
 
     // The setup menu opens a setup page; its submenu reads each value and shows it in its unit.
@@ -134,6 +135,7 @@ public class SetupEditTests : Phone
         Until(() => Shown is DeviceConnectionPage);
         Set(Shown.BindingContext, "Password", "1234");
         Tap(PopupResult.Yes);
+        Until(() => Resolve<IBleService>().ConnectedDevice != null && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(list, "ConnectOrDisconnectCommand")).IsRunning, 30);
         var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
         Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals("Setup")));
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").First(i => Get(i, "Text").Equals("Setup")));

@@ -137,8 +137,10 @@ public abstract class Phone : IDisposable
         container = app.Services.GetRequiredService<IIoCContainer>();
         foreach (var service in app.Services.GetServices<IMauiInitializeService>())
             service.Initialize(app.Services);
-        var window = app.Services.GetRequiredService<IApplication>()
-            .CreateWindow(new ActivationState(new MauiContext(app.Services.CreateScope().ServiceProvider)));
+        var context = new MauiContext(app.Services.CreateScope().ServiceProvider);
+        var window = app.Services.GetRequiredService<IApplication>().CreateWindow(new ActivationState(context));
+        // The window's handler holds only its context, where pages find the animation manager (a progress bar's ProgressTo).
+        ((Window)window).Handler = Fake<IElementHandler>.Of(("get_MauiContext", context));
         window.Created();
         window.Activated();
         window.Resumed();

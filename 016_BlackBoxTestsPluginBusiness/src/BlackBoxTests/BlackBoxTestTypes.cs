@@ -17,7 +17,11 @@ namespace HMI.Core.BlackBoxTests
 
     public enum BlackBoxTestDeviceType
     {
-        All
+        All,
+        Measuring,
+        DeltaClassic,
+        WithoutBattery,
+        LocalDevice
     }
 
     public enum BlackBoxTestBLEConnection

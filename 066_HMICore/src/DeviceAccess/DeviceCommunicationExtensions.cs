@@ -31,6 +31,13 @@ namespace HMI.Core.DeviceAccess
             return completion.Task;
         }
 
+        public static Task<Tuple<RequestStatus, byte[]>> ReadAsync(this IDeviceCommunication deviceCommunication, IDeviceObject deviceObject, byte[] data, int maxAge, string pluginId, IList<Guid> transactionIds = null, bool forceValidate = false)
+        {
+            var completion = new TaskCompletionSource<Tuple<RequestStatus, byte[]>>(TaskCreationOptions.RunContinuationsAsynchronously);
+            deviceCommunication.ReadAsync(deviceObject, (result, status) => completion.TrySetResult(Tuple.Create(status, result)), data, maxAge, pluginId, forceValidate);
+            return completion.Task;
+        }
+
         public static Task<RequestStatus> WriteAsync(this IDeviceCommunication deviceCommunication, IDeviceObject deviceObject, byte[] data, string pluginId = null, bool forceValidate = false)
         {
             var completion = new TaskCompletionSource<RequestStatus>(TaskCreationOptions.RunContinuationsAsynchronously);

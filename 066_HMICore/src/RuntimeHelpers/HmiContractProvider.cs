@@ -60,7 +60,7 @@ namespace HMI.Core.RuntimeHelpers
                         {
                             //For compatibility reasons it is still possible to create an instance of a contract, which does not have an interface compatible
                             //with the current definition of IHmiContractContext.
-                            contract = Activator.CreateInstance(typeToInvoke, context.Arguments, context.Environment, context.TextResourceManager, false) as IHmiContract;
+                            contract = Activator.CreateInstance(typeToInvoke, context.Arguments, context.Environment, context.TextResourceManager, 0) as IHmiContract;
                         }
                     }
                 }

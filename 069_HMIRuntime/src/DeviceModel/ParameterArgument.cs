@@ -373,7 +373,7 @@ namespace HMI.Runtime.DeviceModel
             // Throws when the parameter has no format info.
             switch (Parameter.GenericFormatInfo.FormatType)
             {
-                case FormatType.FormattedString:
+                case FormatType.FormattedString when Parameter.GenericType == typeof(string):
                 case FormatType.DateSelection:
                     {
                         logger.Error("Invalid call of 'SetResolvedValue' for Parameter of Type Text/Time/Date. Value was not set. The 'value' parameter is protoytype specific.", null, "SetResolvedValue", 297);

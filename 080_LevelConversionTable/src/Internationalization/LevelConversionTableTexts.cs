@@ -81,7 +81,7 @@ namespace Level.ConversionTable.Internationalization
 
 
 		public LevelConversionTableTexts(ITextResourceManager textResourceManager)
-			:base(textResourceManager, typeof(LevelConversionTableTexts).GetTypeInfo().Assembly, "Level.ConversionTable.Internationalization.LevelConversionTableTexts")
+			:base(textResourceManager, typeof(LevelConversionTableTexts).GetTypeInfo().Assembly, "Level.ConversionTable.Internationalization.LevelConversionTableTexts", "eng")
 		{
 		}
 

@@ -275,7 +275,7 @@ namespace OpticheckDiagnosis.Runtime.Html
                 DatePerformed = info.DateCreated.ToString("dd/MM/yyy HH:mm:ss"),
                 CertificatePrinted = info.DateCreated.ToString("dd/MM/yyy HH:mm:ss"),
                 VerificationType = verificationResult.LevelText?.Value,
-                HasTestCoverage = verificationResult.VerificationPassed && verificationResult.Level == TestLevel.Master,
+                HasTestCoverage = verificationResult.VerificationPassed && verificationResult.Level == TestLevel.Level1,
                 TestCoveragePercent = coveragePercentText,
                 Reason = info.VerificationReason,
                 AmpermeterReference = info.AmpermeterReference ?? "",

@@ -3,7 +3,6 @@ using System.Reflection;
 using Newtonsoft.Json;
 using OpticheckDiagnosis.TestFramework;
 using TextResources;
-using TextResources.I18N;
 
 namespace OpticheckDiagnosis.Runtime.Model
 {

@@ -3,9 +3,7 @@ using System.Text;
 using Newtonsoft.Json;
 using OpticheckDiagnosis.TestFramework;
 using TextResources;
-using TextResources.I18N;
 using TextResources.ResourceManager;
-using G=TextResources.I18N.Generated;
 using System.Reflection;
 
 namespace OpticheckDiagnosis.Runtime.Model

@@ -9,7 +9,6 @@ using OpticheckDiagnosis.Runtime.Model.Serialization;
 using OpticheckDiagnosis.Runtime.TestFramework;
 using OpticheckDiagnosis.TestFramework;
 using TextResources;
-using TextResources.I18N;
 using TextResources.ResourceManager;
 
 namespace OpticheckDiagnosis.Runtime.Model
@@ -27,7 +26,7 @@ namespace OpticheckDiagnosis.Runtime.Model
         /// The parameterless constructor starts with no categories, for deserialization and for the
         /// factory.
         /// </summary>
-        public VerificationResult() : this(Enumerable.Empty<TestCategory>(), TestLevel.System, TestEnvironment.EmptyText, 0, null)
+        public VerificationResult() : this(Enumerable.Empty<TestCategory>(), TestLevel.Level2, TestEnvironment.EmptyText, 0, null)
 		{
 		}
 
@@ -112,14 +111,14 @@ namespace OpticheckDiagnosis.Runtime.Model
 				// and Passed cases, which fall to the default here.
 				switch (status)
 				{
-                    case TestStatus.Consolidation:
-                        OverallStatus = TestStatus.Consolidation;
+                    case TestStatus.Failed:
+                        OverallStatus = TestStatus.Failed;
                         break;
-                    case TestStatus.NotRun:
+                    case TestStatus.Warning:
 						if (OverallStatus <= TestStatus.Passed)
-							OverallStatus = TestStatus.NotRun;
+							OverallStatus = TestStatus.Warning;
 						break;
-					case TestStatus.NotRunMode:
+					case TestStatus.Skipped:
 						break;
 					default:
 						if (OverallStatus == TestStatus.NotTested)

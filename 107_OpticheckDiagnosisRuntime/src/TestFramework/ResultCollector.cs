@@ -5,7 +5,6 @@ using OpticheckDiagnosis.Runtime.Model;
 using OpticheckDiagnosis.TestFramework;
 using TextResources;
 using TextResources.ResourceManager;
-using G=TextResources.I18N.Generated;
 
 namespace OpticheckDiagnosis.Runtime.TestFramework
 {
@@ -186,9 +185,9 @@ namespace OpticheckDiagnosis.Runtime.TestFramework
                     // Every passed variant is collapsed to plain Passed on the group before
                     // folding, so the overall fold treats all passing groups alike.
                     if (result.Status == TestStatus.Passed
-                        || result.Status == TestStatus.PassedWithNsu
-                        || result.Status == TestStatus.PassedWithUserRemarks
-                        || result.Status == TestStatus.PassedUserRemark)
+                        || result.Status == TestStatus.None
+                        || result.Status == TestStatus.Remark
+                        || result.Status == TestStatus.OK)
                     {
                         groupResult.Status = TestStatus.Passed;
                     }
@@ -260,9 +259,9 @@ namespace OpticheckDiagnosis.Runtime.TestFramework
             get
             {
                 return OverallStatus == TestStatus.Passed
-                       || OverallStatus == TestStatus.PassedWithNsu
-                       || OverallStatus == TestStatus.PassedWithUserRemarks
-                       || OverallStatus == TestStatus.PassedUserRemark;
+                       || OverallStatus == TestStatus.None
+                       || OverallStatus == TestStatus.Remark
+                       || OverallStatus == TestStatus.OK;
             }
         }
 
@@ -282,23 +281,23 @@ namespace OpticheckDiagnosis.Runtime.TestFramework
             var status = currentStatus;
             switch (newStatus)
             {
-                case TestStatus.Consolidation:
-                    status = TestStatus.Consolidation;
+                case TestStatus.Failed:
+                    status = TestStatus.Failed;
                     break;
-                case TestStatus.NotRun:
+                case TestStatus.Warning:
                     if (status <= TestStatus.Passed)
-                        status = TestStatus.NotRun;
+                        status = TestStatus.Warning;
                     break;
-                case TestStatus.PassedWithUserRemarks:
+                case TestStatus.Remark:
                     if (status <= TestStatus.Passed)
-                        status = TestStatus.PassedWithUserRemarks;
+                        status = TestStatus.Remark;
                     break;
                 case TestStatus.Passed:
-                    if (status == TestStatus.NotTested || status == TestStatus.PassedUserRemark ||
-                        status == TestStatus.PassedWithNsu)
+                    if (status == TestStatus.NotTested || status == TestStatus.OK ||
+                        status == TestStatus.None)
                         status = TestStatus.Passed;
                     break;
-                case TestStatus.NotRunMode:
+                case TestStatus.Skipped:
                     break;
                 default:
                     if (status == TestStatus.NotTested)

@@ -40,7 +40,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
         /// All three terminal checks read the device status separately, so a connection failure is
         /// reported once per defined terminal.
         /// </summary>
-        [Test("CheckTerminalsForOpenCircuitA", TestLevel.Detail)]
+        [Test("CheckTerminalsForOpenCircuitA", TestLevel.Level2)]
         [CGxFC("^CG32.{6}$", "^CG30.{6}$", "^CG10.{6}$", "^CG11.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckTerminalForOpenCircuitA(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -49,7 +49,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
             // message appears once rather than three times.
             if (converter.VerificationParams.CGNumbersMismatch == true)
             {
-                result.AddResultGroup(converter.Environment.Translations.AnalogDigitalIO).AddSubResult(converter.Environment.Translations.TestsDisabledForSafetyReasons, TestStatus.Error).AddRequiredAction(converter.Environment.Translations.CGNumbersDoNotMatch);
+                result.AddResultGroup(converter.Environment.Translations.AnalogDigitalIO).AddSubResult(converter.Environment.Translations.TestsDisabledForSafetyReasons, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.CGNumbersDoNotMatch);
                 return;
             }
 
@@ -64,7 +64,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
             var deviceStatusRawResult = await deviceCommunicator.ReadDeviceObject(converter.DeviceStatus);
             if (deviceStatusRawResult.IsSuccess == false)
             {
-                result.AddResultGroup(statusA).AddSubResult(converter.Environment.Translations.CONVERTER_GDC_CONNECTION, TestStatus.Error).AddRequiredAction(converter.Environment.Translations.CHECK_GDC_CONNECTION_TO_CONVERTER);
+                result.AddResultGroup(statusA).AddSubResult(converter.Environment.Translations.CONVERTER_GDC_CONNECTION, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.CHECK_GDC_CONNECTION_TO_CONVERTER);
                 return;
             }
             var (success, hardwareDetectTerminal) = await deviceCommunicator.ReadUInt8(converter.HardwareDetectTerminalA);
@@ -78,7 +78,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
                 DeviceStatusDefinition.Status deviceStatus = deviceStatusDefinition.Parse(deviceStatusRawResult.Data, converter.Environment.Translations);
                 if (deviceStatus.IsOpenCircuitA() == true)
                 {
-                    resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Error)
+                    resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Failed)
                         .AddRequiredAction(converter.Environment.Translations.CheckConverterCablingForOpenConnectionA);
                 }
                 else
@@ -88,7 +88,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
             }
         }
 
-        [Test("CheckTerminalsForOpenCircuitB", TestLevel.Detail)]
+        [Test("CheckTerminalsForOpenCircuitB", TestLevel.Level2)]
         [CGxFC("^CG32.{6}$", "^CG30.{6}$", "^CG10.{6}$", "^CG11.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckTerminalForOpenCircuitB(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -107,7 +107,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
             var deviceStatusRawResult = await deviceCommunicator.ReadDeviceObject(converter.DeviceStatus);
             if (deviceStatusRawResult.IsSuccess == false)
             {
-                result.AddResultGroup(statusB).AddSubResult(converter.Environment.Translations.CONVERTER_GDC_CONNECTION, TestStatus.Error).AddRequiredAction(converter.Environment.Translations.CHECK_GDC_CONNECTION_TO_CONVERTER);
+                result.AddResultGroup(statusB).AddSubResult(converter.Environment.Translations.CONVERTER_GDC_CONNECTION, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.CHECK_GDC_CONNECTION_TO_CONVERTER);
                 return;
             }
             // Same rule as for A: a failed read or an off setting leaves terminal B unreported.
@@ -118,7 +118,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
                 DeviceStatusDefinition.Status deviceStatus = deviceStatusDefinition.Parse(deviceStatusRawResult.Data, converter.Environment.Translations);
                 if (deviceStatus.IsOpenCircuitB() == true)
                 {
-                    resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Error)
+                    resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Failed)
                         .AddRequiredAction(converter.Environment.Translations.CheckConverterCablingForOpenConnectionB);
                 }
                 else
@@ -128,7 +128,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
             }
         }
 
-        [Test("CheckTerminalsForOpenCircuitC", TestLevel.Detail)]
+        [Test("CheckTerminalsForOpenCircuitC", TestLevel.Level2)]
         [CGxFC("^CG32.{6}$", "^CG30.{6}$", "^CG10.{6}$", "^CG11.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckTerminalForOpenCircuitC(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -147,7 +147,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
             var deviceStatusRawResult = await deviceCommunicator.ReadDeviceObject(converter.DeviceStatus);
             if (deviceStatusRawResult.IsSuccess == false)
             {
-                result.AddResultGroup(statusC).AddSubResult(converter.Environment.Translations.CONVERTER_GDC_CONNECTION, TestStatus.Error).AddRequiredAction(converter.Environment.Translations.CHECK_GDC_CONNECTION_TO_CONVERTER);
+                result.AddResultGroup(statusC).AddSubResult(converter.Environment.Translations.CONVERTER_GDC_CONNECTION, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.CHECK_GDC_CONNECTION_TO_CONVERTER);
                 return;
             }
             // Same rule as for A: a failed read or an off setting leaves terminal C unreported.
@@ -158,7 +158,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
                 DeviceStatusDefinition.Status deviceStatus = deviceStatusDefinition.Parse(deviceStatusRawResult.Data, converter.Environment.Translations);
                 if (deviceStatus.IsOpenCircuitC() == true)
                 {
-                    resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Error)
+                    resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Failed)
                         .AddRequiredAction(converter.Environment.Translations.CheckConverterCablingForOpenConnectionC);
                 }
                 else

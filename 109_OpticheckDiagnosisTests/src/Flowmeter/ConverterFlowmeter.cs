@@ -89,7 +89,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
     /// Reads the identification objects and builds the verification data that later tests use. It
     /// returns (false, null) when the detected CG number cannot be read.
     /// </summary>
-    public async override Task<(bool success, IVerificationParams verificationdata)> GdcIdentify(
+    public async override Task<(bool, IVerificationParams)> GdcIdentify(
       IGdcDeviceCommunicator deviceCommunicator, DeviceParams deviceParams)
     {
       // Clears the state of any earlier identification, because the same converter instance can be

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using TextResources;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
@@ -66,7 +67,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
       new CGMap('K', new char[]{'G', 'H', 'K'})
     };
 
-    [TestAttribute("DET_ATTR", TestLevel.OpticheckLevel3)]
+    [TestAttribute("DET_ATTR", TestLevel.Level2)]
     [CGxFCAttribute(new[] { "^CG43.{6}$", "^CG33.{6}$", "^CG32.{6}$", "^CG40.{6}$", "^CG30.{6}$", "^CG10.{6}$", "^CG11.{6}$" })]
     [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
     public override Task DetermineAttributes(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -75,12 +76,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
       // and stops before any string indexing.
       if (!converter.VerificationParams.ConverterDataValid)
       {
-        result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, TestStatus.NOK).AddRequiredAction(converter.Environment.Translations.DecodingCGNumberFailed);
+        result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.DecodingCGNumberFailed);
         return Task.CompletedTask;
       }
 
-      result.AddSubResult(converter.Environment.Translations.DetectedCGNumber, converter.VerificationParams.CGDetected.ToTextResource(), TestStatus.Undefined);
-      result.AddSubResult(converter.Environment.Translations.ExpectedCGNumber, converter.VerificationParams.CGProduction.ToTextResource(), TestStatus.Undefined);
+      result.AddSubResult(converter.Environment.Translations.DetectedCGNumber, converter.VerificationParams.CGDetected.ToTextResource(), TestStatus.None);
+      result.AddSubResult(converter.Environment.Translations.ExpectedCGNumber, converter.VerificationParams.CGProduction.ToTextResource(), TestStatus.None);
 
       // The format check must pass before CheckCGNumbers, because that method indexes positions 7
       // to 9 of both strings without bounds checks.
@@ -88,7 +89,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
       {
         if (CheckCGNumbers(converter.VerificationParams.CGDetected, converter.VerificationParams.CGProduction, result, converter.Environment))
         {
-          result.AddSubResult(converter.Environment.Translations.CGNumbersMatching, TestStatus.Info);
+          result.AddSubResult(converter.Environment.Translations.CGNumbersMatching, TestStatus.None);
         }
         else
         {
@@ -99,20 +100,20 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
       }
       else
       {
-        result.AddSubResult(converter.Environment.Translations.CGNumberFormatInvalid, TestStatus.NOK);
+        result.AddSubResult(converter.Environment.Translations.CGNumberFormatInvalid, TestStatus.Failed);
       }
 
       if (!string.IsNullOrEmpty(converter.VerificationParams.ElectronicRevision))
       {
-        result.AddSubResult(converter.Environment.Translations.ElectronicRevision, converter.VerificationParams.ElectronicRevision, "", TestStatus.Undefined, "=");
+        result.AddSubResult(converter.Environment.Translations.ElectronicRevision, converter.VerificationParams.ElectronicRevision, "", TestStatus.None, "=");
       }
       // Additional result entries to make the output more usefull
-      result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, converter.Name, TestStatus.Info);
-      result.AddSubResult(converter.Environment.Translations.SystemSerialNumber, converter.VerificationParams.SystemSerialNumber, "", TestStatus.Undefined, "=");
-      result.AddSubResult(converter.Environment.Translations.DecodingVNumber, converter.VerificationParams.SensorVNumber, "", TestStatus.Undefined, "=");
+      result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, converter.Name, TestStatus.None);
+      result.AddSubResult(converter.Environment.Translations.SystemSerialNumber, converter.VerificationParams.SystemSerialNumber, "", TestStatus.None, "=");
+      result.AddSubResult(converter.Environment.Translations.DecodingVNumber, converter.VerificationParams.SensorVNumber, "", TestStatus.None, "=");
 
-      result.AddSubResult(converter.Environment.Translations.IdentifiedSensor, converter.VerificationParams.SensorName, "", TestStatus.Info, "=");
-      result.AddSubResult(converter.Environment.Translations.IdentifiedMeter, converter.VerificationParams.ProductName, "", TestStatus.Info, "=");
+      result.AddSubResult(converter.Environment.Translations.IdentifiedSensor, converter.VerificationParams.SensorName, "", TestStatus.None, "=");
+      result.AddSubResult(converter.Environment.Translations.IdentifiedMeter, converter.VerificationParams.ProductName, "", TestStatus.None, "=");
       return Task.CompletedTask;
     }
 
@@ -134,12 +135,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
 
         if (isfeatureMatched == null)
         {
-          currentResult.AddSubResult(featureDefinition.IsNullMessage, TestStatus.NOK);
+          currentResult.AddSubResult(featureDefinition.IsNullMessage, TestStatus.Failed);
           return false;
         }
         else if (isfeatureMatched == false)
         {
-          currentResult.AddSubResult(featureDefinition.IsFalseMessage, TestStatus.NOK);
+          currentResult.AddSubResult(featureDefinition.IsFalseMessage, TestStatus.Failed);
           return false;
         }
       }

@@ -2,15 +2,17 @@ using HMI.Base.Communication;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
+using OpticheckDiagnosis.TestFramework.Communication.Gdc;
 using OpticheckDiagnosis.Tests.Devices.Infrastructure;
 using System;
 using System.Threading.Tasks;
+using TextResources;
 
 namespace OpticheckDiagnosis.Tests.Flowmeter
 {
   internal abstract class DeviceStatusFlowmeter : NE107Device
   {
-    [TestAttribute("CheckConverterTemperature", TestLevel.OpticheckLevel3)]
+    [TestAttribute("CheckConverterTemperature", TestLevel.Level2)]
     [CGxFCAttribute(new[] { "^CG43.{6}$", "^CG33.{6}$", "^CG32.{6}$", "^CG30.{6}$", "^CG10.{6}$", "^CG11.{6}$" })]
     [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
     public async Task CheckConverterTemperature(ConverterFlowmeter converter,
@@ -30,7 +32,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
           // required action.
           if (tempValue > 85 || tempValue < -40)
           {
-            result.AddSubResult(converter.Environment.Translations.ElectronicsTemperature, (double)tempValue, "°C", TestStatus.NOK, "=").AddRequiredAction(converter.Environment.Translations.ElectronicsTemperatureOutOfRange);
+            result.AddSubResult(converter.Environment.Translations.ElectronicsTemperature, (double)tempValue, "°C", TestStatus.Failed, "=").AddRequiredAction(converter.Environment.Translations.ElectronicsTemperatureOutOfRange);
           }
           else
           {
@@ -40,12 +42,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
         }
         else
         {
-          result.AddSubResult(converter.Environment.Translations.ElectronicsTemperature, converter.Environment.Translations.CommunicationError, TestStatus.NOK);
+          result.AddSubResult(converter.Environment.Translations.ElectronicsTemperature, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
         }
       }
     }
 
-    [TestAttribute("CheckSILCertification", TestLevel.OpticheckLevel3)]
+    [TestAttribute("CheckSILCertification", TestLevel.Level2)]
     [CGxFCAttribute(new[] { "^CG43.{6}$", "^CG40.{6}$" })]
     [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
     public async Task CheckSILCertification(ConverterFlowmeter converter,
@@ -58,7 +60,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
       if (!successSIL)
       {
         result.AddSubResult("Check SIL Certification".ToTextResource(),
-                                    converter.Environment.Translations.CommunicationError, TestStatus.NOK);
+                                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
         return;
       }
       // This depends on GdcIdentify having set SILIoPresent from the detected CG number earlier in
@@ -78,12 +80,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
                                         IResultCollector result,
                                         DeviceStatusDefinition deviceStatusDefinition)
     {
-      await deviceCommunicator.Broadcast(new GdcBroadcastRequest(BroadcastMessageType.CFG));
+      await deviceCommunicator.Broadcast(new GdcBroadcastRequest(BroadcastMessageType.Warmstart));
       var deviceStatusResponse = await deviceCommunicator.ReadDeviceObject(converter.DeviceStatus);
 
       if (!deviceStatusResponse.IsSuccess)
       {
-        result.AddSubResult(converter.Environment.Translations.READ_STATUS_INFORMATION, TestStatus.NOK)
+        result.AddSubResult(converter.Environment.Translations.READ_STATUS_INFORMATION, TestStatus.Failed)
           .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_CONVERTER_REQUIRED__WAS_NOT_ABLE_TO_READ_STATUS_INFORMATION_FROM_CONVERTER);
       }
       else
@@ -96,7 +98,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter
           if ((entry.Category & 128) != 0)
           {
             string requiredAction = converter.Environment.Translations.REPAIR_OF_CONVERTER_REQUIRED_DEVICE_STATUS_REPORTS_ERROR.Value + ": " + entry.Message.Value;
-            result.AddSubResult(entry.Message, entry.Description, TestStatus.NOK)
+            result.AddSubResult(entry.Message, entry.Description, TestStatus.Failed)
               .AddRequiredAction(requiredAction.ToTextResource());
           }
           else if ((entry.Category & 100) != 0)

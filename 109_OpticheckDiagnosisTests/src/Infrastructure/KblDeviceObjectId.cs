@@ -1,4 +1,5 @@
 using HMI.Base.Communication;
+using HMI.Core;
 using System.Collections.Generic;
 
 namespace OpticheckDiagnosis.Tests.Infrastructure
@@ -11,7 +12,7 @@ namespace OpticheckDiagnosis.Tests.Infrastructure
         /// </summary>
         public KblDeviceObjectId()
         {
-            this.Type = DeviceObjectType.MachineOperatingValue;
+            this.Type = DeviceObjectType.KBL;
 		}
         public KblDeviceObjectId(int key)
             : this()

@@ -14,20 +14,19 @@ internal class TestStatusToColorConverter : IValueConverter
         // The unboxing cast throws for null or for a value that is not a TestStatus.
         switch ( (TestStatus)value )
         {
-            case TestStatus.Unknown:
-            case TestStatus.NotExecuted:
-            case TestStatus.NotApplicable:
+            case TestStatus.None:
+            case TestStatus.NotTested:
                 // Results that carry no verdict are shown as neutral grey.
                 return Colors.Gray;
             case TestStatus.Skipped:
             case TestStatus.Warning:
                 // A skipped step is shown with the same caution colour as a warning.
                 return Colors.Orange;
-            case TestStatus.Pass:
-            case TestStatus.PassWithModification:
-                // A pass reached after a modification still counts as a pass for colouring.
+            case TestStatus.Passed:
+            case TestStatus.OK:
+                // OK still counts as a pass for colouring.
                 return Colors.Green;
-            case TestStatus.Failure:
+            case TestStatus.Failed:
                 return Colors.Red;
         }
 
@@ -38,7 +37,7 @@ internal class TestStatusToColorConverter : IValueConverter
 
     public object ConvertBack( object value, Type targetType, object parameter, CultureInfo culture )
     {
-        // Always returns Unknown, whatever the colour passed in.
-        return TestStatus.Unknown;
+        // Always returns None, whatever the colour passed in.
+        return TestStatus.None;
     }
 }

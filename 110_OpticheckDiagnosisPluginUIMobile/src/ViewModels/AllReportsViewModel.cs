@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Input;
-using HMI.Controls.Mobile.Controls.FileCreator;
 using HMI.Controls.Mobile.Controls.Toolbar.Items;
 using HMI.Controls.Mobile.Controls.Toolbar.ViewModels;
 using HMI.Controls.Mobile.Navigation;
@@ -67,7 +66,7 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
             // Opening or closing the search box clears the filter and shows or hides the info bar
             // with it.
             this.searchToolbarItem = this.ToolbarConfig.ConfigureSearchToolbarItem(
-                HMI.Controls.Mobile.Controls.Toolbar.ToolbarSlot.Slot1, SearchCommand, this.Texts.ToolbarSearchPlaceHolder.Value, state =>
+                HMI.Controls.Mobile.Controls.Toolbar.ToolbarSlot.First, SearchCommand, this.Texts.ToolbarSearchPlaceHolder.Value, state =>
                 {
                     this.ToolbarConfig.InfoBar.IsVisible = state;
                     searchText = "";
@@ -127,7 +126,7 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
                         CancelButtonText = this.Texts.PopupDeleteNegativeBtn.Value
                     });
 
-                    if (result == HMI.Controls.Mobile.Services.PopupResult.Ok)
+                    if (result == HMI.Controls.Mobile.Services.PopupResult.Yes)
                     {
                         // Selection is read only after the user confirms, so it reflects the state
                         // at that moment.
@@ -158,11 +157,11 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
                     List<string> filePaths = new List<string>();
                     foreach(ReportViewModel wrapper in selectedReports)
                     {
-                        string html = await opticheckService.GenerateHtmlReport(wrapper.Report, ReportType.Customer);
-                        string pdfFilePath = opticheckService.CreateReportFilePath(wrapper.Report, ReportType.Customer, ReportFormat.Pdf);
+                        string html = await opticheckService.GenerateHtmlReport(wrapper.Report, ReportType.Summary);
+                        string pdfFilePath = opticheckService.CreateReportFilePath(wrapper.Report, ReportType.Summary, ReportFormat.Pdf);
 
                         var result = await DependencyService.Resolve<HMI.Controls.Mobile.Services.IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath);
-                        if(result == HMI.Controls.Mobile.Services.PDFConverterResult.Success)
+                        if(result == HMI.Controls.Mobile.Services.PDFConverterResult.Completed)
                         {
                             filePaths.Add(pdfFilePath);
                         }
@@ -226,11 +225,11 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
                         {
                             // Viewing renders the same customer PDF as sharing and opens it only
                             // if conversion succeeded.
-                            string html = await opticheckService.GenerateHtmlReport(r.Report, ReportType.Customer);
-                            string pdfFilePath = opticheckService.CreateReportFilePath(r.Report, ReportType.Customer, ReportFormat.Pdf);
+                            string html = await opticheckService.GenerateHtmlReport(r.Report, ReportType.Summary);
+                            string pdfFilePath = opticheckService.CreateReportFilePath(r.Report, ReportType.Summary, ReportFormat.Pdf);
 
                             var result = await DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath);
-                            if (result == PDFConverterResult.Success)
+                            if (result == PDFConverterResult.Completed)
                             {
                                 await DependencyService.Resolve<IPlatformService>().OpenFile(new Microsoft.Maui.ApplicationModel.OpenFileRequest()
                                 {

@@ -19,7 +19,6 @@ using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Navigation.Infrastructure;
 using HMI.Controls.Mobile.Services;
 using HMI.Core;
-using HMI.Core.HtmlToPdfConverter;
 using HMI.Core.IoCContainer;
 using HMI.Runtime.Mobile.Services;
 using Microsoft.Maui;
@@ -93,9 +92,9 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 
         protected override void SetupToolbar()
         {
-            ToolbarConfig.NavigationItem = NavigationItemType.Hamburger;
+            ToolbarConfig.NavigationItem = NavigationItemType.Home;
             // The rightmost toolbar button opens the reports menu popup.
-            this.ToolbarConfig.ConfigureSlot(ToolbarSlot.RightMost, new AsyncRelayCommand(async () => { await ShowReportsMenuPopup(); }), iconSize: ToolbarItemIconSize.Size24);
+            this.ToolbarConfig.ConfigureSlot(ToolbarSlot.Options, new AsyncRelayCommand(async () => { await ShowReportsMenuPopup(); }), iconSize: ToolbarItemIconSize.Standard);
             base.SetupToolbar();
         }
 
@@ -313,16 +312,16 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 
                     if (verificationReport != null)
                     {
-                        string html = await service.GenerateHtmlReport(verificationReport, ReportType.PdfReport);
+                        string html = await service.GenerateHtmlReport(verificationReport, ReportType.Summary);
 
-                        string pdfFilePath = service.CreateReportFilePath(verificationReport, ReportType.PdfReport, ReportFormat.Pdf);
+                        string pdfFilePath = service.CreateReportFilePath(verificationReport, ReportType.Summary, ReportFormat.Pdf);
 
                         // If the HTML-to-PDF conversion does not return Ok, the report is saved
                         // through the service instead and that stored file is opened, so a failed
                         // conversion still leaves the user with a report to view.
-                        string reportFilePath = await DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath) == PDFConverterResult.Ok
+                        string reportFilePath = await DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath) == PDFConverterResult.Completed
                             ? pdfFilePath
-                            : await service.SaveReportToStorage(verificationReport, ReportType.PdfReport, null);
+                            : await service.SaveReportToStorage(verificationReport, ReportType.Summary, null);
 
                         await DependencyService.Resolve<IPlatformService>().OpenFile(new OpenFileRequest()
                         {
@@ -386,13 +385,13 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 
                     if (report != null)
                     {
-                        string html = await service.GenerateHtmlReport(report, ReportType.PdfReport);
+                        string html = await service.GenerateHtmlReport(report, ReportType.Summary);
 
-                        string pdfFilePath = service.CreateReportFilePath(report, ReportType.PdfReport, ReportFormat.Pdf);
+                        string pdfFilePath = service.CreateReportFilePath(report, ReportType.Summary, ReportFormat.Pdf);
 
                         // If the PDF conversion fails, nothing is opened and the user gets no
                         // message.
-                        if (await DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath) == PDFConverterResult.Ok)
+                        if (await DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath) == PDFConverterResult.Completed)
                         {
                             await DependencyService.Resolve<IPlatformService>().OpenFile(new OpenFileRequest()
                             {
@@ -415,11 +414,11 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 
                     if (report != null)
                     {
-                        string html = await service.GenerateHtmlReport(report, ReportType.PdfReport);
+                        string html = await service.GenerateHtmlReport(report, ReportType.Summary);
 
-                        string pdfFilePath = service.CreateReportFilePath(report, ReportType.PdfReport, ReportFormat.Pdf);
+                        string pdfFilePath = service.CreateReportFilePath(report, ReportType.Summary, ReportFormat.Pdf);
 
-                        if (await DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath) == PDFConverterResult.Ok)
+                        if (await DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(html, pdfFilePath) == PDFConverterResult.Completed)
                         {
                             await Share.RequestAsync(new ShareFileRequest
                             {
@@ -671,7 +670,7 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 
             // A report is saved only when the runner reports Completed; any other outcome returns
             // (false, null) and nothing is stored.
-            if (result == TestRunResult.Completed)
+            if (result == TestRunResult.Success)
             {
                 VerificationReport report = this.service.SaveVerificationReport(ConfigData.Data, this.testRunner.DeviceParams, verificationResult);
 
@@ -790,7 +789,7 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
                 , CloseOnSelection = true
             });
 
-            if (result.Result != PopupResult.Positive)
+            if (result.Result != PopupResult.Yes)
             {
                 return;
             }
@@ -941,7 +940,7 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
             }
         }
 
-        public async Task<(bool SuccessfulSubmit, string Password)> ShowPasswordMessageBox(bool allowDigitsOnlyInput, int passwordLength, string message)
+        public async Task<(bool result, string password)> ShowPasswordMessageBox(bool allowDigitsOnlyInput, int passwordLength, string message)
         {
             // The choice between a digits-only and a free-text password popup follows the runner's
             // request. The entered password is returned even when the popup is cancelled, so
@@ -954,7 +953,7 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
             passwordVm.RequiredLength = passwordLength;
             PopupResult result = await this.Plugin.Context.IoCContainer.Resolve<IPopupService>().ShowInputPopup(passwordVm);
 
-            return (result == PopupResult.Positive, passwordVm.Password);
+            return (result == PopupResult.Yes, passwordVm.Password);
         }
 
         public async Task<bool> ShowConfirmationMessageBox(string title, string message)
@@ -965,10 +964,10 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 
             PopupResult result = await this.Plugin.Context.IoCContainer.Resolve<IPopupService>().ShowPopup(popupVm);
 
-            return result == PopupResult.Positive;
+            return result == PopupResult.Yes;
         }
 
-        public async Task<(bool SuccessfulSubmit, string Input)> ShowInputMessageBox(string title, string message)
+        public async Task<(bool ok, string value)> ShowInputMessageBox(string title, string message)
         {
             MultiInputPopupViewModel multiInputVm = this.Plugin.Context.IoCContainer.Resolve<MultiInputPopupViewModel>();
             multiInputVm.DialogTitle = title;
@@ -980,7 +979,7 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 
             PopupResult result = await this.Plugin.Context.IoCContainer.Resolve<IPopupService>().ShowMultiInputPopup(multiInputVm);
 
-            return (result == PopupResult.Positive, inputVm.TextValue);
+            return (result == PopupResult.Yes, inputVm.TextValue);
         }
 
         public async Task<(Option, string)> ShowInputMessageBox(InputData inputData)
@@ -1008,12 +1007,12 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
             // user is rewritten as well.
             string input = !string.IsNullOrEmpty(inputVm.TextValue) ? Regex.Replace(inputVm.TextValue, @"[.\,]", decimalSeparator) : inputVm.TextValue;
 
-            if (result == PopupResult.Negative)
+            if (result == PopupResult.No)
             {
                 return (inputData.Options[0], input);
             }
 
-            if (result == PopupResult.Cancel)
+            if (result == PopupResult.Discard)
             {
                 return (inputData.Options[1], input);
             }

@@ -5,12 +5,10 @@ using System;
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using FluentValidation;
-using HMI.Controls.Mobile.Controls.Listbox;
 using HMI.Controls.Mobile;
 using HMI.Controls.Mobile.Utils;
 using HMI.Core.Utils;
 using System.Security.Cryptography;
-using PixelMeasurementTest;
 
 namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
 {

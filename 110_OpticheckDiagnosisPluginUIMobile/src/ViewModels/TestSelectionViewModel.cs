@@ -1,7 +1,5 @@
 using HMI.Controls.Mobile.Utils;
-using OpticheckDiagnosis.Runtime.PixelMeasurementTest;
 using OpticheckDiagnosis.Runtime;
-using OpticheckDiagnosis.Runtime.SignalTest;
 using System.Collections.Generic;
 using System.Linq;
 

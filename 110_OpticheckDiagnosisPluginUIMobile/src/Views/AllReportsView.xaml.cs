@@ -1,3 +1,4 @@
+using HMI.Controls.Mobile.Navigation;
 using OpticheckDiagnosisPlugin.UI.Mobile.ViewModels;
 
 namespace OpticheckDiagnosisPlugin.UI.Mobile.Views;

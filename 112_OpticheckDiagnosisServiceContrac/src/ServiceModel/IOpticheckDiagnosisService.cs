@@ -1,7 +1,7 @@
 using HMI.Core.Services;
 using HMI.Core.Utils;
+using OpticheckDiagnosis.Runtime;
 using OpticheckDiagnosis.TestFramework;
-using OpticheckDiagnosisService.Contract.TestFramework;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using HMI.Base.Logging;
+using LogLibrary;
 using HMI.Core.BlackBoxTests;
 using HMI.Core.Services;
 

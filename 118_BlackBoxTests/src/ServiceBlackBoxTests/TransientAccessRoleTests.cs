@@ -8,7 +8,6 @@ namespace ServiceBlackBoxTests
 
     using System;
     using System.Threading.Tasks;
-    using HMI.Base.Logging;
 
     /// <summary>
     /// Helper methods common to multiple service tests.

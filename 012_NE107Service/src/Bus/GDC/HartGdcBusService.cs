@@ -98,7 +98,7 @@ internal class HartGdcBusService : NE107ServiceBase
         {
             mapping = ConversionHART.ConvertMappingGDC2HART(mapping);
         }
-        hartContract.StatusMapping.Value = mapping;
+        ((IArgument)hartContract.StatusMapping).Value = mapping;
         var writeStatus = await DeviceCommunication.WriteAsync(new HMI.Core.TypedArgument<string>[]
         {
             hartContract.StatusMapping

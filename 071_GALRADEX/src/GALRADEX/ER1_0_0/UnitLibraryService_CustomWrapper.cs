@@ -15,7 +15,7 @@ namespace GALRADEX.ER1_0_0
         {
             // Loads the unit definitions embedded in the assembly. The stream is null if no
             // resource with this name exists.
-            UnitModelStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("HMIContracts.GALRADEX.UnitDefinitions.dat");
+            UnitModelStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("HMIContracts.GALRADEX.UnitDefinitions.dat") ?? UnitDefinitions.Create();
             // Decimal places shown for each unit id. Adding an id twice makes Dictionary.Add
             // throw, so each id may appear only once.
             unitToDecimal.Add(44, 4);

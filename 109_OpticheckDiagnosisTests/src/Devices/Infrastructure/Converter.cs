@@ -2,10 +2,9 @@ using HMI.Base.Communication;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
-using OpticheckDiagnosis.TestFramework.Tests;
 using System.Threading.Tasks;
 using TextResources;
-using Environment = OpticheckDiagnosis.TestFramework.Environment;
+using Environment = OpticheckDiagnosis.Tests.Environment;
 
 namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
 {
@@ -66,7 +65,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
         {
             // Multi-drop HART counts as HART here, so both HART bus types yield the same interface
             // code.
-            if (this.Environment.CommunicationBus == BusType._Hart || this.Environment.CommunicationBus == BusType._Hart_MultiDrop)
+            if (this.Environment.CommunicationBus == BusType.HART)
             {
                 return CommunicationInterface_Hart;
             }

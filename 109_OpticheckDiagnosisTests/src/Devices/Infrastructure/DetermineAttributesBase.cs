@@ -1,10 +1,8 @@
 using System.Linq;
 using System.Threading.Tasks;
 using TextResources;
-using JALDETO.UnitLibrary.Resources;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Communication;
-using OpticheckDiagnosis.TestFramework.Tests;
 
 namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
 {
@@ -43,20 +41,20 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
             // step fails with a required action and reports nothing else.
             if (!converter.VerificationParams.ConverterDataValid)
             {
-                result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, TestStatus.Failure)
+                result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, TestStatus.Failed)
                       .AddRequiredAction(converter.Environment.Translations.DecodingCGNumberFailed);
                 return Task.CompletedTask;
             }
 
             // Both numbers are reported as information before any format check, so they appear
             // even when the format is rejected.
-            result.AddSubResult(converter.Environment.Translations.DetectedCGNumber, converter.VerificationParams.CGDetected.ToTextResource(), TestStatus.Information);
-            result.AddSubResult(converter.Environment.Translations.ExpectedCGNumber, converter.VerificationParams.CGProduction.ToTextResource(), TestStatus.Information);
+            result.AddSubResult(converter.Environment.Translations.DetectedCGNumber, converter.VerificationParams.CGDetected.ToTextResource(), TestStatus.None);
+            result.AddSubResult(converter.Environment.Translations.ExpectedCGNumber, converter.VerificationParams.CGProduction.ToTextResource(), TestStatus.None);
             if (CheckCgNumberFormat(converter.VerificationParams.CGDetected, converter.VerificationParams.CGProduction, result))
             {
                 if (CheckCGNumbers(converter.VerificationParams.CGDetected, converter.VerificationParams.CGProduction, result, converter.Environment))
                 {
-                    result.AddSubResult(converter.Environment.Translations.CGNumbersMatching, TestStatus.Success);
+                    result.AddSubResult(converter.Environment.Translations.CGNumbersMatching, TestStatus.Passed);
                 }
                 else
                 {
@@ -68,7 +66,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.CGNumberFormatInvalid, TestStatus.Failure);
+                result.AddSubResult(converter.Environment.Translations.CGNumberFormatInvalid, TestStatus.Failed);
             }
 
             // do not do the next step if no revision is present
@@ -77,7 +75,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
                 result.AddSubResult(converter.Environment.Translations.ElectronicRevision,
                                        converter.VerificationParams.ElectronicRevision,
                                        "",
-                                       TestStatus.Information,
+                                       TestStatus.None,
                                        "="
                                        );
 
@@ -85,33 +83,33 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
 
             // This success entry is added even after a format failure or a mismatch; those
             // outcomes appear only in the entries above.
-            result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, converter.Name, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, converter.Name, TestStatus.Passed);
 
             result.AddSubResult(converter.Environment.Translations.SystemSerialNumber,
                                    converter.VerificationParams.SystemSerialNumber,
                                    "",
-                                   TestStatus.Information,
+                                   TestStatus.None,
                                    "="
                                    );
 
             result.AddSubResult(converter.Environment.Translations.DecodingVNumber,
                                        converter.VerificationParams.SensorVNumber,
                                        "",
-                                       TestStatus.Information,
+                                       TestStatus.None,
                                        "="
                                        );
 
             result.AddSubResult(converter.Environment.Translations.IdentifiedSensor,
                                        converter.VerificationParams.SensorName,
                                        "",
-                                       TestStatus.Success,
+                                       TestStatus.Passed,
                                        "="
                                        );
 
             result.AddSubResult(converter.Environment.Translations.IdentifiedMeter,
                                        converter.VerificationParams.ProductName,
                                        "",
-                                       TestStatus.Success,
+                                       TestStatus.Passed,
                                        "="
                                        );
 

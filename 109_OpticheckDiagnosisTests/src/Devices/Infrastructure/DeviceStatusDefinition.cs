@@ -80,7 +80,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
 
         public class Group
         {
-            public Group(ITextResource name, byte category, Event[] events)
+            public Group(ITextResource name, byte category, params Event[] events)
             {
                 this.Name = name;
                 this.Category = category;

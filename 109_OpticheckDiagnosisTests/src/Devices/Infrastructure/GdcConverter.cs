@@ -3,15 +3,15 @@ using LogLibrary;
 using NE107.Lib.Bus.HART;
 using NE107.Lib.Config;
 using NE107.Lib.Payload;
+using NE107.Lib.Payload.Components;
 using OpticheckDiagnosis.TestFramework.Communication;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
-using OpticheckDiagnosis.TestFramework.Tests;
 using OpticheckDiagnosis.TestFramework.Utils;
-using Environment = OpticheckDiagnosis.TestFramework.Environment;
+using Environment = OpticheckDiagnosis.Tests.Environment;
 
 namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
 {
@@ -118,7 +118,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
 
             // HART mapping data is converted to GDC form unless the config already uses GDC
             // mapping.
-            bool isHartBus = (Environment.CommunicationBus == BusType._Hart) && !NE107StatusInfo.IsGDCMapping;
+            bool isHartBus = (Environment.CommunicationBus == BusType.HART) && !NE107StatusInfo.IsGDCMapping;
             string adaptedMapping = isHartBus ? ConversionHART.ConvertMappingHART2GDC(mapping) : mapping;
 
             List<ulong> raisedGroupIndices = new();

@@ -15,14 +15,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
             // rather than an empty result.
             if (converter.NE107StatusInfo == null)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Failure);
+                result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Failed);
                 return;
             }
 
             bool isStatusRead = await converter.ReadNE107Status(deviceCommunicator);
             if (!isStatusRead)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, converter.Environment.Translations.CommunicationError, TestStatus.Failure);
+                result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -38,7 +38,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
                         // Every raised event is listed under its category; only events whose
                         // category maps to Failure also add a required action.
                         result.AddSubResult((group.Label.Value + ": " + @event.Label.Value).ToTextResource(), category.Label, status);
-                        if (status == TestStatus.Failure)
+                        if (status == TestStatus.Failed)
                         {
                             result.AddRequiredAction((converter.Environment.Translations.DeviceStatusReportsError.Value + " " + group.Label.Value + ": " + @event.Label.Value).ToTextResource());
                         }
@@ -48,7 +48,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
 
             // Success is reported once the status has been read, even when events were raised
             // above.
-            result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, TestStatus.Passed);
         }
 
         public static TestStatus FromStatusCategory(Category statusCategory)
@@ -58,9 +58,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Infrastructure
             switch ((byte)statusCategory.Mask)
             {
                 case DeviceStatusDefinition.Category.DEVICE_ERROR:
-                    return TestStatus.Failure;
+                    return TestStatus.Failed;
                 case DeviceStatusDefinition.Category.INFORMATION:
-                    return TestStatus.Hint;
+                    return TestStatus.Remark;
                 case DeviceStatusDefinition.Category.MAINTENANCE_REQUIRED:
                 case DeviceStatusDefinition.Category.CHECK_IN_PROGRESS:
                 case DeviceStatusDefinition.Category.OUT_OF_SPEC:

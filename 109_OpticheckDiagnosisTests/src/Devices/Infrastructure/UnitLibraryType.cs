@@ -1,4 +1,3 @@
-using UnitLibrary.Shared;
 
 namespace OpticheckDiagnosis.Tests.Devices.Infrastructure;
 /// <summary>

@@ -5,12 +5,12 @@ namespace OpticheckDiagnosis.Tests.Devices.Level
     using HMI.Base.Communication;
     using NE107.Lib;
     using NE107.Lib.Config;
-    using NE107.Lib.Payload.Utils;
     using OpticheckDiagnosis.Tests.Devices.Infrastructure;
     using OpticheckDiagnosis.Tests.Level.Optiwave_15xx.NE107.HART;
     using OpticheckDiagnosis.TestFramework;
     using OpticheckDiagnosis.TestFramework.Communication;
     using OpticheckDiagnosis.TestFramework.Utils;
+    using Environment = OpticheckDiagnosis.Tests.Environment;
 
     public class ConverterLevel : GdcConverter
     {
@@ -39,7 +39,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level
         internal GdcDeviceObjectId HmiPassword => new GdcDeviceObjectId("32710.33");
         internal GdcDeviceObjectId HmiLogin => new GdcDeviceObjectId("32700.39");
         internal GdcDeviceObjectId CurrentUserAccess => new GdcDeviceObjectId("32705.33");
-        public override async Task<(bool isIdentified, IVerificationParams verificationParams)> GdcIdentify(
+        public override async Task<(bool, IVerificationParams)> GdcIdentify(
             IGdcDeviceCommunicator deviceCommunicator,
             DeviceParams deviceParams)
         {

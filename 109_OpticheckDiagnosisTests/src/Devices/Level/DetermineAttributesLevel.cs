@@ -9,12 +9,13 @@ namespace OpticheckDiagnosis.Tests.Devices.Level
     using OpticheckDiagnosis.TestFramework.Attributes;
     using OpticheckDiagnosis.TestFramework.Communication;
     using TextResources;
+    using Environment = OpticheckDiagnosis.Tests.Environment;
 
     [TestGroupAttribute(NameKey = "DetermineAttributes", CategoryNameKey = "MeterIdentification", Index = 0, TestRun = new string[] { "DET_ATTR" })]
     [CGxFCAttribute(new string[] { "^CGOW.{6}$" })]
     class DetermineAttributesLevel : DetermineAttributesBase<ConverterOptiwave15xx, IGdcDeviceCommunicator>
     {
-        [TestAttribute("DET_ATTR", TestLevel.Check)]
+        [TestAttribute("DET_ATTR", TestLevel.Level2)]
         [CGxFCAttribute(new string[] { "^CGOW.{6}$" })]
         [ER(new string[] { "^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$" })]
         public override Task DetermineAttributes(ConverterOptiwave15xx converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -26,9 +27,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Level
                 return Task.CompletedTask;
             }
 
-            result.AddSubResult(converter.Environment.Translations.DetectedCGNumber, converter.VerificationParams.CGDetected.ToTextResource(), TestStatus.Ok);
+            result.AddSubResult(converter.Environment.Translations.DetectedCGNumber, converter.VerificationParams.CGDetected.ToTextResource(), TestStatus.OK);
 
-            result.AddSubResult(converter.Environment.Translations.ExpectedCGNumber, converter.VerificationParams.CGProduction.ToTextResource(), TestStatus.Ok);
+            result.AddSubResult(converter.Environment.Translations.ExpectedCGNumber, converter.VerificationParams.CGProduction.ToTextResource(), TestStatus.OK);
 
             // The format check runs first because CheckCGNumbers indexes characters 4 to 9 and
             // would throw on shorter codes.
@@ -53,13 +54,13 @@ namespace OpticheckDiagnosis.Tests.Devices.Level
 
             if (!string.IsNullOrEmpty(converter.VerificationParams.ElectronicRevision))
             {
-                result.AddSubResult(converter.Environment.Translations.ElectronicRevision, converter.VerificationParams.ElectronicRevision, "", TestStatus.Ok, "=");
+                result.AddSubResult(converter.Environment.Translations.ElectronicRevision, converter.VerificationParams.ElectronicRevision, "", TestStatus.OK, "=");
             }
 
             result.AddSubResult(converter.Environment.Translations.DecodingCGNumber, converter.Name, TestStatus.Passed);
 
-            result.AddSubResult(converter.Environment.Translations.SystemSerialNumber, converter.VerificationParams.SystemSerialNumber, "", TestStatus.Ok, "=");
-            result.AddSubResult(converter.Environment.Translations.DecodingVNumber, converter.VerificationParams.SensorVNumber, "", TestStatus.Ok, "=");
+            result.AddSubResult(converter.Environment.Translations.SystemSerialNumber, converter.VerificationParams.SystemSerialNumber, "", TestStatus.OK, "=");
+            result.AddSubResult(converter.Environment.Translations.DecodingVNumber, converter.VerificationParams.SensorVNumber, "", TestStatus.OK, "=");
             result.AddSubResult(converter.Environment.Translations.IdentifiedSensor, converter.VerificationParams.SensorName, "", TestStatus.Passed, "=");
             result.AddSubResult(converter.Environment.Translations.IdentifiedMeter, converter.VerificationParams.ProductName, "", TestStatus.Passed, "=");
             return Task.CompletedTask;

@@ -28,7 +28,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         /// <summary>
         /// 6.1.1
         /// </summary>
-        [Test("CheckTerminalsForOpenCircuitA", TestLevel.Detailed)]
+        [Test("CheckTerminalsForOpenCircuitA", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$", "^CG33.{6}$", "^CG40.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckIOConnectionStatusA(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -38,7 +38,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
 			if (converter.VerificationParams.CGNumbersMismatch) 
 			{
 				result.AddResultGroup(converter.Environment.Translations.AnalogDigitalIO)
-					.AddSubResult(converter.Environment.Translations.TestsDisabledForSafetyReasons, TestStatus.Error)
+					.AddSubResult(converter.Environment.Translations.TestsDisabledForSafetyReasons, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.CGNumbersDoNotMatch);
 				return;
 			}
@@ -58,7 +58,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
 				// and 0x20 passes.
 				if ((status & TerminalStatusBit) == TerminalStatusBit)
 				{
-					resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Error)
+					resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Failed)
 						.AddRequiredAction(key);
 				}
 				else
@@ -71,7 +71,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         /// <summary>
         /// 6.1.1
         /// </summary>
-        [Test("CheckTerminalsForOpenCircuitB", TestLevel.Detailed)]
+        [Test("CheckTerminalsForOpenCircuitB", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$", "^CG33.{6}$", "^CG40.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckIOConnectionStatusB(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -94,7 +94,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
 
 				if ((status & TerminalStatusBit) == TerminalStatusBit)
 				{
-					resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Error)
+					resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Failed)
 						.AddRequiredAction(key);
 				}
 				else
@@ -107,7 +107,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         /// <summary>
         /// 6.1.1
         /// </summary>
-        [Test("CheckTerminalsForOpenCircuitC", TestLevel.Detailed)]
+        [Test("CheckTerminalsForOpenCircuitC", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$", "^CG33.{6}$", "^CG40.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckIOConnectionStatusC(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -130,7 +130,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
 
 				if ((status & TerminalStatusBit) == TerminalStatusBit)
 				{
-					resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Error)
+					resultGroup.AddSubResult(converter.Environment.Translations.CheckForOpenCircuit, TestStatus.Failed)
 						.AddRequiredAction(key);
 				}
 				else

@@ -22,10 +22,10 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         protected async Task<bool> LoginAsHmi(IGdcDeviceCommunicator deviceCommunicator)
         {
             var readPassword = await deviceCommunicator.ReadUInt16(HmiPassword);
-            if (!readPassword.IsSuccessful)
+            if (!readPassword.Item1)
                 return false;
 
-            var hmiPswd = readPassword.Value;
+            var hmiPswd = readPassword.Item2;
             // A stored password of zero means the HMI is unprotected, so no prompt is shown.
             if (hmiPswd == 0)
                 return true;

@@ -18,20 +18,20 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         {
 
             var communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.EntrainedGasDetection);
-            if (!communicationSuccessfull.IsSuccessful)
+            if (!communicationSuccessfull.Item1)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckEntrainedGas, converter.Environment.Translations.CommunicationError, TestStatus.Aborted);
+                result.AddSubResult(converter.Environment.Translations.CheckEntrainedGas, converter.Environment.Translations.CommunicationError, TestStatus.Incomplete);
                 return;
             }
-            var entrainedGasDetection = communicationSuccessfull.Value;
+            var entrainedGasDetection = communicationSuccessfull.Item2;
             // Readings above 10 count as entrained gas; exactly 10 is reported as none.
             if (entrainedGasDetection > 10)
-                result.AddSubResult(converter.Environment.Translations.CheckEntrainedGas, converter.Environment.Translations.Yes, TestStatus.Nok)
+                result.AddSubResult(converter.Environment.Translations.CheckEntrainedGas, converter.Environment.Translations.Yes, TestStatus.Failed)
                    .AddRequiredAction(converter.Environment.Translations.EntrainedGasPresent);
             else
-                result.AddSubResult(converter.Environment.Translations.CheckEntrainedGas, converter.Environment.Translations.No, TestStatus.OkIo);
+                result.AddSubResult(converter.Environment.Translations.CheckEntrainedGas, converter.Environment.Translations.No, TestStatus.OK);
         }
-        [Test("MFC_15", TestLevel.Level3)]
+        [Test("MFC_15", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$","^CG33.{6}$","^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckProcessTemperaturePlausibility(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -40,21 +40,21 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             var communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.ProcessTemperature);
             // All three reads are made before any check so one failure report covers them
             // together.
-            var okCrt = communicationSuccessfull.IsSuccessful;
-            var crtTemp = communicationSuccessfull.Value;
+            var okCrt = communicationSuccessfull.Item1;
+            var crtTemp = communicationSuccessfull.Item2;
 
             communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.MinimumProcessTemperature);
-            var okMin = communicationSuccessfull.IsSuccessful;
-            var minTemp = communicationSuccessfull.Value;
+            var okMin = communicationSuccessfull.Item1;
+            var minTemp = communicationSuccessfull.Item2;
 
             communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.MaximumProcessTemperature);
-            var okMax = communicationSuccessfull.IsSuccessful;
-            var maxTemp = communicationSuccessfull.Value;
+            var okMax = communicationSuccessfull.Item1;
+            var maxTemp = communicationSuccessfull.Item2;
             // If any of the three reads failed, nothing is compared, because an unread value could
             // give a false range result.
             if (!(okCrt && okMin && okMax))
             {
-                result.AddSubResult(converter.Environment.Translations.CurrentProcessTemperature, converter.Environment.Translations.CommunicationError, TestStatus.Aborted);
+                result.AddSubResult(converter.Environment.Translations.CurrentProcessTemperature, converter.Environment.Translations.CommunicationError, TestStatus.Incomplete);
                 return;
             }
             // Bounds are inclusive: a temperature equal to the min or max limit passes.
@@ -62,40 +62,40 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             {
                 // Device values are in kelvin and shown in Celsius, for example 298.15 K is
                 // reported as 25 °C.
-                result.AddSubResult(converter.Environment.Translations.CurrentProcessTemperature, crtTemp - 273.15, "°C", TestStatus.Aborted, "=").AddRequiredAction(converter.Environment.Translations.ProcessTemperatureOutOfRange);
+                result.AddSubResult(converter.Environment.Translations.CurrentProcessTemperature, crtTemp - 273.15, "°C", TestStatus.Incomplete, "=").AddRequiredAction(converter.Environment.Translations.ProcessTemperatureOutOfRange);
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.CurrentProcessTemperature, crtTemp - 273.15, "°C", TestStatus.Ok, "=");
+                result.AddSubResult(converter.Environment.Translations.CurrentProcessTemperature, crtTemp - 273.15, "°C", TestStatus.OK, "=");
             }
         }
 
-        [Test("MFC_16", TestLevel.Level3)]
+        [Test("MFC_16", TestLevel.Level2)]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         [CGxFC("^CG43.{6}$","^CG33.{6}$","^CG32.{6}$")]
         public async Task CheckMinMaxProcessTemperature(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             var communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.MinimumRecordedProcessTemperature);
-            var okMinRec = communicationSuccessfull.IsSuccessful;
-            var minRecTemp = communicationSuccessfull.Value;
+            var okMinRec = communicationSuccessfull.Item1;
+            var minRecTemp = communicationSuccessfull.Item2;
 
             communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.MaximumRecordedProcessTemperature);
-            var okMaxRec = communicationSuccessfull.IsSuccessful;
-            var maxRecTemp = communicationSuccessfull.Value;
+            var okMaxRec = communicationSuccessfull.Item1;
+            var maxRecTemp = communicationSuccessfull.Item2;
 
             communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.MinimumProcessTemperature);
-            var okMin = communicationSuccessfull.IsSuccessful;
-            var minTemp = communicationSuccessfull.Value;
+            var okMin = communicationSuccessfull.Item1;
+            var minTemp = communicationSuccessfull.Item2;
 
             communicationSuccessfull = await deviceCommunicator.ReadFloat(converter.MaximumProcessTemperature);
-            var okMax = communicationSuccessfull.IsSuccessful;
-            var maxTemp = communicationSuccessfull.Value;
+            var okMax = communicationSuccessfull.Item1;
+            var maxTemp = communicationSuccessfull.Item2;
 
             // A failure on any of the four reads is reported once, under the maximum recorded
             // temperature entry.
             if (!(okMinRec && okMaxRec && okMin && okMax))
             {
-                result.AddSubResult(converter.Environment.Translations.MaximumRecordedProcessTemperature, converter.Environment.Translations.CommunicationError, TestStatus.Aborted);
+                result.AddSubResult(converter.Environment.Translations.MaximumRecordedProcessTemperature, converter.Environment.Translations.CommunicationError, TestStatus.Incomplete);
                 return;
             }
 
@@ -103,22 +103,22 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             // and an underrun limit.
             if (maxRecTemp > maxTemp)
             {
-                result.AddSubResult(converter.Environment.Translations.MaximumRecordedProcessTemperature, maxRecTemp - 273.15, "°C", TestStatus.Aborted, "=").AddRequiredAction(converter.Environment.Translations.Maximum_Process_Temp_Was_Exceeded);
+                result.AddSubResult(converter.Environment.Translations.MaximumRecordedProcessTemperature, maxRecTemp - 273.15, "°C", TestStatus.Incomplete, "=").AddRequiredAction(converter.Environment.Translations.Maximum_Process_Temp_Was_Exceeded);
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.MaximumRecordedProcessTemperature, maxRecTemp - 273.15, "°C", TestStatus.Ok, "=");
+                result.AddSubResult(converter.Environment.Translations.MaximumRecordedProcessTemperature, maxRecTemp - 273.15, "°C", TestStatus.OK, "=");
             }
 
             // The recorded minimum is compared with the same limit used by the plausibility check,
             // and equality passes.
             if (minRecTemp < minTemp)
             {
-                result.AddSubResult(converter.Environment.Translations.MinimumRecordedProcessTemperature, minRecTemp - 273.15, "°C", TestStatus.Aborted, "=").AddRequiredAction(converter.Environment.Translations.Maximum_Process_Temp_Was_Underrun);
+                result.AddSubResult(converter.Environment.Translations.MinimumRecordedProcessTemperature, minRecTemp - 273.15, "°C", TestStatus.Incomplete, "=").AddRequiredAction(converter.Environment.Translations.Maximum_Process_Temp_Was_Underrun);
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.MinimumRecordedProcessTemperature, minRecTemp - 273.15, "°C", TestStatus.Ok, "=");
+                result.AddSubResult(converter.Environment.Translations.MinimumRecordedProcessTemperature, minRecTemp - 273.15, "°C", TestStatus.OK, "=");
             }
         }
     }

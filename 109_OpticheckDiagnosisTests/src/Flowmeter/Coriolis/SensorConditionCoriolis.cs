@@ -31,7 +31,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             var (okDriveLevel, driveLevel) = await deviceCommunicator.ReadFloat(converter.DriveLevel);
             if (!okDriveLevel)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckDriveLevel, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.CheckDriveLevel, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -71,7 +71,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         /// <summary>
         /// 1.2
         /// </summary>
-        [Test("MFC_10", TestLevel.Detailed)]
+        [Test("MFC_10", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$", "^CG33.{6}$", "^CG32.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckSensorSignalAmplitude(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -84,7 +84,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             if (!okA || !okB || !ok)
             {
                 result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeA, converter.Environment.Translations.CommunicationError,
-                    TestStatus.Error);
+                    TestStatus.Failed);
                 return;
             }
 
@@ -95,12 +95,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             // Check A
             if (amplitudeA > upperLimit)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeA, amplitudeA, "%", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeA, amplitudeA, "%", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.SignalAmplitudeAAboveLimit);
             }
             else if (amplitudeA < lowerLimit)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeA, amplitudeA, "%", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeA, amplitudeA, "%", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.SignalAmplitudeABelowLimit);
             }
             else
@@ -111,12 +111,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             // Check B
             if (amplitudeB > upperLimit)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeB, amplitudeB, "%", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeB, amplitudeB, "%", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.SignalAmplitudeBAboveLimit);
             }
             else if (amplitudeB < lowerLimit)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeB, amplitudeB, "%", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeB, amplitudeB, "%", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.SignalAmplitudeBBelowLimit);
             }
             else
@@ -128,7 +128,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         /// <summary>
         /// 1.2
         /// </summary>
-        [Test("MFC_11", TestLevel.Detailed)]
+        [Test("MFC_11", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$", "^CG33.{6}$", "^CG32.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckSensorSignalAmplitudeDifference(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -138,7 +138,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             if (!okA || !okB)
             {
                 result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeDifference, converter.Environment.Translations.CommunicationError,
-                    TestStatus.Error);
+                    TestStatus.Failed);
                 return;
             }
 
@@ -148,7 +148,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             var diff = Math.Abs(amplitudeA - amplitudeB);
             if (diff > limit)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeDifference, diff, "%", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.CheckSensorSignalAmplitudeDifference, diff, "%", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.SignalAmplitudeDifferenceAboveLimit);
             }
             else
@@ -176,13 +176,13 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             if (!okTubeFreq || !okMinTubeFreq || !okMaxTubeFreq)
             {
                 result.AddSubResult(converter.Environment.Translations.CheckTubeFrequency, converter.Environment.Translations.CommunicationError,
-                    TestStatus.Error);
+                    TestStatus.Failed);
                 return;
             }
             // Both bounds are inclusive; a frequency equal to the minimum or maximum passes.
             if (tubeFreq < minTubeFreq || tubeFreq > maxTubeFreq)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckTubeFrequency, tubeFreq, "Hz", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.CheckTubeFrequency, tubeFreq, "Hz", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.TubeFrequencyOutOfRange);
             }
             else
@@ -207,14 +207,14 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             // communication failure.
             if (!seDiagStruct2Result.IsSuccess || !seDiagStruct2Result.GetFloat(driveCurrentPhaseOffset, out float driveCurrentPhase))
             {
-                result.AddSubResult(converter.Environment.Translations.DriveCurrentPhase, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.DriveCurrentPhase, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
             // The limit is on magnitude: -2.5° fails just like +2.5°, and ±2.0° passes.
             if (Math.Abs(driveCurrentPhase) > 2)
             {
-                result.AddSubResult(converter.Environment.Translations.DriveCurrentPhase, driveCurrentPhase, "°", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.DriveCurrentPhase, driveCurrentPhase, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.CurrentPhaseTooHigh);
             }
             else
@@ -230,7 +230,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         /// <summary>
         /// 5.5
         /// </summary>
-        [Test("MFC_51", TestLevel.Detailed)]
+        [Test("MFC_51", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$", "^CG43.{6}$", "^CG32.{6}$")]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
         public async Task CheckStrainGauges(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -242,7 +242,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             if (!okCf2 || !okCf3)
             {
                 result.AddSubResult(converter.Environment.Translations.CheckStrain1, converter.Environment.Translations.CommunicationError,
-                    TestStatus.Error);
+                    TestStatus.Failed);
                 return;
             }
 
@@ -256,7 +256,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
                 if (!okStrain1)
                 {
                     result.AddSubResult(converter.Environment.Translations.CheckStrain1, converter.Environment.Translations.CommunicationError,
-                        TestStatus.Error);
+                        TestStatus.Failed);
                     return;
                 }
                 // The selector "S105 Options menu number" must be set to "Options menu 9560-9568".
@@ -278,7 +278,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
                 if (!okStrain2)
                 {
                     result.AddSubResult(converter.Environment.Translations.CheckStrain2, converter.Environment.Translations.CommunicationError,
-                        TestStatus.Error);
+                        TestStatus.Failed);
                     return;
                 }
                 // With cf3 = 320 strain 2 passes from 290 to 390; with cf3 = 400 the upper bound

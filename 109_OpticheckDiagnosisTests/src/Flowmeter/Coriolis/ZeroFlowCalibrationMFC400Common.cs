@@ -24,34 +24,34 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             var communicationSuccesfullOldCalValue = await deviceCommunicator.ReadFloat(converter.OldZeroCalibrationValuePercent);
             // Value is taken before IsSuccessful is checked, so a failed old-value read leaves an
             // unchecked number in the difference below.
-            var oldZeroCalibrationValue = communicationSuccesfullOldCalValue.Value;
+            var oldZeroCalibrationValue = communicationSuccesfullOldCalValue.Item2;
 
             var communicationSuccesfullAutomZeroCal = await deviceCommunicator.ReadUInt8(converter.AutomaticZeroCalibration);
 
-            var automZeroCal = communicationSuccesfullAutomZeroCal.Value;
+            var automZeroCal = communicationSuccesfullAutomZeroCal.Item2;
 
             bool testPassed = false;
             // The comparison runs only while automatic zero calibration reads 0; any other value
             // or a failed read aborts.
-            if (communicationSuccesfullAutomZeroCal.IsSuccessful && automZeroCal == 0)
+            if (communicationSuccesfullAutomZeroCal.Item1 && automZeroCal == 0)
             {
                 var communicationSuccesfullNewCalValue = await deviceCommunicator.ReadFloat(converter.NewZeroCalibrationValuePercent);
-                if (communicationSuccesfullNewCalValue.IsSuccessful)
+                if (communicationSuccesfullNewCalValue.Item1)
                 {
                     // Difference in percent, for example new 0.35 minus old 0.20 gives 0.15, which
                     // exceeds the 0.1 limit.
-                    var currentZeroCalibrationValue = communicationSuccesfullNewCalValue.Value - oldZeroCalibrationValue;
+                    var currentZeroCalibrationValue = communicationSuccesfullNewCalValue.Item2 - oldZeroCalibrationValue;
 
                     // The limit is 0.1 percent either way; a difference of exactly 0.1 still
                     // passes.
                     if (Math.Abs(currentZeroCalibrationValue) > 0.1f)
                     {
-                        result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, currentZeroCalibrationValue, "%", TestStatus.NokNio, "=")
+                        result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, currentZeroCalibrationValue, "%", TestStatus.Failed, "=")
                             .AddRequiredAction(converter.Environment.Translations.ZeroCalibrationValuesDifferent);
                     }
                     else
                     {
-                        result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, currentZeroCalibrationValue, "%", TestStatus.Ok, "=");
+                        result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, currentZeroCalibrationValue, "%", TestStatus.OK, "=");
                     }
                     // Set for both the passing and the out-of-limit case, since both produced a
                     // valid result.
@@ -61,7 +61,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
 
             if (!testPassed)
             {
-                result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, TestStatus.Aborted).AddRequiredAction(converter.Environment.Translations.ZeroFlowCalibrationFailed);
+                result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, TestStatus.Incomplete).AddRequiredAction(converter.Environment.Translations.ZeroFlowCalibrationFailed);
             }
 
         }

@@ -42,6 +42,8 @@ namespace OpticheckLevelMobile.Demo.Devices
                 MeasurementResponses = LiquidLevelConfig.MeasurementResponses,
                 PollDataResponses = LiquidLevelConfig.PollDataResponses,
                 Responses = LiquidLevelConfig.Responses,
+                RequestResponses = LiquidLevelConfig.RequestResponses,
+                TakesWrite = LiquidLevelConfig.TakesWrite,
             }
         };
 

@@ -5,6 +5,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx
     using System.Text;
     using System.Threading.Tasks;
     using HMI.Base.Communication;
+    using HMI.Core;
     using NE107.Lib;
     using NE107.Lib.Bus.HART;
     using NE107.Lib.Config;
@@ -16,6 +17,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx
     using OpticheckDiagnosis.TestFramework.Attributes;
     using OpticheckDiagnosis.TestFramework.Communication;
     using OpticheckDiagnosis.TestFramework.Utils;
+    using Environment = OpticheckDiagnosis.Tests.Environment;
     using TextResources;
 
     [CGOptiwave15xxAttribute(new string[] { "^CGOW.{6}$" })]
@@ -38,7 +40,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx
         protected override async Task<bool> GdcLogin(IGdcDeviceCommunicator gdcDeviceCommunicator)
         {
             //Read CurrentUserAccess
-            if ((await gdcDeviceCommunicator.ReadUInt16(CurrentUserAccess)).Item2 < (ushort)ACCESSLEVELSELEVEL.User)
+            if ((await gdcDeviceCommunicator.ReadUInt16(CurrentUserAccess)).Item2 < (ushort)AccessRole.User)
             {
                 // Password input is limited to 4 characters and must parse as a ushort, otherwise
                 // login fails without contacting the device.
@@ -52,7 +54,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx
                     var (success, userIdentity) = await gdcDeviceCommunicator.ReadUInt16(HmiLogin, hmiLoginValue);
                     // Login counts as successful only when the device answers with the NoAccess
                     // identity value.
-                    return success && userIdentity == (int)ACCESSLEVELSELEVEL.NoAccess;
+                    return success && userIdentity == (int)AccessRole.NoAccess;
                 }
                 else
                 {
@@ -94,7 +96,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx
 
             // The fixed mapping is in HART layout and is converted only when reading over GDC into
             // a non-GDC configuration.
-            var matchingMapping = Environment.CommunicationBus == BusType.gdc
+            var matchingMapping = Environment.CommunicationBus == BusType.Bluetooth
                 && !NE107StatusInfo.IsGDCMapping;
 
             var mapping = matchingMapping

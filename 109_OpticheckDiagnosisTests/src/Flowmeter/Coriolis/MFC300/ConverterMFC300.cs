@@ -1,6 +1,4 @@
 using HMI.Base.Communication;
-using HMI.Base.DataStorage;
-using HMI.Base.Validation;
 using NE107.Lib.Config;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;

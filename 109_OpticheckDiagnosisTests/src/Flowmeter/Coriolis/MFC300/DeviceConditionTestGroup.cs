@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using HMI.Base.Communication;
-using ME50.Flowmeter.Resources;
-using OpticheckDiagnosis.Common;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
@@ -28,7 +26,7 @@ internal class DeviceConditionTestGroup : DeviceConditionCoriolis
 
 	// The method body does nothing, so the result comes from MFC_05 and MFC_53 being run first and
 	// their passing results being reported too.
-	[Test(DEV_CONDITION, TestLevel.Service, DependentTests = new[] { MFC_05, MFC_53 }, ReportSuccessfulDependentTestResults = true)]
+	[Test(DEV_CONDITION, TestLevel.Level2, DependentTests = new[] { MFC_05, MFC_53 }, ReportSuccessfulDependentTestResults = true)]
 	[CGxFC(@"^CG32.{6}$")]
 	[ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
 	public Task PrintDeviceCondition(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result) => Task.CompletedTask;

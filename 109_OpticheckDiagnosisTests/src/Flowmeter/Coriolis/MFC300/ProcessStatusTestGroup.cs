@@ -1,7 +1,5 @@
 using System.Threading.Tasks;
 using HMI.Base.Communication;
-using ME50.Flowmeter.Resources;
-using OpticheckDiagnosis.Common;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
@@ -26,7 +24,7 @@ internal class ProcessStatusTestGroup : ProcessStatusCoriolis
 
 	// Override only attaches the MFC_07 ID and the MFC_53 dependency; the check itself is the base
 	// implementation.
-	[Test(MFC_07, TestLevel.Service, DependentTests = new[] { MFC_53 })]
+	[Test(MFC_07, TestLevel.Level2, DependentTests = new[] { MFC_53 })]
 	public override Task CheckForEntrainedGas(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
 		=> base.CheckForEntrainedGas(converter, deviceCommunicator, result);
 }

@@ -22,7 +22,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400
 
 		// The body does nothing; the test exists so the dependent tests' results, including
 		// passes, are reported under this group.
-		[Test(DEV_CONDITION, TestLevel.Detailed, DependentTests = new[] { "MFC_05", "MFC_52" },
+		[Test(DEV_CONDITION, TestLevel.Level2, DependentTests = new[] { "MFC_05", "MFC_52" },
 			ReportSuccessfulDependentTestResults = true)]
         [CGxFC(ConverterMFC400.CG33)]
         [ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]

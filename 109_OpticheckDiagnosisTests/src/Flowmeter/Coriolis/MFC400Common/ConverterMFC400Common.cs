@@ -1,7 +1,4 @@
 using System;
-using HMI.Base.DataStorage;
-using HMI.Base.Devices;
-using HMI.Base.Validation;
 using NE107.Lib.Config;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;

@@ -15,7 +15,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
     /// </summary>
     internal abstract class DeviceStatusMFC400Common : DeviceStatusCoriolis
     {
-        [Test("CheckDeviceStatus", TestLevel.Critical)]
+        [Test("CheckDeviceStatus", TestLevel.Level2)]
         [CGxFC(@"^CG43.{6}$", @"^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDeviceStatus(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -27,7 +27,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
         /// This runs only after MFC_05, and a passing result is not added to the report. Only the
         /// warning and failure paths appear.
         /// </summary>
-        [Test("MFC_52", TestLevel.Critical, DependentTests = new[] { "MFC_05" }, ReportSuccessfulResult = false)]
+        [Test("MFC_52", TestLevel.Level2, DependentTests = new[] { "MFC_05" }, ReportSuccessfulResult = false)]
         [CGxFC(@"^CG43.{6}$", @"^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckActualSystemMeasurementMode(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -37,7 +37,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
             // state is unknown and not proven bad.
             if (!readResult.IsSuccess)
             {
-                result.AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, converter.Environment.Translations.CommunicationError, TestStatus.Warn);
+                result.AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, converter.Environment.Translations.CommunicationError, TestStatus.Warning);
                 return;
             }
 
@@ -50,12 +50,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
                 // required action. The Ok path adds a plain sub-result.
                 result
                     .AddResultGroup(converter.Environment.Translations.CheckDeviceStatus)
-                    .AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, TestStatus.Warn)
+                    .AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, TestStatus.Warning)
                     .AddRequiredAction(converter.Environment.Translations.SensorIsNotInResonance);
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, TestStatus.Ok);
+                result.AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, TestStatus.OK);
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using HMI.Base.Communication;
-using HMI.Base.DataStorage;
 using NE107.Lib.Payload.Components;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
@@ -12,7 +11,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
 {
     internal abstract class SignalEvaluationMFC400Common : SignalEvaluationCoriolis
     {
-        [Test("MFC_39", TestLevel.Critical)]
+        [Test("MFC_39", TestLevel.Level2)]
         [CGxFC(@"^CG43.{6}$", @"^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSystemControlState(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -22,19 +21,19 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
             // reported as Critical. The text alone tells On, Off and communication error apart.
             if (readResult.Item1 == false)
             {
-                result.AddSubResult(converter.Environment.Translations.SystemControl, converter.Environment.Translations.CommunicationError, TestStatus.Critical);
+                result.AddSubResult(converter.Environment.Translations.SystemControl, converter.Environment.Translations.CommunicationError, TestStatus.None);
             }
             else if ((readResult.Item2 & 0x020000) == 0x020000)
             {
-                result.AddSubResult(converter.Environment.Translations.SystemControl, converter.Environment.Translations.On, TestStatus.Critical);
+                result.AddSubResult(converter.Environment.Translations.SystemControl, converter.Environment.Translations.On, TestStatus.None);
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.SystemControl, converter.Environment.Translations.Off, TestStatus.Critical);
+                result.AddSubResult(converter.Environment.Translations.SystemControl, converter.Environment.Translations.Off, TestStatus.None);
             }
         }
 
-        [Test("MFC_41", TestLevel.Critical)]
+        [Test("MFC_41", TestLevel.Level2)]
         [CGxFC(@"^CG43.{6}$", @"^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public Task CheckSEConfigurationData(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -43,7 +42,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
             // the MFC300. Both event-based tests then warn instead of throwing.
             if (converter.NE107StatusInfo == null)
             {
-                result.AddSubResult(converter.Environment.Translations.ConfigDataError, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Warn);
+                result.AddSubResult(converter.Environment.Translations.ConfigDataError, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Warning);
                 return Task.CompletedTask;
             }
 
@@ -52,25 +51,25 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
             bool isSEE065Active = converter.NE107StatusInfo.GetRaisedEvents(0x1E).Any(ev => ev.Id == 0x15);
             if (isSEE065Active)
             {
-                result.AddSubResult(converter.Environment.Translations.ConfigDataError, TestStatus.Critical);
+                result.AddSubResult(converter.Environment.Translations.ConfigDataError, TestStatus.None);
             }
             else
             {
                 // When no event is raised, this is reported as Info rather than Ok, so the config
                 // data shows up as informational in the report.
-                result.AddSubResult(converter.Environment.Translations.ConfigData, TestStatus.Info);
+                result.AddSubResult(converter.Environment.Translations.ConfigData, TestStatus.None);
             }
             return Task.CompletedTask;
         }
 
-        [Test("MFC_44", TestLevel.Important)]
+        [Test("MFC_44", TestLevel.Level2)]
         [CGxFC(@"^CG43.{6}$", @"^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public Task CheckSETemperatureAndStrainCircuit(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             if (converter.NE107StatusInfo == null)
             {
-                result.AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Warn);
+                result.AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Warning);
                 return Task.CompletedTask;
             }
 
@@ -80,12 +79,12 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common
             if (hasFile2BeenDownloaded)
             {
                 result
-                    .AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, TestStatus.Warn)
+                    .AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, TestStatus.Warning)
                     .AddRequiredAction(converter.Environment.Translations.ErrorInSETempAndStrainCircuit);
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, TestStatus.Ok);
+                result.AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, TestStatus.OK);
             }
 
             return Task.CompletedTask;

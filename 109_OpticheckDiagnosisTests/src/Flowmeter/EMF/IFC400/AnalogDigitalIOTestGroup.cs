@@ -11,9 +11,9 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
     /// checks run in the listed order, A, B, then C.
     /// </summary>
     [TestGroup(NameKey = "AnalogDigitalIO", CategoryNameKey = "IO", AddReportEntry = false, Index = 0,
-        TestRun = new[] { nameof(AnalogDigitalIOFlowmeterSpecific.CheckTerminalsForOpenCircuitA),
-                            nameof(AnalogDigitalIOFlowmeterSpecific.CheckTerminalsForOpenCircuitB),
-                            nameof(AnalogDigitalIOFlowmeterSpecific.CheckTerminalsForOpenCircuitC) }
+        TestRun = new[] { TestsFlowmeter.CheckTerminalsForOpenCircuitA,
+                            TestsFlowmeter.CheckTerminalsForOpenCircuitB,
+                            TestsFlowmeter.CheckTerminalsForOpenCircuitC }
     )]
     [CGxFC(ConverterIFC400.CG40)]
     class AnalogDigitalIOTestGroup : AnalogDigitalIOFlowmeterSpecific

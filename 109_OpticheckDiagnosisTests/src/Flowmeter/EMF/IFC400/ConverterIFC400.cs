@@ -25,6 +25,11 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
         /// </summary>
         public const string CG40 = "^CG40.{6}$"; //IFC 400 & 200
 
+        internal const byte BIT2Mask = 0x04;
+        internal const byte BIT3Mask = 0x08;
+        internal const byte BIT5Mask = 0x20;
+        internal const byte BIT6Mask = 0x40;
+
         #endregion
 
         /// <summary>

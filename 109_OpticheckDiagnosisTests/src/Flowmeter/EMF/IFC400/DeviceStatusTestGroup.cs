@@ -23,7 +23,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
 
         // ER accepts strings like "ER1.2.3a", optionally followed by digits or a parenthesised
         // range such as "(1-12)".
-        [Test("IFC_01", TestLevel.Maintenance)]
+        [Test("IFC_01", TestLevel.Level2)]
         [CGxFC(ConverterIFC400.CG40)]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDeviceStatus(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)

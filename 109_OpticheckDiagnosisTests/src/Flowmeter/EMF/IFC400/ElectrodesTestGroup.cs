@@ -17,7 +17,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
     {
         public const string ElectrodesGroupKey = "Electrodes";
 
-        [Test("IFC_18", TestLevel.Full)]
+        [Test("IFC_18", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckEledtrodeConnection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -50,11 +50,11 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_CONNECTION, TestStatus.Ok);
+                result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_CONNECTION, TestStatus.OK);
             }
         }
 
-        [Test("IFC_27", TestLevel.Full)]
+        [Test("IFC_27", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckTerminal1Connection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -71,21 +71,21 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
                 // Readings are informational; a failed float read just omits that value, and the
                 // required action below is still added.
                 if (okVoltageAtTerminal1.Item1)
-                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal1, okVoltageAtTerminal1.Item2, "V", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal1, okVoltageAtTerminal1.Item2, "V", TestStatus.None);
 
                 var okVoltageAtTerminal2 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal2);
                 if (okVoltageAtTerminal2.Item1)
-                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal2, okVoltageAtTerminal2.Item2, "V", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal2, okVoltageAtTerminal2.Item2, "V", TestStatus.None);
 
                 var okVoltageAtTerminal3 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal3);
                 if (okVoltageAtTerminal3.Item1)
-                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal3, okVoltageAtTerminal3.Item2, "V", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal3, okVoltageAtTerminal3.Item2, "V", TestStatus.None);
 
                 result.AddRequiredAction(converter.Environment.Translations.Terminal1ConnectionBroken);
             }         
         }
 
-        [Test("IFC_34", TestLevel.Full)]
+        [Test("IFC_34", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckElectrodeSignalForDisturbances(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -100,17 +100,17 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             {
                 var okPeakToPeakVoltageAtTerminal1 = await deviceCommunicator.ReadFloat(converter.PeakToPeakVoltageAtTerminal1);
                 if (okPeakToPeakVoltageAtTerminal1.Item1)
-                    result.AddSubResult(converter.Environment.Translations.PeakToPeakVoltageAtTerminal1, okPeakToPeakVoltageAtTerminal1.Item2, "Vpp", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.PeakToPeakVoltageAtTerminal1, okPeakToPeakVoltageAtTerminal1.Item2, "Vpp", TestStatus.None);
 
                 var okPeakToPeakVoltageAtTerminal2_3 = await deviceCommunicator.ReadFloat(converter.PeakToPeakVoltageAtTerminal2_3);
                 if (okPeakToPeakVoltageAtTerminal2_3.Item1)
-                    result.AddSubResult(converter.Environment.Translations.PeakToPeakVoltageAtTerminal2and3, okPeakToPeakVoltageAtTerminal2_3.Item2, "Vpp", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.PeakToPeakVoltageAtTerminal2and3, okPeakToPeakVoltageAtTerminal2_3.Item2, "Vpp", TestStatus.None);
 
                 result.AddRequiredAction(converter.Environment.Translations.ElectrodeSignalDisturbance);
             }          
         }
 
-        [Test("IFC_28", TestLevel.Full)]
+        [Test("IFC_28", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckTerminal2Connection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -141,20 +141,20 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
 
             var okVoltageAtTerminal2 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal2);
             if (okVoltageAtTerminal2.Item1)
-                result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal2, okVoltageAtTerminal2.Item2, "V", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal2, okVoltageAtTerminal2.Item2, "V", TestStatus.None);
 
             var okElectrodeImpedance500HzAtTerminal2 = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedance500HzAtTerminal2);
             if (okElectrodeImpedance500HzAtTerminal2.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance500HzAtTerminal2, okElectrodeImpedance500HzAtTerminal2.Item2, "Ω", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance500HzAtTerminal2, okElectrodeImpedance500HzAtTerminal2.Item2, "Ω", TestStatus.None);
 
             var okElectrodeImpedancePhase500HzAtTerminal2 = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedancePhase500HzAtTerminal2);
             if (okElectrodeImpedancePhase500HzAtTerminal2.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase500HzAtTerminal2, okElectrodeImpedancePhase500HzAtTerminal2.Item2, "°", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase500HzAtTerminal2, okElectrodeImpedancePhase500HzAtTerminal2.Item2, "°", TestStatus.None);
 
             result.AddRequiredAction(converter.Environment.Translations.Terminal2ConnectionBroken);
         }
 
-        [Test("IFC_29", TestLevel.Full)]
+        [Test("IFC_29", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckTerminal3Connection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -184,20 +184,20 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
 
             var okVoltageAtTerminal3 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal3);
             if (okVoltageAtTerminal3.Item1)
-                result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal3, okVoltageAtTerminal3.Item2, "V", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal3, okVoltageAtTerminal3.Item2, "V", TestStatus.None);
 
             var okElectrodeImpedance500HzAtTerminal3 = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedance500HzAtTerminal3);
             if (okElectrodeImpedance500HzAtTerminal3.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance500HzAtTerminal3, okElectrodeImpedance500HzAtTerminal3.Item2, "Ω", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance500HzAtTerminal3, okElectrodeImpedance500HzAtTerminal3.Item2, "Ω", TestStatus.None);
 
             var okElectrodeImpedancePhase500HzAtTerminal3 = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedancePhase500HzAtTerminal3);
             if (okElectrodeImpedancePhase500HzAtTerminal3.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase500HzAtTerminal3, okElectrodeImpedancePhase500HzAtTerminal3.Item2, "°", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase500HzAtTerminal3, okElectrodeImpedancePhase500HzAtTerminal3.Item2, "°", TestStatus.None);
 
             result.AddRequiredAction(converter.Environment.Translations.Terminal3ConnectionBroken);
         }
 
-        [Test("IFC_30", TestLevel.Full)]
+        [Test("IFC_30", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckElectrodeShortCircuit(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -213,19 +213,19 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
 
             var okElectrodeImpedance500Hz = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedance500Hz);
             if (okElectrodeImpedance500Hz.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance500Hz, okElectrodeImpedance500Hz.Item2, "Ω", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance500Hz, okElectrodeImpedance500Hz.Item2, "Ω", TestStatus.None);
 
             var okElectrodeImpedance1KHz = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedance1KHz);
             if (okElectrodeImpedance1KHz.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance1KHz, okElectrodeImpedance1KHz.Item2, "Ω", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedance1KHz, okElectrodeImpedance1KHz.Item2, "Ω", TestStatus.None);
 
             var okElectrodeImpedancePhase500Hz = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedancePhase500Hz);
             if (okElectrodeImpedancePhase500Hz.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase500Hz, okElectrodeImpedancePhase500Hz.Item2, "°", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase500Hz, okElectrodeImpedancePhase500Hz.Item2, "°", TestStatus.None);
 
             var okElectrodeImpedancePhase1KHz = await deviceCommunicator.ReadFloat(converter.ElectrodeImpedancePhase1KHz);
             if (okElectrodeImpedancePhase1KHz.Item1)
-                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase1KHz, okElectrodeImpedancePhase1KHz.Item2, "°", TestStatus.Information);
+                result.AddSubResult(converter.Environment.Translations.ElectrodeImpedancePhase1KHz, okElectrodeImpedancePhase1KHz.Item2, "°", TestStatus.None);
 
             result.AddRequiredAction(converter.Environment.Translations.ShortCircuitAtElectrodes);
         }
@@ -241,7 +241,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             return GdcToolboxNotation.IsBitSet(electrodeRawStatus1.Data, 1, 3);
         }
 
-        [Test("IFC_19", TestLevel.Full)]
+        [Test("IFC_19", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckElectrodeSymmetry(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -267,11 +267,11 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SYMMETRY, TestStatus.Ok);
+                result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SYMMETRY, TestStatus.OK);
             }
         }
 
-        [Test("IFC_20", TestLevel.Full)]
+        [Test("IFC_20", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckGroundConnection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -298,11 +298,11 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_GROUND_CONNECTION, TestStatus.Ok);
+                result.AddSubResult(converter.Environment.Translations.CHECK_GROUND_CONNECTION, TestStatus.OK);
             }
         }
 
-        [Test("IFC_31_32", TestLevel.Full)]
+        [Test("IFC_31_32", TestLevel.Level2)]
         [CGxFC("^CG40.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckElectrodeTerminal4Connection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -318,7 +318,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             {
                 var okVoltageAtTerminal4 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal4);
                 if (okVoltageAtTerminal4.Item1)
-                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal4, okVoltageAtTerminal4.Item2, "V", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal4, okVoltageAtTerminal4.Item2, "V", TestStatus.None);
 
                 result.AddRequiredAction(converter.Environment.Translations.GroundConnectionFailure);
             }
@@ -326,15 +326,15 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             {
                 var okVoltageAtTerminal1 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal1);
                 if (okVoltageAtTerminal1.Item1)
-                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal1, okVoltageAtTerminal1.Item2, "V", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal1, okVoltageAtTerminal1.Item2, "V", TestStatus.None);
 
                 var okVoltageAtTerminal2 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal2);
                 if (okVoltageAtTerminal2.Item1)
-                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal2, okVoltageAtTerminal2.Item2, "V", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal2, okVoltageAtTerminal2.Item2, "V", TestStatus.None);
 
                 var okVoltageAtTerminal3 = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal3);
                 if (okVoltageAtTerminal3.Item1)
-                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal3, okVoltageAtTerminal3.Item2, "V", TestStatus.Information);
+                    result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal3, okVoltageAtTerminal3.Item2, "V", TestStatus.None);
 
                 result.AddRequiredAction(converter.Environment.Translations.GroundConnectionFailure_BrokenSensorElectronics);
             }

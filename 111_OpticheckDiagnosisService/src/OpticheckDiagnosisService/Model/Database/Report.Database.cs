@@ -202,14 +202,14 @@ namespace OpticheckDiagnosisService.Model.Database
 		/// Any stored text that does not parse falls back to OPTI, including null or empty strings,
 		/// so a bad or missing value never throws here.
 		/// </summary>
-		private static ProductFamily ProductFamilyFromString(string productFamily)
+		private static OpticheckDiagnosis.Runtime.ProductFamily ProductFamilyFromString(string productFamily)
 		{
 			// Enum.TryParse is case-sensitive in this overload and also accepts numeric strings,
 			// so "2" maps to whichever member has that value.
-			if (Enum.TryParse(productFamily, out ProductFamily result))
+			if (Enum.TryParse(productFamily, out OpticheckDiagnosis.Runtime.ProductFamily result))
 				return result;
 
-			return ProductFamily.OPTI;
+			return OpticheckDiagnosis.Runtime.ProductFamily.Unknown;
 		}
 	}
 }

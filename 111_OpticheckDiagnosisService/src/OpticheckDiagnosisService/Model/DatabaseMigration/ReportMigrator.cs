@@ -7,7 +7,7 @@ namespace OpticheckDiagnosisService.Model.DatabaseMigration
 {
     internal class ReportMigrator : IRealmMigrator
     {
-        public const OpticheckVerificationSchema CurrentSchemaVersion = OpticheckVerificationSchema.Version6;
+        public const OpticheckVerificationSchema CurrentSchemaVersion = OpticheckVerificationSchema.Schema6;
         private readonly VerificationResultMigrator verificationResultMigrator;
 
         public ReportMigrator(LogLibrary.ILogger logger)
@@ -21,17 +21,17 @@ namespace OpticheckDiagnosisService.Model.DatabaseMigration
             foreach (var report in reports)
             {
                 report.VerificationResultJson = verificationResultMigrator.MigrateVerificationResult(oldSchemaVersion, report.VerificationResultJson);
-                if (oldSchemaVersion == OpticheckVerificationSchema.Version1)
+                if (oldSchemaVersion == OpticheckVerificationSchema.Schema1)
                 {
                     report.DeviceImageId = ConvertDeviceImageId(report.DeviceImageId);
                 }
-                if(oldSchemaVersion < OpticheckVerificationSchema.Version4)
+                if(oldSchemaVersion < OpticheckVerificationSchema.Schema4)
                 {
                     report.CustomerNameLine2 = string.Empty;
                     report.CustomerAddressLine2 = string.Empty;
                     report.CustomerAddressLine3 = string.Empty;
                 }
-                if (oldSchemaVersion < OpticheckVerificationSchema.Version5)
+                if (oldSchemaVersion < OpticheckVerificationSchema.Schema5)
                 {
                 	var productFamily = DetermineProductFamily(report);
                     report.ProductFamily = productFamily.ToString();
@@ -48,12 +48,12 @@ namespace OpticheckDiagnosisService.Model.DatabaseMigration
             ProductFamily family = ProductFamily.Unknown;
             if (!string.IsNullOrEmpty(report.Inlet) || !string.IsNullOrEmpty(report.InletUnit) ||
                 !string.IsNullOrEmpty(report.Outlet) || !string.IsNullOrEmpty(report.OutletUnit)) {
-                family = ProductFamily.Electromagnetic;
+                family = ProductFamily.EMF;
             }
             if (family == ProductFamily.Unknown) {
                 if (!string.IsNullOrEmpty(report.Density) || !string.IsNullOrEmpty(report.DensityUnit))
                 {
-                    family = ProductFamily.Coriolis;
+                    family = ProductFamily.MASS;
                 }
             }
 

@@ -13,7 +13,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC020
         /// This returns (false, null) when the first identification read fails; otherwise it
         /// returns the populated parameters even if later reads failed.
         /// </summary>
-        public override async Task<(bool isOk, IVerificationParams verificationParams)>
+        public override async Task<(bool, IVerificationParams)>
             KblIdentify(IKblDeviceCommunicator deviceCommunicator, DeviceParams deviceParams)
         {
             // SIL certification always starts as the empty text resource; only SILIoPresent is

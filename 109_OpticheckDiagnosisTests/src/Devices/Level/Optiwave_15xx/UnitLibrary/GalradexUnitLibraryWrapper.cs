@@ -13,7 +13,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.UnitLibrary
         /// <summary>
         /// Constructor of the unit library wrapper class.
         /// </summary>
-        internal GalradexUnitLibraryWrapper() : base(unitModelFileName, UnitBusType.gdc)
+        internal GalradexUnitLibraryWrapper() : base(unitModelFileName, UnitBusType.Hart)
         {
             // Number of decimal places shown for each length unit, for example 4 for metres and 1
             // for millimetres.

@@ -17,6 +17,15 @@ namespace OpticheckDiagnosis.Tests.Level.Optiwave_15xx.NE107.HART
             fallbackLang = fallbackLanguageKey;
         }
 
+        public NE107EventGroup(string messageEventGroup, int groupNumber, int statusLength, int externalGroupNumber, int extendedParameterIndex, bool isMappingFixed)
+        {
+            MessageEventGroup = new Dictionary<string, string> { [fallbackLang] = messageEventGroup };
+            GroupNumber = groupNumber;
+            ExternalGroupNumber = externalGroupNumber < 0 ? null : externalGroupNumber;
+            ExtendedParameterIndex = extendedParameterIndex;
+            IsMappingFixed = isMappingFixed;
+        }
+
         public int GroupNumber { get; internal set; }
         public string DefaultMapping { get; internal set; }
         public bool IsMappingFixed { get; internal set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using NE107.Lib.Config;
 
 namespace OpticheckDiagnosis.Tests.Level.Optiwave_15xx.NE107.HART
@@ -12,10 +13,16 @@ namespace OpticheckDiagnosis.Tests.Level.Optiwave_15xx.NE107.HART
 	    };
 
 		/// <summary>
+		/// Gets the whole event statuses of device.
+		/// </summary>
+		public NE107EventGroup[] EventGroups => groups;
+
+		/// <summary>
 		/// Explicit interface implementation, so callers see the groups only through
 		/// INE107StatusConfig; it forwards to EventGroups.
 		/// </summary>
 		INE107EventGroup[] INE107StatusConfig.EventGroups { get => EventGroups; }
+		public string[] AvailableLanguageKeys => groups.Where(g => g.MessageEventGroup != null).SelectMany(g => g.MessageEventGroup.Keys).Distinct().ToArray();
 		public bool HasDisableGroupFunctionality{ get { return false; } }
 		/// <summary>
 		/// Statuses are mapped to the device-wide standard rather than device-specific codes.

@@ -3,8 +3,6 @@ using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Navigation.Infrastructure;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
 
-using LogLibrary.Logger;
-
 using Pick.UI.Mobile.Internationalization;
 
 using System;
@@ -31,7 +29,7 @@ public class PickViewModel : MobileViewModel<PickUIMobileTexts>
     {
         // Pages reached by dynamic navigation show no toolbar navigation item; all others get a
         // button back to home.
-        this.ToolbarConfig.NavigationItem = this.Plugin.NavigationInfo.Source == NavigationInfo.NavigationSource.Dynamic ? NavigationItemType.None : NavigationItemType.GoBackToHome;
+        this.ToolbarConfig.NavigationItem = this.Plugin.NavigationInfo.Source == NavigationInfo.NavigationSource.Plugin ? NavigationItemType.Back : NavigationItemType.Home;
         return base.Initialize();
     }
 

@@ -10,6 +10,6 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC020.UnitLibrary
         /// </summary>
         private const string unitModelFileName = "MFC020UnitDefinitions.dat";
 
-        internal Mfc020UnitLibraryWrapper() : base(unitModelFileName, UnitBusType.Gdc) { }
+        internal Mfc020UnitLibraryWrapper() : base(unitModelFileName, UnitBusType.Hart) { }
     }
 }

@@ -32,7 +32,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.An
 
 
         [TestAttribute("GALRADEX_04",
-            TestLevel.WithUnitUnderTest, IsAdditional = true, IsAdditionalSelectedByDefault = true,
+            TestLevel.Level2, IsAdditional = true, IsAdditionalSelectedByDefault = true,
             NameKey = CurrentLoopControlGroupKey,
             SkippedEntryKey = CurrentLoopControlSkipEntryKey,
             SkippedDetaisKey = CurrentLoopControlSkippedDetailsKey)]
@@ -63,14 +63,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.An
                 result.AddSubResult(
                     converter.Environment.Translations.DifferenceCOReadBackAboveLimit.Format(new[] { valueMaxCurrentOuput.ToString() }),
                     difference, "mA",
-                    TestStatus.Invalid, "="); //if the values are out of range
+                    TestStatus.Failed, "="); //if the values are out of range
             }
             else
             {
                 result.AddSubResult(
                   converter.Environment.Translations.DifferenceCOReadBackBelowLimit.Format(new[] { valueMaxCurrentOuput.ToString() }),
                   difference, "mA",
-                  TestStatus.Valid, "="); //if the values are in range then valid
+                  TestStatus.Passed, "="); //if the values are in range then valid
 
             }
         }

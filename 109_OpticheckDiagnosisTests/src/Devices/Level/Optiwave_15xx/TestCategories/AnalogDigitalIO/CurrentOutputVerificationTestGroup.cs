@@ -30,7 +30,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.An
 
 
         [TestAttribute("GALRADEX_05",
-            TestLevel.Service, IsAdditional = true, RequiresLogin =true,
+            TestLevel.Level2, IsAdditional = true, RequiresLogin =true,
             NameKey = CurrentOutputVerificationGroupKey,
             SkippedEntryKey = CurrentOutputVerificationSkippedEntryKey,
             SkippedDetaisKey = CurrentOutputVerificationSkippedDetailsKey)]
@@ -81,7 +81,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.An
                 // The user's text is stored as it was typed and marked view-only; it is never
                 // parsed or compared.
                 result.AddSubResult(converter.Environment.Translations.SimulatedOfRange.Format(new[] { currentValue.ToString(), currentRange.ToString(), System.Environment.NewLine }), 
-                    input, converter.Environment.Translations.MiliAmpers.Value, TestStatus.ViewOnly, "=");
+                    input, converter.Environment.Translations.MiliAmpers.Value, TestStatus.None, "=");
 
                 stepCounter++;
             }

@@ -27,7 +27,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Me
         public const string CheckForDeviceStatusSkippedDetailsKey = "CheckForDeviceStatusSkipDetails";
 
 
-        [TestAttribute("GALRADEX_00", TestLevel.WithUnitUnderTest,
+        [TestAttribute("GALRADEX_00", TestLevel.Level2,
             IsAdditional = true, IsAdditionalSelectedByDefault = true,
             NameKey = CheckForDeviceStatusGroupKey, SkippedEntryKey = CheckForDeviceStatusSkippedEntryKey, SkippedDetaisKey = CheckForDeviceStatusSkippedDetailsKey)]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]

@@ -35,7 +35,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
 
 
         [TestAttribute("GALRADEX_02",
-            TestLevel.WithUnitUnderTest,IsAdditional = true,
+            TestLevel.Level2,IsAdditional = true,
             NameKey = ProofTestGroupKey,
             SkippedEntryKey = ProofTestSkippedEntryKey,
             SkippedDetaisKey = ProofTestSkippedDetailsKey)]
@@ -180,7 +180,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
             // nothing.
             if (valueByIndex.All(o => o.Value == null))
             {
-                result.AddSubResult(converter.Environment.Translations.ProofTest, TestStatus.Cancelled);
+                result.AddSubResult(converter.Environment.Translations.ProofTest, TestStatus.Incomplete);
             }
 
             //iter the value by index and add each value
@@ -189,7 +189,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                 // Each pair is reported as view-only, so the user judges the deviation and no pass
                 // or fail is computed.
                 result.AddSubResult(converter.Environment.Translations.Distance.Format(new[] { value.Value.ValueRead.ToString(),
-                    unitName }), converter.Environment.Translations.Reference.Format(new[] { value.Value.ReferenceValue.ToString() + " " + unitName }), TestStatus.ViewOnly);
+                    unitName }), converter.Environment.Translations.Reference.Format(new[] { value.Value.ReferenceValue.ToString() + " " + unitName }), TestStatus.None);
             }
 
 

@@ -32,7 +32,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
 
 
         [TestAttribute("GALRADEX_03",
-            TestLevel.WithUnitUnderTest, IsAdditional = true, IsAdditionalSelectedByDefault = true,
+            TestLevel.Level2, IsAdditional = true, IsAdditionalSelectedByDefault = true,
             NameKey = HardwareElectronicSensorAndConvertorGroupKey,
             SkippedEntryKey = HardwareElectronicSensorAndConvertorSkippedEntryKey,
             SkippedDetaisKey = HardwareElectronicSensorAndConvertorSkippedDetailsKey)]
@@ -64,7 +64,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                       converter.Environment.Translations.SensorVoltageInDefinedRange.Format(new[] { 3.2f.ToString(), 3.4f.ToString() }),
                         valueSensor,
                         converter.Environment.Translations.MiliAmpers.Value,
-                        TestStatus.Valid, "="); //if the values are in range then valid
+                        TestStatus.Passed, "="); //if the values are in range then valid
                 }
                 else
                 {
@@ -72,7 +72,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                       converter.Environment.Translations.SensorVoltageNotInDefinedRange.Format(new[] { 3.2f.ToString(), 3.4f.ToString() }),
                         valueSensor,
                         converter.Environment.Translations.MiliAmpers.Value,
-                        TestStatus.Invalid, "="); //if the values are out of range
+                        TestStatus.Failed, "="); //if the values are out of range
 
                 }
             }
@@ -90,7 +90,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                        converter.Environment.Translations.ConverterVoltageInDefinedRange.Format(new[] { 3.2f.ToString(), 3.4f.ToString() }),
                         valueConvertor3v3,
                         converter.Environment.Translations.MiliAmpers.Value,
-                        TestStatus.Valid, "="); //if the values are in range then valid
+                        TestStatus.Passed, "="); //if the values are in range then valid
                 }
                 else
                 {
@@ -98,7 +98,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                        converter.Environment.Translations.ConverterVoltageNotInDefinedRange.Format(new[] { 3.2f.ToString(), 3.4f.ToString() }),
                         valueConvertor3v3,
                         converter.Environment.Translations.MiliAmpers.Value,
-                        TestStatus.Invalid, "="); //if the values are out of range
+                        TestStatus.Failed, "="); //if the values are out of range
 
                 }
             }
@@ -114,7 +114,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                     converter.Environment.Translations.ADCReferenceVoltageInDefinedRange.Format(new[] { 2.4f.ToString(), 2.6f.ToString() }),
                         valueVRef,
                         converter.Environment.Translations.MiliAmpers.Value,
-                        TestStatus.Valid, "="); //if the values are in range then valid
+                        TestStatus.Passed, "="); //if the values are in range then valid
                 }
                 else
                 {
@@ -122,7 +122,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                        converter.Environment.Translations.ADCReferenceVoltageNotInDefinedRange.Format(new[] { 2.4f.ToString(), 2.6f.ToString() }),
                         valueVRef,
                         converter.Environment.Translations.MiliAmpers.Value,
-                        TestStatus.Invalid, "="); //if the values are out of range
+                        TestStatus.Failed, "="); //if the values are out of range
 
                 }
             }

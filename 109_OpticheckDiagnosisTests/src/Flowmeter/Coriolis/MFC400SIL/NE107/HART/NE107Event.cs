@@ -44,6 +44,25 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400SIL.NE107.HART
             fallbackLang = fallbackLanguageKey;
         }
 
+        public enum EventNumberRange
+        {
+            Reg,
+            Purple,
+            XPurple
+        }
+
+        public EventNumberRange Range { get; }
+
+        public Eval Evaluation { get; }
+
+        public NE107Event(int eventNumber, EventNumberRange range, Eval evaluation, string displayMessage)
+        {
+            BitNumber = eventNumber;
+            Range = range;
+            Evaluation = evaluation;
+            DisplayMessageSingleEvent = new Dictionary<string, string> { [fallbackLang] = displayMessage };
+        }
+
         /// <summary>
         /// Looks up lang, else the fallback key; if neither exists the result is null. A null dict
         /// or null lang throws.

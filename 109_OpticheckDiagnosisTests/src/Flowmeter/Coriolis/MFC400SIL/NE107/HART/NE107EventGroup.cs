@@ -13,6 +13,14 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400SIL.NE107.HART
             fallbackLang = fallbackLanguageKey;
         }
 
+        public NE107EventGroup(int categoryMask, params NE107Event[] events)
+        {
+            CategoryMask = categoryMask;
+            Events = events;
+        }
+
+        public int CategoryMask { get; }
+
         #region INE107EventGroup
         public int GroupNumber { get; internal set; }
         public string DefaultMapping { get; internal set; }

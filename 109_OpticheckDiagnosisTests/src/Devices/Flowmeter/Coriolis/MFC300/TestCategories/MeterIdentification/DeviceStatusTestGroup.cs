@@ -22,7 +22,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
     {
         public const string DeviceStatusGroupKey = "CheckDeviceStatus";
 
-        [Test("CheckDeviceStatus")]
+        [Test("CheckDeviceStatus", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDeviceStatus(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -34,7 +34,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
         }
 
         // ReportSuccessfulResult is false, so a passing result here is not reported on its own.
-        [Test("MFC_53", DependentTests = new[] { "MFC_05" }, ReportSuccessfulResult = false)]
+        [Test("MFC_53", TestLevel.Level2, DependentTests = new[] { "MFC_05" }, ReportSuccessfulResult = false)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckActualSystemMeasurementMode(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -56,7 +56,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 return;
             }
 
-            result.AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.ConverterAndSensorInResonance, TestStatus.Passed);
         }
     }
 }

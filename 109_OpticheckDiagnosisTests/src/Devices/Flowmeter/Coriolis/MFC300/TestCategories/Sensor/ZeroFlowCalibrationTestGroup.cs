@@ -17,7 +17,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
         public const string ZeroFlowSkippedByUserKey = "ZeroFlowSkipped";
         // Optional test. When the user skips it, the ZeroFlowCalibration entry is reported with
         // the ZeroFlowSkipped detail, and MFC_53 depends on this test.
-        [Test("MFC_36", TestLevel.Orange, IsAdditional = true, SkippedEntryKey = ZeroFlowCalibrationKey, SkippedDetaisKey = ZeroFlowSkippedByUserKey, NameKey = ZeroFlowKey, DependentTests = new string[] { "MFC_53" })]
+        [Test("MFC_36", TestLevel.Level2, IsAdditional = true, SkippedEntryKey = ZeroFlowCalibrationKey, SkippedDetaisKey = ZeroFlowSkippedByUserKey, NameKey = ZeroFlowKey, DependentTests = new string[] { "MFC_53" })]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public virtual async Task ZeroCalibration(ConverterMFC300 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -35,16 +35,16 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 // info.
                 if (Math.Abs(offset) > 0.1f)
                 {
-                    result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, offset, "%", TestStatus.ERROR, "=").AddRequiredAction(converter.Environment.Translations.ZeroCalibrationValuesDifferent);
+                    result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, offset, "%", TestStatus.Failed, "=").AddRequiredAction(converter.Environment.Translations.ZeroCalibrationValuesDifferent);
                 }
                 else
                 {
-                    result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, offset, "%", TestStatus.INFO, "=");
+                    result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, offset, "%", TestStatus.None, "=");
                 }
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, TestStatus.SEVERE_ERROR).AddRequiredAction(converter.Environment.Translations.ZeroFlowCalibrationFailed);
+                result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.ZeroFlowCalibrationFailed);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
     {
         public const string SignalEvaluationGroupKey = "SignalEvaluation";
 
-        [Test("MFC_38")]
+        [Test("MFC_38", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSystemControlState(ConverterMFC300 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -64,7 +64,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                                 converter.Environment.Translations.OnAndActive, TestStatus.Warning);
         }
 
-        [Test("MFC_14")]
+        [Test("MFC_14", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSETemperature(ConverterMFC300 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -86,10 +86,10 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 return;
             }
 
-            result.AddSubResult(converter.Environment.Translations.SETemperature, actualTemperature, "°C", TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.SETemperature, actualTemperature, "°C", TestStatus.Passed);
         }
 
-        [Test("MFC_40")]
+        [Test("MFC_40", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSEConfigurationData(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -112,7 +112,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
             result.AddSubResult(converter.Environment.Translations.ConfigData, TestStatus.Passed);
         }
 
-        [Test("MFC_43")]
+        [Test("MFC_43", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSEAmplifier(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -136,7 +136,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
             result.AddSubResult(converter.Environment.Translations.DriveAmplifierCircuit, TestStatus.Passed);
         }
 
-        [Test("MFC_45")]
+        [Test("MFC_45", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSETemperatureAndStrainCircuit(ConverterMFC300 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -157,10 +157,10 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 return;
             }
 
-            result.AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.SETempAndStrainCircuit, TestStatus.Passed);
         }
 
-        [Test("MFC_46")]
+        [Test("MFC_46", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSEMemory(ConverterMFC300 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -180,10 +180,10 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 return;
             }
 
-            result.AddSubResult(converter.Environment.Translations.SEMemory, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.SEMemory, TestStatus.Passed);
         }
 
-        [Test("MFC_47")]
+        [Test("MFC_47", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSECommunication(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -203,10 +203,10 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 return;
             }
 
-            result.AddSubResult(converter.Environment.Translations.SECommunication, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.SECommunication, TestStatus.Passed);
         }
 
-        [Test("MFC_48")]
+        [Test("MFC_48", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSEInterface(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -227,10 +227,10 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 return;
             }
 
-            result.AddSubResult(converter.Environment.Translations.SEInterface, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.SEInterface, TestStatus.Passed);
         }
 
-        [Test("MFC_49")]
+        [Test("MFC_49", TestLevel.Level2)]
         [CGxFC(@"^CG32.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSEDataDifferent(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -250,7 +250,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
                 return;
             }
 
-            result.AddSubResult(converter.Environment.Translations.SEDataDifferent, TestStatus.Success);
+            result.AddSubResult(converter.Environment.Translations.SEDataDifferent, TestStatus.Passed);
         }
     }
 }

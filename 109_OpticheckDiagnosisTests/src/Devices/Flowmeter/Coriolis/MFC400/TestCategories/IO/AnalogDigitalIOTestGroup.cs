@@ -8,7 +8,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
     /// checks come from the base class.
     /// </summary>
     [TestGroup(NameKey = "AnalogDigitalIO",
-       CategoryNameKey = IOCategory.CategoryNameKey,
+       CategoryNameKey = Infrastructure.Converter.IOCatKey,
        AddReportEntry = false,
        Index = 0,
        TestRun = new string[] { "CheckTerminalsForOpenCircuitA", "CheckTerminalsForOpenCircuitB", "CheckTerminalsForOpenCircuitC" })]

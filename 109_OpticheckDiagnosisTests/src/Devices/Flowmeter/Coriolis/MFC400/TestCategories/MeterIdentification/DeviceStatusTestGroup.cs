@@ -13,7 +13,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
     /// Adds no tests of its own; the run list, including MFC_05 and MFC_52 that other groups depend
     /// on, comes from the base class.
     /// </summary>
-    [TestGroup(NameKey = DeviceStatusGroupKey, CategoryNameKey = MeterIdentificationCategory.CategoryNameKey, Index = 1, TestRun = new string[] { "CheckDeviceStatus", "CheckConverterTemperature", "MFC_05", "MFC_52" })]
+    [TestGroup(NameKey = DeviceStatusGroupKey, CategoryNameKey = Infrastructure.Converter.MeterIdentificationCatKey, Index = 1, TestRun = new string[] { "CheckDeviceStatus", "CheckConverterTemperature", "MFC_05", "MFC_52" })]
     [CGxFC("^CG33.{6}$")]
     internal class DeviceStatusTestGroup : DeviceStatusMFC400Common
     {

@@ -27,7 +27,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">The device communicator.</param>
         /// <param name="result">The result collector.</param>
         /// <returns> A task view. </returns>
-        [Test("MFC_07", TestLevel.FULL_DIAGNOSIS, DependentTests = new string[] { "MFC_52" })]
+        [Test("MFC_07", TestLevel.Level2, DependentTests = new string[] { "MFC_52" })]
         public override Task CheckForEntrainedGas(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Overridden so the MFC400 version runs at FULL_DIAGNOSIS and declares MFC_52 as a

@@ -34,7 +34,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_09", TestLevel.ManufacturingTest, DependentTests = new string[] { "MFC_52" })]
+        [Test("MFC_09", TestLevel.Level2, DependentTests = new string[] { "MFC_52" })]
         public override Task CheckDriveLevel(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Only adds the MFC_09 id and its dependency on MFC_52; the check itself is inherited
@@ -49,7 +49,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_17", TestLevel.ManufacturingTest, DependentTests = new string[] { "MFC_52" })]
+        [Test("MFC_17", TestLevel.Level2, DependentTests = new string[] { "MFC_52" })]
         public override Task CheckTubeFrequency(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Only adds the MFC_17 id and its dependency on MFC_52; the check itself is inherited
@@ -64,7 +64,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_22", TestLevel.ManufacturingTest, DependentTests = new string[] { "MFC_52" })]
+        [Test("MFC_22", TestLevel.Level2, DependentTests = new string[] { "MFC_52" })]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public Task CheckDriveCurrentPhase(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -80,7 +80,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_31", TestLevel.FunctionalTest)]
+        [Test("MFC_31", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckADCOffset(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -123,7 +123,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_32", TestLevel.FunctionalTest)]
+        [Test("MFC_32", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckBDCOffset(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -161,7 +161,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_50", TestLevel.ManufacturingTest, DependentTests = new string[] { "MFC_31", "MFC_32" })]
+        [Test("MFC_50", TestLevel.Level2, DependentTests = new string[] { "MFC_31", "MFC_32" })]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDriveCoil(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -193,7 +193,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_23", TestLevel.ManufacturingTest)]
+        [Test("MFC_23", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDriveCoilResistance(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -216,7 +216,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // (SemiFailed), not a failure.
             if (driveResistance < referenceDriveResistance - 10 || driveResistance > referenceDriveResistance + 15)
             {
-                result.AddSubResult(converter.Environment.Translations.DriveCoilResistance, driveResistance, "Ω", TestStatus.SemiFailed, "=").AddRequiredAction(converter.Environment.Translations.DriveCoilResistanceOutOfRange);
+                result.AddSubResult(converter.Environment.Translations.DriveCoilResistance, driveResistance, "Ω", TestStatus.Warning, "=").AddRequiredAction(converter.Environment.Translations.DriveCoilResistanceOutOfRange);
             }
             else
             {
@@ -231,7 +231,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_24", TestLevel.ManufacturingTest)]
+        [Test("MFC_24", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDriveCoilInductance(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -254,7 +254,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // (SemiFailed).
             if (driveInductance < referenceDriveInductance - 0.003 || driveInductance > referenceDriveInductance + 0.003)
             {
-                result.AddSubResult(converter.Environment.Translations.DriveCoilInductance, driveInductance, "H", TestStatus.SemiFailed, "=").AddRequiredAction(converter.Environment.Translations.DriveCoilInductanceOutOfRange);
+                result.AddSubResult(converter.Environment.Translations.DriveCoilInductance, driveInductance, "H", TestStatus.Warning, "=").AddRequiredAction(converter.Environment.Translations.DriveCoilInductanceOutOfRange);
             }
             else
             {

@@ -29,7 +29,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
         /// <param name="deviceCommunicator">Device communicator.</param>
         /// <param name="result">Result collector.</param>
         /// <returns>Task.</returns>
-        [Test("MFC_08", TestLevel.FunctionalTest, IsAdditional = true, SkippedEntryKey = "ZeroFlowCalibration",
+        [Test("MFC_08", TestLevel.Level2, IsAdditional = true, SkippedEntryKey = "ZeroFlowCalibration",
             SkippedDetaisKey = "ZeroFlowSkipped", NameKey = "ZeroFlow", DependentTests = new string[] { "MFC_52" })]
         public override System.Threading.Tasks.Task ZeroCalibration(ConverterMFC400Common converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {

@@ -16,13 +16,13 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
     /// Runs the signal checks for converters whose CG number matches CG33 plus six characters; the
     /// TestRun order sets the order of execution.
     /// </summary>
-    [TestGroup(NameKey = SignalEvaluationGroupKey, CategoryNameKey = SensorElectronicsCategory.CategoryNameKey, Index = 1, TestRun = new string[] { "MFC_21", "MFC_39", "MFC_41", "MFC_44", "MFC_33", "MFC_28", "MFC_29", "MFC_30" })]
+    [TestGroup(NameKey = SignalEvaluationGroupKey, CategoryNameKey = Infrastructure.Converter.SensorElectronicsCatKey, Index = 1, TestRun = new string[] { "MFC_21", "MFC_39", "MFC_41", "MFC_44", "MFC_33", "MFC_28", "MFC_29", "MFC_30" })]
     [CGxFC("^CG33.{6}$")]
     internal class SignalEvaluationTestGroup : SignalEvaluationMFC400Common
     {
         public const string SignalEvaluationGroupKey = "SignalEvaluation";
 
-        [Test("MFC_21", TestLevel.InstallationFault)]
+        [Test("MFC_21", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckExShutdown(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -34,7 +34,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // not as a failed check.
             if (!sensorElectronicDiagnosisStructAccess.IsSuccess || !sensorElectronicDiagnosisStructAccess.GetByte(4, out byte sELEDriveStatus))
             {
-                result.AddSubResult(converter.Environment.Translations.CheckExShutdown, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.CheckExShutdown, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -50,7 +50,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             }
         }
 
-        [Test("MFC_33", TestLevel.SensorFault)]
+        [Test("MFC_33", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDriveAmpflier(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -61,7 +61,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             if (!sensorElectronicDiagnosisStructAccess.IsSuccess || !sensorElectronicDiagnosisStructAccess.GetFloat(40, out float planAmplitudeX)
                 || !sensorElectronicDiagnosisStructAccess.GetFloat(44, out float planAmplitudeY))
             {
-                result.AddSubResult(converter.Environment.Translations.DriveAmplifierSignal, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.DriveAmplifierSignal, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 
                 return;
             }
@@ -77,7 +77,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // is not symmetric, unlike the reference checks.
             if (planAmplitude > 1.05f || planAmplitude < 0.9f || planShifitingAngle > 5 || planShifitingAngle < -15)
             {
-                result.AddSubResult(converter.Environment.Translations.DriveAmplifierSignal, value, "°", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.DriveAmplifierSignal, value, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.DriveAmplifierSignalOutOfRange);
             }
             else
@@ -86,7 +86,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             }
         }
 
-        [Test("MFC_28", TestLevel.InstallationFault)]
+        [Test("MFC_28", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckReferenceABAmplitudeAndPhase(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -96,14 +96,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             bool writeSuccessDiagnosisCode = await deviceCommunicator.WriteUInt8(converter.DiagnosticSelector, 3);
             if (!writeSuccessDiagnosisCode)
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
             bool writeSuccessTestMode = await deviceCommunicator.WriteUInt8(converter.TestMode, 3);
             if (!writeSuccessTestMode)
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -114,7 +114,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // Reference A/B uses the floats at offsets 8 and 12 of the third diagnosis struct.
             if (!sensorElectronicDiagnosisStructAccess.IsSuccess || !sensorElectronicDiagnosisStructAccess.GetFloat(8, out float referenceAmplitudeX) || !sensorElectronicDiagnosisStructAccess.GetFloat(12, out float referenceAmplitudeY))
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -125,7 +125,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // ±5° in angle.
             if (referenceAmplitude > 1.05f || referenceAmplitude < 0.95f || referenceShifitingAngle > 5 || referenceShifitingAngle < -5)
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, value, "°", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, value, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.ReferenceSignalOutOfRange);
             }
             else
@@ -140,11 +140,11 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             {
                 // A failed reset adds an error sub-result after the pass or fail result already
                 // recorded.
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
             }
         }
 
-        [Test("MFC_29", TestLevel.InstallationFault)]
+        [Test("MFC_29", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckReferenceCAmplitudeAndPhase(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -154,7 +154,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             bool writeSuccessDiagnosisCode = await deviceCommunicator.WriteUInt8(converter.DiagnosticSelector, 0);
             if (!writeSuccessDiagnosisCode)
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalC, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalC, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -165,7 +165,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // value written before.
             if (!sensorElectronicDiagnosisStructAccess.IsSuccess || !sensorElectronicDiagnosisStructAccess.GetFloat(8, out float referenceAmplitudeX) || !sensorElectronicDiagnosisStructAccess.GetFloat(12, out float referenceAmplitudeY))
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalC, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalC, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -174,7 +174,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             var value = $"{referenceAmplitude:0.##}; {referenceShifitingAngle:0.##}";
             if (referenceAmplitude > 1.05f || referenceAmplitude < 0.95f || referenceShifitingAngle > 5 || referenceShifitingAngle < -5)
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalC, value, "°", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalC, value, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.ReferenceSignalOutOfRange);
             }
             else
@@ -183,7 +183,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             }
         }
 
-        [Test("MFC_30", TestLevel.InstallationFault)]
+        [Test("MFC_30", TestLevel.Level2)]
         [CGxFC("^CG33.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckReferenceDAmplitudeAndPhase(ConverterMFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -192,7 +192,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             bool writeSuccessDiagnosisCode = await deviceCommunicator.WriteUInt8(converter.DiagnosticSelector, 0);
             if (!writeSuccessDiagnosisCode)
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalD, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalD, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -201,7 +201,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // Reference D is read from offsets 16 and 20.
             if (!sensorElectronicDiagnosisStructAccess.IsSuccess || !sensorElectronicDiagnosisStructAccess.GetFloat(16, out float referenceAmplitudeX) || !sensorElectronicDiagnosisStructAccess.GetFloat(20, out float referenceAmplitudeY))
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalD, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalD, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -211,7 +211,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // Same ±5° and 0.95 to 1.05 limits as the other reference checks.
             if (referenceAmplitude > 1.05f || referenceAmplitude < 0.95f || referenceShifitingAngle > 5 || referenceShifitingAngle < -5)
             {
-                result.AddSubResult(converter.Environment.Translations.ReferenceSignalD, value, "°", TestStatus.Error, "=")
+                result.AddSubResult(converter.Environment.Translations.ReferenceSignalD, value, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.ReferenceSignalOutOfRange);
             }
             else

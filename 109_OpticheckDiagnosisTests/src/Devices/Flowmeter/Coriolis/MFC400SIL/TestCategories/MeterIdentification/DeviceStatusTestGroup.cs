@@ -22,7 +22,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
     {
         public const string DeviceStatusGroupKey = "CheckDeviceStatus";
 
-        [Test("MFC_18", TestLevel.Green, ReportSuccessfulResult = false)]
+        [Test("MFC_18", TestLevel.Level2, ReportSuccessfulResult = false)]
         [CGxFC(@"^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDeviceSILLock(ConverterFlowmeter converter, IDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -33,23 +33,23 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             var (successReadUInt8, sil) = await deviceCommunicator.ReadUInt8(converter.ASLLockActive);
             if (!successReadUInt8)
             {
-                result.AddSubResult(converter.Environment.Translations.ApplicationSpecificLock, converter.Environment.Translations.CommunicationError, TestStatus.SEVERE_ERROR);
+                result.AddSubResult(converter.Environment.Translations.ApplicationSpecificLock, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
             // An active lock aborts the whole verification, because later tests would not be able
             // to run on a locked device.
             if (sil != 0)
             {
-                result.AddSubResult(converter.Environment.Translations.ApplicationSpecificLock, TestStatus.SEVERE_ERROR)
+                result.AddSubResult(converter.Environment.Translations.ApplicationSpecificLock, TestStatus.Failed)
                        .AddRequiredAction(converter.Environment.Translations.ApplicationSpecificLockActive).AbortVerification();
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.ApplicationSpecificLock, TestStatus.SUCCESSFUL_TEST);
+                result.AddSubResult(converter.Environment.Translations.ApplicationSpecificLock, TestStatus.Passed);
             }
         }
 
-        [Test("MFC_19", TestLevel.Green, ReportSuccessfulResult = false)]
+        [Test("MFC_19", TestLevel.Level2, ReportSuccessfulResult = false)]
         [CGxFC(@"^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckSILMode(ConverterMFC400S converter, IDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -57,22 +57,22 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             var (successRead, sil) = await deviceCommunicator.ReadUInt8(converter.SILMode);
             if (!successRead)
             {
-                result.AddSubResult(converter.Environment.Translations.NonSILOperation, converter.Environment.Translations.CommunicationError, TestStatus.SEVERE_ERROR);
+                result.AddSubResult(converter.Environment.Translations.NonSILOperation, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
             // Only blocks when SIL I/O is fitted and the register reads 0xFF. Without SIL I/O, any
             // value passes.
             if (converter.VerificationParams.SILIoPresent && sil == 0xFF)
             {
-                result.AddSubResult(converter.Environment.Translations.NonSILOperation, TestStatus.SEVERE_ERROR)
+                result.AddSubResult(converter.Environment.Translations.NonSILOperation, TestStatus.Failed)
                        .AddRequiredAction(converter.Environment.Translations.DeviceInSILMode).AbortVerification();
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.NonSILOperation, TestStatus.SUCCESSFUL_TEST);
+                result.AddSubResult(converter.Environment.Translations.NonSILOperation, TestStatus.Passed);
             }
         }
-        [Test("MFC_20", TestLevel.Green, ReportSuccessfulResult = false)]
+        [Test("MFC_20", TestLevel.Level2, ReportSuccessfulResult = false)]
         [CGxFC(@"^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckOperatorAccess(ConverterFlowmeter converter, IDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -83,7 +83,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             var (successReadOpPass, disabledOpPass) = await deviceCommunicator.ReadUInt16(converter.DisabledOperatorPassword);
             if (!successOpPass || !successReadOpPass)
             {
-                result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, converter.Environment.Translations.CommunicationError, TestStatus.SEVERE_ERROR);
+                result.AddSubResult(converter.Environment.Translations.CheckDeviceStatus, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
             var testFailed = false;
@@ -118,12 +118,12 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
             if (testFailed)
             {
-                result.AddSubResult(converter.Environment.Translations.OperatorPassword, TestStatus.SEVERE_ERROR)
+                result.AddSubResult(converter.Environment.Translations.OperatorPassword, TestStatus.Failed)
                       .AddRequiredAction(converter.Environment.Translations.IncorrectPassword).AbortVerification();
             }
             else
             {
-                result.AddSubResult(converter.Environment.Translations.OperatorPassword, TestStatus.SUCCESSFUL_TEST);
+                result.AddSubResult(converter.Environment.Translations.OperatorPassword, TestStatus.Passed);
             }
         }
 

@@ -8,7 +8,7 @@ using OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCategories.Sensor
 {
-    [TestGroup(NameKey = ZeroCalibrationGroupKey, CategoryNameKey = SensorCategory.CategoryNameKey, Index = 1, TestRun = new string[] { "MFC_08" })]
+    [TestGroup(NameKey = ZeroCalibrationGroupKey, CategoryNameKey = Infrastructure.Converter.SensorCatKey, Index = 1, TestRun = new string[] { "MFC_08" })]
     [CGxFC("^CG43.{6}$")]
     internal class ZeroFlowCalibrationTestGroup : ZeroFlowCalibrationMFC400Common
     {
@@ -16,7 +16,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
         // Marked additional and given skip keys, so it can be skipped with its own report entry;
         // it depends on MFC_52 and MFC_20.
-        [Test("MFC_08", TestLevel.InstallationFault, IsAdditional = true, SkippedEntryKey = "ZeroFlowCalibration",
+        [Test("MFC_08", TestLevel.Level2, IsAdditional = true, SkippedEntryKey = "ZeroFlowCalibration",
             SkippedDetaisKey = "ZeroFlowSkipped", NameKey = "ZeroFlow",
             DependentTests = new string[] { "MFC_52", "MFC_20" })]
         public override Task ZeroCalibration(ConverterMFC400Common converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)

@@ -16,7 +16,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
     /// Runs the CPU check before DEV_COND, which only collects the results of the tests it depends
     /// on.
     /// </summary>
-    [TestGroup(NameKey = DeviceConditionGroupKey, CategoryNameKey = SensorElectronicsCategory.CategoryNameKey, Index = 0, TestRun = new string[] { "MFC_57", "DEV_COND" })]
+    [TestGroup(NameKey = DeviceConditionGroupKey, CategoryNameKey = Infrastructure.Converter.SensorElectronicsCatKey, Index = 0, TestRun = new string[] { "MFC_57", "DEV_COND" })]
     [CGxFC("^CG43.{6}$")]
     internal class DeviceConditionTestGroup : DeviceConditionCoriolis
     {
@@ -24,7 +24,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
         private const string DEV_CONDITION = "DEV_COND";
 
-        [Test("MFC_57", TestLevel.SensorFault)]
+        [Test("MFC_57", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public Task CheckSECpu(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -33,7 +33,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             // error rather than a pass.
             if (converter.NE107StatusInfo == null)
             {
-                result.AddSubResult(converter.Environment.Translations.SensorElectronicsCPU, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Error);
+                result.AddSubResult(converter.Environment.Translations.SensorElectronicsCPU, converter.Environment.Translations.NE107StatusInfo_NotInitialized, TestStatus.Failed);
                 return Task.CompletedTask;
             }
 
@@ -42,7 +42,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (converter.NE107StatusInfo.GetRaisedEvents(30, true).Any(ev => ev.Id == 21)
                 || converter.NE107StatusInfo.GetRaisedEvents(29, true).Any(ev => ev.Id == 26 || ev.Id == 28))
             {
-                result.AddSubResult(converter.Environment.Translations.SensorElectronicsCPU, TestStatus.Error)
+                result.AddSubResult(converter.Environment.Translations.SensorElectronicsCPU, TestStatus.Failed)
                     .AddRequiredAction(converter.Environment.Translations.SensorElectronicsCPUFailure);
             }
             else
@@ -55,7 +55,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
         // Does nothing itself; with ReportSuccessfulDependentTestResults, passing results from
         // MFC_05 and MFC_52 are shown under this entry as well.
-        [Test("DEV_COND", TestLevel.SensorFault, DependentTests = new string[] { "MFC_05", "MFC_52" },
+        [Test("DEV_COND", TestLevel.Level2, DependentTests = new string[] { "MFC_05", "MFC_52" },
               ReportSuccessfulDependentTestResults = true)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]

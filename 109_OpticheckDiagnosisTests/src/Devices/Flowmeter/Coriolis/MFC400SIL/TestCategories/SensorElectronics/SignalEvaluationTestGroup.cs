@@ -5,6 +5,7 @@ using TextResources;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
+using OpticheckDiagnosis.TestFramework.Communication.Gdc;
 using OpticheckDiagnosis.Tests.Flowmeter;
 using OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400Common;
 
@@ -27,7 +28,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
         // Reads CoreStatus2 as a 16-bit value and fails the test when the Ex-shutdown bit is set.
         // A failed read is reported as a communication error, not as a fail.
-        [Test("MFC_21", TestLevel.Mandatory)]
+        [Test("MFC_21", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckExShutdown(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -36,7 +37,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (!transactionResult.IsSuccess || !transactionResult.GetUInt16(out var coreStatus))
             {
                 result.AddSubResult(converter.Environment.Translations.CheckExShutdown,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -51,7 +52,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             result.AddSubResult(converter.Environment.Translations.CheckExShutdown, TestStatus.Passed);
         }
 
-        [Test("MFC_29", TestLevel.Mandatory)]
+        [Test("MFC_29", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckReferenceCAmplitudeAndPhase(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -61,7 +62,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 !transactionResult.GetFloat(20, out var uRefCI))
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalC,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -84,7 +85,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (amplitude > 1.05f || amplitude < 0.95f || phase > 5 || phase < -5)
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalC,
-                        displayValue, "°", TestStatus.Error, "=")
+                        displayValue, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.ReferenceSignalOutOfRange);
                 return;
             }
@@ -93,7 +94,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 displayValue, "°", TestStatus.Passed, "=");
         }
 
-        [Test("MFC_30", TestLevel.Mandatory)]
+        [Test("MFC_30", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckReferenceDAmplitudeAndPhase(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -103,7 +104,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 !transactionResult.GetFloat(28, out var uRefDI))
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalD,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -115,7 +116,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (amplitude > 1.05f || amplitude < 0.95f || phase > 5 || phase < -5)
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalD,
-                        displayValue, "°", TestStatus.Error, "=")
+                        displayValue, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.ReferenceSignalOutOfRange);
                 return;
             }
@@ -126,7 +127,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
         // Reads the float at offset 64 of SEDiagStruct2. It passes only when its magnitude is at
         // most 0.01, so the limit itself passes.
-        [Test("MFC_58", TestLevel.Mandatory)]
+        [Test("MFC_58", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDriveCurrentDC(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -135,7 +136,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (!transactionResult.IsSuccess || !transactionResult.GetFloat(64, out var iDrive))
             {
                 result.AddSubResult(converter.Environment.Translations.DriveCurrentDC,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
@@ -143,7 +144,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (iDrive > 0.01f || iDrive < -0.01f)
             {
                 result.AddSubResult(converter.Environment.Translations.DriveCurrentDC,
-                        iDrive, "A", TestStatus.Error, "=")
+                        iDrive, "A", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.DriveCurrentDCOutOfRange);
                 return;
             }
@@ -153,7 +154,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
         }
 
         // The DC part of reference C must lie within ±0.05, and the bounds pass.
-        [Test("MFC_59", TestLevel.Mandatory)]
+        [Test("MFC_59", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckRefCVoltageDC(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -162,14 +163,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (!success)
             {
                 result.AddSubResult(converter.Environment.Translations.RefCVoltageDC,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
             if (uRefCDc > 0.05f || uRefCDc < -0.05f)
             {
                 result.AddSubResult(converter.Environment.Translations.RefCVoltageDC,
-                        uRefCDc, "V", TestStatus.Error, "=")
+                        uRefCDc, "V", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.RefCVoltageDCOutOfRange);
                 return;
             }
@@ -179,7 +180,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
         }
 
         // Same check as for reference C, applied to reference D's DC value.
-        [Test("MFC_60", TestLevel.Mandatory)]
+        [Test("MFC_60", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckRefDVoltageDC(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -188,14 +189,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (!success)
             {
                 result.AddSubResult(converter.Environment.Translations.RefDVoltageDC,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
             if (uRefDDc > 0.05f || uRefDDc < -0.05f)
             {
                 result.AddSubResult(converter.Environment.Translations.RefDVoltageDC,
-                        uRefDDc, "V", TestStatus.Error, "=")
+                        uRefDDc, "V", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.RefDVoltageDCOutOfRange);
                 return;
             }
@@ -206,7 +207,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
         // The reference resistor reading must lie between 0.9 and 1.1. It is displayed with five
         // decimals and no unit.
-        [Test("MFC_61", TestLevel.Mandatory)]
+        [Test("MFC_61", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task CheckDiagRefResistor(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -215,14 +216,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (!success)
             {
                 result.AddSubResult(converter.Environment.Translations.DiagRefResistor,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
             if (resistorValue > 1.1f || resistorValue < 0.9f)
             {
                 result.AddSubResult(converter.Environment.Translations.DiagRefResistor,
-                        resistorValue.ToString("F5"), "", TestStatus.Error, "=")
+                        resistorValue.ToString("F5"), "", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.DiagRefResistorOutOfRange);
                 return;
             }
@@ -233,7 +234,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
 
         // Channel A's reference is read only while test mode is on. Every path after a successful
         // switch-on switches test mode off again, including the communication-error path.
-        [Test("MFC_26", TestLevel.Mandatory)]
+        [Test("MFC_26", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task ChannelAReferenceSignal(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -252,7 +253,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 !transactionResult.GetFloat(4, out var uRefAI))
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalA,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 await SwitchChannelTestMode(converter, deviceCommunicator, false, converter.Environment.Translations.ReferenceSignalA, result);
                 return;
             }
@@ -265,7 +266,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (amplitude > 1.05f || amplitude < 0.95f)
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalA,
-                        displayValue, "°", TestStatus.Error, "=")
+                        displayValue, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.ReferenceSignalOutOfRange);
             }
             else
@@ -280,7 +281,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
         }
 
         // Same sequence as channel A, but it reads the B pair at offsets 8 and 12 of ADCChannels.
-        [Test("MFC_27", TestLevel.Mandatory)]
+        [Test("MFC_27", TestLevel.Level2)]
         [CGxFC("^CG43.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public async Task ChannelBReferenceSignal(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -297,7 +298,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 !transactionResult.GetFloat(12, out var uRefBI))
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalB,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 await SwitchChannelTestMode(converter, deviceCommunicator, false, converter.Environment.Translations.ReferenceSignalB, result);
                 return;
             }
@@ -308,7 +309,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (amplitude > 1.05f || amplitude < 0.95f)
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalB,
-                        displayValue, "°", TestStatus.Error, "=")
+                        displayValue, "°", TestStatus.Failed, "=")
                     .AddRequiredAction(converter.Environment.Translations.ReferenceSignalOutOfRange);
             }
             else
@@ -337,7 +338,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 {
                     result.AddSubResult(channelText,
                         converter.Environment.Translations.ReferenceSignalTestNotSupportedOverBLE,
-                        TestStatus.NotTestable);
+                        TestStatus.Skipped);
                     return false;
                 }
             }
@@ -352,7 +353,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 }
 
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignals,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 
                 // Switching on can fail after some writes have already landed, so the off sequence
                 // runs anyway to undo whatever was set. Its own result is ignored because the
@@ -365,7 +366,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             if (!isOff)
             {
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignals,
-                    converter.Environment.Translations.CommunicationError, TestStatus.Error);
+                    converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return false;
             }
 
@@ -395,7 +396,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             // The broadcast and the 5 s wait always happen, even after a failed write. Every
             // switch therefore costs at least 5 s, and a channel test costs about 10 s with both
             // switches.
-            await deviceCommunicator.Broadcast(new GdcBroadcastRequest(BroadcastMessageType.Broadcast));
+            await deviceCommunicator.Broadcast(new GdcBroadcastRequest(BroadcastMessageType.Warmstart));
 
             await Task.Delay(5000);
 
@@ -420,7 +421,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
                 resetSuccess = await deviceCommunicator.WriteUInt8(converter.GainCheckMode, isInCheckMode);
             }
 
-            await deviceCommunicator.Broadcast(new GdcBroadcastRequest(BroadcastMessageType.Broadcast));
+            await deviceCommunicator.Broadcast(new GdcBroadcastRequest(BroadcastMessageType.Warmstart));
             await Task.Delay(5000);
 
             return resetSuccess;

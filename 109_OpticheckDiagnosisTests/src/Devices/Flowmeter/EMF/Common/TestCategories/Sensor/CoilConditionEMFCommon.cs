@@ -53,14 +53,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
                 // and fails there.
                 if (coilResistance > CoilMaxResistance)
                 {
-                    result.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, CoilMaxResistance, Ohm, TestStatus.Fail, ">")
+                    result.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, CoilMaxResistance, Ohm, TestStatus.Failed, ">")
                         .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_SENSOR_OR_COIL_CONNECTIONS_REQUIRED_RESISTANCE_OUT_OF_RANGE);
                 }
                 else if (coilResistance < CoilMinResistance || float.IsNaN(coilResistance))
                 {
                     // Both failing branches request the same sensor or coil connection repair;
                     // only the shown value and comparison sign differ.
-                    result.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, coilResistance, Ohm, TestStatus.Fail, "=")
+                    result.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, coilResistance, Ohm, TestStatus.Failed, "=")
                         .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_SENSOR_OR_COIL_CONNECTIONS_REQUIRED_RESISTANCE_OUT_OF_RANGE);
                 }
                 else
@@ -74,7 +74,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
             {
                 // Reports the failed live value read without a number, so a communication fault is
                 // never shown as an out of range resistance.
-                result.AddSubResult(converter.Environment.Translations.READ_LIVE_VALUE_COIL_RESISTANCE, TestStatus.Fail)
+                result.AddSubResult(converter.Environment.Translations.READ_LIVE_VALUE_COIL_RESISTANCE, TestStatus.Failed)
                     .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_CONVERTER_REQUIRED_WAS_NOT_ABLE_TO_READ_COIL_RESISTANCE);
             }
         }

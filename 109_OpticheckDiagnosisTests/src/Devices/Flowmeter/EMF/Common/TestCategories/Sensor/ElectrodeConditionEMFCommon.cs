@@ -69,7 +69,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
                 {
                     // Reports the measured value, not the limit, and asks for sensor or electrode
                     // connection repair.
-                    result.AddSubResult(converter.Environment.Translations.ELECTRODE_VOLTAGE_TERMINAL_2, electrodeVoltage, Volt, TestStatus.Fail, "=")
+                    result.AddSubResult(converter.Environment.Translations.ELECTRODE_VOLTAGE_TERMINAL_2, electrodeVoltage, Volt, TestStatus.Failed, "=")
                         .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_SENSOR_OR_ELECTRODE_CONNECTIONS_REQUIRED_VOLTAGE_OUT_OF_RANGE);
                 }
                 else
@@ -83,7 +83,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
             {
                 // A failed read asks for converter repair, separating communication faults from
                 // electrode faults.
-                result.AddSubResult(converter.Environment.Translations.READ_LIVE_VALUE_ELECTRODE_2_VOLTAGE, TestStatus.Fail)
+                result.AddSubResult(converter.Environment.Translations.READ_LIVE_VALUE_ELECTRODE_2_VOLTAGE, TestStatus.Failed)
                     .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_CONVERTER_REQUIRED_WAS_NOT_ABLE_TO_READ_ELECTRODE_VOLTAGE_AT_TERMINAL_2);
             }
 
@@ -99,7 +99,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
                 {
                     // Same sensor or electrode repair action as terminal 2; the entry name tells
                     // the terminals apart.
-                    result.AddSubResult(converter.Environment.Translations.ELECTRODE_VOLTAGE_TERMINAL_3, electrodeVoltage, Volt, TestStatus.Fail, "=")
+                    result.AddSubResult(converter.Environment.Translations.ELECTRODE_VOLTAGE_TERMINAL_3, electrodeVoltage, Volt, TestStatus.Failed, "=")
                         .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_SENSOR_OR_ELECTRODE_CONNECTIONS_REQUIRED_VOLTAGE_OUT_OF_RANGE);
                 }
                 else
@@ -111,7 +111,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
             else
             {
                 // Terminal 3 has its own read failure entry and its own converter repair action.
-                result.AddSubResult(converter.Environment.Translations.READ_LIVE_VALUE_ELECTRODE_3_VOLTAGE, TestStatus.Fail)
+                result.AddSubResult(converter.Environment.Translations.READ_LIVE_VALUE_ELECTRODE_3_VOLTAGE, TestStatus.Failed)
                     .AddRequiredAction(converter.Environment.Translations.REPAIR_OF_CONVERTER_REQUIRED_WAS_NOT_ABLE_TO_READ_ELECTRODE_VOLTAGE_AT_TERMINAL_3);
             }
         }

@@ -25,7 +25,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
         /// <param name="deviceCommunicator">The device communicator.</param>
         /// <param name="result">The result collector.</param>
         /// <returns>A task view.</returns>
-        [Test("IFC_SelftestSignalPath", TestLevel.FULL_DIAGNOSIS)]
+        [Test("IFC_SelftestSignalPath", TestLevel.Level2)]
         [CGxFC("^CG11.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public virtual Task CheckBuiltInDiagnosis(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)

@@ -22,7 +22,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC050.TestCategories.S
         /// <param name="deviceCommunicator">The device communicator.</param>
         /// <param name="result">The result collector.</param>
         /// <returns>A task view.</returns>
-        [Test("IFC_02_03", TestLevel.CHECK_CONNECTION, IsAdditional = true, IsAdditionalSelectionReversed = true, NameKey = ElectrodeConditionKey, SkippedEntryKey = ElectrodeConditionSkippedEntryKey, SkippedDetaisKey = ElectrodeConditionSkippedDetaisKey)]
+        [Test("IFC_02_03", TestLevel.Level2, IsAdditional = true, IsAdditionalSelectionReversed = true, NameKey = ElectrodeConditionKey, SkippedEntryKey = ElectrodeConditionSkippedEntryKey, SkippedDetaisKey = ElectrodeConditionSkippedDetaisKey)]
         [CGxFC("^CG11.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public override Task CheckElectrode2Voltages(ConverterEMF converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)

@@ -22,7 +22,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC050.TestCategories.S
         /// <param name="deviceCommunicator">The device communicator.</param>
         /// <param name="result">The result collector.</param>
         /// <returns>A task view.</returns>
-        [Test("IFC_SelftestSignalPath", TestLevel.FULL_DIAGNOSIS)]
+        [Test("IFC_SelftestSignalPath", TestLevel.Level2)]
         [CGxFC("^CG11.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public override Task CheckBuiltInDiagnosis(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)

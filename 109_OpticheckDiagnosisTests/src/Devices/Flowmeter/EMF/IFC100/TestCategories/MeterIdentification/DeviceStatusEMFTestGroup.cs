@@ -22,7 +22,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC100.TestCategories.M
         /// <param name="deviceCommunicator">The device communicator.</param>
         /// <param name="result">The result collector.</param>
         /// <returns>A task view.</returns>
-        [Test(nameof(CheckDeviceStatus), TestLevel.FULL_DIAGNOSIS)]
+        [Test(nameof(CheckDeviceStatus), TestLevel.Level2)]
         [CGxFC("^CG10.{6}$")]
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public override Task CheckDeviceStatus(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)

@@ -1,10 +1,7 @@
-using HMI.Base.Device;
 using OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.IO;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC300;
-using OpticheckDiagnosis.Tests.Interfaces;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
-using OpticheckDiagnosis.TestFramework.CommonValues;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.IO
 {
@@ -19,7 +16,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.I
             "CheckTerminalsForOpenCircuitB",
             "CheckTerminalsForOpenCircuitC",
         })]
-    [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
+    [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
     internal class AnalogDigitalIOEMFTestGroup : AnalogDigitalIOEMFComon
     {
     }

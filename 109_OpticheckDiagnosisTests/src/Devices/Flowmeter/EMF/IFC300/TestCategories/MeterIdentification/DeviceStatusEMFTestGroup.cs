@@ -4,7 +4,6 @@ using OpticheckDiagnosis.Tests.Flowmeter;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC300;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
-using OpticheckDiagnosis.TestFramework.CommonValues;
 using OpticheckDiagnosis.TestFramework.Communication;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.MeterIdentification
@@ -14,7 +13,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.M
     /// comes from the base.
     /// </summary>
     [TestGroup(NameKey = "CheckDeviceStatus", CategoryNameKey = "MeterIdentification", Index = 1, TestRun = new[] { "CheckConverterTemperature", "CheckDeviceStatus"})]
-    [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
+    [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
     internal class DeviceStatusEMFTestGroup : DeviceStatusEMFCommon
     {
         /// <summary>
@@ -24,9 +23,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.M
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test("CheckDeviceStatus", TestLevel.Optional)]
-        [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new[] { TestManager.cVFSelectorExpression })]
+        [Test("CheckDeviceStatus", TestLevel.Level2)]
+        [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
+        [ERAttribute(new[] { ERAttribute.ER_Any })]
         public override Task CheckDeviceStatus(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Delegates unchanged to the common device status check.

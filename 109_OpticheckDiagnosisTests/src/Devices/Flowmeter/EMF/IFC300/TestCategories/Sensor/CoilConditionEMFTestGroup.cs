@@ -2,10 +2,8 @@ using System.Threading.Tasks;
 using OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.Sensor;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC300;
-using OpticheckDiagnosis.Tests.Interfaces;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
-using OpticheckDiagnosis.TestFramework.CommonValues;
 using OpticheckDiagnosis.TestFramework.Communication;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.Sensor
@@ -15,7 +13,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.S
     /// and selectors.
     /// </summary>
     [TestGroup(NameKey = "CoilCondition", CategoryNameKey = "Sensor", Index = 0, TestRun = new[] { "IFC_01" })]
-    [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
+    [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
     internal class CoilConditionEMFTestGroup : CoilConditionEMFCommon
     {
         /// <summary>
@@ -25,9 +23,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test("IFC_01", TestLevel.Normal)]
-        [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new[] { TestManager.cVFSelectorExpression })]
+        [Test("IFC_01", TestLevel.Level2)]
+        [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
+        [ERAttribute(new[] { ERAttribute.ER_Any })]
         public override Task CheckCoilResistance(ConverterEMF converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Delegates unchanged; the attributes on this override decide when the base check

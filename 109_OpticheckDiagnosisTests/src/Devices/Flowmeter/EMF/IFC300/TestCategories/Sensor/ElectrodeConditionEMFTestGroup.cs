@@ -2,10 +2,8 @@ using System.Threading.Tasks;
 using OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.Sensor;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC300;
-using OpticheckDiagnosis.Tests.Interfaces;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
-using OpticheckDiagnosis.TestFramework.CommonValues;
 using OpticheckDiagnosis.TestFramework.Communication;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.Sensor
@@ -15,7 +13,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.S
     /// pipe, so it is skipped with the given entry when the pipe is empty.
     /// </summary>
     [TestGroup(NameKey = "ElectrodeCondition", CategoryNameKey = "Sensor", Index = 0, TestRun = new[] { "IFC_02_03" })]
-    [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
+    [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
     internal class ElectrodeConditionEMFTestGroup : ElectrodeConditionEMFCommon
     {
         /// <summary>
@@ -25,11 +23,11 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test("IFC_02_03", TestLevel.Normal, IsAdditional = true, IsAdditionalSelectionReversed = true, 
+        [Test("IFC_02_03", TestLevel.Level2, IsAdditional = true, IsAdditionalSelectionReversed = true, 
             NameKey = "EmptyPipe", SkippedEntryKey = "ELECTRODE_VOLTAGES",
              SkippedDetaisKey = "CHECK_OF_ELECTRODE_VOLTAGES_SKIPPED_BECAUSE_OF_EMPTY_PIPE")]
-        [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new[] { TestManager.cVFSelectorExpression })]
+        [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
+        [ERAttribute(new[] { ERAttribute.ER_Any })]
         public override Task CheckElectrode2Voltages(ConverterEMF converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Delegates unchanged to the common electrode voltage check.

@@ -4,7 +4,6 @@ using OpticheckDiagnosis.Tests.Flowmeter;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC300;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
-using OpticheckDiagnosis.TestFramework.CommonValues;
 using OpticheckDiagnosis.TestFramework.Communication;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.SensorElectronics
@@ -13,7 +12,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.S
     /// Self-test group for IFC300; the test is bound to the EmMeter level.
     /// </summary>
     [TestGroup(NameKey = "SELFTEST_SENSOR_ELECTRONICS", CategoryNameKey = "SensorElectronics", Index = 0, TestRun = new[] { "IFC_SelftestSignalPath" })]
-    [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
+    [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
     internal class SelftestSignalPathEMFTestGroup : SelftestSignalPathEMFCommon
     {
         /// <summary>
@@ -23,9 +22,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC300.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test("IFC_SelftestSignalPath", TestLevel.EmMeter)]
-        [CGxFCAttribute(new[] { IFC300TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new[] { TestManager.cVFSelectorExpression })]
+        [Test("IFC_SelftestSignalPath", TestLevel.Level2)]
+        [CGxFCAttribute(new[] { ConverterIFC300.CG30 })]
+        [ERAttribute(new[] { ERAttribute.ER_Any })]
         public override Task CheckBuiltInDiagnosis(ConverterFlowmeter converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Delegates unchanged to the common built-in diagnosis check.

@@ -1,14 +1,11 @@
-using HMI.Base.Device;
 using LogLibrary;
 using OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.SensorElectronics;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
-using OpticheckDiagnosis.TestFramework.DeviceParameters;
 using System;
 using System.Threading.Tasks;
-using TextResources.StringResources;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.IO
 {
@@ -16,9 +13,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.I
     ///   testgroup for checking the electornics temperature of an IFC400-based device
     /// </summary>
     [TestGroup(NameKey = ElectronicsTemperatureIOTestGroup.ElectronicsTemperatureGroupKey,
-        CategoryNameKey = TestManager.cINPUT_OUTPUT_TEST_GROUP_CATEGORY_KEY, Index = 1,
-        TestRun = new string[] { TestManager.cTestCase08SILIOTemperature })]
-    [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
+        CategoryNameKey = Infrastructure.Converter.IOCatKey, Index = 1,
+        TestRun = new string[] { TestsIFC400.IFC_08 })]
+    [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
     class ElectronicsTemperatureIOTestGroup
     {
         #region Constants
@@ -36,9 +33,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.I
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test(TestManager.cTestCase08SILIOTemperature, TestLevel.Optional)]
-        [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new string[] { TestManager.cVFSelectorExpression })]
+        [Test(TestsIFC400.IFC_08, TestLevel.Level2)]
+        [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
+        [ERAttribute(new string[] { ERAttribute.ER_Any })]
         public async Task CheckSILIOTemperature(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // Without SIL I/O the test returns without any sub-result, so nothing appears in the
@@ -53,7 +50,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.I
 
             if (!resultData.IsSuccess)
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_SIL_IO_TEMPERATURE, converter.Environment.Translations.CommunicationError, TestStatus.INTERNAL_ERROR);
+                result.AddSubResult(converter.Environment.Translations.CHECK_SIL_IO_TEMPERATURE, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
             }
             else
             {
@@ -61,13 +58,13 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.I
                 // once-only flag on the converter still holds.
                 if ((resultData.Data[1] & ConverterIFC400.BIT2Mask) == ConverterIFC400.BIT2Mask)
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SIL_IO_TEMPERATURE, TestStatus.INTERNAL_ERROR).AddRequiredAction(converter.Environment.Translations.SIL_IO_TEMPERATURE_OUT_OF_RANGE);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SIL_IO_TEMPERATURE, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.SIL_IO_TEMPERATURE_OUT_OF_RANGE);
                     //Do the same backplanefan checks as done in Electronics temperature checks
                     await new ElectronicsTemperatureSETestGroup().CheckBackplaneFan(converter, deviceCommunicator, result);
                 }
                 else
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SIL_IO_TEMPERATURE, TestStatus.PASSED);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SIL_IO_TEMPERATURE, TestStatus.Passed);
                 }
             }
         }

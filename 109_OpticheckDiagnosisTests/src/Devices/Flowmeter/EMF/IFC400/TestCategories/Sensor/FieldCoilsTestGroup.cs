@@ -16,7 +16,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 	{
 		public const string FieldCoilsGroupKey = "FieldCoils";
 
-		[Test("IFC_14", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_14", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckCoilConnection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -25,7 +25,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!coilLongStatusResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_CONNECTION, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_CONNECTION, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -35,7 +35,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (coilConnectionFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_CONNECTION, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_CONNECTION, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SENSOR_COIL_CONNECTION_FAIL);
 
 				// Both circuit checks run even if the first one fails, so a short circuit and an
@@ -52,11 +52,11 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_CONNECTION, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_CONNECTION, TestStatus.Passed);
 			}
 		}
 
-		[Test("IFC_24", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_24", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task<bool> CheckCoilShortCircuit(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -74,17 +74,17 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			// If the resistance read fails, the fault still yields false but no entry or action is
 			// added.
-			if (coilResistanceReadResult.success)
+			if (coilResistanceReadResult.Item1)
 			{
 				result
-					.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, coilResistanceReadResult.value, "Ω", style: "=")
+					.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, coilResistanceReadResult.Item2, "Ω", @operator: "=")
 					.AddRequiredAction(converter.Environment.Translations.CoilShortCircuitDetected);
 			}
 
 			return false;
 		}
 
-		[Test("IFC_25", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_25", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task<bool> CheckCoilOpenCircuit(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -99,17 +99,17 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			var coilResistanceReadResult = await deviceCommunicator.ReadFloat(converter.CoilResistance);
 
-			if (coilResistanceReadResult.success)
+			if (coilResistanceReadResult.Item1)
 			{
 				result
-					.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, coilResistanceReadResult.value, "Ω", style: "=")
+					.AddSubResult(converter.Environment.Translations.COIL_RESISTANCE, coilResistanceReadResult.Item2, "Ω", @operator: "=")
 					.AddRequiredAction(converter.Environment.Translations.CoilOpenCircuitDetected);
 			}
 
 			return false;
 		}
 
-		[Test("IFC_26", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_26", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckTerminal9Connection(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -118,7 +118,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			// The check applies only when the coil midpoint value is 3. Any other value, or a
 			// failed read, ends the check silently.
-			if (!coilMidpointReadResult.success || coilMidpointReadResult.value != 3)
+			if (!coilMidpointReadResult.Item1 || coilMidpointReadResult.Item2 != 3)
 			{
 				return;
 			}
@@ -135,9 +135,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			var voltageAtTerminal9ReadResult = await deviceCommunicator.ReadFloat(converter.VoltageAtTerminal9);
 
-			if (voltageAtTerminal9ReadResult.success)
+			if (voltageAtTerminal9ReadResult.Item1)
 			{
-				result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal9, voltageAtTerminal9ReadResult.value, "V", style: "=");
+				result.AddSubResult(converter.Environment.Translations.VoltageAtTerminal9, voltageAtTerminal9ReadResult.Item2, "V", @operator: "=");
 			}
 
 			// The action is added even when the voltage read failed, because the status bit alone
@@ -145,7 +145,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 			result.AddRequiredAction(converter.Environment.Translations.Terminal9ConnectionMissing);
 		}
 
-		[Test("IFC_15", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_15", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckCoilSymmetry(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -154,7 +154,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			// Symmetry is evaluated only when the coil midpoint value is 3. Otherwise no result at
 			// all is recorded, not even Pass.
-			if (!coilMidpointReadResult.success || coilMidpointReadResult.value != 3)
+			if (!coilMidpointReadResult.Item1 || coilMidpointReadResult.Item2 != 3)
 			{
 				return;
 			}
@@ -163,7 +163,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!statusLongResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_SYMMETRY, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_SYMMETRY, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -172,16 +172,16 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (isCoilSymmetricalFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_SYMMETRY, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_SYMMETRY, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SENSOR_COIL_NOT_SYMMETRICAL);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_SYMMETRY, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_SYMMETRY, TestStatus.Passed);
 			}
 		}
 
-		[Test("IFC_16", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_16", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckCoilTemperature(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -190,7 +190,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!statusLongResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_TEMPERATURE, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_TEMPERATURE, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -200,16 +200,16 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (isTemperatureOutOfRangeFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_TEMPERATURE, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_TEMPERATURE, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SENSOR_COIL_TEMPERATURE_OUT_OF_RANGE);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_TEMPERATURE, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_TEMPERATURE, TestStatus.Passed);
 			}
 		}
 
-		[Test("IFC_17", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_17", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckSensorLinearity(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -218,7 +218,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!electrodeLongStatusResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_LINEARITY, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_LINEARITY, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -228,12 +228,12 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (isSensorLinearityFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_LINEARITY, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_LINEARITY, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SENSOR_LINEARITY_FAIL);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_LINEARITY, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_LINEARITY, TestStatus.Passed);
 			}
 		}
 	}

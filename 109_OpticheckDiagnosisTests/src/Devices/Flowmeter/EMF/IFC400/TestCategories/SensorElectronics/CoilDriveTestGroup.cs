@@ -12,7 +12,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 	{
 		public const string CoilDriveGroupKey = "CoilDrive";
 
-		[Test("IFC_09", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_09", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckCoilDriveCircuit(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -21,7 +21,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!coilLongStatusResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CIRCUIT, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CIRCUIT, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -31,16 +31,16 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (coilCircuitFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CIRCUIT, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CIRCUIT, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SE_COIL_CIRCUIT_FAIL);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CIRCUIT, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CIRCUIT, TestStatus.Passed);
 			}
 		}
 
-		[Test("IFC_10", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_10", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckCoilDriveCPU(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -49,7 +49,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!coilLongStatusResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CPU, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CPU, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -58,16 +58,16 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (coilMicrocontrollerFail) 
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CPU, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CPU, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SE_COIL_MCU_FAIL);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CPU, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_COIL_DRIVE_CPU, TestStatus.Passed);
 			}
 		}
 
-		[Test("IFC_11", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_11", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckFieldCurrent(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -76,7 +76,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!coilLongStatusResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -88,17 +88,17 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 			// precedence and the unstable-current action is not reported.
 			if (excitationFrequencyFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SE_FIELD_FREQUENCY_TO_HIGH);
 			}
 			else if (coilCurrentFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SE_FIELD_CURRENT_UNSTABLE);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_FIELD_CURRENT, TestStatus.Passed);
 			}
 		}
 	}

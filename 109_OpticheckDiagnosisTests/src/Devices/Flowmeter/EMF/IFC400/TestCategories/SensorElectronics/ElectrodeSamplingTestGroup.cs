@@ -12,7 +12,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 	{
 		public const string ElectrodeSamplingGroupKey = "ElectrodeSampling";
 
-		[Test("IFC_12", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_12", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckElectrodeSamplingCircuit(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -21,7 +21,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!electrodeLongStatusResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CIRCUIT, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CIRCUIT, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -30,16 +30,16 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (isElectrodeCircuitFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CIRCUIT, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CIRCUIT, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SE_ELECTRODE_CIRCUIT_FAIL);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CIRCUIT, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CIRCUIT, TestStatus.Passed);
 			}
 		}
 
-		[Test("IFC_13", level: TestLevel.NivelInspectorPorValidar)]
+		[Test("IFC_13", testLevel: TestLevel.Level2)]
 		[CGxFC("^CG40.{6}$")]
 		[ER("^ER\\d+\\.\\d+\\.\\d+\\w\\s*(\\d*|\\(\\d{1,2}-\\d{1,2}\\))$")]
 		public async Task CheckElectrodeSamplingCPU(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
@@ -48,7 +48,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (!electrodeLongStatusResult.IsSuccess)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CPU, converter.Environment.Translations.CommunicationError, TestStatus.Error);
+				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CPU, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
 				return;
 			}
 
@@ -57,12 +57,12 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
 			if (isElectronicsFail)
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CPU, TestStatus.Error)
+				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CPU, TestStatus.Failed)
 					.AddRequiredAction(converter.Environment.Translations.SE_ELECTRODE_MCU_FAIL);
 			}
 			else
 			{
-				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CPU, TestStatus.Pass);
+				result.AddSubResult(converter.Environment.Translations.CHECK_ELECTRODE_SAMPLING_CPU, TestStatus.Passed);
 			}
 		}
 	}

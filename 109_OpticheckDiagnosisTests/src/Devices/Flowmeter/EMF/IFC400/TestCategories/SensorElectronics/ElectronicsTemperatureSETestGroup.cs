@@ -1,5 +1,4 @@
 using HMI.Base.Communication;
-using HMI.Base.Device;
 using LogLibrary;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400;
 using OpticheckDiagnosis.TestFramework;
@@ -7,7 +6,6 @@ using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
 using System;
 using System.Threading.Tasks;
-using TextResources.StringResources;
 
 namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.SensorElectronics
 {
@@ -15,9 +13,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
     ///   testgroup for checking the electornics temperature of an IFC400-based device
     /// </summary>
     [TestGroup(NameKey = ElectronicsTemperatureSETestGroup.ElectronicsTemperatureGroupKey,
-        CategoryNameKey = TestManager.cSENSOR_ELECTRONICS_TEST_GROUP_CATEGORY_KEY, Index = 1,
-        TestRun = new string[] { TestManager.cTestCase06SensorElectronicsLimits, TestManager.cTestCase07SensorElectronicsTemperatureHistory })]
-    [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
+        CategoryNameKey = Infrastructure.Converter.SensorElectronicsCatKey, Index = 1,
+        TestRun = new string[] { TestsIFC400.IFC_06, TestsIFC400.IFC_07 })]
+    [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
     class ElectronicsTemperatureSETestGroup
     {
         #region Constants
@@ -35,9 +33,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test(TestManager.cTestCase06SensorElectronicsLimits, TestLevel.Optional)]
-        [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new string[] { TestManager.cVFSelectorExpression })]
+        [Test(TestsIFC400.IFC_06, TestLevel.Level2)]
+        [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
+        [ERAttribute(new string[] { ERAttribute.ER_Any })]
         public async Task CheckSensorElectronicsTemperature(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
            // Both the current-temperature and the history check read the same coil status object;
@@ -47,7 +45,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
            // sub-result instead of a silent gap.
            if (!resultData.IsSuccess)
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE, converter.Environment.Translations.CommunicationError, TestStatus.INTERNAL_ERROR);
+                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
             }
             else
             {
@@ -57,14 +55,14 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
                 {
                     // The sub-result is added before the fan check, so a blocked-fan action
                     // appears after the temperature action in the report.
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE, TestStatus.INTERNAL_ERROR).AddRequiredAction(converter.Environment.Translations.SE_TEMPERATURE_OUT_OF_RANGE);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.SE_TEMPERATURE_OUT_OF_RANGE);
                     // The fan check runs only when the temperature is out of range, as a likely
                     // cause; with a normal temperature the fan is never read here.
                     await CheckBackplaneFan(converter, deviceCommunicator, result);
                 }
                 else
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE, TestStatus.PASSED);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE, TestStatus.Passed);
                 }
             }
             
@@ -77,15 +75,15 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test(TestManager.cTestCase07SensorElectronicsTemperatureHistory, TestLevel.Optional)]
-        [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new string[] { TestManager.cVFSelectorExpression })]
+        [Test(TestsIFC400.IFC_07, TestLevel.Level2)]
+        [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
+        [ERAttribute(new string[] { ERAttribute.ER_Any })]
         public async Task CheckSensorElectronicsTemperatureHistory(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             var resultData = await deviceCommunicator.ReadDeviceObject(converter.CoilLongStatus);
             if (!resultData.IsSuccess)
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE_HISTORY, converter.Environment.Translations.CommunicationError, TestStatus.INTERNAL_ERROR);
+                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE_HISTORY, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
             }
             else
             {
@@ -93,11 +91,11 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
                 // fail while the current-temperature test passes.
                 if ((resultData.Data[2] & ConverterIFC400.BIT6Mask) == ConverterIFC400.BIT6Mask)
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE_HISTORY, TestStatus.INTERNAL_ERROR).AddRequiredAction(converter.Environment.Translations.SE_OVER_TEMPERATURE_HAPPENED);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE_HISTORY, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.SE_OVER_TEMPERATURE_HAPPENED);
                 }
                 else
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE_HISTORY, TestStatus.PASSED);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE_HISTORY, TestStatus.Passed);
                 }
             }
 
@@ -110,9 +108,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test(TestManager.cTestCase33BackplaneFan, TestLevel.Optional)]
-        [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new string[] { TestManager.cVFSelectorExpression })]
+        [Test(TestsIFC400.IFC_33, TestLevel.Level2)]
+        [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
+        [ERAttribute(new string[] { ERAttribute.ER_Any })]
         public async Task CheckBackplaneFan(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // The flag lives on the converter, so across both temperature tests and the I/O

@@ -1,9 +1,7 @@
-using HMI.Base.Device;
 using OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosis.TestFramework.Attributes;
 using OpticheckDiagnosis.TestFramework.Communication;
-using OpticheckDiagnosis.TestFramework.DeviceParameters;
 using System;
 using System.Threading.Tasks;
 
@@ -13,9 +11,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
     ///   testgroup for checking the electornics status of an IFC400-based device
     /// </summary>
     [TestGroup(NameKey = OverallSensorElectronicsTestGroup.OverallSensorElectronicsGroupKey,
-        CategoryNameKey = TestManager.cSENSOR_ELECTRONICS_TEST_GROUP_CATEGORY_KEY, Index = 1,
-        TestRun = new string[] { TestManager.cTestCase04SensorElectronicsData, TestManager.cTestCase05SensorElectronicsCalibration })]
-    [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
+        CategoryNameKey = Infrastructure.Converter.SensorElectronicsCatKey, Index = 1,
+        TestRun = new string[] { TestsIFC400.IFC_04, TestsIFC400.IFC_05 })]
+    [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
     class OverallSensorElectronicsTestGroup
     {
         #region Constants
@@ -35,9 +33,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test(TestManager.cTestCase04SensorElectronicsData, TestLevel.Optional)]
-        [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new string[] { TestManager.cVFSelectorExpression })]
+        [Test(TestsIFC400.IFC_04, TestLevel.Level2)]
+        [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
+        [ERAttribute(new string[] { ERAttribute.ER_Any })]
         
         public async Task CheckSensorElectronicsData(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
@@ -48,7 +46,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
 
             if (!resultData.IsSuccess)
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, converter.Environment.Translations.CommunicationError, TestStatus.INTERNAL_ERROR);
+                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
             }
             else
             {
@@ -57,15 +55,15 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
                 // configuration action is reported, never the SIL one.
                 if ((resultData.Data[1] & ConverterIFC400.BIT3Mask) == ConverterIFC400.BIT3Mask)
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, TestStatus.INTERNAL_ERROR).AddRequiredAction(converter.Environment.Translations.SE_CONFIGURATION_FAIL);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.SE_CONFIGURATION_FAIL);
                 }
                 else if ((resultData.Data[2] & ConverterIFC400.BIT5Mask) == ConverterIFC400.BIT5Mask)
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, TestStatus.INTERNAL_ERROR).AddRequiredAction(converter.Environment.Translations.SE_SIL_CONFIGURATION_FAIL);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.SE_SIL_CONFIGURATION_FAIL);
                 }
                 else
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, TestStatus.PASSED);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_DATA, TestStatus.Passed);
                 }
             }
         }
@@ -77,9 +75,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
         /// <param name="deviceCommunicator">reference to the GDC communicator object</param>
         /// <param name="result">test result communicator</param>
         /// <returns>asynchronous task</returns>
-        [Test(TestManager.cTestCase05SensorElectronicsCalibration, TestLevel.Optional)]
-        [CGxFCAttribute(new string[] { IFC400TestManager.cIFCStandardGroupSelectorRegEx })]
-        [ERAttribute(new string[] { TestManager.cVFSelectorExpression })]
+        [Test(TestsIFC400.IFC_05, TestLevel.Level2)]
+        [CGxFCAttribute(new string[] { ConverterIFC400.CG40 })]
+        [ERAttribute(new string[] { ERAttribute.ER_Any })]
         public async Task CheckSensorElectronicsCalibration(ConverterIFC400 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             // 16 Bits with electrode status data are read
@@ -88,7 +86,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
             // A failed read yields a communication error sub-result rather than a pass.
             if (!resultData.IsSuccess)
             {
-                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_CALIBRATION, converter.Environment.Translations.CommunicationError, TestStatus.INTERNAL_ERROR);
+                result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_CALIBRATION, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
             }
             else
             {
@@ -96,11 +94,11 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.IFC400.TestCategories.S
                 // status, not the coil status.
                 if ((resultData.Data[1] & ConverterIFC400.BIT6Mask) == ConverterIFC400.BIT6Mask)
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_CALIBRATION, TestStatus.INTERNAL_ERROR).AddRequiredAction(converter.Environment.Translations.SE_CALIBRATION_OUT_OF_RANGE);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_CALIBRATION, TestStatus.Failed).AddRequiredAction(converter.Environment.Translations.SE_CALIBRATION_OUT_OF_RANGE);
                 }
                 else
                 {
-                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_CALIBRATION, TestStatus.PASSED);
+                    result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_CALIBRATION, TestStatus.Passed);
                 }
             }
         }

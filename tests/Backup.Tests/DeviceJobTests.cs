@@ -1,0 +1,180 @@
+using System.Reflection;
+using CommunityToolkit.Mvvm.Input;
+using DeviceModel.ParameterModel.ScalarParameter;
+using FactoryDefaults.Service.Contract.HMI;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels;
+using HMI.Controls.Mobile.Controls.Popup.Views;
+using HMI.Controls.Mobile.Services;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
+using OpticheckMobile.UI.Pages;
+using OpticheckMobile.UI.Pages.Devices;
+using OpticheckMobile.Views;
+using Start.Tests;
+
+namespace Backup.Tests;
+
+// The phone's share sheet: it keeps what it was asked to share.
+sealed class ShareSheet : IShare
+{
+    public static readonly List<string> Shared = new();
+    public Task RequestAsync(ShareTextRequest request) { Shared.Add(request.Text); return Task.CompletedTask; }
+    public Task RequestAsync(ShareFileRequest request) { Shared.Add(request.File.FullPath); return Task.CompletedTask; }
+    public Task RequestAsync(ShareMultipleFilesRequest request) { Shared.AddRange(request.Files.Select(f => f.FullPath)); return Task.CompletedTask; }
+}
+
+// Snapshot, report and factory defaults, each opened from the side menu of the connected demo radar.
+public class DeviceJobTests : Phone
+{
+    static DeviceJobTests()
+    {
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new("en-US");
+        typeof(Share).GetMethod("SetDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new ShareSheet() });
+    }
+
+    // The window's handler: no platform view, only a context with an animation manager (the toolbar's
+    // progress bar animates).
+    public DeviceJobTests() => Do(() => Window.Handler = new HostHandler(new MauiContext(new Microsoft.Extensions.DependencyInjection.ServiceCollection()
+        .AddSingleton<Microsoft.Maui.Animations.IAnimationManager>(new Microsoft.Maui.Animations.AnimationManager(new Microsoft.Maui.Animations.Ticker())).BuildServiceProvider())));
+
+    sealed class HostHandler(IMauiContext context) : IElementHandler
+    {
+        public object PlatformView => null;
+        public IElement VirtualView { get; private set; }
+        public IMauiContext MauiContext { get; private set; } = context;
+        public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+        public void SetVirtualView(IElement view) => VirtualView = view;
+        public void UpdateValue(string property) { }
+        public void Invoke(string command, object args = null) { }
+        public void DisconnectHandler() { }
+    }
+
+    // Demo mode on, the demo radar connected with its password, its main page shown, then the side menu's
+    // item opened: the view model of the plug-in's page (of the plug-in's namespace).
+    object Open(string item, string plugin)
+    {
+        var list = Accept();
+        Run(list, "ToggleDemoModeCommand");
+        Until(() => Shown is SimplePopup);
+        Tap(PopupResult.Yes);
+        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
+        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
+        Until(() => Shown is DeviceConnectionPage);
+        Set(Shown.BindingContext, "Password", "1234");
+        Tap(PopupResult.Yes);
+        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
+        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals(item)), 30);
+        Until(() => Content() != null || Resolve<DeviceModel.IDataManager>().GetModelItem(DeviceModel.GenericDeviceModel.ItemClassification.MAIN_PLUGIN) == null);
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(item)));
+        Until(() => Content()?.GetType().Namespace.StartsWith(plugin) == true);
+        return Content();
+    }
+
+    // The view model of the shown plug-in page's content, once it is there.
+    static object Content() => Top is PluginPage page ? (Get(page.BindingContext, "PluginContent") as View)?.BindingContext as HMI.Controls.Mobile.Navigation.MobileViewModel : null;
+
+    // The command run until it is done.
+    static void RunToEnd(object o, string command, int seconds = 30)
+    {
+        Run(o, command);
+        Until(() => !((IAsyncRelayCommand)Get(o, command)).IsRunning, seconds);
+    }
+
+    IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
+
+    // The snapshot names six providers by their service's id; the event log's can't be built here (011's
+    // texts class takes its table from hidden strings), so the snapshot is refused and nothing is saved.
+    [Fact]
+    public void Snapshot_Taken_IsRefusedWithoutItsEventLogProvider()
+    {
+        var snapshot = Open("Device snapshot", "DeviceSnapshot.UI.Mobile");
+        ShareSheet.Shared.Clear();
+        RunToEnd(snapshot, "CreateSnapshotCommand", 60);
+
+        Assert.False(Directory.Exists(Path.Combine(DataFolder, "Exports", "Snapshot_Exports")));
+        Assert.Empty(ShareSheet.Shared);
+    }
+
+    // Without the QA key (DeviceSnapshotService.Resources.ValKey.key is not in the build) no key file can lift
+    // the encryption: an empty folder and a folder with a key file both keep it on.
+    [Fact]
+    public void SnapshotEncryption_StaysOnWhateverKeyFileLies()
+    {
+        var folder = Directory.CreateTempSubdirectory("qa-key").FullName;
+        try
+        {
+            var validator = new DeviceSnapshotService.QAKeyValidator(folder, Fake<LogLibrary.ILogger>.Of());
+            Assert.True(validator.CheckForDecryptFile());
+            using (var rsa = System.Security.Cryptography.RSA.Create(2048)) File.WriteAllText(Path.Combine(folder, "qa.key"), rsa.ToXmlString(true));
+            Assert.True(validator.CheckForDecryptFile());
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    // Creating the report fails here: its header's device meta info can't be read (044's lookups are not in
+    // the sources), and past that its HTML is built from hidden strings (133). No file joins the reports.
+    [Fact]
+    public void Report_Created_Fails_AndListsNoFile()
+    {
+        var report = Open("Device report", "DeviceReport.UI.Mobile");
+        var create = Get(report, "Create");
+        RunToEnd(create, "CreateReportCommand");
+
+        Assert.Empty(List(Get(report, "Reports"), "Items"));
+        Assert.False(Directory.Exists(Path.Combine(DataFolder, "Exports", "Device_Report")));
+    }
+
+    // Confirmed: the reset is requested (44004 = 35), the status polled until the device reports success,
+    // and the parameters are read back with the device's new values.
+    [Fact]
+    public void FactoryDefaults_Confirmed_ResetsTheDeviceAndReadsItBack()
+    {
+        var page = Open("Factory defaults", "FactoryDefaults.UI.Mobile");
+        Until(() => !(bool)Get(page, "IsReadOnlyMode"));
+        var before = Answers.ToDictionary(a => a.Key, a => a.Value);
+        try
+        {
+            Answers["50027.0"] = new byte[] { 0x00, 0x10 };
+            Run(page, "RestoreCommand");
+            Until(() => Shown?.BindingContext is PopupViewModel popup && popup.DialogTitle == "Restore factory defaults");
+            Tap(PopupResult.Yes);
+            Until(() => !((IAsyncRelayCommand)Get(page, "RestoreCommand")).IsRunning, 30);
+
+            Assert.Equal(new byte[] { 35 }, Answers["44004.0"]);
+            Assert.Equal(16, Resolve<DeviceModel.IDataManager>().GetModelItem<Parameter<int>>("Par_50027_NumberIntPoints").Value);
+        }
+        finally
+        {
+            foreach (var answer in before) Answers[answer.Key] = answer.Value;
+        }
+    }
+
+    // Cancelled: nothing is written to the device.
+    [Fact]
+    public void FactoryDefaults_Cancelled_LeavesTheDevice()
+    {
+        var page = Open("Factory defaults", "FactoryDefaults.UI.Mobile");
+        Until(() => !(bool)Get(page, "IsReadOnlyMode"));
+        var request = Answers["44004.0"];
+        Run(page, "RestoreCommand");
+        Until(() => Shown?.BindingContext is PopupViewModel popup && popup.DialogTitle == "Restore factory defaults");
+        Tap(PopupResult.No);
+        Until(() => !((IAsyncRelayCommand)Get(page, "RestoreCommand")).IsRunning);
+        Assert.Same(request, Answers["44004.0"]);
+    }
+
+    // The radar's operation status as the reset reads it: 1 is done, 13 to 18 failed, anything else keeps it waiting.
+    [Fact]
+    public void OperationStatus_DoneFailedOrWaiting()
+    {
+        var contract = (IFactoryDefaultServiceContract)Activator.CreateInstance(Type.GetType("GALRADEX.ER1_0_0.FactoryDefaultsService, HMIContracts"),
+            new HMI.Core.IArgument[0], null, null, 0);
+        Assert.Equal(FactoryDefaultsOperationStatus.Succeeded, contract.MapOperationStatus(1));
+        Assert.All(Enumerable.Range(13, 6), v => Assert.Equal(FactoryDefaultsOperationStatus.Failed, contract.MapOperationStatus(v)));
+        Assert.All(new[] { 0 }.Concat(Enumerable.Range(2, 11)), v => Assert.Equal(FactoryDefaultsOperationStatus.InProgress, contract.MapOperationStatus(v)));
+    }
+}

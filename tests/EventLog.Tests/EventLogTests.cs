@@ -1,0 +1,93 @@
+using EventLog.UI.Mobile.Internationalization;
+using EventLog.UI.Mobile.ViewModels;
+using HMI.Runtime.Mobile.Services;
+using Level.EventLog.Service.Operations;
+using TextResources.ResourceManager;
+
+namespace EventLog.Tests
+{
+    public class EventLogTests
+    {
+        private class NoResources : IResourceResolverService
+        {
+            public Task<Stream> GetResourceStream(string resourceName, Theme? theme = null) => Task.FromResult<Stream>(null);
+        }
+
+        private static readonly EventLogUIMobileTexts Texts = new EventLogUIMobileTexts(new TextResourceManager("eng", null));
+
+        private static EntryViewModel Entry(string name, string details, string start, long startTicks, long endTicks) =>
+            new EntryViewModel(Texts, new NoResources())
+            {
+                EventName = name, EventDetails = details, StartTimeString = start, EndTimeString = "", StartTicks = startTicks, EndTicks = endTicks
+            };
+
+        private static readonly EntryViewModel[] Log =
+        {
+            Entry("Power on", "Device restarted", "2026-03-01T08:00:00", 1, 5),
+            Entry("Signal lost", null, "2026-03-02T09:30:00", 2, 3),
+            Entry("Empty tank", "Level below 0 %", "2026-03-03T10:15:00", 3, 4),
+        };
+
+        // The view model's filter (EventLogFilter) is internal to the plug-in.
+        private static readonly Type FilterType = typeof(EntryViewModel).Assembly.GetType("EventLog.UI.Mobile.ViewModels.EventLogFilter");
+
+        private static object Filter(string text = "", string sortBy = "StartTimeDesc")
+        {
+            var filter = Activator.CreateInstance(FilterType, Texts, new NoResources());
+            Set(filter, "FilteredText", text);
+            Set(filter, "SortBy", Enum.Parse(FilterType.GetNestedType("SortMode"), sortBy));
+            return filter;
+        }
+
+        private static void Set(object filter, string name, object value) => FilterType.GetProperty(name).SetValue(filter, value);
+
+        private static bool TextFilterActive(object filter) => (bool)FilterType.GetProperty("IsTextFilterActive").GetValue(filter);
+
+        private static string[] Names(object filter) =>
+            ((IEnumerable<EntryViewModel>)FilterType.GetMethod("ApplyFilter").Invoke(filter, new object[] { Log })).Select(e => e.EventName).ToArray();
+
+        [Theory]
+        [InlineData(0x4000_0154L, EventType.Start, 5, 5)]   // type 1, text code 5, category 5
+        [InlineData(0x8000_0154L, EventType.End, 5, 5)]     // type 2, same event
+        [InlineData(0x0000_FFC8L, EventType.Single, 1023, 2)] // all ten text-code bits, category 2
+        public void ARecordCodeGivesItsTypeTextCodeAndCategory(long code, EventType type, long textCode, long category)
+        {
+            var record = new LogData(7, code, DateTime.Now, "");
+
+            Assert.Equal(type, record.GetEventType());
+            Assert.Equal(textCode, record.GetTextCodeId());
+            Assert.Equal(category, record.GetStatusCategory());
+        }
+
+        [Theory]
+        [InlineData("SIGNAL", "Signal lost")]       // name, any case
+        [InlineData("restarted", "Power on")]      // details
+        [InlineData("2026-03-03", "Empty tank")]   // start time
+        public void TheTextFilterMatchesNameDetailsOrTime(string text, string expected)
+        {
+            var filter = Filter(text);
+
+            Assert.True(TextFilterActive(filter));
+            Assert.Equal(new[] { expected }, Names(filter));
+        }
+
+        [Fact]
+        public void ATextThatMatchesNothingLeavesTheListEmptyAndResetShowsAllAgain()
+        {
+            var filter = Filter("overfill");
+            Assert.Empty(Names(filter));
+
+            FilterType.GetMethod("Reset").Invoke(filter, new object[] { true });
+
+            Assert.False(TextFilterActive(filter));
+            Assert.Equal(3, Names(filter).Length);
+        }
+
+        [Fact]
+        public void EntriesAreListedNewestFirstByStartOrByEnd()
+        {
+            Assert.Equal(new[] { "Empty tank", "Signal lost", "Power on" }, Names(Filter(sortBy: "StartTimeDesc")));
+            Assert.Equal(new[] { "Power on", "Empty tank", "Signal lost" }, Names(Filter(sortBy: "EndTimeDesc")));
+        }
+    }
+}

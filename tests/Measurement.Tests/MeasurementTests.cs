@@ -1,0 +1,252 @@
+using HMI.Controls.Mobile.Controls.Popup.ViewModels;
+using HMI.Controls.Mobile.Controls.Popup.Views;
+using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
+using HMI.Controls.Mobile.Services;
+using HMI.Core.ChartData;
+using HMI.Core.Services;
+using HMI.Core.Services.Measurements;
+using MeasurementValuesService.Contract.ServiceModel;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui;
+using OpticheckMobile.UI.Pages.Devices;
+using Spectrum.Service.API;
+using Start.Tests;
+
+namespace Measurement.Tests;
+
+public class MeasurementTests : Phone, IDisposable
+{
+    // As the phone host: the window's handler holds a context with the animation manager a progress
+    // bar's ProgressTo looks up (the plug-ins animate it while their service talks to the device).
+    public MeasurementTests() => Do(() => Window.Handler = new HostHandler(new MauiContext(new ServiceCollection()
+        .AddSingleton<Microsoft.Maui.Animations.IAnimationManager>(new Microsoft.Maui.Animations.AnimationManager(new Microsoft.Maui.Animations.Ticker()))
+        .BuildServiceProvider())));
+
+    // Disconnected at the end, so this app's services stop reading the demo device before the next test's.
+    public new void Dispose()
+    {
+        Run(((FlyoutPage)Window.Page).Flyout.BindingContext, "DisconnectCommand");
+        Until(() => Top is DeviceListPage || Shown is SimplePopup, 30);
+        if (Shown is SimplePopup)
+            Tap(PopupResult.Yes);
+        Until(() => Top is DeviceListPage && Shown is null, 30);
+        base.Dispose();
+    }
+
+    sealed class HostHandler(IMauiContext context) : IElementHandler
+    {
+        public object PlatformView => null;
+        public IElement VirtualView { get; private set; }
+        public IMauiContext MauiContext { get; private set; } = context;
+        public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+        public void SetVirtualView(IElement view) => VirtualView = view;
+        public void UpdateValue(string property) { }
+        public void Invoke(string command, object args = null) { }
+        public void DisconnectHandler() { }
+    }
+
+    // Demo mode on, the demo radar connected with its password, then the side menu's row opened: the
+    // plug-in's first view model.
+    object Open(string row)
+    {
+        var list = Accept();
+        Run(list, "ToggleDemoModeCommand");
+        Until(() => Shown is SimplePopup);
+        Tap(PopupResult.Yes);
+        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
+        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
+        Until(() => Shown is DeviceConnectionPage);
+        Set(Shown.BindingContext, "Password", "1234");
+        Tap(PopupResult.Yes);
+        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
+        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals(row)), 30);
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(row)));
+        Until(() => Content != null, 30);
+        return Content;
+    }
+
+    // The view model of the plug-in's view on top.
+    static object Content => Top.BindingContext?.GetType().Name == "PluginPageViewModel"
+        ? (Get(Top.BindingContext, "PluginContent") as View)?.BindingContext : null;
+
+    static object Item(object feed, string name) => List(feed, "Items").Single(i => Get(i, "Name").Equals(name));
+
+    T Service<T>() where T : class, IService
+    {
+        using var reference = Resolve<IServiceManager>().Get<T>(out var service);
+        return service;
+    }
+
+    // The plug-in's live feed once the radar's readings are in.
+    object LiveFeed(object main)
+    {
+        var live = Get(main, "LiveFeed");
+        Until(() => List(live, "Items").Count == 7, 30);
+        return live;
+    }
+
+    // Opened: the radar's readings under their headers, each in its unit, then the spectrum entry; the
+    // level moves from one poll to the next.
+    [Fact]
+    public void LiveValues_InTheirUnits_ChangeBetweenPolls()
+    {
+        var live = LiveFeed(Open("Measurement values"));
+        Assert.Equal(new[] { "Measurements Electronics temperature °C", "Measurements Distance m", "Measurements Level m", "Measurements Reflection %",
+            "Diagnostic Current output mA", "Diagnostic Current output percent %", "Spectrum Spectrums" },
+            List(live, "Items").Select(i => $"{Get(i, "Header")} {Get(i, "Name")} {i.GetType().GetProperty("Unit")?.GetValue(i)}".TrimEnd()));
+        var level = Item(live, "Level");
+        var first = (double)Get(level, "Value");
+        Assert.InRange(first, 7.1, 7.9);
+        Until(() => (double)Get(level, "Value") != first, 30);
+        Assert.InRange((double)Get(level, "Value"), 7.1, 7.9);
+    }
+
+    // The level tapped: its trend; the chart button steps to the bar, then the gauge, each showing the
+    // level in metres, and back to the trend.
+    [Fact]
+    public void Level_ShownAsTrendBarAndGauge()
+    {
+        var live = LiveFeed(Open("Measurement values"));
+        Run(live, "SelectMeasurementCommand", Item(live, "Level"));
+        Until(() => Content?.GetType().Name == "LiveVisualizationViewModel");
+        var view = Content;
+        string Icon() => ((FileImageSource)Get(Get(Get(view, "ToolbarConfig"), "ThirdItem"), "Icon")).File;
+        Assert.Equal(("Trend", "trend"), (Get(view, "SelectedChartType").ToString(), Icon()));
+        foreach (var (chart, icon, index) in new[] { ("Bar", "bars", 1), ("Gauge", "gauge", 2) })
+        {
+            Run(view, "ToggleChartCommand");
+            Assert.Equal((chart, icon), (Get(view, "SelectedChartType").ToString(), Icon()));
+            var shown = Get(List(view, "Charts")[index], "Measurement");
+            Assert.Equal(("Level", "m"), (Get(shown, "Name"), Get(shown, "Unit")));
+            Assert.InRange((double)Get(shown, "Value"), 7.1, 7.9);
+        }
+        Run(view, "ToggleChartCommand");
+        Assert.Equal("Trend", Get(view, "SelectedChartType").ToString());
+    }
+
+    // Each reading's quality from its status word (the level usable, the reflection only conditionally,
+    // with its icon); the toolbar's legend lists the statuses the radar knows. The rule: both process
+    // bits usable, the out-of-specification bit over them, no bit not usable.
+    [Fact]
+    public void Quality_OfEachValue_AndTheLegend()
+    {
+        var main = Open("Measurement values");
+        var live = LiveFeed(main);
+        Assert.Equal("Usable", ((TextResources.ITextResource)Get(Get(Item(live, "Level"), "QualityStatus"), "Name")).Value);
+        var reflection = Get(Item(live, "Reflection"), "QualityStatus");
+        Assert.Equal("Conditionally usable", ((TextResources.ITextResource)Get(reflection, "Name")).Value);
+        Assert.NotNull(Get(reflection, "Icon"));
+
+        Run(main, "ShowQualityStatusInfoCommand");
+        Until(() => Shown is PickerPopup);
+        Assert.Equal(new[] { "Not usable", "Conditionally usable", "Non-process value", "Out of specification" }, Options.Select(o => o.Text));
+        Tap(PopupResult.Yes);
+
+        var statuses = Service<IMeasurementValuesService>().SupportedQualityStatuses;
+        Assert.Equal(new[] { "usable", "conditionally_usable", "non_process_value", "outOfSpecification", "not_usable", statuses.NotAvailable.Id },
+            new object[] { 192, 64, 128, 32768 | 192, 0, null }.Select(v => statuses.GetQualityStatus(v).Id));
+    }
+
+    // The spectrum plug-in: the corrected, empty and raw curves, the corrected one shown; the echo
+    // peaks at 5 m; the raw curve switched on and the corrected one off from their cards.
+    [Fact]
+    public void Spectrum_EchoCurve_AndItsCurvesToggled()
+    {
+        var view = Open("Spectrum");
+        Until(() => List(view, "Togglers").Count == 3, 30);
+        var chart = (OxyPlot.PlotModel)Get(view, "ChartModel");
+        OxyPlot.Series.Series Curve(string id) => chart.Series.Single(s => ((HMI.Controls.Mobile.Components.ChartData.SeriesInfo)s.Tag).Id == id);
+        Assert.Equal(new[] { "CorrectedSpectrum True", "EmptySpectrum False", "RawSpectrum False" },
+            List(view, "Togglers").Select(t => $"{Get(t, "SeriesId")} {Curve((string)Get(t, "SeriesId")).IsVisible}"));
+        var points = ((OxyPlot.Series.DataPointSeries)Curve("CorrectedSpectrum")).Points;
+        Assert.Equal(256, points.Count);
+        Assert.Equal(5.0, points.MaxBy(p => p.Y).X, 2);
+
+        foreach (var id in new[] { "RawSpectrum", "CorrectedSpectrum" })
+        {
+            var toggler = List(view, "Togglers").Single(t => Get(t, "SeriesId").Equals(id));
+            Set(toggler, "IsToggled", !(bool)Get(toggler, "IsToggled"));
+            Run(view, "ToggleSpectrumCommand", toggler);
+        }
+        Assert.Equal((true, false), (Curve("RawSpectrum").IsVisible, Curve("CorrectedSpectrum").IsVisible));
+    }
+
+    // The spectrum's decoding: the blocks joined, the message cut to its size, its points in dB over
+    // 50 mm steps; a device that answers the first block's index again fails the read.
+    [Fact]
+    public void SpectrumDecoding_PointsInDecibels_AndARepeatedBlockFails()
+    {
+        Open("Measurement values");
+        var spectrum = Service<ISpectrumService>();
+        var read = spectrum.ReadSpectrums().Result;
+        Assert.True(read.IsSuccess);
+        var points = read.ExtendedStatus.Series["CorrectedSpectrum"].DataPoints.Cast<Level.Spectrum.Model.SpectrumPoint>().ToList();
+        Assert.Equal((256, 0.05), (points.Count, points[1].Distance));
+        Assert.Equal(100, points.MaxBy(p => p.Amplitude).Index);
+        Assert.InRange(points[100].Amplitude, 95.7, 95.8);
+
+        var device = Resolve<Demo.Devices.IDevices>().DemoDevices.First().RequestResponses;
+        var blocks = device["10640.0"];
+        device["10640.0"] = request => new byte[] { 0, 0 };
+        try
+        {
+            Assert.False(spectrum.ReadSpectrums().Result.IsSuccess);
+        }
+        finally
+        {
+            device["10640.0"] = blocks;
+        }
+    }
+
+    // A recording started from the toolbar, kept for a few polls and stopped there: its row in the
+    // recordings tab. The import/export service's block stays out of it: that service builds its
+    // summary through the hidden string lookup.
+    object Record(object main, IMeasurementValuesService service)
+    {
+        service.Recorder.InitializeRecordingBlockProviders(((IList<IRecordingBlockProvider>)service.GetType().GetProperty("RecordingBlockProviders").GetValue(service))
+            .Where(p => p.GetType().Name != "ImportExportService").ToList());
+        Run(main, "ToggleRecorderCommand");
+        Until(() => service.Recorder.IsRecording);
+        Until(() => TimeSpan.Parse((string)Get(Get(Get(main, "ToolbarConfig"), "OptionsItem"), "Label")) >= TimeSpan.FromSeconds(7), 20);
+        Run(main, "ToggleRecorderCommand");
+        Until(() => Shown?.BindingContext is PopupViewModel);
+        Tap(PopupResult.Yes);
+        var recordings = Get(main, "RecsFeed");
+        Until(() => List(recordings, "Items").Count == 1, 30);
+        return List(recordings, "Items").Single();
+    }
+
+    // The recording's file read back holds the values and the spectrum of each poll (the spectrum
+    // saved and reopened).
+    [Fact]
+    public void Recording_FileRoundTrip_KeepsValuesAndSpectrum()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var file = (IRecording)Get(Record(main, service), "Recording");
+
+        var read = service.RecordingLoader.LoadRecording(file.FilePath, true);
+        Assert.True(read.Measurements.Count >= 2);
+        Assert.All(read.Measurements.Values, values => Assert.InRange(values.Single(m => m.Id == "Level").RecordedValue, 7.1, 7.9));
+        var charts = read.AllDataByTime.Values.First(d => d.Item2 != null).Item2;
+        var provider = service.ChartDataProviders.Single();
+        var spectrum = read.GetChartData(charts, 1, (id, version, data) => provider.DeserializeChartData(data, version))["Spectrum"];
+        Assert.Equal(256, spectrum.Series["CorrectedSpectrum"].DataPoints.Count);
+    }
+
+    // The recordings tab lists the recording; played back, its page shows the recorded values.
+    [Fact]
+    public void Recordings_Listed_AndOnePlayedBack()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var item = Record(main, Service<IMeasurementValuesService>());
+        Assert.Matches(@"^Recording_\d{8}-\d{6}\.rec$", (string)Get(Get(item, "Recording"), "FileName"));
+
+        Run(Get(main, "RecsFeed"), "StartPlaybackCommand", item);
+        Until(() => Content?.GetType().Name == "PlaybackViewModel");
+        var played = List(Get(Content, "PlayFeed"), "Items");
+        Assert.Contains(played, i => Get(i, "Name").Equals("Level") && (double)Get(i, "Value") is >= 7.1 and <= 7.9);
+    }
+}
