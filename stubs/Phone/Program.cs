@@ -6,7 +6,8 @@
 // screen and finger: after each change it prints the page on top, and it reads typed lines:
 //   <text>         tap the row, button, switch or entry showing that text
 //   type <text>    type into the focused entry (and press enter)
-//   back           the phone's back button
+//   back           the phone's back button (also closes the file picker without a file)
+//   pick <name>    in the file picker, take that file of the data folder's Exports
 //   quit           end (so does the end of the input)
 //   (empty line)   wait a moment and look again
 // The data folder is the first argument, else ~/.local/share/OpticheckLevelMobile.
@@ -183,7 +184,11 @@ namespace Phone
 
         static void Act(string line)
         {
-            if (line.Equals("back", StringComparison.OrdinalIgnoreCase))
+            if (PhoneFilePicker.Pending != null && (line.Equals("back", StringComparison.OrdinalIgnoreCase) || line.StartsWith("pick ", StringComparison.OrdinalIgnoreCase)))
+            {
+                PhoneFilePicker.Choose(line.Length > 5 ? line.Substring(5) : null);
+            }
+            else if (line.Equals("back", StringComparison.OrdinalIgnoreCase))
             {
                 Back();
             }
@@ -228,6 +233,7 @@ namespace Phone
             Hook(typeof(Preferences), "SetDefault", new PhonePreferences(Path.Combine(dataFolder, "preferences.json")));
             Hook(typeof(SecureStorage), "SetDefault", new PhoneSecureStorage(new PhonePreferences(Path.Combine(dataFolder, "secure.json"))));
             Hook(typeof(AppInfo), "SetCurrent", new PhoneAppInfo());
+            Hook(typeof(FilePicker), "SetDefault", new PhoneFilePicker(Path.Combine(dataFolder, "Exports")));
             Hook(typeof(FileSystem), "SetCurrent", new PhoneFileSystem(dataFolder));
             Hook(typeof(Share), "SetDefault", new PhoneShare());
         }
@@ -1040,6 +1046,51 @@ namespace Phone
         public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
 
         public void ShowSettingsUI() => Console.WriteLine("(the phone's settings for this app would open)");
+    }
+
+    /// <summary>
+    /// The phone's file picker shows the files of the data folder's Exports (where the app saves its
+    /// files) and waits for "pick name" or back.
+    /// </summary>
+    sealed class PhoneFilePicker : IFilePicker
+    {
+        readonly string folder;
+
+        public PhoneFilePicker(string folder) => this.folder = folder;
+
+        public static TaskCompletionSource<FileResult> Pending;
+        static string[] files;
+
+        public Task<FileResult> PickAsync(PickOptions options = null)
+        {
+            files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*", SearchOption.AllDirectories) : new string[0];
+            Console.WriteLine("==== file picker ====");
+            foreach (var file in files)
+            {
+                Console.WriteLine("- " + Path.GetRelativePath(folder, file));
+            }
+            Pending = new TaskCompletionSource<FileResult>();
+            return Pending.Task;
+        }
+
+        public async Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null)
+        {
+            var file = await PickAsync(options);
+            return file == null ? Enumerable.Empty<FileResult>() : new[] { file };
+        }
+
+        public static void Choose(string name)
+        {
+            string path = name == null ? null : files.FirstOrDefault(f => f.EndsWith(name.Trim(), StringComparison.Ordinal));
+            if (name != null && path == null)
+            {
+                Console.WriteLine("(no such file)");
+                return;
+            }
+            var pending = Pending;
+            Pending = null;
+            pending.SetResult(path == null ? null : new FileResult(path));
+        }
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Views;
+using CommunityToolkit.Mvvm.Input;
 using HMI.Controls.Mobile.Controls.Content.ViewModels;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Layouts;
@@ -228,6 +229,12 @@ public partial class CSVImportExportView : CommunityToolkit.Maui.Views.Popup
         border.Content = layout;
         Content = border;
     }
+
+    [RelayCommand]
+    private Task Export() => CloseAsync(CSVImportExportViewModel.ImportExportAction.Export);
+
+    [RelayCommand]
+    private Task Import() => CloseAsync(CSVImportExportViewModel.ImportExportAction.Import);
 
     private object LoadColumnSeparatorTemplate() => CreateSeparatorItemView();
 
