@@ -1,16 +1,29 @@
+using System.Globalization;
+using System.Text;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Controls.Popup.Views;
 using HMI.Controls.Mobile.Services;
+using Level.ConversionTable;
+using Level.ConversionTable.Model;
+using Level.ConversionTable.Model.Validators;
+using Microsoft.Maui;
 using OpticheckMobile.UI.Pages;
 using OpticheckMobile.UI.Pages.Devices;
 using Start.Tests;
-using System.Globalization;
+using TextResources.ResourceManager;
 
 namespace Wizards.Tests;
 
-public class WizardTests : Phone
+// An English phone: the device's value lists are read in the phone's language.
+public abstract class EnglishPhone : Phone
 {
+    static EnglishPhone()
+    {
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+    }
+
     // Demo mode on, the demo radar tapped and its password given: the device's main menu in the side menu.
-    object Connect()
+    protected object Connect()
     {
         var list = Accept();
         Run(list, "ToggleDemoModeCommand");
@@ -27,7 +40,7 @@ public class WizardTests : Phone
     }
 
     // The side menu's plug-in row tapped: the view model of the plug-in's view.
-    object Open(string text)
+    protected object Open(string text)
     {
         var menu = Connect();
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(text)));
@@ -35,19 +48,273 @@ public class WizardTests : Phone
         return ((View)Get(Top.BindingContext, "PluginContent")).BindingContext;
     }
 
-    [Fact]
-    public void Debug()
+    // A level wizard opened: its first page shown.
+    protected object Wizard(string text)
     {
-        CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
-        Connect();
-        var manager = Resolve<HMI.Core.Services.IServiceManager>();
-        var table = manager.Get<LevelBasicWizardsServices.Contracts.ConversionTable.ServiceModel.IConversionTableService>().Service;
-        Task<HMI.Core.Utils.OperationResult> t = null;
-        Do(() => t = table.WriteConversionUnit(43));
-        Until(() => t.IsCompleted, 20);
-        Console.WriteLine("unit " + t.Result.Status);
-        Do(() => t = table.WriteConversionTableType(LevelBasicWizardsServices.Contracts.ConversionTable.ConversionTableType.Volume));
-        Until(() => t.IsCompleted, 20);
-        Console.WriteLine("type " + t.Result.Status);
+        var wizard = Open(text);
+        Until(() => Get(wizard, "CurrentPage") != null, 30);
+        return wizard;
+    }
+
+    protected static object Page(object wizard) => Get(wizard, "CurrentPage");
+
+    // The wizard's next page shown (the one of that view model type).
+    protected static object Next(object wizard, string page)
+    {
+        Run(wizard, "NextPageCommand");
+        Until(() => Page(wizard).GetType().Name == page && Shown is null || Shown?.BindingContext.GetType().Name == "ConversionOptionsPopupViewModel");
+        return Page(wizard);
+    }
+
+    // One of a selection page's items tapped.
+    protected static void Select(object page, string items, string text, string command = "SelectItemCommand") =>
+        Run(page, command, List(page, items).Single(i => Get(i, "ItemName").Equals(text)));
+
+    // The page's parameter edited through its popup: the text typed and OK tapped.
+    protected static void Edit(object page, string parameter, string text, string command = "EditParameterCommand")
+    {
+        Run(page, command, Get(page, parameter));
+        Until(() => Shown?.BindingContext is MultiInputPopupViewModel);
+        var tree = ((IVisualTreeElement)Shown).GetVisualTreeDescendants();
+        Type(tree.OfType<Entry>().Single(), text);
+        Do(tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes)).SendClicked);
+        Until(() => Shown is null && Get(Get(page, parameter), "Value").ToString() == text);
+    }
+
+    // Text typed into an entry as the phone does: focused, typed, enter pressed, left.
+    protected static void Type(Entry entry, string text) => Do(() =>
+    {
+        ((IView)entry).IsFocused = true;
+        entry.Text = text;
+        entry.SendCompleted();
+        ((IView)entry).IsFocused = false;
+    });
+
+    protected byte[] Stored(string key) => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses[key];
+}
+
+public class QuickSetupTests : EnglishPhone
+{
+    // Liquid in a process tank with a predefined tank shape: the wizard reaches its summary through the
+    // tank shape, the table it makes and the output scale, and its write leaves the choices and the table
+    // in the device, starts the device's quick setup (operation 19) and marks the data complete.
+    [Fact]
+    public void QuickSetup_MediumToSummary_IsWrittenToTheDevice()
+    {
+        var answers = Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
+        var before = answers.ToDictionary(a => a.Key, a => a.Value);
+        try
+        {
+            var wizard = Wizard("Quick setup");
+            Select(Page(wizard), "MediumTypes", "Liquid");
+            Select(Next(wizard, "ApplicationTypeViewModel"), "ApplicationTypes", "Process tank");
+            Next(wizard, "AdjustmentsViewModel");
+            Until(() => Shown?.BindingContext.GetType().Name == "ConversionOptionsPopupViewModel");
+            Select(Shown.BindingContext, "IsConversionWantedItems", "Conversion", "SelectIsConversionWantedCommand");
+            Select(Shown.BindingContext, "ConversionOptionsItems", "Predefined tank shape", "SelectConversionOptionCommand");
+            Tap(PopupResult.Yes);
+            Until(() => Shown is null);
+            Next(wizard, "TankShapeViewModel");
+            Next(wizard, "CustomFormulaViewModel");
+            var table = Next(wizard, "ConversionTableViewModel");
+            Assert.Equal(48, List(table, "ConversionData").Count);
+            Next(wizard, "EditOutputScaleViewModel");
+            Next(wizard, "SummaryViewModel");
+
+            Run(Top.BindingContext, "WriteDataToDeviceCommand");
+            Until(() => Stored("60039.0").Last() == 1, 60);
+            Assert.Equal(new byte[] { 2 }, Stored("35004.0"));
+            Assert.Equal(19, Stored("44004.0").Last());
+            Assert.Equal(new byte[] { 0, 1 }, Stored("35000.0"));
+            Assert.Equal(48, Stored("50606.0").Last());
+            Assert.NotEqual(new byte[4], Stored("51004.0"));
+        }
+        finally
+        {
+            foreach (var answer in before) answers[answer.Key] = answer.Value;
+        }
+    }
+}
+
+public class ConversionTableTests : EnglishPhone
+{
+    // A table made from a custom formula (Q = 2 h^1.5 up to the 12 m measuring range), a point moved out
+    // of order refused until it is put back, then the output scale's 100 % value changed: the summary
+    // shows the table's last volume and the new scale.
+    [Fact]
+    public void ConversionTable_CustomFormulaTable_OutOfOrderPointRefused_OutputScaleEdited()
+    {
+        var wizard = Wizard("Conversion table");
+        Select(Next(wizard, "EditUnitsViewModel"), "ConversionOptions", "Custom formula", "SelectConversionOptionCommand");
+        Next(wizard, "ReadOnlyUnitsViewModel");
+        Next(wizard, "TankShapeViewModel");
+        var formula = Next(wizard, "CustomFormulaViewModel");
+        Edit(formula, "Factor", "2");
+        Edit(formula, "Exposant", "1.5");
+
+        var table = Next(wizard, "ConversionTableViewModel");
+        var rows = List(table, "ConversionData");
+        Assert.Equal(48, rows.Count);
+        Assert.Equal(83.14, (double)Get(rows.Last(), "SecondValue"), 2);
+
+        EditRow(rows[3], "0.1");
+        Until(() => (bool)Get(wizard, "HasErrors"));
+        Assert.False(((System.Windows.Input.ICommand)Get(wizard, "NextPageCommand")).CanExecute(null));
+        EditRow(rows[3], "0.8");
+        Until(() => !(bool)Get(wizard, "HasErrors"));
+
+        var scale = Next(wizard, "EditOutputScaleViewModel");
+        Edit(scale, "Conversion100Percent", "80", "EditParaemterCommand");
+        var summary = Next(wizard, "SummaryViewModel");
+        var items = List(summary, "Parameters").ToDictionary(i => (string)Get(i, "Label"), i => (string)Get(i, "DisplayValue"));
+        Assert.Equal("83.14", items["Volume calculated"]);
+        Assert.Equal("80.00", items["Volume at 100%"]);
+    }
+
+    // The table's row edited in its popup: the level typed and saved.
+    static void EditRow(object row, string level)
+    {
+        var table = ((IVisualTreeElement)Top).GetVisualTreeDescendants().OfType<HMI.Controls.Mobile.Controls.Content.Views.Table.TableView>().Single();
+        Run(table, "EditRowCommand", row);
+        Until(() => Shown is HMI.Controls.Mobile.Controls.Content.Views.Table.RowPopupView);
+        var tree = ((IVisualTreeElement)Shown).GetVisualTreeDescendants();
+        Type(tree.OfType<Entry>().First(), level);
+        Do(tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes)).SendClicked);
+        Until(() => Shown is null);
+    }
+
+    // The table's options, Export: the points in a CSV file of the phone's Exports folder, which the
+    // import reads back.
+    [Fact]
+    public void ConversionTable_CsvExport_IsReadBackByTheImport()
+    {
+        var wizard = Wizard("Conversion table");
+        Select(Page(wizard), "ConversionTableModes", "Edit the table");
+        Next(wizard, "EditUnitsViewModel");
+        Next(wizard, "ReadOnlyUnitsViewModel");
+        Next(wizard, "TankShapeViewModel");
+        Next(wizard, "CustomFormulaViewModel");
+        var table = Next(wizard, "ConversionTableViewModel");
+        Until(() => List(table, "ConversionData").Count == 6);
+
+        Run(table, "OptionsCommand");
+        Until(() => Shown is HMI.Controls.Mobile.Controls.Content.Views.CSVImportExportView);
+        Run(Shown, "ExportCommand");
+        var folder = Path.Combine(DataFolder, "Exports", "ConversionTables");
+        Until(() => Directory.Exists(folder) && Directory.GetFiles(folder).Any());
+
+        using var file = File.OpenRead(Directory.GetFiles(folder).Single());
+        var points = new CSVConversionDataSerializer(',', '.').Deserialize(file).ToList();
+        Assert.Equal(new double?[] { 0, 2, 4, 6, 8, 10 }, points.Select(p => p.XValue));
+        Assert.Equal(49.6, points.Last().YValue.Value, 3);
+    }
+}
+
+public class ImportExportTests : EnglishPhone
+{
+    // The side menu's Import/Export opens the wizard on its action page with export chosen; the import
+    // choice is not offered (075 hides it).
+    [Fact]
+    public void ImportExport_OpensOnItsActionPage_WithExportChosen()
+    {
+        var wizard = Open("Import/Export");
+        Until(() => List(wizard, "WizardPages").Any());
+        var action = List(wizard, "WizardPages")[(int)Get(wizard, "WizardPosition")];
+        Assert.Equal("ActionSelectionViewModel", action.GetType().Name);
+        Assert.True((bool)Get(action, "IsExportChecked"));
+        Assert.False((bool)Get(action, "IsImportChecked"));
+        Until(() => ((IVisualTreeElement)Top).GetVisualTreeDescendants().OfType<RadioButton>().Any());
+        Assert.Equal(new[] { false, true }, ((IVisualTreeElement)Top).GetVisualTreeDescendants().OfType<RadioButton>().Select(r => r.IsVisible));
+    }
+}
+
+// The table rules the conversion table wizard checks its points with, and the CSV file its import reads.
+public class ConversionTableRuleTests
+{
+    static readonly TextResourceManager Texts = new("eng", null);
+
+    sealed class AsIs : IPointFormatRules
+    {
+        public double FormatX(double xValue) => xValue;
+        public double FormatY(double yValue) => yValue;
+    }
+
+    static ConversionTableData Table(ConversionTableValidator validator, params double?[] values)
+    {
+        var table = new ConversionTableData(new AsIs(), new[] { validator });
+        for (int i = 0; i < values.Length; i += 2) table.Add(new ConversionTableDataPoint(values[i], values[i + 1]));
+        table.Validate();
+        return table;
+    }
+
+    [Fact]
+    public void IncreasingTable_RefusesAPointNotAboveTheOneBefore()
+    {
+        Assert.True(Table(new IncreasingTableValidator(Texts), 0, 0, 1, 5, 2, 9).IsValid);
+        var table = Table(new IncreasingTableValidator(Texts), 0, 0, 2, 5, 1, 9);
+        Assert.False(table.IsValid);
+        Assert.Equal("Each row must be higher than the row before it.", table.Items.ElementAt(2).Errors.Single().Item2.Value);
+        Assert.False(Table(new IncreasingTableValidator(Texts), 0, 0, 1, 5, 2, 5).IsValid);
+    }
+
+    [Fact]
+    public void FirstRow_MustStartAtTheGivenPoint()
+    {
+        Assert.True(Table(new FirstRowValidator(Texts), 0, 0, 1, 5).IsValid);
+        var table = Table(new FirstRowValidator(Texts), 0.5, 0, 1, 5);
+        Assert.False(table.IsValid);
+        Assert.Equal("The first row must be 0 with the value 0.", table.Errors.Single().Value);
+    }
+
+    [Fact]
+    public void RowCounts_AreBoundedAndRowsComplete()
+    {
+        Assert.False(Table(new MinRowCountValidator(Texts, 2), 0, 0).IsValid);
+        Assert.False(Table(new MinRowCountValidator(Texts, 2), 0, 0, 1, null).IsValid);
+        Assert.True(Table(new MinRowCountValidator(Texts, 2), 0, 0, 1, 2).IsValid);
+        Assert.Equal("The table needs at least 2 complete rows.", Table(new MinRowCountValidator(Texts, 2), 0, 0).Errors.Single().Value);
+        var many = Enumerable.Range(0, 49).SelectMany(i => new double?[] { i, i }).ToArray();
+        Assert.False(Table(new MaxRowCountValidator(Texts, 48), many).IsValid);
+        Assert.True(Table(new MaxRowCountValidator(Texts, 48), many.Take(96).ToArray()).IsValid);
+        Assert.False(Table(new EmptyRowsValidator(Texts), 0, 0, null, null, 2, 2).IsValid);
+    }
+
+    [Fact]
+    public void PositiveNumbers_RefuseNegativeValues()
+    {
+        Assert.True(Table(new PositiveNumberValidators(Texts), 0, 0, 1, 2).IsValid);
+        Assert.False(Table(new PositiveNumberValidators(Texts), 0, 0, -1, 2).IsValid);
+        Assert.False(Table(new PositiveNumberValidators(Texts), 0, 0, 1, -2).IsValid);
+    }
+
+    static List<IDataPoint> Read(string text, char column, char decimals) =>
+        new CSVConversionDataSerializer(column, decimals).Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(text))).ToList();
+
+    [Fact]
+    public void CsvImport_ReadsTwoOrThreeColumns_SkipsTheHeaderAndOtherLines()
+    {
+        var points = Read("SEP=;\n0;0\n1,5;12,25\n3;2;40\n\nnote\n4;\n", ';', ',');
+        Assert.Equal(new double?[] { 0, 1.5, 2, 4 }, points.Select(p => p.XValue));
+        Assert.Equal(new double?[] { 0, 12.25, 40, null }, points.Select(p => p.YValue));
+    }
+
+    [Fact]
+    public void CsvImport_RefusesWhatIsNoNumberAndEqualSeparators()
+    {
+        Assert.ThrowsAny<Exception>(() => Read("0,0\n1,abc\n", ',', '.'));
+        Assert.ThrowsAny<Exception>(() => Read("0;0\n", ';', ';'));
+    }
+
+    [Fact]
+    public void CsvExport_WritesTheHeaderAndThePoints_TheImportReadsThemBack()
+    {
+        var stream = new MemoryStream();
+        var serializer = new CSVConversionDataSerializer(';', ',');
+        Assert.True(serializer.Serialize(new IDataPoint[] { new ConversionTableDataPoint(0, 0), new ConversionTableDataPoint(2.5, 10.75) }, stream));
+        var text = Encoding.UTF8.GetString(stream.ToArray());
+        Assert.StartsWith("SEP=;", text.TrimStart('\uFEFF'));
+        var points = Read(text, ';', ',');
+        Assert.Equal(new double?[] { 0, 2.5 }, points.Select(p => p.XValue));
+        Assert.Equal(new double?[] { 0, 10.75 }, points.Select(p => p.YValue));
     }
 }

@@ -320,9 +320,9 @@ namespace Level.ConversionTable.Model
         /// <returns>The string representation.</returns>
         private string GetPointString(IDataPoint p)
         {
-            // Values are formatted with the invariant culture, so decimals always use '.',
-            // whatever DecimalSeparator is; a null value writes as empty.
-            return string.Format(this.cultureInfo, "{0}{1}{2}", p.XValue, this.ColumnSeparator, p.YValue);
+            // Values are formatted with the invariant culture and written with DecimalSeparator; a
+            // null value writes as empty.
+            return string.Format(this.cultureInfo, "{0}{1}{2}", p.XValue?.ToString(this.cultureInfo).Replace('.', this.DecimalSeparator), this.ColumnSeparator, p.YValue?.ToString(this.cultureInfo).Replace('.', this.DecimalSeparator));
         }
 
         /// <summary>
