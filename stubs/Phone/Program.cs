@@ -1,7 +1,7 @@
 // Stand-in for the phone (the Android host: 113's MainApplication and MainActivity, 116's Android
 // services). A console program that plays Android's part and no more: it starts the app through
 // MauiProgram.CreateMauiApp(), gives MAUI a dispatcher and the Essentials a plain host (preferences in a
-// data folder on this machine, app info, file system, main thread, share sheet), registers the platform services
+// data folder on this machine, app info, file system, main thread, share sheet, browser), registers the platform services
 // (IPlatformService, IPlatformInfoService, IPDFConverterService), opens the app's window and then is
 // screen and finger: after each change it prints the page on top, and it reads typed lines:
 //   <text>         tap the row, button, switch or entry showing that text
@@ -236,6 +236,7 @@ namespace Phone
             Hook(typeof(FilePicker), "SetDefault", new PhoneFilePicker(Path.Combine(dataFolder, "Exports")));
             Hook(typeof(FileSystem), "SetCurrent", new PhoneFileSystem(dataFolder));
             Hook(typeof(Share), "SetDefault", new PhoneShare());
+            Hook(typeof(Browser), "SetDefault", new PhoneBrowser());
         }
     }
 
@@ -1128,6 +1129,18 @@ namespace Phone
         public Task RequestAsync(ShareFileRequest request) => Show(new[] { request.File.FullPath });
 
         public Task RequestAsync(ShareMultipleFilesRequest request) => Show(request.Files.Select(f => f.FullPath));
+    }
+
+    /// <summary>
+    /// The browser: it shows the address it is asked to open.
+    /// </summary>
+    sealed class PhoneBrowser : IBrowser
+    {
+        public Task<bool> OpenAsync(Uri uri, BrowserLaunchOptions options)
+        {
+            Console.WriteLine("(browser: " + uri + ")");
+            return Task.FromResult(true);
+        }
     }
 
     /// <summary>

@@ -54,17 +54,8 @@ public class DeviceJobTests : Phone
     // item opened: the view model of the plug-in's page (of the plug-in's namespace).
     object Open(string item, string plugin)
     {
-        var list = Accept();
-        Run(list, "ToggleDemoModeCommand");
-        Until(() => Shown is SimplePopup);
-        Tap(PopupResult.Yes);
-        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
-        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
-        Until(() => Shown is DeviceConnectionPage);
-        Set(Shown.BindingContext, "Password", "1234");
-        Tap(PopupResult.Yes);
-        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
-        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals(item)), 30);
+        ConnectDemo();
+        var menu = MenuWith(item, 30);
         Until(() => Content() != null || Resolve<DeviceModel.IDataManager>().GetModelItem(DeviceModel.GenericDeviceModel.ItemClassification.MAIN_PLUGIN) == null);
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(item)));
         Until(() => Content()?.GetType().Namespace.StartsWith(plugin) == true);
@@ -115,8 +106,9 @@ public class DeviceJobTests : Phone
         }
     }
 
-    // Creating the report fails here: its header's device meta info can't be read (044's lookups are not in
-    // the sources), and past that its HTML is built from hidden strings (133). No file joins the reports.
+    // Creating the report fails here: its event log content provider can't be built (011's texts class takes
+    // its table from hidden strings), and past that its HTML is built from hidden strings (133's
+    // ReportBuilder). No file joins the reports.
     [Fact]
     public void Report_Created_Fails_AndListsNoFile()
     {

@@ -20,15 +20,7 @@ public class ConnectTests : Phone
     // Demo mode on, the demo radar tapped and its password given: the app is online.
     object Connect()
     {
-        var list = Accept();
-        Run(list, "ToggleDemoModeCommand");
-        Until(() => Shown is SimplePopup);
-        Tap(PopupResult.Yes);
-        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
-        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
-        Until(() => Shown is DeviceConnectionPage);
-        Set(Shown.BindingContext, "Password", "1234");
-        Tap(PopupResult.Yes);
+        var list = ConnectDemo();
         Until(() => Online && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(list, "ConnectOrDisconnectCommand")).IsRunning, 30);
         return list;
     }
@@ -126,18 +118,9 @@ public class SetupEditTests : Phone
     // Connected and the setup menu's submenu opened, as in ConnectTests.
     List<object> Installation()
     {
-        var list = Accept();
-        Run(list, "ToggleDemoModeCommand");
-        Until(() => Shown is SimplePopup);
-        Tap(PopupResult.Yes);
-        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
-        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
-        Until(() => Shown is DeviceConnectionPage);
-        Set(Shown.BindingContext, "Password", "1234");
-        Tap(PopupResult.Yes);
+        var list = ConnectDemo();
         Until(() => Resolve<IBleService>().ConnectedDevice != null && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(list, "ConnectOrDisconnectCommand")).IsRunning, 30);
-        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
-        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals("Setup")));
+        var menu = MenuWith("Setup");
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").First(i => Get(i, "Text").Equals("Setup")));
         Until(() => Top is SetupPage);
         var setup = Top.BindingContext;
@@ -182,7 +165,7 @@ public class SetupEditTests : Phone
         Until(() => Shown is null && Value(rows[3]) == "LT-202");
 
         Run(page, "WriteCommand");
-        Until(() => Stored("50600.0")[3] == (byte)'2');
+        Until(() => Stored("50610.0")[3] == (byte)'2');
         Assert.Equal(new byte[] { 0x41, 0x70, 0, 0 }, Stored("50010.0"));
         Assert.Equal(new byte[] { 2 }, Stored("50018.0"));
 

@@ -21,17 +21,8 @@ public class IdentificationTests : Phone
     // Demo mode on, the demo radar tapped and its password given: the side menu is the device's.
     object Connect()
     {
-        var list = Accept();
-        Run(list, "ToggleDemoModeCommand");
-        Until(() => Shown is HMI.Controls.Mobile.Controls.Popup.Views.SimplePopup);
-        Tap(PopupResult.Yes);
-        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
-        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
-        Until(() => Shown is DeviceConnectionPage);
-        Set(Shown.BindingContext, "Password", "1234");
-        Tap(PopupResult.Yes);
-        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
-        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals("Setup")), 30);
+        ConnectDemo();
+        var menu = MenuWith("Setup", 30);
         return menu;
     }
 

@@ -49,17 +49,8 @@ public class MeasurementTests : Phone, IDisposable
     // plug-in's first view model.
     object Open(string row)
     {
-        var list = Accept();
-        Run(list, "ToggleDemoModeCommand");
-        Until(() => Shown is SimplePopup);
-        Tap(PopupResult.Yes);
-        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
-        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
-        Until(() => Shown is DeviceConnectionPage);
-        Set(Shown.BindingContext, "Password", "1234");
-        Tap(PopupResult.Yes);
-        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
-        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals(row)), 30);
+        ConnectDemo();
+        var menu = MenuWith(row, 30);
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(row)));
         Until(() => Content != null, 30);
         return Content;

@@ -69,17 +69,8 @@ public abstract class DemoRadar : Phone, IDisposable
     // Demo mode on, the demo radar connected with its password: the side menu.
     protected object Menu()
     {
-        var list = Accept();
-        Run(list, "ToggleDemoModeCommand");
-        Until(() => Shown is SimplePopup);
-        Tap(PopupResult.Yes);
-        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
-        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
-        Until(() => Shown is DeviceConnectionPage);
-        Set(Shown.BindingContext, "Password", "1234");
-        Tap(PopupResult.Yes);
-        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
-        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals("Write lock")));
+        ConnectDemo();
+        var menu = MenuWith("Write lock");
         return menu;
     }
 

@@ -194,6 +194,29 @@ public abstract class Phone : IDisposable
         return Top.BindingContext;
     }
 
+    // Demo mode on, the named demo device tapped and its password given: the device list.
+    protected object ConnectDemo(string device = "OPTIWAVE 15xx")
+    {
+        var list = Accept();
+        Run(list, "ToggleDemoModeCommand");
+        Until(() => Shown is HMI.Controls.Mobile.Controls.Popup.Views.SimplePopup);
+        Tap(PopupResult.Yes);
+        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
+        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single(d => Get(d, "Name").Equals(device)));
+        Until(() => Shown is OpticheckMobile.UI.Pages.Devices.DeviceConnectionPage);
+        Set(Shown.BindingContext, "Password", "1234");
+        Tap(PopupResult.Yes);
+        return list;
+    }
+
+    // Connected: the side menu once it lists that row.
+    protected static object MenuWith(string row, int seconds = 15)
+    {
+        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
+        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals(row)), seconds);
+        return menu;
+    }
+
     // The side menu's item with that text tapped: the view model of the page it opens.
     protected object OpenFromMenu(string text)
     {

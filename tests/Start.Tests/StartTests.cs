@@ -62,7 +62,8 @@ public class StartTests : Phone
         Assert.False(main.IsPresented);
     }
 
-    // Demo mode confirmed: the rescan lists the head's Level radar with its signal and level;
+    // Demo mode confirmed: the rescan lists the head's Level radar with its signal and level, and the
+    // two flowmeter samples;
     // sorting offers name and signal (checked), and a confirmed pick is kept.
     [Fact]
     public void DemoMode_Scan_ListsTheDemoLevelRadar_AndSortsIt()
@@ -73,9 +74,10 @@ public class StartTests : Phone
         Tap(PopupResult.Yes);
         Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
 
-        var radar = List(list, "DiscoveredDevices").Single();
+        var radar = List(list, "DiscoveredDevices").Single(d => Get(d, "Name").Equals("OPTIWAVE 15xx"));
         Assert.Equal(("OPTIWAVE 15xx", "Demo #1528", -70, 62u),
             (Get(radar, "Name"), Get(radar, "SerialNumber"), Get(radar, "SignalStrength"), Get(radar, "Level")));
+        Assert.Equal(new[] { "IFC400", "OPTIMASS 7300 S", "OPTIWAVE 15xx" }, List(list, "DiscoveredDevices").Select(d => (string)Get(d, "Name")).Order());
         Assert.True(Resolve<IAppSettingsService>().IsDemoModeEnabled);
 
         Run(list, "SortCommand");
@@ -170,7 +172,7 @@ public class StartTests : Phone
         Boot();
         var list = Accept();
         Until(() => List(list, "DiscoveredDevices").Any());
-        Assert.Equal("OPTIWAVE 15xx", Get(List(list, "DiscoveredDevices").Single(), "Name"));
+        Assert.Contains("OPTIWAVE 15xx", List(list, "DiscoveredDevices").Select(d => Get(d, "Name")));
     }
 
     // Cancelling the demo mode question keeps the mode off and starts no scan.

@@ -25,18 +25,8 @@ public abstract class EnglishPhone : Phone
     // Demo mode on, the demo radar tapped and its password given: the device's main menu in the side menu.
     protected object Connect()
     {
-        var list = Accept();
-        Run(list, "ToggleDemoModeCommand");
-        Until(() => Shown is SimplePopup);
-        Tap(PopupResult.Yes);
-        Until(() => !(bool)Get(list, "IsScanning") && List(list, "DiscoveredDevices").Any());
-        Run(list, "ConnectOrDisconnectCommand", List(list, "DiscoveredDevices").Single());
-        Until(() => Shown is DeviceConnectionPage);
-        Set(Shown.BindingContext, "Password", "1234");
-        Tap(PopupResult.Yes);
-        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
-        Until(() => List(menu, "MenuItems").Any(i => Get(i, "Text").Equals("Setup")), 60);
-        return menu;
+        ConnectDemo();
+        return MenuWith("Setup", 60);
     }
 
     // The side menu's plug-in row tapped: the view model of the plug-in's view.

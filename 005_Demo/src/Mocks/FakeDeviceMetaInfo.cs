@@ -7,7 +7,7 @@ namespace Demo.Mocks
     /// Fixed device description for demo mode. Every value is set once by a factory method and
     /// never changes afterwards.
     /// </summary>
-    class FakeDeviceMetaInfo : IDeviceMetaInfo
+    public class FakeDeviceMetaInfo : IDeviceMetaInfo
     {
         public string ShortName { get; private set; }
 
@@ -24,6 +24,8 @@ namespace Demo.Mocks
         public string ImagePath { get; private set; }
 
         public string ConverterName { get; private set; }
+
+        public int ManufacturerId => 0;
 
         public string ManufacturerName => "JALDETO Messtechnik GmbH, Ludwig-Jaldeto-Strae 5, 47058 Duisburg";
 
@@ -53,7 +55,7 @@ namespace Demo.Mocks
                 ProductName = "OPTIMASS 7300 S",
                 ImageName = "OPTIMASS7300S_16_9.png",
                 SystemSerialNumber = serialNumber,
-                DeviceType = DeviceType.MeasuringTransmitter,
+                DeviceType = DeviceType.MFC400s,
                 ImagePath = ",",
                 ConverterName = "_",
             };
@@ -69,7 +71,7 @@ namespace Demo.Mocks
                 ProductName = "M81 Factory Plugin",
                 ImageName = "M81.png",
                 SystemSerialNumber = serialNumber,
-                DeviceType = DeviceType.Gateway,
+                DeviceType = DeviceType.HartGateway,
                 ImagePath = ":.;G33U[VJE68V89*%.D9",
                 ConverterName = "M81",
             };

@@ -18,7 +18,7 @@ namespace Demo.Mocks
     /// </summary>
     [SuppressMessage("Style", "IDE0060:Nicht verwendete Parameter entfernen", Justification = "<Ausstehend>")]
     [SuppressMessage("Style", "IDE0079:Unnötige Unterdrückung entfernen", Justification = "<Ausstehend>")]
-    internal class JaldetoBleDevice : IKBleDevice
+    public class JaldetoBleDevice : IKBleDevice
     {
         public string ProductName => DeviceMetaInfo.ProductName;
 

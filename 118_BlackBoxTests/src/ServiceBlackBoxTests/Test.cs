@@ -32,6 +32,11 @@ namespace ServiceBlackBoxTests
 		}
 		#endregion
 
+		protected virtual Task IterationSetupAsync()
+		{
+			return Task.CompletedTask;
+		}
+
 		#region UtilityMethods
 
 		/// <summary>

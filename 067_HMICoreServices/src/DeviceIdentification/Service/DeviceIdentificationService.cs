@@ -910,7 +910,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             // it is just discarded.
             if (token.IsCancellationRequested) return (false, null);
 
-            data.DeviceName = metaInfo.Name;
+            data.DeviceName = metaInfo?.Name;
 
             var (deviceTagSuccess, deviceTag) = await ReadDeviceTag();
             if (deviceTagSuccess)
@@ -936,7 +936,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
                 Logger.Error(Strings.DeviceIdentificationService_Error_ReadSerialNumber, null);
             }
 
-            data.DeviceImage = metaInfo.Image;
+            data.DeviceImage = metaInfo?.Image;
             
             // Null when no device type is current, leaving the DTM type empty.
             data.DtmType = CurrentDeviceType?.Name.Value;
@@ -995,7 +995,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             sections.Add(new List<string>()
             {
                 _txt.DeviceIdentificationService_DeviceName.Value,
-                metaInfo.Name
+                metaInfo?.Name
             });
 
             try

@@ -1,5 +1,6 @@
 // Written for this build: the Level app's demo devices (the IDevices the head registers): one
-// OPTIWAVE 15xx entry level radar answering from LiquidLevelConfig's tables.
+// OPTIWAVE 15xx entry level radar answering from LiquidLevelConfig's tables, and the older demo's
+// two flowmeter samples (005), each answering from its config's table.
 using System;
 using System.Collections.Generic;
 using Demo.Components;
@@ -7,6 +8,8 @@ using Demo.Devices;
 using Demo.Mocks;
 using DeviceMetaInfo;
 using LorroVex.Application;
+using OpticheckLevelMobile.Demo.Devices.Configs.IFC400;
+using OpticheckLevelMobile.Demo.Devices.Configs.MFC400S;
 using OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx;
 
 namespace OpticheckLevelMobile.Demo.Devices
@@ -44,7 +47,32 @@ namespace OpticheckLevelMobile.Demo.Devices
                 Responses = LiquidLevelConfig.Responses,
                 RequestResponses = LiquidLevelConfig.RequestResponses,
                 TakesWrite = LiquidLevelConfig.TakesWrite,
-            }
+            },
+            new DemoDevice
+            {
+                LorroVexDevice = JaldetoBleDevice.CreateConfiguredDevice(FakeDeviceMetaInfo.CreateSampleDevice("Demo #7300"),
+                    new BleDevice { Id = Guid.NewGuid(), Name = "OPTIMASS 7300 S", Rssi = -65 }, -65),
+                Responses = CoriolisConfig.Responses,
+                MeasurementResponses = CoriolisConfig.MeasurementResponses,
+                PollDataResponses = CoriolisConfig.PollDataResponses,
+                RequestResponses = CoriolisConfig.RequestResponses,
+            },
+            new DemoDevice
+            {
+                LorroVexDevice = JaldetoBleDevice.CreateAlternateConfiguredDevice(new global::Demo.Mocks.DeviceMetaInfo
+                {
+                    ShortName = "IFC 400",
+                    ProductName = "IFC400",
+                    ConverterName = "IFC 400",
+                    ImageName = "IFC400",
+                    SystemSerialNumber = "Demo #4400",
+                    DeviceType = DeviceType.IFC400,
+                },
+                    new BleDevice { Id = Guid.NewGuid(), Name = "IFC 400", Rssi = -75 }, -75),
+                Responses = ElectromagneticConfig.Responses,
+                MeasurementResponses = new Dictionary<string, DemoMeasurement>(),
+                PollDataResponses = new Dictionary<string, global::Demo.Demos.DemoPollData>(),
+            },
         };
 
         /// <summary>

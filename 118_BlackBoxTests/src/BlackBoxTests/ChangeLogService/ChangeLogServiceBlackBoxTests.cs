@@ -9,6 +9,7 @@ using System.Threading; // CancellationTokenSource
 
 
 using HMI.Core.Utils; // using errors as result pattern ==> OperationStatus
+using HMI.Core.DeviceAccess;
 
 
 // BlackBoxTests -- greybox
@@ -87,7 +88,7 @@ namespace BlackBoxTests.ChangeLogService // server side ServiceName + BlackBoxTe
                     // Cancellation is reported through the result's Status, not by a thrown
                     // OperationCanceledException, so the awaited tuple is checked rather than a
                     // catch block.
-                    BlackBoxAssert.True(result.Status.Equals(OperationStatus.Cancelled), "!!! ReadLog not cancelled !!!");
+                    BlackBoxAssert.True(result.Status.Equals(RequestStatus.Cancelled), "!!! ReadLog not cancelled !!!");
                 }
             }
             catch (ServiceManagerException)

@@ -37,7 +37,6 @@ namespace BlackBoxTests.DeviceBackupService
     using HMI.Core.Utils;
     using MeasurementValuesService.Contract.ServiceModel;
     using global::OpticheckDiagnosisService.Contract.ServiceModel;
-    using global::OpticheckDiagnosisService.Contract.ServiceModel.Enum;
     using ServiceBlackBoxTests;
     using ServiceBlackBoxTests.MeasurementValuesService;
     using SimulationService.Contract.ServiceModel;

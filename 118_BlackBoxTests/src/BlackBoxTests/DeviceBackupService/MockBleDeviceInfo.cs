@@ -34,7 +34,7 @@ namespace BlackBoxTests.DeviceBackupService
 	        throw new NotImplementedException();
         }
 
-        public Task<(bool success, IEnumerable<LoginHistoryItem> loginHistoryItems)> GetLoginHistory()
+        public Task<(bool, IEnumerable<LoginHistoryItem>)> GetLoginHistory()
         {
             throw new NotImplementedException();
         }
@@ -44,7 +44,7 @@ namespace BlackBoxTests.DeviceBackupService
             throw new NotImplementedException();
         }
 
-        public Task<(bool success, string version)> ReadBluetoothAccessLevel(bool forceUpdate = false)
+        public Task<(bool, string)> ReadBluetoothAccessLevel(bool forceUpdate = false)
         {
             throw new NotImplementedException();
         }
@@ -53,12 +53,12 @@ namespace BlackBoxTests.DeviceBackupService
         /// Always reports success with a fixed version string, so the firmware version recorded by
         /// a backup is known in advance.
         /// </summary>
-        public Task<(bool success, string version)> ReadBluetoothFwVersion()
+        public Task<(bool, string)> ReadBluetoothFwVersion()
         {
             return Task.FromResult((true, "12.34.56.78"));
         }
 
-        public Task<(RequestStatus requestStatus, IEnumerable<InfoItem> infoItems)> ReadInfo()
+        public Task<(RequestStatus, IEnumerable<InfoItem>)> ReadInfo()
         {
             throw new NotImplementedException();
         }

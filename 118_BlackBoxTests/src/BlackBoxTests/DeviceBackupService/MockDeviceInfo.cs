@@ -97,7 +97,7 @@ namespace BlackBoxTests.DeviceBackupService
 			return Task.FromResult("SITRANS LUT300");
 		}
 
-		public Task<(bool success, string tagValue)> ReadDeviceTag()
+		public Task<(bool, string)> ReadDeviceTag()
 		{
 			return Task.FromResult((true, "ThisIsTheDeviceTag"));
 		}
@@ -106,7 +106,7 @@ namespace BlackBoxTests.DeviceBackupService
 		/// Always reports success with fixed identification values, so backup output built from
 		/// them stays the same across test runs.
 		/// </summary>
-		public Task<(bool success, HwIdentificationData identificationData)> ReadHwIdentification()
+		public Task<(bool, HwIdentificationData)> ReadHwIdentification()
 		{
 			var hwIdentificationData = new HwIdentificationData { SerialNumber = "1234567890", CGProductionNumber = "1728497", CGRawNumber = "30127618", DataModelVersion = "1.0.0", ERConverterNumber = "1.0.0" };
 			return Task.FromResult((true, hwIdentificationData));
@@ -140,7 +140,7 @@ namespace BlackBoxTests.DeviceBackupService
 
 		public Task<BLEConnection> GetBLEConnection()
 		{
-			return Task.FromResult((BLEConnection)BLEConnection.Available);
+			return Task.FromResult((BLEConnection)BLEConnection.ON);
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace BlackBoxTests.DeviceSnapshot
 
                 using (ServiceReference<IDeviceSnapshotService> service = serviceManager.Get<IDeviceSnapshotService>(out IDeviceSnapshotService proxy))
                 {
-                    (OperationResult result, MemoryStream snapshot) = await proxy.CreateSnapshot(ShowResult, cancellationToken);
+                    (OperationResult result, MemoryStream snapshot, bool encrypted) = await proxy.CreateSnapshot(ShowResult, cancellationToken);
                     // Checked again after the await so that a cancelled test run stops before
                     // asserting on the snapshot.
                     CheckCancellationToken();
@@ -44,7 +44,7 @@ namespace BlackBoxTests.DeviceSnapshot
             }
         }
 
-        private void ShowResult(string message)
+        private void ShowResult(int message)
         {
             logger.Debug(StringResources.GetString(21355) + message, StringResources.GetString(21340), 23, StringResources.GetString(20689));
         }
@@ -63,10 +63,10 @@ namespace BlackBoxTests.DeviceSnapshot
                     // The snapshot is cancelled after 1000 ms through a token of its own, separate
                     // from the test's cancellationToken.
                     cts.CancelAfter(1000);
-                    Task<(OperationResult, MemoryStream)> snapshotTask = proxy.CreateSnapshot(ShowReadSnapshotTestResult, cts.Token);
+                    Task<(OperationResult, MemoryStream, bool)> snapshotTask = proxy.CreateSnapshot(ShowReadSnapshotTestResult, cts.Token);
                     try
                     {
-                        (OperationResult result, MemoryStream snapshot) = await snapshotTask;
+                        (OperationResult result, MemoryStream snapshot, bool encrypted) = await snapshotTask;
                         // A cancelled run may still complete without throwing; in that case only a
                         // null or zero-length stream is accepted, so any data returned after
                         // cancellation fails the test.
@@ -84,7 +84,7 @@ namespace BlackBoxTests.DeviceSnapshot
             }
         }
 
-        private void ShowReadSnapshotTestResult(string message)
+        private void ShowReadSnapshotTestResult(int message)
         {
             logger.Debug(StringResources.GetString(20672) + message, StringResources.GetString(20529), 54, StringResources.GetString(20918));
         }

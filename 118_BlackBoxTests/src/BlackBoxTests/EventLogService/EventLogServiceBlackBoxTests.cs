@@ -7,6 +7,7 @@ namespace BlackBoxTests.EventLogService
     using HMI.Core.BlackBoxTests;
     using HMI.Core.Services;
     using HMI.Core.Utils;
+    using HMI.Core.DeviceAccess;
     using global::EventLogService.Contract.ServiceModel;
     using HMI.Core.Services.WriteLockService.ServiceModel;
     using HMI.Core.Services.WriteLockService.ServiceModel.Common;
@@ -139,7 +140,7 @@ namespace BlackBoxTests.EventLogService
                     // 10 ms. The read must report UserCancelled in its status rather than throw.
                     tokenSource.CancelAfter(10);
                     var readResult = await service.ReadLog(tokenSource.Token, int.MaxValue);
-                    BlackBoxAssert.True(readResult.Item1.Status.Equals(OperationStatus.UserCancelled), StringResources.GetString(19305));
+                    BlackBoxAssert.True(readResult.Item1.Status.Equals(RequestStatus.Cancelled), StringResources.GetString(19305));
                 }
                 finally
                 {

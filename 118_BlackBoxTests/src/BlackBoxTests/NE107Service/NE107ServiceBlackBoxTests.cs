@@ -4,6 +4,7 @@ using HMI.Core.Services;
 using HMI.Core.Utils;
 using NE107.Service.Contract;
 using NE107.Service.Contract.Model;
+using NE107.Lib.Utils;
 using System;
 using System.Threading.Tasks;
 
@@ -20,7 +21,7 @@ namespace BlackBoxTests.NE107Service
 		INE107MappingService mappingService = null; 
 		ServiceReference < INE107StatusService > statusServiceReference = null;
 		INE107StatusService statusService = null; 
-		StatusCategory currentCategory = StatusCategory.None; 
+		NE107DeviceStatus currentCategory = default; 
 		StatusAwaiter statusAwaiter = null; 
 		AsyncTransientChange <AccessRole> accessRoleChange = null; 
 		[BlackBoxTestOneTimeSetUp ()]
@@ -102,7 +103,7 @@ namespace BlackBoxTests.NE107Service
 
 			// Each enum value, None included, is written to all groups and saved before the next
 			// value, so every value gets its own save.
-			foreach (StatusCategory i in Enum.GetValues (typeof (StatusCategory))) {
+			foreach (NE107DeviceStatus i in Enum.GetValues (typeof (NE107DeviceStatus))) {
 				// Read once per category; a null StatusData makes groups null and the inner loop
 				// then throws.
 				var groups = mappingService.StatusData?.SortedGroups;

@@ -11,7 +11,7 @@ using HMI.Core.Services;
 using HMI.Core.Utils;
 using OpticheckDiagnosis.TestFramework;
 using OpticheckDiagnosisService.Contract.ServiceModel;
-using OpticheckDiagnosisService.Contract.TestFramework;
+using OpticheckDiagnosis.Runtime;
 using TextResources;
 
 namespace BlackBoxTests.OpticheckDiagnosisService
@@ -80,9 +80,9 @@ namespace BlackBoxTests.OpticheckDiagnosisService
          await Task.CompletedTask;
       }
 
-      private global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult CreateVerificationResult()
+      private IVerificationResult CreateVerificationResult()
       {
-         global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult verificationResult = new VerificationResult();
+         IVerificationResult verificationResult = new VerificationResult();
          return verificationResult;
       }
 
@@ -132,7 +132,7 @@ namespace BlackBoxTests.OpticheckDiagnosisService
       [BlackBoxTest]
       public async Task OpticheckSaveVerificationReport()
       {
-         global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult verificationResult = this.CreateVerificationResult();
+         IVerificationResult verificationResult = this.CreateVerificationResult();
          VerificationInfo verificationInfo = new VerificationInfo();
          VerificationReport report = this.service.SaveVerificationReport(verificationInfo, verificationResult);
          // Captured before the read-back so the timestamp the service assigned on save can be
@@ -222,8 +222,8 @@ namespace BlackBoxTests.OpticheckDiagnosisService
          await this.service.DeleteVerificationReports(reports.ToArray());
          reports = await this.service.GetSavedVerificationReports();
          BlackBoxAssert.True(reports.Count() == 0, "VerificationReports does not contains all data");
-         global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult verificationResult = this.CreateVerificationResult();
-         global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult verificationResult2 = this.CreateVerificationResult();
+         IVerificationResult verificationResult = this.CreateVerificationResult();
+         IVerificationResult verificationResult2 = this.CreateVerificationResult();
          this.service.SaveVerificationReport(new VerificationInfo(), verificationResult);
          this.service.SaveVerificationReport(new VerificationInfo(), verificationResult2);
          reports = await this.service.GetSavedVerificationReports();
@@ -250,7 +250,7 @@ namespace BlackBoxTests.OpticheckDiagnosisService
       [BlackBoxTest]
       public async Task OpticheckCreateReportFilePath()
       {
-         global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult verificationResult = this.CreateVerificationResult();
+         IVerificationResult verificationResult = this.CreateVerificationResult();
          VerificationReport verificationReport = this.service.SaveVerificationReport(new VerificationInfo(), verificationResult);
          string reportFilePath = this.service.CreateReportFilePath(verificationReport, ReportType.WithSignals, ReportFormat.Html);
          // The expected name uses the default string formatting of DateTimeOffset, which depends
@@ -265,7 +265,7 @@ namespace BlackBoxTests.OpticheckDiagnosisService
       [BlackBoxTest]
       public async Task OpticheckSaveToHtml()
       {
-         global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult verificationResult = this.CreateVerificationResult();
+         IVerificationResult verificationResult = this.CreateVerificationResult();
          VerificationInfo verificationInfo = new VerificationInfo();
          // Includes non-ASCII letters and symbols so the stored report and its HTML file must
          // survive characters outside ASCII.
@@ -315,7 +315,7 @@ namespace BlackBoxTests.OpticheckDiagnosisService
          verificationInfo.DensityUnit = "ˆ`´ºß#|‰";
          verificationInfo.VerificationReason = "n±“];‹”3";
          VerificationInfo verificationInfo2 = verificationInfo;
-         global::OpticheckDiagnosisService.Contract.TestFramework.IVerificationResult verificationResult = this.CreateVerificationResult();
+         IVerificationResult verificationResult = this.CreateVerificationResult();
          IEnumerable<VerificationReport> reports = await this.service.GetSavedVerificationReports();
          // Recorded before saving so the final check can confirm the report saved here was removed
          // and nothing else changed.

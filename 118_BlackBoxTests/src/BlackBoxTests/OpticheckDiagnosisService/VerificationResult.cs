@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using OpticheckDiagnosis.TestFramework;
-using OpticheckDiagnosisService.Contract.ServiceModel;
-using OpticheckDiagnosisService.Contract.TestFramework;
+using OpticheckDiagnosis.Runtime;
 using TextResources;
 
 namespace BlackBoxTests.OpticheckDiagnosisService
@@ -21,8 +20,8 @@ namespace BlackBoxTests.OpticheckDiagnosisService
         /// Every key in ResultsByGroup needs an entry in GroupTexts, or reading this throws
         /// KeyNotFoundException. Each read builds a new array from the current contents.
         /// </summary>
-        public IEnumerable<(ITextResource, IEnumerable<IResult>)> TestResults => ResultsByGroup.Select(x => (GroupTexts[x.Key], x.Value.AsEnumerable())).ToArray();
-        public IEnumerable<(ITextResource, IEnumerable<IGroupResult>)> GroupResults => ResultsByGroup.Select(x => (GroupTexts[x.Key], x.Value.OfType<IGroupResult>())).ToArray();
+        public IEnumerable<(ITextResource Category, IEnumerable<IResult> Results)> TestResults => ResultsByGroup.Select(x => (GroupTexts[x.Key], x.Value.AsEnumerable())).ToArray();
+        public IEnumerable<(ITextResource Category, IEnumerable<IGroupResult> Results)> GroupResults => ResultsByGroup.Select(x => (GroupTexts[x.Key], x.Value.OfType<IGroupResult>())).ToArray();
         /// <summary>
         /// Only IGroupResult entries contribute actions. Duplicates are dropped by the text
         /// resource's default equality, keeping first-seen order.

@@ -45,8 +45,8 @@ namespace BlackBoxTests.Simulation
             catch (Exception ex)
             {
                 logger.Error(text: StringResources.GetString(29712),
-                    exception: ex,
-                    source: GetType().FullName,
+                    e: ex,
+                    filePath: GetType().FullName,
                     40);
             }
         }
@@ -67,8 +67,8 @@ namespace BlackBoxTests.Simulation
             catch (Exception ex)
             {
                 logger.Error(text: StringResources.GetString(30166),
-                    exception: ex,
-                    source: GetType().FullName,
+                    e: ex,
+                    filePath: GetType().FullName,
                     53);
             }
         }
@@ -107,7 +107,7 @@ namespace BlackBoxTests.Simulation
                     }
                     else
                     {
-                        logger.Error(text: StringResources.GetString(31599), exception: null, source: GetType().FullName, 73);
+                        logger.Error(text: StringResources.GetString(31599), e: null, filePath: GetType().FullName, 73);
                     }
                 }
             }
@@ -162,14 +162,14 @@ namespace BlackBoxTests.Simulation
                         }
                         else
                         {
-                            logger.Error(text: StringResources.GetString(31127), exception: null, source: GetType().FullName, 111);
+                            logger.Error(text: StringResources.GetString(31127), e: null, filePath: GetType().FullName, 111);
                         }
                     }
                     catch (Exception exception)
                     {
                         logger.Error(text: StringResources.GetString(31076),
-                            exception: exception,
-                            source: GetType().FullName,
+                            e: exception,
+                            filePath: GetType().FullName,
                             116);
                     }
                 }

@@ -1463,7 +1463,7 @@ namespace BlackBoxTests.WriteLockService
 		/// <summary>
 		/// Test logging in as technical support and setting the technical supervisor password
 		/// </summary>
-		[BlackBoxTestMethod(typeof(IWriteLockService))]
+		[BlackBoxTest]
 		public async Task LoginTest()
 		{
 			try

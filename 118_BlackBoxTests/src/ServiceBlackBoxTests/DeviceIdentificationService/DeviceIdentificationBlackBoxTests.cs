@@ -1,7 +1,6 @@
 namespace ServiceBlackBoxTests.DeviceIdentificationService
 {
 	using global::DeviceIdentificationService.Contract.ServiceModel;
-	using global::Contract.Testability;
 	using HMI.Core.BlackBoxTests;
 	using HMI.Core.Services;
 	using System;

@@ -1,6 +1,7 @@
 namespace ServiceBlackBoxTests.MeasurementValuesService
 {
     using global::MeasurementValuesService.Contract.ServiceModel;
+    using HMI.Core.Services.Measurements;
     using System.Collections.Generic;
     using System.Threading.Tasks;
 

@@ -3,6 +3,7 @@ namespace ServiceBlackBoxTests.MeasurementValuesService
     using HMI.Core.BlackBoxTests;
     using HMI.Core.Services;
     using global::MeasurementValuesService.Contract.ServiceModel;
+    using HMI.Core.Services.Measurements;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;

@@ -8,7 +8,7 @@ using HMI.Core.Services.ModelInfo;
 namespace ServiceBlackBoxTests.ModelInfoService
 {
 	[BlackBoxTestClass(typeof(IModelInfoService))]
-	public class ModelInfoServiceBlackBoxTests : HMI.Core.BlackBoxTests.Test
+	public class ModelInfoServiceBlackBoxTests : Test
 	{
 		[BlackBoxTest]
 		public async Task GetMenuItems()

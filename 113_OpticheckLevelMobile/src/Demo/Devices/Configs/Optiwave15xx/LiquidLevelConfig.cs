@@ -164,6 +164,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "32546.31", new byte[] { 0x00, 0x00, 0x00, 0x00 } }, // Par_3254631
             { "32549.0", new byte[] { 0x03, 0x00, 0x00, 0x00 } }, // Par_32549_OverallGroupStatus
             { "32592.0", new byte[] { 0x80, 0x04, 0x10, 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 } }, // Par_32592_NE107_StatusCategoryMapping
+            { "32602.0", new byte[] { 0x01 } }, // par_32602
             { "32705.0", new byte[] { 0x01 } }, // par_32705
             { "32800.0", new byte[] { 0x00, 0x01 } }, // Par_32800_AnalysisDataAvailable
             { "35000.0", new byte[] { 0x00, 0x01 } }, // Par_35000_QuicksetupDataAvailable
@@ -263,7 +264,10 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "50443.0", new byte[] { 0x00, 0x00 } }, // Par_50443_DebugU16_2
             { "50444.0", new byte[] { 0x00, 0x00, 0x00, 0x00 } }, // Par_50444_SearchLensRangeStart
             { "50446.0", new byte[] { 0x00, 0x00, 0x00, 0x00 } }, // Par_50446_SearchLensRangeStop
-            { "50600.0", new byte[] { 0x4C, 0x54, 0x2D, 0x31, 0x30, 0x31, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20 } }, // Par_50600_TagName
+            { "50448.0", new byte[] { 0x00 } }, // par_50448
+            { "50449.0", new byte[] { 0x3F, 0x80, 0x00, 0x00 } }, // Par_50449_ReflectionValueSlope
+            { "50451.0", new byte[] { 0x00, 0x00, 0x00, 0x00 } }, // Par_50451_ReflectionValueOffset
+            { "50600.0", new byte[] { 0x00 } }, // Par_50600_Totaliser1Function
             { "50601.0", new byte[] { 0x2D } }, // unitPar_50601
             { "50602.0", new byte[] { 0x2B } }, // unitPar_50602
             { "50603.0", new byte[] { 0x2B } }, // unitPar_50603
