@@ -155,7 +155,7 @@ namespace HMI.Core
 			set {
 				// Unlike the getters, the setter has no null check on ConvertToString, so an
 				// unassigned converter throws here.
-				this.SetResolvedValue(ConvertToString(this.BaseArgument, value));
+				((IArgument)this).Value = ConvertToString(this.BaseArgument, value);
 			}
 		}
 

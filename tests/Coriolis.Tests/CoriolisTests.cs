@@ -111,7 +111,7 @@ public class CoriolisTests : Phone, IDisposable
     }
 
     // Automatic zero: the mode's start state read (started), the measured offset read and written as the
-    // current one, then the data read back.
+    // current one, the device's log text written as the log entry, then the data read back.
     [Fact]
     public void ZeroCalibration_Automatic_WritesTheMeasuredOffset()
     {
@@ -121,6 +121,7 @@ public class CoriolisTests : Phone, IDisposable
         Assert.Equal(0.087, data.CurrentCalibration.Value, 4);
         Assert.Equal(21.4, data.CurrentCalibrationTemperature.Value, 4);
         Assert.Equal(0.087, Float(answers["42300.0"]), 4);
+        Assert.Equal("ZERO AUTO    2024-05-14", System.Text.Encoding.ASCII.GetString(answers["42309.0"]));
     }
 
     // The device refuses the mode (cancelled): the run fails with the device's state text and writes nothing.
