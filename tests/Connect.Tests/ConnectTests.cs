@@ -66,7 +66,7 @@ public class ConnectTests : Phone
         var menu = Main.Flyout.BindingContext;
         Until(() => TextsOf(menu, "MenuItems").Contains("Setup"));
         var items = TextsOf(menu, "MenuItems");
-        Assert.Equal(new[] { "Setup", Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value }, items.Skip(items.Count - 3));
+        Assert.Equal(new[] { "Setup", Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value, Texts.deviceMenu_DeveloperOptions.Value }, items.Skip(items.Count - 4));
     }
 
     // The setup menu opens a setup page; its submenu reads each value and shows it in its unit.

@@ -55,7 +55,7 @@ public class StartTests : Phone
         var main = (FlyoutPage)Window.Page;
         Until(() => main.IsPresented);
         var items = List(main.Flyout.BindingContext, "MenuItems");
-        Assert.Equal(new[] { Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value }, items.Select(i => Get(i, "Text")));
+        Assert.Equal(new[] { Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value, Texts.deviceMenu_DeveloperOptions.Value }, items.Select(i => Get(i, "Text")));
 
         Run(main.Flyout.BindingContext, "NavigateToMenuItemCommand", items[0]);
         Until(() => Top is SettingsPage);
@@ -142,13 +142,12 @@ public class StartTests : Phone
         Assert.Contains("Apache", (string)Get(Top.BindingContext, "LicenseData"));
     }
 
-    // No menu item opens the developer options (116 names none): the page is pushed as the app
-    // pushes pages. Its tools start the transaction monitor and export the records.
+    // The side menu's developer options (a debug build's item); its tools start the transaction
+    // monitor and export the records.
     [Fact]
     public void DeveloperOptions_DeveloperTools()
     {
-        Accept();
-        Do(() => Resolve<OpticheckMobile.Services.Infrastructure.INavigationService>().PushAsync(new DeveloperOptionsPage(), true, true, false));
+        OpenFromMenu(Texts.deviceMenu_DeveloperOptions.Value);
         Until(() => Top is DeveloperOptionsPage);
         Assert.Equal("Developer Options", Toolbar(Top.BindingContext).Title);
 

@@ -108,6 +108,9 @@ namespace OpticheckMobile.Services
 		{
 			offlineMenu.Add(new BaseMenuItem(this.localizationService.Texts.deviceMenu_AppSettings, "app_settings", typeof(SettingsPage), logger));
 			offlineMenu.Add(new BaseMenuItem(this.localizationService.Texts.deviceMenu_About, "app_about", typeof(AboutPage), logger));
+#if DEBUG
+			offlineMenu.Add(new BaseMenuItem(this.localizationService.Texts.deviceMenu_DeveloperOptions, "app_developer", typeof(DeveloperOptionsPage), logger));
+#endif
 		}
 
 		private void BuildOnlineMenu()
