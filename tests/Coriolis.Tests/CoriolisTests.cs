@@ -44,24 +44,7 @@ public class CoriolisTests : Phone, IDisposable
 
     // Demo mode on, the OPTIMASS tapped with its password, the not-officially-supported notice answered
     // with "Continue anyway": connected, the side menu.
-    object Connect()
-    {
-        ConnectDemo("OPTIMASS 7300 S");
-        Until(() => Shown?.BindingContext is PopupViewModel popup && !string.IsNullOrEmpty(popup.PositiveButtonText) && Shown is not OpticheckMobile.UI.Pages.Devices.DeviceConnectionPage, 30);
-        Tap(PopupResult.Yes);
-        Until(() => Resolve<IBleService>().ConnectedDevice != null, 30);
-        return MenuWith("Setup", 30);
-    }
-
-    // A service as the runtime started it on connect, its call awaited on the phone's loop.
-    T Call<TService, T>(Func<TService, Task<T>> call) where TService : class, IService
-    {
-        using var reference = Resolve<IServiceManager>().Get<TService>(out var service);
-        Task<T> task = null;
-        Do(() => task = call(service));
-        Until(() => task.IsCompleted, 30);
-        return task.Result;
-    }
+    object Connect() => ConnectAnyway("OPTIMASS 7300 S");
 
     IProductType Product(int id) => Call<IDensityCalibrationService, IProductType>(s => Task.FromResult(s.Products.Single(p => p.Id == id)));
 

@@ -36,24 +36,7 @@ public class ElectromagneticTests : Phone, IDisposable
 
     // Demo mode on, the IFC400 tapped with its password, the app's not-officially-supported notice
     // answered with "Continue anyway": connected, the side menu.
-    object Connect()
-    {
-        ConnectDemo("IFC400");
-        Until(() => Shown?.BindingContext is PopupViewModel popup && !string.IsNullOrEmpty(popup.PositiveButtonText) && Shown is not OpticheckMobile.UI.Pages.Devices.DeviceConnectionPage, 30);
-        Tap(PopupResult.Yes);
-        Until(() => Resolve<IBleService>().ConnectedDevice != null, 30);
-        return MenuWith("Setup", 30);
-    }
-
-    // A service as the runtime started it on connect, its call awaited on the phone's loop.
-    T Call<TService, T>(Func<TService, Task<T>> call) where TService : class, IService
-    {
-        using var reference = Resolve<IServiceManager>().Get<TService>(out var service);
-        Task<T> task = null;
-        Do(() => task = call(service));
-        Until(() => task.IsCompleted, 30);
-        return task.Result;
-    }
+    object Connect() => ConnectAnyway("IFC400");
 
     (OperationResult result, ICalibrationData data) Calibrate<TService>(CalibrationType type, double value = double.NaN, double target = double.NaN)
         where TService : class, IGenericCalibrationService => Call<TService, (OperationResult, ICalibrationData)>(s => s.RunCalibration(type, value, target));

@@ -53,19 +53,6 @@ public class IdentificationTests : Phone
 
     static Dictionary<string, string> Rows(IdentificationViewModel vm) => vm.InfoItems.ToDictionary(i => i.Name, i => i.Value.TrimEnd());
 
-    // A service call of the connected device, run to its end on the UI loop.
-    T Call<TService, T>(Func<TService, Task<T>> call) where TService : class, IService
-    {
-        Task<T> task = null;
-        Do(() =>
-        {
-            using (Resolve<IServiceManager>().Get<TService>(out var service))
-                task = call(service);
-        });
-        Until(() => task.IsCompleted);
-        return task.Result;
-    }
-
     // The identification page: tag, serial number, revision and versions as the device answers them, in
     // the contract's order; the radar's contract names no squawk, so the identify button is not offered.
     [Fact]

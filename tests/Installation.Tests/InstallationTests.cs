@@ -23,14 +23,6 @@ public class InstallationTests : Phone
         return Resolve<IServiceManager>().Get<T>(id);
     }
 
-    static T Await<T>(Func<Task<T>> call)
-    {
-        var task = default(Task<T>);
-        Do(() => task = call());
-        Until(() => task.IsCompleted, 30);
-        return task.Result;
-    }
-
     static byte[] Float(double value) => BitConverter.GetBytes((float)value).Reverse().ToArray();
 
     // Read: the seven installation parameters in the contract's order with the device's values;

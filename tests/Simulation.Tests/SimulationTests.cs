@@ -100,14 +100,6 @@ public abstract class DemoRadar : Phone, IDisposable
         Do(() => tree.OfType<Entry>().First().Text = text);
         return tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes));
     }
-
-    protected T Await<T>(Func<Task<T>> call)
-    {
-        Task<T> task = null;
-        Do(() => task = call());
-        Until(() => task.IsCompleted);
-        return task.Result;
-    }
 }
 
 public class SimulationTests : DemoRadar

@@ -217,6 +217,34 @@ public abstract class Phone : IDisposable
         return menu;
     }
 
+    // A demo flowmeter sample, which the app doesn't officially support: connected once its notice is
+    // answered with "Continue anyway"; the side menu.
+    protected object ConnectAnyway(string device)
+    {
+        ConnectDemo(device);
+        Until(() => Shown?.BindingContext is HMI.Controls.Mobile.Controls.Popup.ViewModels.PopupViewModel popup && !string.IsNullOrEmpty(popup.PositiveButtonText)
+            && Shown is not OpticheckMobile.UI.Pages.Devices.DeviceConnectionPage, 30);
+        Tap(PopupResult.Yes);
+        Until(() => Resolve<HMI.Runtime.Mobile.Services.Bluetooth.IBleService>().ConnectedDevice != null, 30);
+        return MenuWith("Setup", 30);
+    }
+
+    // A call awaited on the phone's loop.
+    protected static T Await<T>(Func<Task<T>> call, int seconds = 30)
+    {
+        Task<T> task = null;
+        Do(() => task = call());
+        Until(() => task.IsCompleted, seconds);
+        return task.Result;
+    }
+
+    // A service as the runtime started it on connect, its call awaited on the phone's loop.
+    protected T Call<TService, T>(Func<TService, Task<T>> call) where TService : class, HMI.Core.Services.IService
+    {
+        using var reference = Resolve<HMI.Core.Services.IServiceManager>().Get<TService>(out var service);
+        return Await(() => call(service));
+    }
+
     // The side menu's item with that text tapped: the view model of the page it opens.
     protected object OpenFromMenu(string text)
     {
