@@ -70,8 +70,8 @@ namespace OpticheckLevelMobile.Demo.Devices
                 },
                     new BleDevice { Id = Guid.NewGuid(), Name = "IFC 400", Rssi = -75 }, -75),
                 Responses = ElectromagneticConfig.Responses,
-                MeasurementResponses = new Dictionary<string, DemoMeasurement>(),
-                PollDataResponses = new Dictionary<string, global::Demo.Demos.DemoPollData>(),
+                MeasurementResponses = ElectromagneticConfig.MeasurementResponses,
+                PollDataResponses = ElectromagneticConfig.PollDataResponses,
             },
         };
 

@@ -1,6 +1,8 @@
-// Written for this build: the answers of the demo's the electromagnetic flowmeter (IFC 400, ER 0.0.1), as LiquidLevelConfig gives the
-// radar's. Responses is written from the device's model (object.sub -> payload).
+// Written for this build: the answers of the demo's electromagnetic flowmeter (IFC 400, ER 0.0.1), as LiquidLevelConfig
+// gives the radar's. Responses is written from the device's model (object.sub -> payload).
 using System.Collections.Generic;
+using Demo.Components;
+using Demo.Demos;
 
 namespace OpticheckLevelMobile.Demo.Devices.Configs.IFC400
 {
@@ -78,5 +80,10 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.IFC400
             { "39170.0", new byte[] { 0x1F, 0x2F } }, // Gdc_39170_28_Eventlog_Entry_CRC16
             { "42005.0", new byte[] { 0x01 } }, // gdc_42005_32_Menu_Display
         };
+
+        // No measured values or poll data of their own: the tables stay empty.
+        public static Dictionary<string, DemoMeasurement> MeasurementResponses = new();
+
+        public static Dictionary<string, DemoPollData> PollDataResponses = new();
     }
 }

@@ -1,5 +1,5 @@
-// Written for this build: the answers of the demo's the Coriolis flowmeter (MFC 400S, ER 2.0.2), as LiquidLevelConfig gives the
-// radar's. Responses is written from the device's model (object.sub -> payload).
+// Written for this build: the answers of the demo's Coriolis flowmeter (MFC 400S, ER 2.0.2), as LiquidLevelConfig
+// gives the radar's. Responses is written from the device's model (object.sub -> payload).
 using System;
 using System.Collections.Generic;
 using Demo.Components;
