@@ -5,7 +5,6 @@ using FactoryDefaults.Service.Contract.HMI;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.Views;
 using HMI.Controls.Mobile.Services;
-using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using OpticheckMobile.UI.Pages;
@@ -31,23 +30,6 @@ public class DeviceJobTests : Phone
     {
         System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new("en-US");
         typeof(Share).GetMethod("SetDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new ShareSheet() });
-    }
-
-    // The window's handler: no platform view, only a context with an animation manager (the toolbar's
-    // progress bar animates).
-    public DeviceJobTests() => Do(() => Window.Handler = new HostHandler(new MauiContext(new Microsoft.Extensions.DependencyInjection.ServiceCollection()
-        .AddSingleton<Microsoft.Maui.Animations.IAnimationManager>(new Microsoft.Maui.Animations.AnimationManager(new Microsoft.Maui.Animations.Ticker())).BuildServiceProvider())));
-
-    sealed class HostHandler(IMauiContext context) : IElementHandler
-    {
-        public object PlatformView => null;
-        public IElement VirtualView { get; private set; }
-        public IMauiContext MauiContext { get; private set; } = context;
-        public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
-        public void SetVirtualView(IElement view) => VirtualView = view;
-        public void UpdateValue(string property) { }
-        public void Invoke(string command, object args = null) { }
-        public void DisconnectHandler() { }
     }
 
     // Demo mode on, the demo radar connected with its password, its main page shown, then the side menu's
@@ -127,22 +109,14 @@ public class DeviceJobTests : Phone
     {
         var page = Open("Factory defaults", "FactoryDefaults.UI.Mobile");
         Until(() => !(bool)Get(page, "IsReadOnlyMode"));
-        var before = Answers.ToDictionary(a => a.Key, a => a.Value);
-        try
-        {
-            Answers["50027.0"] = new byte[] { 0x00, 0x10 };
-            Run(page, "RestoreCommand");
-            Until(() => Shown?.BindingContext is PopupViewModel popup && popup.DialogTitle == "Restore factory defaults");
-            Tap(PopupResult.Yes);
-            Until(() => !((IAsyncRelayCommand)Get(page, "RestoreCommand")).IsRunning, 30);
+        Answers["50027.0"] = new byte[] { 0x00, 0x10 };
+        Run(page, "RestoreCommand");
+        Until(() => Shown?.BindingContext is PopupViewModel popup && popup.DialogTitle == "Restore factory defaults");
+        Tap(PopupResult.Yes);
+        Until(() => !((IAsyncRelayCommand)Get(page, "RestoreCommand")).IsRunning, 30);
 
-            Assert.Equal(new byte[] { 35 }, Answers["44004.0"]);
-            Assert.Equal(16, Resolve<DeviceModel.IDataManager>().GetModelItem<Parameter<int>>("Par_50027_NumberIntPoints").Value);
-        }
-        finally
-        {
-            foreach (var answer in before) Answers[answer.Key] = answer.Value;
-        }
+        Assert.Equal(new byte[] { 35 }, Answers["44004.0"]);
+        Assert.Equal(16, Resolve<DeviceModel.IDataManager>().GetModelItem<Parameter<int>>("Par_50027_NumberIntPoints").Value);
     }
 
     // Cancelled: nothing is written to the device.

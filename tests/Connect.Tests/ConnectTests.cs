@@ -5,8 +5,6 @@ using HMI.Controls.Mobile.Services;
 using HMI.Runtime.Mobile.Services.Bluetooth;
 using OpticheckMobile.Services;
 using OpticheckMobile.UI.Pages.Devices;
-using OpticheckMobile.Views;
-using System.Windows.Input;
 using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
 using Microsoft.Maui;
 using Start.Tests;
@@ -32,30 +30,6 @@ public class ConnectTests : Phone
 
     bool Online => (bool)Get(MainService, "IsOnline");
 
-    static List<string> TextsOf(object viewModel, string list) => List(viewModel, list).Select(i => (string)Get(i, "Text")).ToList();
-
-    // The side menu's item opened: the view model of its page once its values are read.
-    static object Open(string text)
-    {
-        var menu = Main.Flyout.BindingContext;
-        Until(() => TextsOf(menu, "MenuItems").Contains(text));
-        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(text)));
-        Until(() => Top is SetupPage);
-        return Top.BindingContext;
-    }
-
-    // A setup page's submenu opened: its rows once they are read from the device.
-    static List<object> Submenu(object page, string text)
-    {
-        Until(() => TextsOf(page, "Items").Contains(text));
-        Do(() => ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand<OpticheckMobile.ViewModels.Menu.BaseMenuItem>)Get(page, "ItemTapped"))
-            .Execute(List(page, "Items").Single(i => Get(i, "Text").Equals(text))));
-        Until(() => Top.BindingContext != page && !(bool)Get(Top.BindingContext, "IsRefreshing"));
-        return List(Top.BindingContext, "Items");
-    }
-
-    static string Row(object item) => $"{Get(item, "Text")}={Get(item, "Value")}{(item.GetType().GetProperty("Unit")?.GetValue(item) is string unit ? " " + unit : "")}";
-
     // Connected: the model is loaded into the data manager and the side menu is the device's
     // main menu, then the app's own items.
     [Fact]
@@ -74,7 +48,7 @@ public class ConnectTests : Phone
     public void SetupMenu_Submenu_ShowsTheDevicesValuesInTheirUnits()
     {
         Connect();
-        var setup = Open("Setup");
+        var setup = OpenSetupPage("Setup");
         Assert.Equal(new[] { "Installation" }, TextsOf(setup, "Items"));
         var rows = Submenu(setup, "Installation");
         Assert.Equal(new[] { "Tank height=12.5 m", "Blocking distance=0.30 m", "Tank type=Process tank", "Tag name=LT-101" }, rows.Select(Row));
@@ -120,14 +94,7 @@ public class SetupEditTests : Phone
     {
         var list = ConnectDemo();
         Until(() => Resolve<IBleService>().ConnectedDevice != null && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(list, "ConnectOrDisconnectCommand")).IsRunning, 30);
-        var menu = MenuWith("Setup");
-        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").First(i => Get(i, "Text").Equals("Setup")));
-        Until(() => Top is SetupPage);
-        var setup = Top.BindingContext;
-        Until(() => List(setup, "Items").Any());
-        Do(() => ((ICommand)Get(setup, "ItemTapped")).Execute(List(setup, "Items").Single()));
-        Until(() => Top.BindingContext != setup && !(bool)Get(Top.BindingContext, "IsRefreshing"));
-        return List(Top.BindingContext, "Items");
+        return Submenu(OpenSetupPage("Setup"), "Installation");
     }
 
     // The row's value tapped: the edit popup with the text typed into its entry.
@@ -151,10 +118,6 @@ public class SetupEditTests : Phone
     {
         var rows = Installation();
         var page = Top.BindingContext;
-        var answers = Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-        var before = answers.ToDictionary(a => a.Key, a => a.Value);
-        try
-        {
         Do(Type(rows[0], "15").SendClicked);
         Until(() => Shown is null && Value(rows[0]) == "15");
         Run(rows[2], "SelectValue");
@@ -173,11 +136,6 @@ public class SetupEditTests : Phone
         Until(() => !(bool)Get(page, "IsRefreshing"));
         Assert.Equal(new[] { "15", "Stilling well", "LT-202" }, new[] { rows[0], rows[2], rows[3] }.Select(Value));
         Assert.All(rows, r => Assert.Equal("Synchronized", Get(r, "State").ToString()));
-        }
-        finally
-        {
-            foreach (var answer in before) answers[answer.Key] = answer.Value;
-        }
     }
 
     // Outside the number's range (0.5 to 30 m) the popup's own check keeps OK off; the limit itself is taken.

@@ -1,15 +1,10 @@
 using System.Globalization;
-using System.Windows.Input;
 using ChangeLogService.Contract.ServiceModel;
 using DensityCalibrationService.Contract.ServiceModel;
 using EGDService.Contract.ServiceModel;
 using GenericCalibration.Service.Contract.ServiceModel;
-using HMI.Controls.Mobile.Controls.Popup.ViewModels;
-using HMI.Controls.Mobile.Services;
 using HMI.Core.Services;
 using HMI.Core.Utils;
-using HMI.Runtime.Mobile.Services.Bluetooth;
-using OpticheckMobile.Views;
 using Start.Tests;
 using DensityPoint = DensityCalibrationService.Contract.ServiceModel.CalibrationType;
 using ZeroRun = GenericCalibration.Service.Contract.ServiceModel.CalibrationType;
@@ -18,27 +13,13 @@ namespace Coriolis.Tests;
 
 // The Coriolis demo flowmeter (OPTIMASS 7300 S, MFC 400S ER 2.0.2): its setup menu and the services its
 // model names, driven as the app started them on connect.
-public class CoriolisTests : Phone, IDisposable
+public class CoriolisTests : Phone
 {
-    // The demo flowmeter's answers; writes land in them, so each test gives them back as they were.
-    readonly IDictionary<string, byte[]> answers;
-    readonly Dictionary<string, byte[]> before;
+    // The demo flowmeter's answers (the harness gives them back after each test).
+    IDictionary<string, byte[]> answers => Resolve<Demo.Devices.IDevices>().DemoDevices.Single(d => d.LorroVexDevice.SerialNumber == "Demo #7300").Responses;
 
     // A phone set to English: the app's value lists are named in the phone's language.
     static CoriolisTests() => CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("en");
-
-    public CoriolisTests()
-    {
-        answers = Resolve<Demo.Devices.IDevices>().DemoDevices.Single(d => d.LorroVexDevice.SerialNumber == "Demo #7300").Responses;
-        before = new(answers);
-    }
-
-    public new void Dispose()
-    {
-        answers.Clear();
-        foreach (var (key, value) in before) answers[key] = value;
-        base.Dispose();
-    }
 
     static float Float(byte[] bytes) => BitConverter.ToSingle(bytes.Reverse().ToArray());
 
@@ -51,16 +32,10 @@ public class CoriolisTests : Phone, IDisposable
     [Fact]
     public void Connect_SetupMenu_ShowsTheProcessInputValues()
     {
-        var menu = Connect();
-        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").First(i => Get(i, "Text").Equals("Setup")));
-        Until(() => Top is SetupPage);
-        var setup = Top.BindingContext;
-        Until(() => List(setup, "Items").Any());
-        Assert.Equal(new[] { "Process input" }, List(setup, "Items").Select(i => Get(i, "Text")));
-        Do(() => ((ICommand)Get(setup, "ItemTapped")).Execute(List(setup, "Items").Single()));
-        Until(() => Top.BindingContext != setup && !(bool)Get(Top.BindingContext, "IsRefreshing"));
-        Assert.Equal(new[] { "Zero flow offset=0.25 kg/h", "Density calibration mode=Two-point calibration", "Gas detection sensitivity=40 %" },
-            List(Top.BindingContext, "Items").Select(i => $"{Get(i, "Text")}={Get(i, "Value")}{(i.GetType().GetProperty("Unit")?.GetValue(i) is string u && u != "" ? " " + u : "")}"));
+        Connect();
+        var setup = OpenSetupPage("Setup");
+        Assert.Equal(new[] { "Process input" }, TextsOf(setup, "Items"));
+        Assert.Equal(new[] { "Zero flow offset=0.25 kg/h", "Density calibration mode=Two-point calibration", "Gas detection sensitivity=40 %" }, Submenu(setup, "Process input").Select(Row));
     }
 
     // Connecting starts every service the model names: change log, density calibration, EGD, zero calibration.

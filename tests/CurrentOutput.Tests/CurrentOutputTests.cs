@@ -88,29 +88,21 @@ public class CurrentOutputTests : Phone
     public void RangeAnd100PercentValue_Changed_AreWrittenToTheDevice()
     {
         var main = Open();
-        var before = Answers.ToDictionary(a => a.Key, a => a.Value);
-        try
-        {
-            LogInAsService();
-            Until(() => !(bool)Get(main, "IsReadOnlyMode"));
+        LogInAsService();
+        Until(() => !(bool)Get(main, "IsReadOnlyMode"));
 
-            Edit(main, Rows(main)[2]);
-            Until(() => Shown is PickerPopup);
-            Pick("4-20 mA (error 22 mA)");
-            Tap(PopupResult.Yes);
-            Until(() => Shown is null && Row(Rows(main)[2]) == "Output range=4-20 mA (error 22 mA)");
-            Do(Type(main, Rows(main)[0], "10").SendClicked);
-            Until(() => Shown is null && Row(Rows(main)[0]) == "100% value=10 m");
+        Edit(main, Rows(main)[2]);
+        Until(() => Shown is PickerPopup);
+        Pick("4-20 mA (error 22 mA)");
+        Tap(PopupResult.Yes);
+        Until(() => Shown is null && Row(Rows(main)[2]) == "Output range=4-20 mA (error 22 mA)");
+        Do(Type(main, Rows(main)[0], "10").SendClicked);
+        Until(() => Shown is null && Row(Rows(main)[0]) == "100% value=10 m");
 
-            Run(Top.BindingContext, "WriteDataToDeviceCommand");
-            Until(() => Answers["52008.0"][1] == 0x20);
-            Assert.Equal(new byte[] { 0x41, 0x20, 0, 0 }, Answers["52008.0"]);
-            Assert.Equal(new byte[] { 1 }, Answers["52004.0"]);
-        }
-        finally
-        {
-            foreach (var answer in before) Answers[answer.Key] = answer.Value;
-        }
+        Run(Top.BindingContext, "WriteDataToDeviceCommand");
+        Until(() => Answers["52008.0"][1] == 0x20);
+        Assert.Equal(new byte[] { 0x41, 0x20, 0, 0 }, Answers["52008.0"]);
+        Assert.Equal(new byte[] { 1 }, Answers["52004.0"]);
     }
 
     // Outside the 100 % value's range (0 to 30 m) the popup keeps OK off; the limit itself is taken.

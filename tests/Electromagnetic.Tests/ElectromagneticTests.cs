@@ -1,34 +1,15 @@
 using ChangeLogService.Contract.ServiceModel;
 using GenericCalibration.Service.Contract.ServiceModel;
-using HMI.Controls.Mobile.Controls.Popup.ViewModels;
-using HMI.Controls.Mobile.Services;
 using HMI.Core.Services;
 using HMI.Core.Utils;
-using HMI.Runtime.Mobile.Services.Bluetooth;
-using OpticheckMobile.Views;
 using Start.Tests;
-using System.Windows.Input;
 
 namespace Electromagnetic.Tests;
 
-public class ElectromagneticTests : Phone, IDisposable
+public class ElectromagneticTests : Phone
 {
-    // The demo flowmeter's answers; writes land in them, so each test gives them back as they were.
-    readonly IDictionary<string, byte[]> answers;
-    readonly Dictionary<string, byte[]> before;
-
-    public ElectromagneticTests()
-    {
-        answers = Resolve<Demo.Devices.IDevices>().DemoDevices.Single(d => d.LorroVexDevice.SerialNumber == "Demo #4400").Responses;
-        before = new(answers);
-    }
-
-    public new void Dispose()
-    {
-        answers.Clear();
-        foreach (var (key, value) in before) answers[key] = value;
-        base.Dispose();
-    }
+    // The demo flowmeter's answers (the harness gives them back after each test).
+    IDictionary<string, byte[]> answers => Resolve<Demo.Devices.IDevices>().DemoDevices.Single(d => d.LorroVexDevice.SerialNumber == "Demo #4400").Responses;
 
     static float Float(byte[] bytes) => BitConverter.ToSingle(bytes.Reverse().ToArray());
 
@@ -45,16 +26,10 @@ public class ElectromagneticTests : Phone, IDisposable
     [Fact]
     public void Connect_SetupMenu_ShowsTheCalibrationValues()
     {
-        var menu = Connect();
-        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").First(i => Get(i, "Text").Equals("Setup")));
-        Until(() => Top is SetupPage);
-        var setup = Top.BindingContext;
-        Until(() => List(setup, "Items").Any());
-        Assert.Equal(new[] { "Calibration" }, List(setup, "Items").Select(i => Get(i, "Text")));
-        Do(() => ((ICommand)Get(setup, "ItemTapped")).Execute(List(setup, "Items").Single()));
-        Until(() => Top.BindingContext != setup && !(bool)Get(Top.BindingContext, "IsRefreshing"));
-        Assert.Equal(new[] { "Zero=0.25 mm/s", "Coil ratio=1.00", "Cable resistance=12.5 Ω", "Electrode factor=1.01", "Coil resistance at 20 °C=48.5 Ω", "Menu display=Expert" },
-            List(Top.BindingContext, "Items").Select(i => $"{Get(i, "Text")}={Get(i, "Value")}{(i.GetType().GetProperty("Unit")?.GetValue(i) is string u && u != "" ? " " + u : "")}"));
+        Connect();
+        var setup = OpenSetupPage("Setup");
+        Assert.Equal(new[] { "Calibration" }, TextsOf(setup, "Items"));
+        Assert.Equal(new[] { "Zero=0.25 mm/s", "Coil ratio=1.00", "Cable resistance=12.5 Ω", "Electrode factor=1.01", "Coil resistance at 20 °C=48.5 Ω", "Menu display=Expert" }, Submenu(setup, "Calibration").Select(Row));
     }
 
     // Connecting starts every service the model names: the change log and the five calibrations.

@@ -72,29 +72,21 @@ public class IdentificationTests : Phone
     public void Tag_ChangedAndWritten_IsReadBackByTheIdentification()
     {
         var menu = Connect();
-        var before = Answers.ToDictionary(a => a.Key, a => a.Value);
-        try
-        {
-            var page = Open(menu, "Tags", p => p is SetupPage).BindingContext;
-            Until(() => List(page, "Items").Any() && !(bool)Get(page, "IsRefreshing"));
-            var tag = List(page, "Items").Single(r => Get(r, "Text").Equals("Tag"));
-            Run(tag, "EditValueCommand");
-            Until(() => Shown?.BindingContext is MultiInputPopupViewModel);
-            var tree = ((IVisualTreeElement)Shown).GetVisualTreeDescendants();
-            Do(() => tree.OfType<Entry>().Single().Text = "Level tank 202");
-            Do(tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes)).SendClicked);
-            Until(() => Shown is null && "Level tank 202".Equals(Get(tag, "Value")));
-            Run(page, "WriteCommand");
-            Until(() => Encoding.Latin1.GetString(Answers["50614.0"]).StartsWith("Level tank 202"));
-            Assert.Equal(32, Answers["50614.0"].Length);
+        var page = Open(menu, "Tags", p => p is SetupPage).BindingContext;
+        Until(() => List(page, "Items").Any() && !(bool)Get(page, "IsRefreshing"));
+        var tag = List(page, "Items").Single(r => Get(r, "Text").Equals("Tag"));
+        Run(tag, "EditValueCommand");
+        Until(() => Shown?.BindingContext is MultiInputPopupViewModel);
+        var tree = ((IVisualTreeElement)Shown).GetVisualTreeDescendants();
+        Do(() => tree.OfType<Entry>().Single().Text = "Level tank 202");
+        Do(tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes)).SendClicked);
+        Until(() => Shown is null && "Level tank 202".Equals(Get(tag, "Value")));
+        Run(page, "WriteCommand");
+        Until(() => Encoding.Latin1.GetString(Answers["50614.0"]).StartsWith("Level tank 202"));
+        Assert.Equal(32, Answers["50614.0"].Length);
 
-            Assert.Equal((true, "Level tank 202".PadRight(32)), Call<IDeviceIdentificationService, (bool, string)>(s => s.ReadDeviceTag()));
-            Assert.Equal("Level tank 202", Rows(Identification(menu))["Tag"]);
-        }
-        finally
-        {
-            foreach (var answer in before) Answers[answer.Key] = answer.Value;
-        }
+        Assert.Equal((true, "Level tank 202".PadRight(32)), Call<IDeviceIdentificationService, (bool, string)>(s => s.ReadDeviceTag()));
+        Assert.Equal("Level tank 202", Rows(Identification(menu))["Tag"]);
     }
 
     // The device info page: quick action and access role of the session, the measurement tiles of the ids
@@ -159,15 +151,7 @@ public class IdentificationTests : Phone
     public void DeviceTag_Unanswered_ReadFailsWithTheDefault()
     {
         Connect();
-        var tag = Answers["50614.0"];
         Answers.Remove("50614.0");
-        try
-        {
-            Assert.Equal((false, "Level tank 101".PadRight(32)), Call<IDeviceIdentificationService, (bool, string)>(s => s.ReadDeviceTag()));
-        }
-        finally
-        {
-            Answers["50614.0"] = tag;
-        }
+        Assert.Equal((false, "Level tank 101".PadRight(32)), Call<IDeviceIdentificationService, (bool, string)>(s => s.ReadDeviceTag()));
     }
 }

@@ -6,7 +6,6 @@ using HMI.Core.ChartData;
 using HMI.Core.Services;
 using HMI.Core.Services.Measurements;
 using MeasurementValuesService.Contract.ServiceModel;
-using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
 using OpticheckMobile.UI.Pages.Devices;
 using Spectrum.Service.API;
@@ -16,12 +15,6 @@ namespace Measurement.Tests;
 
 public class MeasurementTests : Phone, IDisposable
 {
-    // As the phone host: the window's handler holds a context with the animation manager a progress
-    // bar's ProgressTo looks up (the plug-ins animate it while their service talks to the device).
-    public MeasurementTests() => Do(() => Window.Handler = new HostHandler(new MauiContext(new ServiceCollection()
-        .AddSingleton<Microsoft.Maui.Animations.IAnimationManager>(new Microsoft.Maui.Animations.AnimationManager(new Microsoft.Maui.Animations.Ticker()))
-        .BuildServiceProvider())));
-
     // Disconnected at the end, so this app's services stop reading the demo device before the next test's.
     public new void Dispose()
     {
@@ -31,18 +24,6 @@ public class MeasurementTests : Phone, IDisposable
             Tap(PopupResult.Yes);
         Until(() => Top is DeviceListPage && Shown is null, 30);
         base.Dispose();
-    }
-
-    sealed class HostHandler(IMauiContext context) : IElementHandler
-    {
-        public object PlatformView => null;
-        public IElement VirtualView { get; private set; }
-        public IMauiContext MauiContext { get; private set; } = context;
-        public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
-        public void SetVirtualView(IElement view) => VirtualView = view;
-        public void UpdateValue(string property) { }
-        public void Invoke(string command, object args = null) { }
-        public void DisconnectHandler() { }
     }
 
     // Demo mode on, the demo radar connected with its password, then the side menu's row opened: the

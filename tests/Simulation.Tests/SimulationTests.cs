@@ -39,27 +39,18 @@ sealed class Notifications : INotificationService
     }
 }
 
-// A phone set to English connected to the demo radar; the radar's answers are put back afterwards.
-public abstract class DemoRadar : Phone, IDisposable
+// A phone set to English connected to the demo radar.
+public abstract class DemoRadar : Phone
 {
     // The runtime names a value list's entries (the roles, the simulated variables) in the phone's
     // language; the test host's own culture is the invariant one.
     static DemoRadar() => CultureInfo.DefaultThreadCurrentCulture = new("en-US");
 
-    readonly Dictionary<string, byte[]> before;
     internal readonly Notifications Notes = new();
 
     protected DemoRadar()
     {
-        before = Answers.ToDictionary(a => a.Key, a => a.Value);
         Resolve<IIoCContainer>().RegisterInstance<INotificationService>(Notes);
-    }
-
-    void IDisposable.Dispose()
-    {
-        foreach (var key in Answers.Keys.Except(before.Keys).ToList()) Answers.Remove(key);
-        foreach (var answer in before) Answers[answer.Key] = answer.Value;
-        Dispose();
     }
 
     protected IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;

@@ -99,6 +99,9 @@ public abstract class Phone : IDisposable
     static readonly MemoryPreferences Stored = new();
     protected static string DataFolder;
     IIoCContainer container;
+    // The demo devices' answer tables (static, so shared by every phone) as the test began: writes
+    // land in them, so Dispose gives them back.
+    readonly (IDictionary<string, byte[]> table, Dictionary<string, byte[]> start)[] answers;
 
     static Phone()
     {
@@ -128,6 +131,7 @@ public abstract class Phone : IDisposable
         Stored.Clear();
         DataFolder = Directory.CreateTempSubdirectory("start-tests").FullName;
         Boot();
+        answers = Resolve<Demo.Devices.IDevices>().DemoDevices.Select(d => (d.Responses, new Dictionary<string, byte[]>(d.Responses))).ToArray();
     }
 
     // As Android's MainApplication and MainActivity: the app, its services and its window.
@@ -148,6 +152,11 @@ public abstract class Phone : IDisposable
 
     public void Dispose()
     {
+        foreach (var (table, start) in answers)
+        {
+            table.Clear();
+            foreach (var (key, value) in start) table[key] = value;
+        }
         Directory.Delete(DataFolder, true);
         Assert.Empty(Loop.Errors);
     }
@@ -228,6 +237,32 @@ public abstract class Phone : IDisposable
         Until(() => Resolve<HMI.Runtime.Mobile.Services.Bluetooth.IBleService>().ConnectedDevice != null, 30);
         return MenuWith("Setup", 30);
     }
+
+    protected static List<string> TextsOf(object viewModel, string list) => List(viewModel, list).Select(i => (string)Get(i, "Text")).ToList();
+
+    // The side menu's item opened: the view model of its setup page once its values are read.
+    protected static object OpenSetupPage(string text)
+    {
+        var menu = ((FlyoutPage)Window.Page).Flyout.BindingContext;
+        Until(() => TextsOf(menu, "MenuItems").Contains(text));
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(text)));
+        Until(() => Top is OpticheckMobile.Views.SetupPage);
+        return Top.BindingContext;
+    }
+
+    // A setup page's submenu opened: its rows once they are read from the device.
+    protected static List<object> Submenu(object page, string text)
+    {
+        Until(() => TextsOf(page, "Items").Contains(text));
+        Do(() => ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand<OpticheckMobile.ViewModels.Menu.BaseMenuItem>)Get(page, "ItemTapped"))
+            .Execute(List(page, "Items").Single(i => Get(i, "Text").Equals(text))));
+        Until(() => Top.BindingContext != page && !(bool)Get(Top.BindingContext, "IsRefreshing"));
+        return List(Top.BindingContext, "Items");
+    }
+
+    // A setup row as shown: its text, value and unit.
+    protected static string Row(object item) =>
+        $"{Get(item, "Text")}={Get(item, "Value")}{(item.GetType().GetProperty("Unit")?.GetValue(item) is string unit && unit != "" ? " " + unit : "")}";
 
     // A call awaited on the phone's loop.
     protected static T Await<T>(Func<Task<T>> call, int seconds = 30)

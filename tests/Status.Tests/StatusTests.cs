@@ -87,23 +87,15 @@ public class StatusTests : Phone
     public void Mapping_Changed_AndWritten_TheDeviceKeepsIt()
     {
         var status = Open();
-        var before = Answers["32592.0"];
-        try
-        {
-            Run(status, "SetMappingCommand", Groups(status)[0]);
-            Until(() => Shown is PickerPopup);
-            Pick("Maintenance required");
-            var mapping = Content(page => page?.GetType().Name == "StatusMappingViewModel");
-            Until(() => (bool)Get(Top.BindingContext, "IsWriteButtonVisible"));
-            Run(Top.BindingContext, "WriteDataToDeviceCommand");
-            Until(() => Answers["32592.0"][0] == 0x04);
-            Assert.Equal(new byte[] { 0x04, 0x04, 0x10, 0x01 }, Answers["32592.0"].Take(4));
-            Until(() => Groups(mapping).Any(g => Get(g, "Name").Equals("Failures") && Get(g, "Category").Equals("Maintenance required")));
-        }
-        finally
-        {
-            Answers["32592.0"] = before;
-        }
+        Run(status, "SetMappingCommand", Groups(status)[0]);
+        Until(() => Shown is PickerPopup);
+        Pick("Maintenance required");
+        var mapping = Content(page => page?.GetType().Name == "StatusMappingViewModel");
+        Until(() => (bool)Get(Top.BindingContext, "IsWriteButtonVisible"));
+        Run(Top.BindingContext, "WriteDataToDeviceCommand");
+        Until(() => Answers["32592.0"][0] == 0x04);
+        Assert.Equal(new byte[] { 0x04, 0x04, 0x10, 0x01 }, Answers["32592.0"].Take(4));
+        Until(() => Groups(mapping).Any(g => Get(g, "Name").Equals("Failures") && Get(g, "Category").Equals("Maintenance required")));
     }
 
     // The device report's status part, as the service gives it: one row per raised event through the

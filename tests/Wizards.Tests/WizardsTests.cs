@@ -91,38 +91,29 @@ public class QuickSetupTests : EnglishPhone
     [Fact]
     public void QuickSetup_MediumToSummary_IsWrittenToTheDevice()
     {
-        var answers = Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-        var before = answers.ToDictionary(a => a.Key, a => a.Value);
-        try
-        {
-            var wizard = Wizard("Quick setup");
-            Select(Page(wizard), "MediumTypes", "Liquid");
-            Select(Next(wizard, "ApplicationTypeViewModel"), "ApplicationTypes", "Process tank");
-            Next(wizard, "AdjustmentsViewModel");
-            Until(() => Shown?.BindingContext.GetType().Name == "ConversionOptionsPopupViewModel");
-            Select(Shown.BindingContext, "IsConversionWantedItems", "Conversion", "SelectIsConversionWantedCommand");
-            Select(Shown.BindingContext, "ConversionOptionsItems", "Predefined tank shape", "SelectConversionOptionCommand");
-            Tap(PopupResult.Yes);
-            Until(() => Shown is null);
-            Next(wizard, "TankShapeViewModel");
-            Next(wizard, "CustomFormulaViewModel");
-            var table = Next(wizard, "ConversionTableViewModel");
-            Assert.Equal(48, List(table, "ConversionData").Count);
-            Next(wizard, "EditOutputScaleViewModel");
-            Next(wizard, "SummaryViewModel");
+        var wizard = Wizard("Quick setup");
+        Select(Page(wizard), "MediumTypes", "Liquid");
+        Select(Next(wizard, "ApplicationTypeViewModel"), "ApplicationTypes", "Process tank");
+        Next(wizard, "AdjustmentsViewModel");
+        Until(() => Shown?.BindingContext.GetType().Name == "ConversionOptionsPopupViewModel");
+        Select(Shown.BindingContext, "IsConversionWantedItems", "Conversion", "SelectIsConversionWantedCommand");
+        Select(Shown.BindingContext, "ConversionOptionsItems", "Predefined tank shape", "SelectConversionOptionCommand");
+        Tap(PopupResult.Yes);
+        Until(() => Shown is null);
+        Next(wizard, "TankShapeViewModel");
+        Next(wizard, "CustomFormulaViewModel");
+        var table = Next(wizard, "ConversionTableViewModel");
+        Assert.Equal(48, List(table, "ConversionData").Count);
+        Next(wizard, "EditOutputScaleViewModel");
+        Next(wizard, "SummaryViewModel");
 
-            Run(Top.BindingContext, "WriteDataToDeviceCommand");
-            Until(() => Stored("60039.0").Last() == 1, 60);
-            Assert.Equal(new byte[] { 2 }, Stored("35004.0"));
-            Assert.Equal(19, Stored("44004.0").Last());
-            Assert.Equal(new byte[] { 0, 1 }, Stored("35000.0"));
-            Assert.Equal(48, Stored("50606.0").Last());
-            Assert.NotEqual(new byte[4], Stored("51004.0"));
-        }
-        finally
-        {
-            foreach (var answer in before) answers[answer.Key] = answer.Value;
-        }
+        Run(Top.BindingContext, "WriteDataToDeviceCommand");
+        Until(() => Stored("60039.0").Last() == 1, 60);
+        Assert.Equal(new byte[] { 2 }, Stored("35004.0"));
+        Assert.Equal(19, Stored("44004.0").Last());
+        Assert.Equal(new byte[] { 0, 1 }, Stored("35000.0"));
+        Assert.Equal(48, Stored("50606.0").Last());
+        Assert.NotEqual(new byte[4], Stored("51004.0"));
     }
 }
 
