@@ -1,8 +1,8 @@
-// Stand-in for the missing obfuscator string lookup; it decodes nothing.
+// Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
 internal sealed class ysb
 {
     public static string gbd(int id)
     {
-        throw new System.NotSupportedException("The hidden string lookup is not available.");
+        return id.ToString();
     }
 }

@@ -1,10 +1,10 @@
-// Stand-in for the missing obfuscator string lookup; it decodes nothing.
+// Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
 using System;
 
 internal sealed class StringLookup
 {
     public static string GetString(int id)
     {
-        throw new NotSupportedException("The hidden string lookup is not available.");
+        return id.ToString();
     }
 }

@@ -1,11 +1,10 @@
-// Written for this build: the obfuscated string lookup that this part calls is not among the decompiled
-// sources. It decodes nothing and fails plainly.
+// Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
 using System;
 
 internal sealed class StringResources
 {
     public static string GetString(int id)
     {
-        throw new NotSupportedException("Obfuscated string " + id + " is not available in this build.");
+        return id.ToString();
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the missing obfuscator string lookup; it decodes nothing.
+// Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
 using System;
 
 namespace CurrentOutputBasic.Service.Resources
@@ -7,7 +7,7 @@ namespace CurrentOutputBasic.Service.Resources
     {
         public static string GetString(int id)
         {
-            throw new NotSupportedException("The hidden string lookup is not available.");
+            return id.ToString();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the obfuscated string lookup the service calls; it decodes nothing.
+// Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
 using System;
 
 namespace HMI.Core.Services.DeviceIdentification.Service
@@ -7,7 +7,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
     {
         public static string rni(int id)
         {
-            throw new NotSupportedException("Obfuscated string lookup is not supported.");
+            return id.ToString();
         }
     }
 }
