@@ -3,6 +3,11 @@ using System.Text;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Controls.Popup.Views;
 using HMI.Controls.Mobile.Services;
+using HMI.RecordingLib.Providers.Configuration;
+using HMI.RecordingLib.Providers.ConversionTable;
+using HMI.RecordingLib.Providers.Identification;
+using HMI.RecordingLib.Providers.Information;
+using HMI.RecordingLib.Recording;
 using Level.ConversionTable;
 using Level.ConversionTable.Model;
 using Level.ConversionTable.Model.Validators;
@@ -206,6 +211,39 @@ public class ImportExportTests : EnglishPhone
         Assert.False((bool)Get(action, "IsImportChecked"));
         Until(() => ((IVisualTreeElement)Top).GetVisualTreeDescendants().OfType<RadioButton>().Any());
         Assert.Equal(new[] { false, true }, ((IVisualTreeElement)Top).GetVisualTreeDescendants().OfType<RadioButton>().Select(r => r.IsVisible));
+    }
+
+    // Export through its pages with a short comment typed: the file, in the Exports folder under the
+    // default name the path page shows (the serial number first), holds the configuration, conversion
+    // table, identification and information blocks as the recording reader reads them back.
+    [Fact]
+    public void ImportExport_Export_WritesTheFourBlocksUnderTheDefaultName()
+    {
+        var wizard = Open("Import/Export");
+        Until(() => List(wizard, "WizardPages").Any());
+        object Page() => List(wizard, "WizardPages")[(int)Get(wizard, "WizardPosition")];
+        void Next(string page)
+        {
+            Run(wizard, "MoveNextPageCommand");
+            Until(() => Page().GetType().Name == page && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(wizard, "MoveNextPageCommand")).IsRunning);
+        }
+        Next("PathSelectionViewModel");
+        var name = (string)Get(Page(), "FileName");
+        Assert.StartsWith("A2301528042", name);
+        Next("CommentSectionViewModel");
+        Set(Page(), "ShortComment", "Tank A");
+        Next("SummaryViewModel");
+        Run(Page(), "ExportCommand");
+        Until(() => !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(Page(), "ExportCommand")).IsRunning, 60);
+
+        using var file = File.OpenRead(Path.Combine(DataFolder, "Exports", name));
+        var blocks = new RecordingFileParser().Parse(file, RecordingFileParser.Options.All)
+            .DataProviders.ToDictionary(p => p.Header.Id, p => p.DataBlocks.Single().SerializedData);
+        Assert.Equal(new[] { "Configuration", "ConversionTable", "Identification", "Information" }, blocks.Keys.Order());
+        Assert.Contains(ConfigurationBlock.Deserialize(blocks["Configuration"]).Parameters, p => p.Id == "Par_50000_TankHeight_mm" && p.Value == "12500");
+        Assert.Equal(6, ConversionTableBlock.Deserialize(blocks["ConversionTable"]).Points.Count);
+        Assert.Equal("A2301528042", IdentificationBlock.Deserialize(blocks["Identification"]).SerialNumber.Trim());
+        Assert.Equal("Tank A", InformationBlock.Deserialize(blocks["Information"]).ShortComment);
     }
 }
 

@@ -70,7 +70,7 @@ namespace ImportExport.Service
                 ImportExportTextResources = Context.TextResourceManager.ImportExportServiceTexts(),
                 EventAggregator = eventAggregator
             };
-            // A null list in the contract falls back to the single-shot and continuous settings
+            // A null list in the contract falls back to the configuration and conversion table
             // blocks. An empty list is kept as it is and means no block types.
             importableBlocks = Contract.ImportableBlocks != null ? Contract.ImportableBlocks : defaultImportableBlocks;
             exportableBlocks = Contract.ExportableBlocks != null ? Contract.ExportableBlocks : defaultExportableBlocks;
@@ -102,7 +102,7 @@ namespace ImportExport.Service
         public IImporterFactory CreateImporterFactory()
         {
             // Import uses the serialization mode the contract configures, while export below is
-            // always JSON.
+            // always Enhanced.
             return new ImporterFactory(Contract.ImportSerializationMode, importableBlocks, importContext);
         }
 

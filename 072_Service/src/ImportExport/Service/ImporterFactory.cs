@@ -25,7 +25,7 @@ namespace ImportExport.Service
         {
             var result = new List<string>();
 
-            // ZippedJson accepts both importers' extensions; a mode outside these three cases
+            // LegacyAndEnhanced accepts both importers' extensions; a mode outside these three cases
             // yields an empty list.
             switch (_serializationMode)
             {

@@ -21,7 +21,7 @@ namespace ImportExport.Service.Exporters
         private readonly SerializationMode serializationMode;
 
         /// <summary>
-        /// The string category blocks are always added to whatever the caller requests.
+        /// The information and identification blocks are always added to whatever the caller requests.
         /// </summary>
         private readonly IList<BlockType> CommonBlockTypes = new List<BlockType>
         {
@@ -101,7 +101,7 @@ namespace ImportExport.Service.Exporters
 
             SerializationMode local_mode = serializationMode;
 
-            // Only Binary yields an exporter; XML, Base64 and any other mode return null, which
+            // Only Enhanced yields an exporter; Legacy, LegacyAndEnhanced and any other mode return null, which
             // callers must check.
             switch (local_mode)
             {
