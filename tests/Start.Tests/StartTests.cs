@@ -162,6 +162,30 @@ public class StartTests : Phone
         Until(() => Directory.Exists(DataFolder + "/Exports") && Directory.GetFiles(DataFolder + "/Exports", "TransactionRecords_*.txt").Any());
     }
 
+    // Developer options, BlackBox Tests on the connected demo radar: the tests of the services it runs;
+    // model info's passes, the report's fails (the radar's model names no event log provider).
+    [Fact]
+    public void DeveloperOptions_BlackBoxTests_RunOne()
+    {
+        ConnectDemo();
+        var menu = MenuWith("Setup", 30);
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(Texts.deviceMenu_DeveloperOptions.Value)));
+        Until(() => Top is DeveloperOptionsPage);
+        Run(Top.BindingContext, "BlackBoxTestsCommand");
+        Until(() => Top is BlackBoxTestsPage);
+        var tests = List(Top.BindingContext, "TestsList");
+        Assert.Equal(new[] { "GenerateReport", "CheckReportGenerationConsistency", "GetMenuItems", "DoSnapshotTest", "CancelDoSnapshotTest" },
+            tests.Select(t => Get(t, "Name")));
+
+        foreach (var test in new[] { tests[2], tests[0] })
+        {
+            Run(test, "RunCommand");
+            Until(() => Get(test, "TestStatusString") is "Passed" or "Failed");
+        }
+        Assert.Equal(("Passed", "Failed"), (Get(tests[2], "TestStatusString"), Get(tests[0], "TestStatusString")));
+        Assert.Contains("An error occurred during the generation of the report", (string)Get(tests[0], "Info"));
+    }
+
     // Demo mode is stored: the app started again with it on lists the demo radar.
     [Fact]
     public void Restart_WithDemoModeOn_ListsTheDemoRadar()

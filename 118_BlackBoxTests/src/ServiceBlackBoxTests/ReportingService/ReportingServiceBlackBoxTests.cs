@@ -30,7 +30,7 @@ namespace ServiceBlackBoxTests.ReportingService
 				CheckCancellationToken();
 				using var serviceReference = serviceManager.Get<IReportingService>(out var reportService);
 				var(status, stream) =
-					await reportService.GenerateReport(null, cancellationToken);
+					await reportService.GenerateReport(_ => { }, cancellationToken);
 				// Cancellation is checked again after the await so a cancelled run stops before
 				// asserting.
 				CheckCancellationToken();
@@ -57,7 +57,7 @@ namespace ServiceBlackBoxTests.ReportingService
 				CheckCancellationToken();
 				using (var serviceReference = serviceManager.Get<IReportingService>(out var reportService))
 				{
-					var(status, reportStream) = await reportService.GenerateReport(null, cancellationToken);
+					var(status, reportStream) = await reportService.GenerateReport(_ => { }, cancellationToken);
 					CheckCancellationToken();
 					BlackBoxAssert.True(status.IsSuccess && reportStream != null,
 						"An error occurred during the generation of the first report");
@@ -78,7 +78,7 @@ namespace ServiceBlackBoxTests.ReportingService
 			{
 				using (var serviceReference = serviceManager.Get<IReportingService>(out var reportService))
 				{
-					var(status, reportStream) = await reportService.GenerateReport(null, cancellationToken);
+					var(status, reportStream) = await reportService.GenerateReport(_ => { }, cancellationToken);
 					CheckCancellationToken();
 					BlackBoxAssert.True(status.IsSuccess && reportStream != null,
 						"An error occurred during the generation of the second report");
