@@ -171,12 +171,9 @@ public class MeasurementTests : Phone, IDisposable
     }
 
     // A recording started from the toolbar, kept for a few polls and stopped there: its row in the
-    // recordings tab. The import/export service's block stays out of it: that service builds its
-    // summary through the hidden string lookup.
+    // recordings tab.
     object Record(object main, IMeasurementValuesService service)
     {
-        service.Recorder.InitializeRecordingBlockProviders(((IList<IRecordingBlockProvider>)service.GetType().GetProperty("RecordingBlockProviders").GetValue(service))
-            .Where(p => p.GetType().Name != "ImportExportService").ToList());
         Run(main, "ToggleRecorderCommand");
         Until(() => service.Recorder.IsRecording);
         Until(() => TimeSpan.Parse((string)Get(Get(Get(main, "ToolbarConfig"), "OptionsItem"), "Label")) >= TimeSpan.FromSeconds(7), 20);
@@ -207,18 +204,25 @@ public class MeasurementTests : Phone, IDisposable
         Assert.Equal(256, spectrum.Series["CorrectedSpectrum"].DataPoints.Count);
     }
 
-    // The recordings tab lists the recording; played back, its page shows the recorded values.
+    // Recorded with all the radar's block providers (the import/export summary among them), listed
+    // and played back: the player steps block by block to the last, the page showing each block's
+    // recorded level.
     [Fact]
     public void Recordings_Listed_AndOnePlayedBack()
     {
         var main = Open("Measurement values");
         LiveFeed(main);
-        var item = Record(main, Service<IMeasurementValuesService>());
+        var service = Service<IMeasurementValuesService>();
+        var item = Record(main, service);
         Assert.Matches(@"^Recording_\d{8}-\d{6}\.rec$", (string)Get(Get(item, "Recording"), "FileName"));
 
         Run(Get(main, "RecsFeed"), "StartPlaybackCommand", item);
         Until(() => Content?.GetType().Name == "PlaybackViewModel");
-        var played = List(Get(Content, "PlayFeed"), "Items");
-        Assert.Contains(played, i => Get(i, "Name").Equals("Level") && (double)Get(i, "Value") is >= 7.1 and <= 7.9);
+        var (control, level) = (Get(Content, "PlayerControl"), Item(Get(Content, "PlayFeed"), "Level"));
+        var recorded = service.Player.Recording.AllDataByTime.Values.Select(b => b.Item1.Single(m => m.Id == "Level").RecordedValue).ToList();
+        Assert.True(recorded.Count >= 2);
+        var shown = new SortedDictionary<int, double>();
+        Until(() => { shown[(int)Get(control, "Position")] = (double)Get(level, "Value"); return shown.Count == recorded.Count; }, 30);
+        Assert.Equal(recorded, shown.Values);
     }
 }

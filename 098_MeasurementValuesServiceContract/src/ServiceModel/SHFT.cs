@@ -8,7 +8,9 @@ namespace MeasurementValuesService.Contract.ServiceModel
   {
     Continuous,
     DataBlocks,
-    StopPlayback
+    // The generated contracts (071 MeasurementValuesService.hmi.cs) name the block mode so; only
+    // block steps carry a recording's chart data (the spectrum) back.
+    StopPlayback = DataBlocks
   }
 }
 
