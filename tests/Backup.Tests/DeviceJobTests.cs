@@ -56,10 +56,11 @@ public class DeviceJobTests : Phone
 
     IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
 
-    // The snapshot names six providers by their service's id; the event log's can't be built here (011's
-    // texts class takes its table from hidden strings), so the snapshot is refused and nothing is saved.
+    // The snapshot names six providers by their service's id; gathering them stops at the sixth, the event
+    // log service, whose name (its block's heading) is a label of 011's texts table, whose name is hidden
+    // (007 SnapshotService.GetSnapshotProviders): the snapshot is refused and nothing is saved.
     [Fact]
-    public void Snapshot_Taken_IsRefusedWithoutItsEventLogProvider()
+    public void Snapshot_Taken_IsRefusedAtTheEventLogProvidersHiddenName()
     {
         var snapshot = Open("Device snapshot", "DeviceSnapshot.UI.Mobile");
         ShareSheet.Shared.Clear();
@@ -88,9 +89,9 @@ public class DeviceJobTests : Phone
         }
     }
 
-    // Creating the report fails here: its event log content provider can't be built (011's texts class takes
-    // its table from hidden strings), and past that its HTML is built from hidden strings (133's
-    // ReportBuilder). No file joins the reports.
+    // Creating the report fails here: gathering its content providers stops at the event log's, whose name
+    // is a label of 011's texts table, whose name is hidden (067 ReportingService.GetReportContentProvidersAsync);
+    // past it, 133's ReportBuilder writes the document's frame from hidden strings. No file joins the reports.
     [Fact]
     public void Report_Created_Fails_AndListsNoFile()
     {

@@ -1,16 +1,17 @@
 // Written for this build: the obfuscated text holder that the GDC log reader calls is not among the
-// decompiled sources. It decodes nothing and fails plainly.
-using System;
+// decompiled sources. Stand-in for the missing obfuscator string lookup: it decodes nothing and answers
+// with the key as text.
 using TextResources;
+using TextResources.ResourceManager;
 
 namespace EventLog.Service.GDC
 {
     internal static class Message
     {
-        public static ITextResource MessageDoseNoContainTag => throw new NotSupportedException("The hidden text MessageDoseNoContainTag is not available in this build.");
+        public static ITextResource MessageDoseNoContainTag => new DelegateTextResource(() => nameof(MessageDoseNoContainTag));
 
-        public static ITextResource LogReaderName => throw new NotSupportedException("The hidden text LogReaderName is not available in this build.");
+        public static ITextResource LogReaderName => new DelegateTextResource(() => nameof(LogReaderName));
 
-        public static ITextResource LogReaderPath => throw new NotSupportedException("The hidden text LogReaderPath is not available in this build.");
+        public static ITextResource LogReaderPath => new DelegateTextResource(() => nameof(LogReaderPath));
     }
 }

@@ -1,19 +1,18 @@
 // Written for this build: the hidden log texts that the Optiwave log reader (081) takes from this
-// table are not among the decompiled sources. They decode nothing and fail plainly.
-using System;
-
+// table are not among the decompiled sources. Stand-in for the missing obfuscator string lookup: it
+// decodes nothing and answers with the key as text.
 namespace EventLog.Service.Internationalization
 {
     public partial class EventLogServiceTexts
     {
-        public static string StatusFileSelected => throw new NotSupportedException("The hidden text StatusFileSelected is not available in this build.");
+        public static string StatusFileSelected => nameof(StatusFileSelected);
 
-        public static string StatusFileEmpty => throw new NotSupportedException("The hidden text StatusFileEmpty is not available in this build.");
+        public static string StatusFileEmpty => nameof(StatusFileEmpty);
 
-        public static string StatusFileStatus => throw new NotSupportedException("The hidden text StatusFileStatus is not available in this build.");
+        public static string StatusFileStatus => nameof(StatusFileStatus);
 
-        public static string AddContextToLog => throw new NotSupportedException("The hidden text AddContextToLog is not available in this build.");
+        public static string AddContextToLog => nameof(AddContextToLog);
 
-        public static string UnknownLoggedEventNotificationMsg => throw new NotSupportedException("The hidden text UnknownLoggedEventNotificationMsg is not available in this build.");
+        public static string UnknownLoggedEventNotificationMsg => nameof(UnknownLoggedEventNotificationMsg);
     }
 }

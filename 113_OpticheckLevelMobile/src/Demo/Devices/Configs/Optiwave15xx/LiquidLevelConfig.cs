@@ -180,6 +180,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "36020.0", new byte[] { 0x00, 0x00, 0x00, 0x00 } }, // Par_36020_TotaliserGlobal_ValueToSet
             { "36022.0", new byte[] { 0x00, 0x00, 0x00, 0x00 } }, // Par_36022_Totaliser1_ValueToSet
             { "36108.0", new byte[] { 0x2D } }, // unitPar_36108
+            { "42000.0", new byte[] { 0x00, 0xA4, 0xCB, 0x80 } }, // Par_42000_CurrentTimeStamp
             { "42003.0", new byte[] { 0x01 } }, // par_42003
             { "42007.0", new byte[] { 0x00, 0x00, 0xCC, 0x41 } }, // Par_42007_SensorElecTemperature
             { "42009.0", new byte[] { 0x00, 0x00, 0xA0, 0x40 } }, // Par_42009_Distance
@@ -427,6 +428,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "53248.0", new byte[] { 0x31, 0x2E, 0x30, 0x31, 0x2E, 0x30, 0x30, 0x20, 0x20, 0x20, 0x20, 0x20 } }, // Par_53248_LocalDispFirmwareVersion
             { "60018.0", new byte[] { 0x00, 0x00 } }, // Par_60018_QuickOp_OP_ANALYSIS_DATA_REQUEST
             { "60039.0", new byte[] { 0x00, 0x00 } }, // Par_60039_QuickOp_OP_CONFIG_CLEAR_SYNCHRO_FLAG
+            { "60066.0", new byte[] { 0x00, 0x00 } }, // Par_60066_QuickOp_OP_EVENT_LOG_RESET
             { "60089.0", new byte[] { 0x00, 0x00 } }, // Par_60089_QuickOp_OP_EMPTY_SPECT_READING_REQUEST
             { "60144.0", new byte[] { 0x00, 0x00 } }, // Par_60144_QuickOp_OP_CO_CALIBRATION_4_MA
             { "60145.0", new byte[] { 0x00, 0x00 } }, // Par_60145_QuickOp_OP_CO_CALIBRATION_20_MA
@@ -462,6 +464,14 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "36103.0", request => Simulation(request[0], 1) },
             { "36105.0", request => Simulation(request[0], 2) },
             { "32720.0", Login },
+            { "15100.0", request => { EventCursor = EventLog.Length - 1; return Event(EventCursor, 0); } },
+            { "15101.0", request => Event(EventLog.Length - 1, 1) },
+            { "15103.0", request => Event(EventLog.Length - 1, 2) },
+            { "15106.0", request => Event(EventLog.Length - 1, 3) },
+            { "15132.0", request => Event(--EventCursor, 0) },
+            { "15133.0", request => Event(EventCursor, 1) },
+            { "15135.0", request => Event(EventCursor, 2) },
+            { "15138.0", request => Event(EventCursor, 3) },
         };
 
         // The echo spectrum (issue 13) in its 64-byte blocks, the demo model generator's (modelgen Issue13,
@@ -495,6 +505,38 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
                 return new byte[] { 2 };
             Responses["32705.0"] = new byte[] { request[0] };
             return new byte[] { 0 };
+        }
+
+        // Event log (issue 23): the device's log, oldest first, each entry its index, its code (bits 30-31
+        // single 0, start 1 or end 2; bits 6-15 the event's text code in the contract's EventLogConfig; bits
+        // 2-5 its NE107 category: 0 failure, 1 maintenance required, 4 information) and when it was logged on
+        // the device's running-time counter (quarter seconds; 42000 is the counter now). The device was
+        // started, connected over Bluetooth and set up, started again, and then raised the dirty lens failure
+        // and the overfill warning its status still shows (no end logged). Reading the newest entry's index
+        // (15100) puts the device's cursor on that entry; each read of the previous entry's index (15132)
+        // moves it one entry older, past the oldest to an empty entry (all zero), and 15133 to 15138 answer
+        // the entry under it.
+        private static readonly (int Index, uint Code, uint Time)[] EventLog =
+        {
+            (1, 5 << 6 | 4 << 2, 0x00A0_0000), (2, 99 << 6 | 4 << 2, 0x00A0_1A40), (3, 101 << 6 | 4 << 2, 0x00A0_2B10),
+            (4, 103 << 6 | 4 << 2, 0x00A0_2B18), (5, 5 << 6 | 4 << 2, 0x00A4_0000), (6, 1u << 30 | 59 << 6 | 0 << 2, 0x00A4_3A98),
+            (7, 1u << 30 | 69 << 6 | 1 << 2, 0x00A4_7530),
+        };
+
+        private static int EventCursor;
+
+        // An entry's index (2 bytes), code (4), time (6: two bytes, then the counter low byte first) or
+        // context (4), big-endian where not said.
+        private static byte[] Event(int entry, int field)
+        {
+            var (index, code, time) = entry >= 0 ? EventLog[entry] : default;
+            return field switch
+            {
+                0 => new[] { (byte)(index >> 8), (byte)index },
+                1 => new[] { (byte)(code >> 24), (byte)(code >> 16), (byte)(code >> 8), (byte)code },
+                2 => new byte[] { 0, 0, (byte)time, (byte)(time >> 8), (byte)(time >> 16), (byte)(time >> 24) },
+                _ => new byte[4],
+            };
         }
 
         public static bool TakesWrite(string key)
