@@ -163,7 +163,7 @@ public class StartTests : Phone
     }
 
     // Developer options, BlackBox Tests on the connected demo radar: the tests of the services it runs;
-    // model info's passes, the report's fails (the radar's model names no event log provider).
+    // model info's passes, the report's fails where the report stops (its event log provider's name is hidden).
     [Fact]
     public void DeveloperOptions_BlackBoxTests_RunOne()
     {
