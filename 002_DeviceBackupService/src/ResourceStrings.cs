@@ -1,6 +1,4 @@
 // Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
-using System;
-
 internal static class ResourceStrings
 {
     public static string LookupString(int id)

@@ -1,6 +1,4 @@
 // Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
-using System;
-
 namespace CurrentOutputBasic.Service.Resources
 {
     internal sealed class ResourceStrings

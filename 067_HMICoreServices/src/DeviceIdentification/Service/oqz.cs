@@ -1,6 +1,4 @@
 // Stand-in for the missing obfuscator string lookup: it decodes nothing and answers with the key as text.
-using System;
-
 namespace HMI.Core.Services.DeviceIdentification.Service
 {
     internal static class oqz
