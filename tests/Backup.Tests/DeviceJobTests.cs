@@ -54,8 +54,6 @@ public class DeviceJobTests : Phone
         Until(() => !((IAsyncRelayCommand)Get(o, command)).IsRunning, seconds);
     }
 
-    IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-
     // The snapshot names six providers by their service's id; gathering them stops at the sixth, the event
     // log service, whose name (its block's heading) is a label of 011's texts table, whose name is hidden
     // (007 SnapshotService.GetSnapshotProviders): the snapshot is refused and nothing is saved.

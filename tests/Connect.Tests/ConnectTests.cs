@@ -107,7 +107,7 @@ public class SetupEditTests : Phone
         return tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes));
     }
 
-    byte[] Stored(string key) => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses[key];
+    byte[] Stored(string key) => Answers[key];
 
     static string Value(object row) => (string)Get(row, "Value");
 

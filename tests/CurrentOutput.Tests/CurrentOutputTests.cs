@@ -62,8 +62,6 @@ public class CurrentOutputTests : Phone
         return tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes));
     }
 
-    IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-
     // Opened: the output's function in the title, the 100 % and 0 % values and the range read from the
     // device, and the chart of current over level from 4 mA at 0.5 m to 20 mA at 12 m, with the 3.6 mA
     // error current.

@@ -16,8 +16,6 @@ namespace Identification.Tests;
 
 public class IdentificationTests : Phone
 {
-    IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-
     // Demo mode on, the demo radar tapped and its password given: the side menu is the device's.
     object Connect()
     {

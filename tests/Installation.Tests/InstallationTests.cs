@@ -13,8 +13,6 @@ public class InstallationTests : Phone
 {
     static InstallationTests() => System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new("en-US");
 
-    IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-
     // Connected: the app's started service of that model item.
     ServiceReference<T> Started<T>(string id) where T : class, IService
     {

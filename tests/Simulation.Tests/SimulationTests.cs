@@ -53,8 +53,6 @@ public abstract class DemoRadar : Phone
         Resolve<IIoCContainer>().RegisterInstance<INotificationService>(Notes);
     }
 
-    protected IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-
     protected OpticheckMobile.Internationalization.OpticheckMobileTexts Texts => Resolve<LocalizationService>().Texts;
 
     // Demo mode on, the demo radar connected with its password: the side menu.

@@ -167,6 +167,9 @@ public abstract class Phone : IDisposable
 
     protected T Resolve<T>() => container.Resolve<T>();
 
+    // The demo radar's answer table (its objects' GDC payloads).
+    protected IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
+
     protected static Window Window => Application.Current.Windows[0];
 
     // The last modal page, else the detail's current page.

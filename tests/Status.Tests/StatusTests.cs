@@ -43,8 +43,6 @@ public class StatusTests : Phone
 
     static string Group(object g) => $"{Get(g, "Category")} / {Get(g, "Name")}: {string.Join(", ", List(g, "Events").Select(e => Get(e, "Name")))}";
 
-    IDictionary<string, byte[]> Answers => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses;
-
     // The radar's status as the service reads it: mapping, raised groups, each raised group's events.
     StatusInfo Read()
     {

@@ -85,7 +85,7 @@ public abstract class EnglishPhone : Phone
         ((IView)entry).IsFocused = false;
     });
 
-    protected byte[] Stored(string key) => Resolve<Demo.Devices.IDevices>().DemoDevices.First().Responses[key];
+    protected byte[] Stored(string key) => Answers[key];
 }
 
 public class QuickSetupTests : EnglishPhone
@@ -198,14 +198,24 @@ public class ConversionTableTests : EnglishPhone
 
 public class ImportExportTests : EnglishPhone
 {
+    // 075's wizard (not a level wizard): the page at its position.
+    static object Current(object wizard) => List(wizard, "WizardPages")[(int)Get(wizard, "WizardPosition")];
+
+    // The side menu's Import/Export: its wizard once its pages are built.
+    object ImportExport()
+    {
+        var wizard = Open("Import/Export");
+        Until(() => List(wizard, "WizardPages").Any());
+        return wizard;
+    }
+
     // The side menu's Import/Export opens the wizard on its action page with export chosen; the import
     // choice is not offered (075 hides it).
     [Fact]
     public void ImportExport_OpensOnItsActionPage_WithExportChosen()
     {
-        var wizard = Open("Import/Export");
-        Until(() => List(wizard, "WizardPages").Any());
-        var action = List(wizard, "WizardPages")[(int)Get(wizard, "WizardPosition")];
+        var wizard = ImportExport();
+        var action = Current(wizard);
         Assert.Equal("ActionSelectionViewModel", action.GetType().Name);
         Assert.True((bool)Get(action, "IsExportChecked"));
         Assert.False((bool)Get(action, "IsImportChecked"));
@@ -219,22 +229,20 @@ public class ImportExportTests : EnglishPhone
     [Fact]
     public void ImportExport_Export_WritesTheFourBlocksUnderTheDefaultName()
     {
-        var wizard = Open("Import/Export");
-        Until(() => List(wizard, "WizardPages").Any());
-        object Page() => List(wizard, "WizardPages")[(int)Get(wizard, "WizardPosition")];
+        var wizard = ImportExport();
         void Next(string page)
         {
             Run(wizard, "MoveNextPageCommand");
-            Until(() => Page().GetType().Name == page && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(wizard, "MoveNextPageCommand")).IsRunning);
+            Until(() => Current(wizard).GetType().Name == page && !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(wizard, "MoveNextPageCommand")).IsRunning);
         }
         Next("PathSelectionViewModel");
-        var name = (string)Get(Page(), "FileName");
+        var name = (string)Get(Current(wizard), "FileName");
         Assert.StartsWith("A2301528042", name);
         Next("CommentSectionViewModel");
-        Set(Page(), "ShortComment", "Tank A");
+        Set(Current(wizard), "ShortComment", "Tank A");
         Next("SummaryViewModel");
-        Run(Page(), "ExportCommand");
-        Until(() => !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(Page(), "ExportCommand")).IsRunning, 60);
+        Run(Current(wizard), "ExportCommand");
+        Until(() => !((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(Current(wizard), "ExportCommand")).IsRunning, 60);
 
         using var file = File.OpenRead(Path.Combine(DataFolder, "Exports", name));
         var blocks = new RecordingFileParser().Parse(file, RecordingFileParser.Options.All)
