@@ -7,7 +7,7 @@ using DeviceMetaInfo.Interfaces;
 namespace DeviceMetaInfo.FieldDeviceIdentification.Level
 {
     /// <summary>
-    /// Matched when the raw C-number device starts with "GALRADEX". No device reads are made during
+    /// Matched when the raw C-number starts with "GALRADEX". No device reads are made during
     /// identification.
     /// </summary>
     public class EntryLevelRadar : FieldDevice
@@ -108,7 +108,7 @@ namespace DeviceMetaInfo.FieldDeviceIdentification.Level
             }
 
             // The StartsWith check uses the current culture and is case-sensitive.
-            return fieldDeviceId.cNumberRaw.Device.StartsWith("GALRADEX");
+            return fieldDeviceId.cNumberRaw.Text.StartsWith("GALRADEX");
         }
 
         public static bool IsDeviceType(DeviceType deviceType)
