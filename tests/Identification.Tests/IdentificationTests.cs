@@ -4,6 +4,7 @@ using HMI.Controls.Mobile.Services;
 using HMI.Core.Services;
 using HMI.Core.Services.About.ServiceModel;
 using HMI.Core.Services.DeviceIdentification.ServiceModel;
+using HMI.Runtime.Mobile.Services;
 using MeasurementValuesService.Contract.ServiceModel;
 using Microsoft.Maui;
 using OpticheckMobile.UI.Pages;
@@ -106,6 +107,19 @@ public class IdentificationTests : Phone
         Assert.NotEmpty(tiles);
         Until(() => List(vm, "Measurements").Count == tiles.Count);
         Assert.Equal(tiles, List(vm, "Measurements").Select(m => (string)Get(m, "Id")));
+    }
+
+    // Device info names the connected radar: its identification reads the raw C-number the radar answers
+    // and finds an OPTIWAVE 1520 with its picture; in demo mode the page shows the demo's name for it.
+    [Fact]
+    public void DeviceInfo_ShowsTheDeviceName()
+    {
+        var vm = Plugin<object>(Connect(), "Device info", o => o?.GetType().FullName == "DeviceInfo.UI.Mobile.ViewModels.MainViewModel");
+        var meta = Call<IDeviceIdentificationService, IMetaInfo>(s => s.GetMetaInfo());
+        Assert.Equal(("OPTIWAVE 1520", "Extern.Jaldeto.$.OPTIWAVE_1520_IP68.png"), (meta.Name, meta.ImageId));
+        Assert.True(meta.Image.Length > 0);
+        Until(() => !string.IsNullOrEmpty((string)Get(vm, "DeviceName")));
+        Assert.Equal(Resolve<IDemoMetaInfoProvider>().DeviceName, Get(vm, "DeviceName"));
     }
 
     // About while connected: the app's version on the about page, the app's name and company address from

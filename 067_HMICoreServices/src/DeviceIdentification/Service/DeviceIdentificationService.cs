@@ -752,7 +752,17 @@ namespace HMI.Core.Services.DeviceIdentification.Service
 
             DeviceMetaInfoProvider? deviceMetaInfoProvider = new DeviceMetaInfoProvider();
 
-            if (Context.CommunicationBus == BusType.Profibus)
+            // The tunnel check comes first, so a tunnel connection takes this path whatever the bus.
+            if (Context.CommunicationTunnel == TunnelType.GDC)
+            {
+                var deviceCommunicationController =
+                    new DeviceMetaInfoEx.DeviceCommunicationController(_deviceAccess.DeviceCommunication,
+                        Contract.ConnectionEnsurer, Id);
+
+                deviceMetaInformation =
+                    await deviceMetaInfoProvider.GetDeviceMetaInformation(deviceCommunicationController);
+            }
+            else if (Context.CommunicationBus == BusType.Profibus)
             {
                 // All four values are read in a single request, so the lookup uses either a
                 // complete set or nothing at all.

@@ -1,5 +1,6 @@
-// Stand-in written from its callers (the diagnosis service): reads the GDC objects the device
-// meta info provider asks for, one after the other, through the device communication.
+// Stand-in written from its callers (the diagnosis service, the identification service): reads the
+// GDC objects the device meta info provider asks for, one after the other, through the device
+// communication.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Communication;
@@ -10,7 +11,7 @@ using HMI.Core.DeviceAccess;
 
 namespace HMI.Core.DeviceMetaInfoEx
 {
-    internal class DeviceCommunicationController : IDeviceCommunicationController
+    public class DeviceCommunicationController : IDeviceCommunicationController
     {
         private readonly IDeviceCommunication deviceCommunication;
         private readonly IDeviceObject connectionEnsurer;
