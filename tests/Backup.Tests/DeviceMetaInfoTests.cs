@@ -14,7 +14,7 @@ public class DeviceMetaInfoTests : Phone
     static DeviceMetaInfoTests() => System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new("en-US");
 
     // The report's header provider of the connected demo radar: tag, serial number and app read from the
-    // device and the about service; the radar's contract names no HART type codes, so no device name.
+    // device and the about service; the device name from the radar's identification (its raw C-number).
     [Fact]
     public void ReportHeader_OfTheConnectedRadar()
     {
@@ -29,7 +29,7 @@ public class DeviceMetaInfoTests : Phone
         Assert.Equal("Level tank 101", result.data.DeviceTag.Trim());
         Assert.False(string.IsNullOrEmpty(result.data.DeviceSerialNumber));
         Assert.Equal("OPTICHECK Level Mobile", result.data.ApplicationName);
-        Assert.Null(result.data.DeviceName);
+        Assert.Equal("OPTIWAVE 1520", result.data.DeviceName);
     }
 
     // Device type code and revision name the device per manufacturer; the private-label codes take the
