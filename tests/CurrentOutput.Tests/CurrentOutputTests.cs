@@ -3,6 +3,7 @@ using CurrentOutputBasic.Service.Contract.ServiceModel;
 using CurrentOutputBasic.Service.Contract.ServiceModel.Chart;
 using CurrentOutputTrim.Service.Contract.HART;
 using CurrentOutputTrim.Service.Contract.PageContracts;
+using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Controls.Popup.Views;
 using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
@@ -159,6 +160,91 @@ public class CurrentOutputTests : Phone
         Assert.Contains("<tr><th>m</th><th>mA</th></tr>", report.data.Html);
         Assert.Contains("<tr><td>0.5</td><td>4</td></tr>", report.data.Html);
         Assert.Contains("<li>Error current (3.6 mA)</li>", report.data.Html);
+    }
+
+    // The side menu's "Current output trimming" opened: the trim wizard's view model on its first page.
+    object Trim()
+    {
+        var menu = Connect();
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals("Current output trimming")));
+        Until(() => Top.BindingContext?.GetType().Name == "PluginPageViewModel" && Get(Top.BindingContext, "PluginContent") != null);
+        return ((View)Get(Top.BindingContext, "PluginContent")).BindingContext;
+    }
+
+    // The page's unlock button: the Service role's password asked and given (the demo takes any).
+    static void Unlock(object wizard)
+    {
+        Run(Top.BindingContext, "UnlockCommand");
+        Until(() => Shown?.BindingContext is PasswordInputViewModel);
+        Do(() => ((IVisualTreeElement)Shown).GetVisualTreeDescendants().OfType<Entry>().Single().Text = "0000");
+        Tap(PopupResult.Yes);
+        Until(() => Next(wizard).CanExecute(null));
+    }
+
+    static ICommand Next(object wizard) => (ICommand)Get(wizard, "NextPageCommand");
+
+    static string Step(object wizard) => Get(wizard, "CurrentPage").GetType().Name;
+
+    // On a trim step: its value typed and written with the page's write button.
+    static void Trimmed(object wizard, string value)
+    {
+        Run(Get(wizard, "CurrentPage"), "EditTrimValueCommand");
+        Until(() => Shown?.BindingContext is MultiInputPopupViewModel);
+        Do(() => ((IVisualTreeElement)Shown).GetVisualTreeDescendants().OfType<Entry>().Single().Text = value);
+        Tap(PopupResult.Yes);
+        Until(() => Shown is null && (bool)Get(Top.BindingContext, "IsWriteButtonVisible"));
+        Run(Top.BindingContext, "WriteDataToDeviceCommand");
+    }
+
+    // The trim wizard from its menu row, unlocked for Service: the 4 mA step simulates 4 mA on the output
+    // (variable 8) and writes the measured value typed, the 20 mA step likewise, the last step ends the
+    // simulation. A second run cancelled at its 4 mA step (restart, confirmed) ends the simulation too.
+    [Fact]
+    public void TrimWizard_FromItsMenuRow_TrimsBothPoints()
+    {
+        var wizard = Trim();
+        Unlock(wizard);
+        Run(wizard, "NextPageCommand");
+        Until(() => Step(wizard) == "TrimLowViewModel" && Answers["36009.0"][0] == 8);
+        Assert.Equal(new byte[] { 0x40, 0x80, 0, 0 }, Answers["36011.0"]);
+        Trimmed(wizard, "4.02");
+        Until(() => Answers["36003.0"].SequenceEqual(new byte[] { 0x40, 0x80, 0xA3, 0xD7 }));
+
+        Run(wizard, "NextPageCommand");
+        Until(() => Step(wizard) == "TrimHighViewModel" && Answers["36011.0"].SequenceEqual(new byte[] { 0x41, 0xA0, 0, 0 }));
+        Trimmed(wizard, "19.97");
+        Until(() => Answers["36005.0"].SequenceEqual(new byte[] { 0x41, 0x9F, 0xC2, 0x8F }));
+
+        Run(wizard, "NextPageCommand");
+        Until(() => Step(wizard) == "TrimCompleteViewModel" && Answers["36009.0"][0] == 0);
+        Assert.False(Next(wizard).CanExecute(null));
+
+        Run(wizard, "RestartWizardCommand");
+        Until(() => Step(wizard) == "InitialViewModel");
+        Run(wizard, "NextPageCommand");
+        Until(() => Step(wizard) == "TrimLowViewModel" && Answers["36009.0"][0] == 8);
+        Run(wizard, "RestartWizardCommand");
+        Until(() => Shown?.BindingContext is PopupViewModel popup && popup.DialogTitle == "Restart trimming");
+        Tap(PopupResult.Yes);
+        Until(() => Step(wizard) == "InitialViewModel" && Answers["36009.0"][0] == 0);
+    }
+
+    // Without the Service role (connected as operator) the wizard only shows: no step forward, no restart.
+    // Left on a trim step by the back button, restart confirmed, the wizard closes and ends the simulation.
+    [Fact]
+    public void TrimWizard_NextNeedsServiceRole_AndLeavingEndsTheSimulation()
+    {
+        var wizard = Trim();
+        Assert.False(Next(wizard).CanExecute(null));
+        Assert.False(((ICommand)Get(wizard, "RestartWizardCommand")).CanExecute(null));
+
+        Unlock(wizard);
+        Run(wizard, "NextPageCommand");
+        Until(() => Step(wizard) == "TrimLowViewModel" && Answers["36009.0"][0] == 8);
+        Do(() => Resolve<HMI.Runtime.Mobile.Services.IAppLifecycleService>().OnBackButtonPressed());
+        Until(() => Shown?.BindingContext is PopupViewModel popup && popup.DialogTitle == "Restart trimming");
+        Tap(PopupResult.Yes);
+        Until(() => Top.BindingContext?.GetType().Name != "PluginPageViewModel" && Answers["36009.0"][0] == 0);
     }
 
     // The radar's trim contract as the runtime builds it over the model: the wizard's four steps in order
