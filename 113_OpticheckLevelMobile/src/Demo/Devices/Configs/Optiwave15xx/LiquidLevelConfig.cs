@@ -443,7 +443,8 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
         // answered its default, minimum or maximum (36101/36103/36105). A login (32720) asks for a role
         // with a password (1 and 2 bytes): the operator's password (32710) logs the operator in (32705)
         // and is answered 0, anything else 2 (wrong password); the device has no password until one is
-        // written. While the operator password is on (50609) and a user is logged in, the device refuses
+        // written. The service role (3), whose password the sources don't hold, is logged in on any
+        // password. While the operator password is on (50609) and a user is logged in, the device refuses
         // every write but the log-out (32706), which logs the user in (the operator when it is off).
         private static readonly double[][] SimulationRanges =
         {
@@ -501,7 +502,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
 
         private static byte[] Login(byte[] request)
         {
-            if (request[0] != 1 || !Responses.TryGetValue("32710.0", out var password) || !request.AsSpan(1).SequenceEqual(password))
+            if (request[0] != 3 && (request[0] != 1 || !Responses.TryGetValue("32710.0", out var password) || !request.AsSpan(1).SequenceEqual(password)))
                 return new byte[] { 2 };
             Responses["32705.0"] = new byte[] { request[0] };
             return new byte[] { 0 };
