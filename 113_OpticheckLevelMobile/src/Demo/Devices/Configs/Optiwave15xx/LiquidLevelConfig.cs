@@ -442,10 +442,10 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
         // m³, 6 totaliser m³, 7 temperature °C, 8 current mA, 9 current %, 10 global totaliser m³) and is
         // answered its default, minimum or maximum (36101/36103/36105). A login (32720) asks for a role
         // with a password (1 and 2 bytes): the operator's password (32710) logs the operator in (32705)
-        // and is answered 0, the service role (3) on any password (the sources don't hold its password),
-        // anything else 2 (wrong password); the device has no password until one is written. While the
-        // operator password is on (50609) and a user is logged in, the device refuses every write but the
-        // log-out (32706), which logs the user in (the operator when it is off).
+        // and is answered 0, anything else 2 (wrong password); the device has no password until one is
+        // written. The service role (3), whose password the sources don't hold, is logged in on any
+        // password. While the operator password is on (50609) and a user is logged in, the device refuses
+        // every write but the log-out (32706), which logs the user in (the operator when it is off).
         private static readonly double[][] SimulationRanges =
         {
             new[] { 0.0, 0.0, 0.0 }, new[] { 50.0, 0.0, 100.0 }, new[] { 6.5, 0.0, 30.0 }, new[] { 6.0, 0.0, 30.0 },
