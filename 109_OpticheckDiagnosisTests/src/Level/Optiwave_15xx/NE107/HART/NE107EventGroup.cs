@@ -24,6 +24,9 @@ namespace OpticheckDiagnosis.Tests.Level.Optiwave_15xx.NE107.HART
             ExternalGroupNumber = externalGroupNumber < 0 ? null : externalGroupNumber;
             ExtendedParameterIndex = extendedParameterIndex;
             IsMappingFixed = isMappingFixed;
+            // No default mapping among these arguments: the group takes its mask from the mapping
+            // the converter sets (DefaultMappingUlong would throw on null).
+            DefaultMapping = string.Empty;
         }
 
         public int GroupNumber { get; internal set; }
