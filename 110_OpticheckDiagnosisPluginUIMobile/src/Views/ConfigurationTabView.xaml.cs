@@ -42,7 +42,8 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.Views
 #endif
 
         /// <summary>
-        /// Creates the entries for the customer phone, the customer e-mail, the inspector name and the device location.
+        /// Creates the entries for the customer phone, the customer e-mail, the inspector name, the device location and
+        /// the reason for the verification (the mandatory fields the validator checks).
         /// The binding context is the <see cref="ConfigurationTabViewModel"/>.
         /// </summary>
         private View CreateContactEntries()
@@ -57,7 +58,8 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.Views
             layout.Children.Add(verificationDataLabel);
 
             layout.Children.Add(CreateValidatedEntry("MainViewModel.ConfigData.InspectorName", "MainViewModel.InspectorName", "MainViewModel.InspectorNameEntryTapped", true, true));
-            layout.Children.Add(CreateValidatedEntry("MainViewModel.ConfigData.DeviceLocation", null, "MainViewModel.DeviceLocationEntryTapped", false, false));
+            layout.Children.Add(CreateValidatedEntry("MainViewModel.ConfigData.DeviceLocation", "MainViewModel.DeviceLocation", "MainViewModel.DeviceLocationEntryTapped", true, true));
+            layout.Children.Add(CreateValidatedEntry("MainViewModel.ConfigData.VerificationReason", "MainViewModel.VerificationReason", "MainViewModel.VerificationReasonEntryTapped", true, true));
 
             return layout;
         }

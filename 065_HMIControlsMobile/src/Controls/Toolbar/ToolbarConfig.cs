@@ -149,14 +149,17 @@ public class ToolbarConfig : NotificationObject, IToolbarConfig
     }
 
     /// <summary>
-    /// Without an icon the item type's own icon is used.
+    /// Without an icon the item type's own icon is used (the options icon for a Common item in the
+    /// Options slot).
     /// </summary>
     public ToolbarItemViewModel ConfigureSlot(ToolbarSlot slot, ICommand command, ToolbarItemType itemType = ToolbarItemType.Common, ImageSource? icon = null,
         ToolbarItemIconSize iconSize = ToolbarItemIconSize.Standard, string? label = null)
     {
         var item = slots[slot];
         item.ItemType = itemType;
-        item.Icon = icon ?? iconResolver.GetIcon(itemType);
+        // An item of its own in the Options slot without an icon (the diagnosis' reports menu, the
+        // spectrum's actions) shows the options icon there, not none.
+        item.Icon = icon ?? iconResolver.GetIcon(itemType == ToolbarItemType.Common && slot == ToolbarSlot.Options ? ToolbarItemType.Options : itemType);
         item.IconSize = iconSize;
         item.Label = label;
         item.Context = null;

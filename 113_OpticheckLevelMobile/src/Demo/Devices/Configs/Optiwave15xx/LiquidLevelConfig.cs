@@ -442,6 +442,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             // the healthy diagnostic data that operation updates: sensor and main 3.3 V supplies (3.2-3.4 V),
             // ADC reference (2.4-2.6 V), the loop current read back as driven (13.2 mA, no drift), the lens
             // peak amplitude's change below its maximum, and the running-time counter (as 42000).
+            { "32518.0", new byte[] { 0x43, 0x47, 0x4F, 0x57, 0x30, 0x30, 0x31, 0x31, 0x32, 0x30 } }, // CG number, production (C-number)
             { "32518.29", new byte[] { 0x43, 0x47, 0x4F, 0x57, 0x30, 0x30, 0x31, 0x31, 0x32, 0x30 } }, // CG number, production
             { "32519.33", new byte[] { 0x43, 0x47, 0x4F, 0x57, 0x30, 0x30, 0x31, 0x31, 0x32, 0x30 } }, // CG number, raw
             { "32531.33", new byte[] { 0x01 } }, // verification feature
