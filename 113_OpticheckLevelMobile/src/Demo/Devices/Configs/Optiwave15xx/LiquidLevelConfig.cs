@@ -437,15 +437,18 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "65510.0", new byte[] { 0x01 } }, // par_65510
             // Verification (issue 25): what the verification reads at its raw sub-number 33 (a string as it is
             // stored, numbers in machine byte order, as its reads take them). The converter's CG number (raw and
-            // production, the Optiwave 15xx converter's CGOW pattern), the device's serial number (A2301528042),
-            // the verification feature on (1), the quick operation that updates the diagnostic data (idle), and
-            // the healthy diagnostic data that operation updates: sensor and main 3.3 V supplies (3.2-3.4 V),
-            // ADC reference (2.4-2.6 V), the loop current read back as driven (13.2 mA, no drift), the lens
-            // peak amplitude's change below its maximum, and the running-time counter (as 42000).
-            { "32518.0", new byte[] { 0x43, 0x47, 0x4F, 0x57, 0x30, 0x30, 0x31, 0x31, 0x32, 0x30 } }, // CG number, production (C-number)
+            // production, the Optiwave 15xx converter's CGOW pattern; also the production C-number at 32518),
+            // the device's serial number (A2301528042), its NE107 group status (as 32549), the verification
+            // feature on (1), the quick operation that updates the diagnostic data (idle), and the healthy
+            // diagnostic data that operation updates: sensor and main 3.3 V supplies (3.2-3.4 V), ADC reference
+            // (2.4-2.6 V), the loop current read back as driven (13.2 mA, no drift, its
+            // maximum drift as 50436), the lens peak amplitude's
+            // change below its maximum, and the running-time counter (as 42000).
+            { "32518.0", new byte[] { 0x43, 0x47, 0x4F, 0x57, 0x30, 0x30, 0x31, 0x31, 0x32, 0x30 } }, // CG number, production
             { "32518.29", new byte[] { 0x43, 0x47, 0x4F, 0x57, 0x30, 0x30, 0x31, 0x31, 0x32, 0x30 } }, // CG number, production
             { "32519.33", new byte[] { 0x43, 0x47, 0x4F, 0x57, 0x30, 0x30, 0x31, 0x31, 0x32, 0x30 } }, // CG number, raw
             { "32531.33", new byte[] { 0x01 } }, // verification feature
+            { "32549.33", new byte[] { 0x03, 0x00, 0x00, 0x00 } }, // NE107 group status
             { "53000.33", new byte[] { 0xEA, 0x87, 0x2E, 0x89 } }, // serial number
             { "60065.33", new byte[] { 0x00 } }, // QuickOp_OP_REQ_UPDATE_DIAGNOSTIC_DATA
             { "30000.33", new byte[] { 0x33, 0x33, 0x53, 0x40 } }, // DiagSensorVoltage3V3
@@ -453,6 +456,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "30016.33", new byte[] { 0x0A, 0xD7, 0x53, 0x40 } }, // DiagMainVoltage3V3
             { "30020.33", new byte[] { 0x33, 0x33, 0x53, 0x41 } }, // DiagReadBackCurrent_mA
             { "42034.33", new byte[] { 0x33, 0x33, 0x53, 0x41 } }, // CurrentOutput_mA
+            { "50436.33", new byte[] { 0x00, 0x00, 0x00, 0x00 } }, // MaxDriftCurrentOutput (as 50436)
             { "30032.33", new byte[] { 0x00, 0x00, 0x00, 0x40 } }, // DiagSensorDeltaCorrectedLensPeakAmplitude
             { "65412.33", new byte[] { 0x00, 0x00, 0x20, 0x41 } }, // SensorDeltaCorrectedLensPeakAmplitude_MaxVal
             { "42000.33", new byte[] { 0x80, 0xCB, 0xA4, 0x00 } }, // CurrentTimeStamp
@@ -493,6 +497,9 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "15133.0", request => Event(EventCursor, 1) },
             { "15135.0", request => Event(EventCursor, 2) },
             { "15138.0", request => Event(EventCursor, 3) },
+            // Verification (issue 25): a raised NE107 group's details read raw (32545, sub 39) for the group
+            // asked, its index and then its status (32546).
+            { "32545.39", request => [request[0], .. Responses["32546." + request[0]]] },
         };
 
         // The echo spectrum (issue 13) in its 64-byte blocks, the demo model generator's (modelgen Issue13,

@@ -1,0 +1,149 @@
+using System.Reflection;
+using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
+using HMI.Controls.Mobile.Services;
+using HMI.Core.IoCContainer;
+using HMI.Runtime.Mobile.Services;
+using Microsoft.Maui.ApplicationModel;
+using OpticheckDiagnosis.Runtime;
+using OpticheckDiagnosis.TestFramework;
+using OpticheckDiagnosisPlugin.UI.Mobile.ViewModels;
+using OpticheckDiagnosisService.Contract.ServiceModel;
+using OpticheckMobile.UI.Pages;
+using Start.Tests;
+
+namespace Verification.Tests;
+
+// The phone's file jobs as the verification uses them: the HTML-to-PDF converter writes the report's text
+// to the file, the file opener notes what it opens.
+sealed class Files(IPlatformService phone) : IPDFConverterService, IPlatformService
+{
+    public string Opened;
+    public Task<PDFConverterResult> ConvertHTMLtoPDF(string html, string pdfPath) { File.WriteAllText(pdfPath, html); return Task.FromResult(PDFConverterResult.Completed); }
+    public Task<PDFConverterResult> ConvertHTMLtoPDF(Stream html, string pdfPath) => ConvertHTMLtoPDF(new StreamReader(html).ReadToEnd(), pdfPath);
+    public Task OpenFile(OpenFileRequest request) { Opened = request.File.FullPath; return Task.CompletedTask; }
+    public string BaseFolderPath => phone.BaseFolderPath;
+    public string ExportsFolderPath => phone.ExportsFolderPath;
+    public Action BackAction { get; set; }
+    public void MoveBack() => BackAction?.Invoke();
+    public void CloseApplication() { }
+    public void HideKeyboard() { }
+    public Task<bool> RequestBluetoothPermissions() => Task.FromResult(true);
+    public Task<bool> RequestLocationPermissions() => Task.FromResult(true);
+    public string GetLogFilePath() => phone.GetLogFilePath();
+    public void NotifyOnFileLifecyleChanged(FileLifecycleChangeEvent changeEvent, string filePath) { }
+}
+
+// The demo radar's Verification row, the diagnosis service its model starts and the report it saves.
+public class VerificationTests : Phone
+{
+    Files files;
+
+    static object Content() => Top is PluginPage page ? (Get(page.BindingContext, "PluginContent") as View)?.BindingContext : null;
+
+    // The demo radar connected, its main page shown, the side menu's Verification opened: the page once
+    // its test runner is made.
+    MainViewModel Open()
+    {
+        ConnectDemo();
+        var menu = MenuWith("Verification", 30);
+        Until(() => Content() != null || Resolve<DeviceModel.IDataManager>().GetModelItem(DeviceModel.GenericDeviceModel.ItemClassification.MAIN_PLUGIN) == null);
+        var container = (IIoCContainer)typeof(Phone).GetField("container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this);
+        files = new Files(Resolve<IPlatformService>());
+        container.RegisterInstance<IPDFConverterService>(files);
+        container.RegisterInstance<IPlatformService>(files);
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals("Verification")));
+        Until(() => Content() is MainViewModel { TestSelection: not null }, 30);
+        return (MainViewModel)Content();
+    }
+
+    // The report data typed as a user does (each field taken on leaving it), the verification started: the
+    // page once its report is opened.
+    MainViewModel RunVerification()
+    {
+        var page = Open();
+        foreach (var (field, text) in new[] { ("CustomerName", "ACME Tanks"), ("CustomerAddress", "1 Harbour Road"), ("CustomerPhone", "555 0100"),
+            ("CustomerEmail", "ops@acme.example"), ("InspectorName", "J. Smith"), ("DeviceLocation", "LT-101"), ("VerificationReason", "Annual check") })
+        {
+            Set(Get(page.ConfigData, field), "Value", text);
+            Do(() => page.ConfigData.ValidateCommand.Execute(null));
+        }
+        Do(() => page.StartCommand.Execute(null));
+        Until(() => files.Opened != null, 60);
+        return page;
+    }
+
+    // The page offers the runtime's two levels, the first chosen, and can run.
+    [Fact]
+    public void Verification_OpensFromTheMenu_WithItsLevels()
+    {
+        var page = Open();
+
+        Assert.Equal(new[] { "Level 0 verification", "Level 1 verification" }, page.Levels.Select(l => l.Name));
+        Assert.True(page.Level0Selected);
+        Assert.True(page.CanRunVerification);
+    }
+
+    // The run finishes and saves its report, but the radar's identification (044 EntryLevelRadar reads
+    // only its C-numbers) gives no electronic revision, which every Optiwave 15xx test and the converter's
+    // attributes step require (109's ER patterns): no check is loaded, so no result or required action.
+    [Fact]
+    public void Verification_RunsAndSavesItsReport_ButLoadsNoCheckWithoutTheRadarsRevision()
+    {
+        var page = RunVerification();
+        var runner = (ITestRunner)typeof(MainViewModel).GetField("testRunner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+
+        Assert.Equal("Verification finished", page.VerificationRunningLabel);
+        Assert.True(page.IsVerificationAvailable);
+        Assert.Equal("CGOW001120", runner.DeviceParams.ConverterCGNumber);
+        Assert.True(string.IsNullOrEmpty(runner.DeviceParams.ElectronicRevision));
+        Assert.Empty(runner.TestCategories);
+        Assert.Empty(page.ResultItems);
+    }
+
+    // The saved report is listed (toolbar options, Show reports) with its customer and inspector, and
+    // viewing it converts it to the PDF the phone opens.
+    [Fact]
+    public void Verification_Report_IsListedAndOpensAsPdf()
+    {
+        var page = RunVerification();
+        var saved = files.Opened;
+        files.Opened = null;
+        Run(Get(Toolbar(page), "OptionsItem"), "Command");
+        Until(() => Shown is PickerPopup);
+        Pick("Show reports");
+        Until(() => Content() is AllReportsViewModel);
+        var report = (ReportViewModel)List(Content(), "Reports").Single();
+        Do(() => report.ViewCommand.Execute(null));
+        Until(() => files.Opened != null);
+
+        Assert.Equal("Customer: ACME Tanks", report.CustomerName);
+        Assert.Equal("Inspector: J. Smith", report.InspectorName);
+        Assert.Equal(saved, files.Opened);
+        Assert.EndsWith("_Summary.pdf", files.Opened);
+        Assert.Contains("CGOW001120", File.ReadAllText(files.Opened));
+    }
+
+    // The rule behind a check, on the service the radar's model started: with a revision of the form the
+    // tests take (ERAttribute's own sample), the sensor's 3.3 V supply passes at its limit (3.4 V) and fails
+    // past it, and its failed check fails its group.
+    [Theory]
+    [InlineData(new byte[] { 0x9A, 0x99, 0x59, 0x40 }, "Sensor voltage within 3.2 V to 3.4 V", TestStatus.Passed)]
+    [InlineData(new byte[] { 0x00, 0x00, 0x60, 0x40 }, "Sensor voltage outside 3.2 V to 3.4 V", TestStatus.Failed)]
+    public void Verification_SensorSupply_PassesAtItsLimitAndFailsPastIt(byte[] volts, string check, TestStatus status)
+    {
+        ConnectDemo();
+        MenuWith("Verification", 30);
+        Answers["30000.33"] = volts;
+        using var reference = Resolve<HMI.Core.Services.IServiceManager>().Get<IOpticheckDiagnosisService>(out var service);
+        object Field(string name) => service.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
+        var environment = (ITestEnvironment)Field("TestEnvironment");
+        Assert.True(environment.Initialize(Assembly.Load("OpticheckDiagnosis.Tests"), "CGOW001120", "ER18.9.7E 08072", null, null));
+        var runner = environment.CreateTestRunner(new DeviceParams(), (OpticheckDiagnosis.TestFramework.Communication.IDeviceCommunicator)Field("communication"), TestLevel.Level0, Enumerable.Empty<string>());
+        var (run, result) = Await(() => runner.RunAsync(null, CancellationToken.None));
+
+        Assert.Equal(TestRunResult.Success, run);
+        var results = result.TestResults.SelectMany(c => c.Results).ToList();
+        Assert.Equal(status, results.Single(r => r.Description.Value == check).Status);
+        Assert.Equal(status, results.Single(r => r.Description.Value == "Hardware of sensor and converter electronics").Status);
+    }
+}
