@@ -32,9 +32,10 @@ public class CurrentOutputTests : Phone
     }
 
     // The side menu's "Current output" opened: the plug-in's view model once it has read the device.
-    object Open()
+    object Open() => Open(Connect());
+
+    static object Open(object menu)
     {
-        var menu = Connect();
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals("Current output")));
         Until(() => Top.BindingContext?.GetType().Name == "PluginPageViewModel" && Get(Top.BindingContext, "PluginContent") != null);
         var main = ((View)Get(Top.BindingContext, "PluginContent")).BindingContext;
@@ -45,10 +46,6 @@ public class CurrentOutputTests : Phone
     static List<object> Rows(object main) => List(main, "Parameters");
 
     static string Row(object p) => $"{Get(p, "Label")}={Get(p, "DisplayValue")} {Get(p, "Unit")}".TrimEnd();
-
-    // The write-lock service's report that the session's role is Service (the plug-in's contract asks it for writing).
-    void LogInAsService() => Do(() => Resolve<Prism.Events.IEventAggregator>().GetEvent<HMI.Core.Services.Events.WriteLock.AccessRoleReadEvent>()
-        .Publish(new HMI.Core.Services.WriteLock.ServiceModel.Common.AccessRoleInfo(HMI.Core.AccessRole.Service, new TextResources.ResourceManager.DelegateTextResource(() => "Service"))));
 
     static void Edit(object main, object row) => Do(() => ((ICommand)Get(main, "EditParameterCommand")).Execute(row));
 
@@ -80,10 +77,10 @@ public class CurrentOutputTests : Phone
         Assert.Equal(new[] { "mA", "m" }, chart.Axes.Select(a => a.Unit));
     }
 
-    // Logged in for writing, the range picked and the 100 % value typed: both staged, then written by
-    // the page's write button; the device keeps them and the page shows them.
+    // Logged in as Service, the range picked and the 100 % value typed: both staged, then written by
+    // the page's write button; the device keeps them and a read from it gives them back.
     [Fact]
-    public void RangeAnd100PercentValue_Changed_AreWrittenToTheDevice()
+    public void RangeAnd100PercentValue_WrittenAsService_AreReadBack()
     {
         var main = Open();
         LogInAsService();
@@ -101,6 +98,11 @@ public class CurrentOutputTests : Phone
         Until(() => Answers["52008.0"][1] == 0x20);
         Assert.Equal(new byte[] { 0x41, 0x20, 0, 0 }, Answers["52008.0"]);
         Assert.Equal(new byte[] { 1 }, Answers["52004.0"]);
+        Do(() => Resolve<HMI.Runtime.Mobile.Services.IAppLifecycleService>().OnBackButtonPressed());
+        Until(() => Top is DeviceListPage);
+        var again = Open(MenuWith("Current output"));
+        Assert.NotSame(main, again);
+        Assert.Equal(new[] { "100% value=10 m", "0% value=0.5 m", "Output range=4-20 mA (error 22 mA)" }, Rows(again).Select(Row));
     }
 
     // Outside the 100 % value's range (0 to 30 m) the popup keeps OK off; the limit itself is taken.

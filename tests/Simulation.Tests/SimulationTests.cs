@@ -305,6 +305,16 @@ public class WriteLockTests : DemoRadar
         Assert.Equal("Operator", LogIn(main, "Operator", "5678"));
     }
 
+    // The service role, whose password the sources don't hold: the demo logs it in on any password.
+    [Fact]
+    public void Service_LogsInOnAnyPassword()
+    {
+        var main = WriteLock(Menu());
+        Assert.Equal("Service", LogIn(main, "Service", "1111"));
+        Assert.Equal(new byte[] { 3 }, Answers["32705.0"]);
+        Until(() => Resolve<ISessionService>().AccessRoleInfo.Role == AccessRole.Service);
+    }
+
     // A role's password is four digits: shorter or with a letter, the roles popup keeps OK off.
     [Fact]
     public void RolePassword_IsFourDigits()

@@ -283,6 +283,10 @@ public abstract class Phone : IDisposable
         return Await(() => call(service));
     }
 
+    // Logged in as Service through the write-lock service, as its plug-in does (the demo takes any password).
+    protected void LogInAsService() => Assert.True(Call<HMI.Core.Services.WriteLock.ServiceModel.IWriteLockService, bool>(
+        async w => (await w.LogIn(HMI.Core.AccessRole.Service, "1111")).Result.IsSuccess));
+
     // The side menu's item with that text tapped: the view model of the page it opens.
     protected object OpenFromMenu(string text)
     {
