@@ -34,19 +34,19 @@ public abstract class EnglishPhone : Phone
         return MenuWith("Setup", 60);
     }
 
-    // The side menu's plug-in row tapped: the view model of the plug-in's view.
-    protected object Open(string text)
+    // The side menu's plug-in row tapped (connected first if no menu is given): the view model of the plug-in's view.
+    protected object Open(string text, object menu = null)
     {
-        var menu = Connect();
+        menu ??= Connect();
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(text)));
         Until(() => Top is PluginPage && Get(Top.BindingContext, "PluginContent") is View);
         return ((View)Get(Top.BindingContext, "PluginContent")).BindingContext;
     }
 
     // A level wizard opened: its first page shown.
-    protected object Wizard(string text)
+    protected object Wizard(string text, object menu = null)
     {
-        var wizard = Open(text);
+        var wizard = Open(text, menu);
         Until(() => Get(wizard, "CurrentPage") != null, 30);
         return wizard;
     }
@@ -157,16 +157,53 @@ public class ConversionTableTests : EnglishPhone
         Assert.Equal("80.00", items["Volume at 100%"]);
     }
 
-    // The table's row edited in its popup: the level typed and saved.
-    static void EditRow(object row, string level)
+    // The table's row edited in its popup: the level (or the volume, entry 1) typed and saved.
+    static void EditRow(object row, string level, int entry = 0)
     {
         var table = ((IVisualTreeElement)Top).GetVisualTreeDescendants().OfType<HMI.Controls.Mobile.Controls.Content.Views.Table.TableView>().Single();
         Run(table, "EditRowCommand", row);
         Until(() => Shown is HMI.Controls.Mobile.Controls.Content.Views.Table.RowPopupView);
         var tree = ((IVisualTreeElement)Shown).GetVisualTreeDescendants();
-        Type(tree.OfType<Entry>().First(), level);
+        Type(tree.OfType<Entry>().ElementAt(entry), level);
         Do(tree.OfType<Button>().Single(b => Equals(b.CommandParameter, PopupResult.Yes)).SendClicked);
         Until(() => Shown is null);
+    }
+
+    // The device's table opened for editing: its table page once its six points are read.
+    static object EditTable(object wizard)
+    {
+        Select(Page(wizard), "ConversionTableModes", "Edit the table");
+        Next(wizard, "EditUnitsViewModel");
+        Next(wizard, "ReadOnlyUnitsViewModel");
+        Next(wizard, "TankShapeViewModel");
+        Next(wizard, "CustomFormulaViewModel");
+        var table = Next(wizard, "ConversionTableViewModel");
+        Until(() => List(table, "ConversionData").Count == 6);
+        return table;
+    }
+
+    // Logged in as Service, the device's table edited (its last volume raised) and written with its
+    // summary (the volume at 100 % follows it): the device keeps both, and the wizard opened again reads
+    // the point back.
+    [Fact]
+    public void ConversionTable_EditedAndWrittenAsService_IsReadBack()
+    {
+        var wizard = Wizard("Conversion table");
+        LogInAsService();
+        var last = List(EditTable(wizard), "ConversionData").Last();
+        EditRow(last, "55", 1);
+        Until(() => Get(last, "SecondValue").Equals(55.0));
+        Next(wizard, "EditOutputScaleViewModel");
+        Next(wizard, "SummaryViewModel");
+        Run(Top.BindingContext, "WriteDataToDeviceCommand");
+        Until(() => Stored("51022.0").SequenceEqual(new byte[] { 0x47, 0x56, 0xD8, 0 }), 30);
+        Until(() => Stored("52008.0").SequenceEqual(new byte[] { 0x42, 0x5C, 0, 0 }) && !DependencyService.Resolve<IBusyPageService>().IsVisible);
+
+        Do(() => Resolve<HMI.Runtime.Mobile.Services.IAppLifecycleService>().OnBackButtonPressed());
+        Until(() => Top is DeviceListPage);
+        var again = Wizard("Conversion table", MenuWith("Conversion table"));
+        Assert.NotSame(wizard, again);
+        Assert.Equal(55, (double)Get(List(EditTable(again), "ConversionData").Last(), "SecondValue"), 2);
     }
 
     // The table's options, Export: the points in a CSV file of the phone's Exports folder, which the
@@ -175,13 +212,7 @@ public class ConversionTableTests : EnglishPhone
     public void ConversionTable_CsvExport_IsReadBackByTheImport()
     {
         var wizard = Wizard("Conversion table");
-        Select(Page(wizard), "ConversionTableModes", "Edit the table");
-        Next(wizard, "EditUnitsViewModel");
-        Next(wizard, "ReadOnlyUnitsViewModel");
-        Next(wizard, "TankShapeViewModel");
-        Next(wizard, "CustomFormulaViewModel");
-        var table = Next(wizard, "ConversionTableViewModel");
-        Until(() => List(table, "ConversionData").Count == 6);
+        var table = EditTable(wizard);
 
         Run(table, "OptionsCommand");
         Until(() => Shown is HMI.Controls.Mobile.Controls.Content.Views.CSVImportExportView);
