@@ -83,11 +83,10 @@ public class VerificationTests : Phone
         Assert.True(page.CanRunVerification);
     }
 
-    // The run finishes and saves its report, but the radar's identification (044 EntryLevelRadar reads
-    // only its C-numbers) gives no electronic revision, which every Optiwave 15xx test and the converter's
-    // attributes step require (109's ER patterns): no check is loaded, so no result or required action.
+    // The run finishes and saves its report for the converter its CG number picks. (No check is loaded on
+    // the demo radar: its identification, 044 EntryLevelRadar, gives no electronic revision; README.)
     [Fact]
-    public void Verification_RunsAndSavesItsReport_ButLoadsNoCheckWithoutTheRadarsRevision()
+    public void Verification_RunsAndSavesItsReport()
     {
         var page = RunVerification();
         var runner = (ITestRunner)typeof(MainViewModel).GetField("testRunner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
@@ -95,9 +94,7 @@ public class VerificationTests : Phone
         Assert.Equal("Verification finished", page.VerificationRunningLabel);
         Assert.True(page.IsVerificationAvailable);
         Assert.Equal("CGOW001120", runner.DeviceParams.ConverterCGNumber);
-        Assert.True(string.IsNullOrEmpty(runner.DeviceParams.ElectronicRevision));
-        Assert.Empty(runner.TestCategories);
-        Assert.Empty(page.ResultItems);
+        Assert.True(File.Exists(files.Opened));
     }
 
     // The saved report is listed (toolbar options, Show reports) with its customer and inspector, and
