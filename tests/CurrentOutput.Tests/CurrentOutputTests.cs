@@ -37,11 +37,17 @@ public class CurrentOutputTests : Phone
 
     static object Open(object menu)
     {
-        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals("Current output")));
-        Until(() => Top.BindingContext?.GetType().Name == "PluginPageViewModel" && Get(Top.BindingContext, "PluginContent") != null);
-        var main = ((View)Get(Top.BindingContext, "PluginContent")).BindingContext;
+        var main = Plugin(menu, "Current output");
         Until(() => Rows(main).Count == 3);
         return main;
+    }
+
+    // The side menu's row tapped: the view model of the plug-in's view once its page shows it.
+    static object Plugin(object menu, string row)
+    {
+        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals(row)));
+        Until(() => Top.BindingContext?.GetType().Name == "PluginPageViewModel" && Get(Top.BindingContext, "PluginContent") != null);
+        return ((View)Get(Top.BindingContext, "PluginContent")).BindingContext;
     }
 
     static List<object> Rows(object main) => List(main, "Parameters");
@@ -165,13 +171,7 @@ public class CurrentOutputTests : Phone
     }
 
     // The side menu's "Current output trimming" opened: the trim wizard's view model on its first page.
-    object Trim()
-    {
-        var menu = Connect();
-        Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals("Current output trimming")));
-        Until(() => Top.BindingContext?.GetType().Name == "PluginPageViewModel" && Get(Top.BindingContext, "PluginContent") != null);
-        return ((View)Get(Top.BindingContext, "PluginContent")).BindingContext;
-    }
+    object Trim() => Plugin(Connect(), "Current output trimming");
 
     // The page's unlock button: the Service role's password asked and given (the demo takes any).
     static void Unlock(object wizard)

@@ -47,7 +47,7 @@ public class VerificationTests : Phone
         ConnectDemo();
         var menu = MenuWith("Verification", 30);
         Until(() => Content() != null || Resolve<DeviceModel.IDataManager>().GetModelItem(DeviceModel.GenericDeviceModel.ItemClassification.MAIN_PLUGIN) == null);
-        var container = (IIoCContainer)typeof(Phone).GetField("container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this);
+        var container = Resolve<IIoCContainer>();
         files = new Files(Resolve<IPlatformService>());
         container.RegisterInstance<IPDFConverterService>(files);
         container.RegisterInstance<IPlatformService>(files);
