@@ -1,13 +1,15 @@
 // Stand-in for the phone (the Android host: 113's MainApplication and MainActivity, 116's Android
 // services). A console program that plays Android's part and no more: it starts the app through
 // MauiProgram.CreateMauiApp(), gives MAUI a dispatcher and the Essentials a plain host (preferences in a
-// data folder on this machine, app info, file system, main thread, share sheet, browser), registers the platform services
-// (IPlatformService, IPlatformInfoService, IPDFConverterService), opens the app's window and then is
+// data folder on this machine, app info, file system, main thread, share sheet, browser, launcher, file and photo pickers), registers
+// the platform services (IPlatformService, IPlatformInfoService, IPDFConverterService) and Android's web view handler, opens
+// the app's window and then is
 // screen and finger: after each change it prints the page on top, and it reads typed lines:
 //   <text>         tap the row, button, switch or entry showing that text
 //   type <text>    type into the focused entry (and press enter)
 //   back           the phone's back button (also closes the file picker without a file)
-//   pick <name>    in the file picker, take that file of the data folder's Exports
+//   pick <name>    in the file picker, take that file of the data folder's Exports (in the photo picker,
+//                  that picture of the data folder)
 //   quit           end (so does the end of the input)
 //   (empty line)   wait a moment and look again
 // The data folder is the first argument, else ~/.local/share/OpticheckLevelMobile.
@@ -234,9 +236,11 @@ namespace Phone
             Hook(typeof(SecureStorage), "SetDefault", new PhoneSecureStorage(new PhonePreferences(Path.Combine(dataFolder, "secure.json"))));
             Hook(typeof(AppInfo), "SetCurrent", new PhoneAppInfo());
             Hook(typeof(FilePicker), "SetDefault", new PhoneFilePicker(Path.Combine(dataFolder, "Exports")));
+            Hook(typeof(Microsoft.Maui.Media.MediaPicker), "SetDefault", new PhoneMediaPicker(dataFolder));
             Hook(typeof(FileSystem), "SetCurrent", new PhoneFileSystem(dataFolder));
             Hook(typeof(Share), "SetDefault", new PhoneShare());
             Hook(typeof(Browser), "SetDefault", new PhoneBrowser());
+            Hook(typeof(Launcher), "SetDefault", new PhoneLauncher());
         }
     }
 
@@ -587,6 +591,9 @@ namespace Phone
                     return busy.IsRunning ? One(new Token { Text = "", Shown = "(busy)" }) : none;
                 case ProgressBar progress:
                     return One(new Token { Text = "", Shown = $"({progress.Progress:P0})" });
+                case WebView web:
+                    web.Handler ??= new PhoneWebViewHandler();
+                    return none;
                 default:
                     return null;
             }
@@ -1051,20 +1058,26 @@ namespace Phone
 
     /// <summary>
     /// The phone's file picker shows the files of the data folder's Exports (where the app saves its
-    /// files) and waits for "pick name" or back.
+    /// files), or those of the given kinds in another folder, and waits for "pick name" or back.
     /// </summary>
     sealed class PhoneFilePicker : IFilePicker
     {
         readonly string folder;
+        readonly string[] extensions;
 
-        public PhoneFilePicker(string folder) => this.folder = folder;
+        public PhoneFilePicker(string folder, params string[] extensions)
+        {
+            this.folder = folder;
+            this.extensions = extensions;
+        }
 
         public static TaskCompletionSource<FileResult> Pending;
         static string[] files;
 
         public Task<FileResult> PickAsync(PickOptions options = null)
         {
-            files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*", SearchOption.AllDirectories) : new string[0];
+            files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*", SearchOption.AllDirectories)
+                .Where(f => extensions.Length == 0 || extensions.Contains(Path.GetExtension(f).ToLowerInvariant())).ToArray() : new string[0];
             Console.WriteLine("==== file picker ====");
             foreach (var file in files)
             {
@@ -1092,6 +1105,64 @@ namespace Phone
             Pending = null;
             pending.SetResult(path == null ? null : new FileResult(path));
         }
+    }
+
+    /// <summary>
+    /// The phone's photo gallery: picking a photo shows the pictures of the data folder in the file
+    /// picker. The phone has no camera.
+    /// </summary>
+    sealed class PhoneMediaPicker : Microsoft.Maui.Media.IMediaPicker
+    {
+        readonly PhoneFilePicker pictures;
+
+        public PhoneMediaPicker(string dataFolder) => pictures = new PhoneFilePicker(dataFolder, ".jpg", ".jpeg", ".png");
+
+        public bool IsCaptureSupported => false;
+
+        public Task<FileResult> PickPhotoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => pictures.PickAsync();
+
+        public async Task<List<FileResult>> PickPhotosAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) =>
+            (await pictures.PickMultipleAsync()).ToList();
+
+        public Task<FileResult> CapturePhotoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => throw new FeatureNotSupportedException();
+
+        public Task<FileResult> PickVideoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => throw new FeatureNotSupportedException();
+
+        public Task<List<FileResult>> PickVideosAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => throw new FeatureNotSupportedException();
+
+        public Task<FileResult> CaptureVideoAsync(Microsoft.Maui.Media.MediaPickerOptions options = null) => throw new FeatureNotSupportedException();
+    }
+
+    /// <summary>
+    /// Android's web view handler (116's CustomWebViewHandler) as far as the app calls it: printing the
+    /// page, where this phone's printer writes it with the PDF converter into the data folder's Prints.
+    /// </summary>
+    sealed class PhoneWebViewHandler : IViewHandler, HMI.Controls.Mobile.Controls.ICustomWebViewHandler
+    {
+        public void Print()
+        {
+            if (VirtualView is WebView { Source: HtmlWebViewSource page })
+            {
+                string path = Path.Combine(DependencyService.Resolve<IPlatformService>().BaseFolderPath, "Prints", $"Print Job {DateTime.Now:yyyyMMdd-HHmmss}.pdf");
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                var result = DependencyService.Resolve<IPDFConverterService>().ConvertHTMLtoPDF(page.Html, path).Result;
+                Console.WriteLine(result == PDFConverterResult.Completed ? "(printed to " + path + ")" : "(printing failed)");
+            }
+        }
+
+        public IView VirtualView { get; private set; }
+        IElement IElementHandler.VirtualView => VirtualView;
+        public object PlatformView => null;
+        public object ContainerView => null;
+        public bool HasContainer { get; set; }
+        public IMauiContext MauiContext { get; private set; }
+        public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+        public void SetVirtualView(IElement view) => VirtualView = (IView)view;
+        public Microsoft.Maui.Graphics.Size GetDesiredSize(double widthConstraint, double heightConstraint) => Microsoft.Maui.Graphics.Size.Zero;
+        public void PlatformArrange(Microsoft.Maui.Graphics.Rect frame) { }
+        public void UpdateValue(string property) { }
+        public void Invoke(string command, object args = null) { }
+        public void DisconnectHandler() { }
     }
 
     /// <summary>
@@ -1141,6 +1212,24 @@ namespace Phone
             Console.WriteLine("(browser: " + uri + ")");
             return Task.FromResult(true);
         }
+    }
+
+    /// <summary>
+    /// The launcher: it shows the file it is asked to open in another app.
+    /// </summary>
+    sealed class PhoneLauncher : ILauncher
+    {
+        public Task<bool> OpenAsync(OpenFileRequest request)
+        {
+            Console.WriteLine("(opens " + request.File.FullPath + ")");
+            return Task.FromResult(true);
+        }
+
+        public Task<bool> CanOpenAsync(Uri uri) => throw new NotSupportedException();
+
+        public Task<bool> OpenAsync(Uri uri) => throw new NotSupportedException();
+
+        public Task<bool> TryOpenAsync(Uri uri) => throw new NotSupportedException();
     }
 
     /// <summary>
