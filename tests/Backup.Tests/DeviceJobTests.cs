@@ -87,19 +87,37 @@ public class DeviceJobTests : Phone
         }
     }
 
-    // Creating the report fails here: gathering its content providers stops at the event log's, whose name
-    // is a label of 011's texts table, whose name is hidden (067 ReportingService.GetReportContentProvidersAsync);
-    // past it, 133's ReportBuilder writes the document's frame from hidden strings. No file joins the reports.
+    // Created with a photo picked from the phone's pictures: the report holds its providers' sections and the
+    // photo, is saved as HTML in the data folder's Exports/Device_Report and shown, listed under Reports and
+    // opened again from there.
     [Fact]
-    public void Report_Created_Fails_AndListsNoFile()
+    public void Report_CreatedWithAPickedPhoto_IsSavedListedAndOpens()
     {
         var report = Open("Device report", "DeviceReport.UI.Mobile");
         var create = Get(report, "Create");
-        RunToEnd(create, "CreateReportCommand");
+        var photo = Path.Combine(DataFolder, "tank.png");
+        File.WriteAllBytes(photo, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+        typeof(Microsoft.Maui.Media.MediaPicker).GetMethod("SetDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null,
+            new object[] { Fake<Microsoft.Maui.Media.IMediaPicker>.Of(("PickPhotoAsync", Task.FromResult(new Microsoft.Maui.Storage.FileResult(photo)))) });
+        RunToEnd(create, "PickPhotoCommand");
+        RunToEnd(create, "CreateReportCommand", 60);
 
-        Assert.Empty(List(Get(report, "Reports"), "Items"));
-        Assert.False(Directory.Exists(Path.Combine(DataFolder, "Exports", "Device_Report")));
+        var file = List(Get(report, "Reports"), "Items").Single();
+        Assert.Equal(Path.Combine(DataFolder, "Exports", "Device_Report"), Path.GetDirectoryName((string)Get(file, "Path")));
+        Assert.True((bool)Get(file, "IsReport"));
+        var html = File.ReadAllText((string)Get(file, "Path"));
+        Assert.All(new[] { "Device information", "Current output", "Device status", "tank.png", Convert.ToBase64String(File.ReadAllBytes(photo)) },
+            text => Assert.Contains(text, html));
+        var shown = PluginView();
+        Assert.IsType<DeviceReport.UI.Mobile.Views.ReportWebView>(shown);
+
+        Run(Get(report, "Reports"), "OpenCommand", file);
+        Until(() => PluginView() != shown);
+        Assert.Equal(html, ((HtmlWebViewSource)((IVisualTreeElement)PluginView()).GetVisualTreeDescendants().OfType<WebView>().Single().Source).Html);
     }
+
+    // The view on the shown plug-in page.
+    static object PluginView() => Get(Top.BindingContext, "PluginContent");
 
     // Confirmed: the reset is requested (44004 = 35), the status polled until the device reports success,
     // and the parameters are read back with the device's new values.
