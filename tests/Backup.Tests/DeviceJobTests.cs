@@ -54,18 +54,34 @@ public class DeviceJobTests : Phone
         Until(() => !((IAsyncRelayCommand)Get(o, command)).IsRunning, seconds);
     }
 
-    // The snapshot names six providers by their service's id; gathering them stops at the sixth, the event
-    // log service, whose name (its block's heading) is a label of 011's texts table, whose name is hidden
-    // (007 SnapshotService.GetSnapshotProviders): the snapshot is refused and nothing is saved.
+    // The snapshot gathers its providers' sections (a failing one would leave no file), saves them encrypted
+    // in the exports under the device's serial number and shares the file.
     [Fact]
-    public void Snapshot_Taken_IsRefusedAtTheEventLogProvidersHiddenName()
+    public void Snapshot_Taken_IsSavedEncryptedInExportsAndShared()
     {
         var snapshot = Open("Device snapshot", "DeviceSnapshot.UI.Mobile");
         ShareSheet.Shared.Clear();
         RunToEnd(snapshot, "CreateSnapshotCommand", 60);
 
-        Assert.False(Directory.Exists(Path.Combine(DataFolder, "Exports", "Snapshot_Exports")));
-        Assert.Empty(ShareSheet.Shared);
+        var file = Assert.Single(Directory.GetFiles(Path.Combine(DataFolder, "Exports", "Snapshot_Exports")));
+        Assert.Matches(@"^Demo #1528_\d+T\d+\.Encrypted\.gpg$", Path.GetFileName(file));
+        Assert.True(new FileInfo(file).Length > 0);
+        Assert.Equal(file, Path.GetFullPath(Assert.Single(ShareSheet.Shared)));
+    }
+
+    // A cancelled snapshot hands back every provider it took, so the next snapshot gets them again.
+    [Fact]
+    public void Snapshot_AfterACancelledOne_IsTaken()
+    {
+        Open("Device snapshot", "DeviceSnapshot.UI.Mobile");
+        var cancelled = Call<DeviceSnapshotService.Contract.ServiceModel.IDeviceSnapshotService, (HMI.Core.Utils.OperationResult, MemoryStream, bool)>(
+            s => s.CreateSnapshot(null, new CancellationToken(true)));
+        var taken = Call<DeviceSnapshotService.Contract.ServiceModel.IDeviceSnapshotService, (HMI.Core.Utils.OperationResult, MemoryStream, bool)>(
+            s => s.CreateSnapshot(null, CancellationToken.None));
+
+        Assert.False(cancelled.Item1.IsSuccess);
+        Assert.True(taken.Item1.IsSuccess);
+        Assert.True(taken.Item2.Length > 0);
     }
 
     // Without the QA key (DeviceSnapshotService.Resources.ValKey.key is not in the build) no key file can lift

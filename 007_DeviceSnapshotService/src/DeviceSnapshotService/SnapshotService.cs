@@ -146,6 +146,7 @@ namespace DeviceSnapshotService
 		public async Task<ValueTuple<OperationResult, MemoryStream, bool>> CreateSnapshot(Action<int> percentageChanged, CancellationToken token)
 		{
 			MemoryStream memoryStream = new MemoryStream();
+			IList<ValueTuple<ServiceReference<ISnapshotProvider>, string>> list = null;
 			bool encryptedSnapshotSaved = false;
 			try
 			{
@@ -167,7 +168,7 @@ namespace DeviceSnapshotService
 						this.Logger.Error("Cancelling token failed.", e, "CreateSnapshot", 216);
 					}
 				});
-				IList<ValueTuple<ServiceReference<ISnapshotProvider>, string>> list = await this.GetSnapshotProviders();
+				list = await this.GetSnapshotProviders();
 				// The language switch lasts only for the using block and is restored afterwards.
 				using (this.Context.Environment.ChangeLanguage("en-US"))
 				{
@@ -261,6 +262,11 @@ namespace DeviceSnapshotService
 			{
 				this._cancellationTokenSource.Dispose();
 				this._cancellationTokenSource = null;
+				// Providers not reached (cancelled, or after a failing one) are handed back too.
+				foreach (ValueTuple<ServiceReference<ISnapshotProvider>, string> provider in list ?? Array.Empty<ValueTuple<ServiceReference<ISnapshotProvider>, string>>())
+				{
+					provider.Item1.Dispose();
+				}
 			}
 		}
 
