@@ -544,8 +544,8 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
         // and the overfill warning its status still shows (no end logged). Reading the newest entry's index
         // (15100) puts the device's cursor on that entry; each read of the previous entry's index (15132)
         // moves it one entry older, past the oldest to an empty entry (all zero), and 15133 to 15138 answer
-        // the entry under it.
-        private static readonly (int Index, uint Code, uint Time)[] EventLog =
+        // the entry under it. A write of the event log reset (60066) empties the log.
+        private static (int Index, uint Code, uint Time)[] EventLog =
         {
             (1, 5 << 6 | 4 << 2, 0x00A0_0000), (2, 99 << 6 | 4 << 2, 0x00A0_1A40), (3, 101 << 6 | 4 << 2, 0x00A0_2B10),
             (4, 103 << 6 | 4 << 2, 0x00A0_2B18), (5, 5 << 6 | 4 << 2, 0x00A4_0000), (6, 1u << 30 | 59 << 6 | 0 << 2, 0x00A4_3A98),
@@ -576,7 +576,10 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
                 Responses["32705.0"] = new byte[] { (byte)(passwordOn ? 0 : 1) };
                 return true;
             }
-            return !passwordOn || Responses["32705.0"][0] != 0;
+            bool takes = !passwordOn || Responses["32705.0"][0] != 0;
+            if (takes && key == "60066.0")
+                EventLog = [];
+            return takes;
         }
 
         #endregion
