@@ -162,10 +162,10 @@ public class StartTests : Phone
         Until(() => Directory.Exists(DataFolder + "/Exports") && Directory.GetFiles(DataFolder + "/Exports", "TransactionRecords_*.txt").Any());
     }
 
-    // Developer options, BlackBox Tests on the connected demo radar: the tests of the services it runs;
-    // model info's passes, the report's fails where the report stops (its event log provider's name is hidden).
+    // Developer options, BlackBox Tests on the connected demo radar: the tests of the services it runs
+    // (report, model info, snapshot) run and pass.
     [Fact]
-    public void DeveloperOptions_BlackBoxTests_RunOne()
+    public void DeveloperOptions_BlackBoxTests_RunAndPass()
     {
         ConnectDemo();
         var menu = MenuWith("Setup", 30);
@@ -177,13 +177,12 @@ public class StartTests : Phone
         Assert.Equal(new[] { "GenerateReport", "CheckReportGenerationConsistency", "GetMenuItems", "DoSnapshotTest", "CancelDoSnapshotTest" },
             tests.Select(t => Get(t, "Name")));
 
-        foreach (var test in new[] { tests[2], tests[0] })
+        foreach (var test in tests)
         {
             Run(test, "RunCommand");
-            Until(() => Get(test, "TestStatusString") is "Passed" or "Failed");
+            Until(() => Get(test, "TestStatusString") is "Passed" or "Failed", 60);
         }
-        Assert.Equal(("Passed", "Failed"), (Get(tests[2], "TestStatusString"), Get(tests[0], "TestStatusString")));
-        Assert.Contains("An error occurred during the generation of the report", (string)Get(tests[0], "Info"));
+        Assert.All(tests, t => Assert.Equal("Passed", Get(t, "TestStatusString")));
     }
 
     // Demo mode is stored: the app started again with it on lists the demo radar.
