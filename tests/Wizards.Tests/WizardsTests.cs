@@ -206,6 +206,21 @@ public class ConversionTableTests : EnglishPhone
         Assert.Equal(55, (double)Get(List(EditTable(again), "ConversionData").Last(), "SecondValue"), 2);
     }
 
+    // The device report's conversion table section, asked of the service as the report asks its content
+    // providers: the table's type, its unit under the conditional text for that unit and the length
+    // unit, then the table.
+    [Fact]
+    public void ConversionTable_ReportContent_GivesItsSection()
+    {
+        Connect();
+        using var provider = Resolve<HMI.Core.Services.IServiceManager>().Get<HMI.Core.Services.IReportContentProvider>("Service.ConversionTable");
+        Assert.True(Await(() => provider.Service.CanProvideReportContent()));
+        var (success, section) = Await(() => provider.Service.GetReportContentAsync());
+        Assert.True(success);
+        Assert.Equal(new[] { "Volume unit", "m³" }, section.Rows[1]);
+        Assert.Contains("49.6", section.Html);
+    }
+
     // The table's options, Export: the points in a CSV file of the phone's Exports folder, which the
     // import reads back.
     [Fact]
