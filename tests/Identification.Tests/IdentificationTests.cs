@@ -107,6 +107,9 @@ public class IdentificationTests : Phone
         Assert.NotEmpty(tiles);
         Until(() => List(vm, "Measurements").Count == tiles.Count);
         Assert.Equal(tiles, List(vm, "Measurements").Select(m => (string)Get(m, "Id")));
+        // A tile shows its value's range, which the model takes from the radar's range objects.
+        var temperature = List(vm, "Measurements").Single(m => Get(m, "Id").Equals("SensorElecTemperature"));
+        Until(() => (double)Get(temperature, "Max") == 80 && (double)Get(temperature, "Min") == -40);
     }
 
     // Device info names the connected radar: its identification reads the raw C-number the radar answers
