@@ -889,6 +889,11 @@ namespace Phone
             var target = targets.FirstOrDefault(t => string.Equals(t.Text, text, StringComparison.OrdinalIgnoreCase));
             if (target.Action == null)
             {
+                // A row that starts with the whole words typed ("Create report" is not the "Create Reports" tabs).
+                target = targets.FirstOrDefault(t => (t.Text + " ").StartsWith(text + " ", StringComparison.OrdinalIgnoreCase));
+            }
+            if (target.Action == null)
+            {
                 target = targets.FirstOrDefault(t => t.Text.StartsWith(text, StringComparison.OrdinalIgnoreCase));
             }
             if (target.Action == null)
