@@ -67,6 +67,12 @@ public class DeviceJobTests : Phone
         Assert.Matches(@"^Demo #1528_\d+T\d+\.Encrypted\.gpg$", Path.GetFileName(file));
         Assert.True(new FileInfo(file).Length > 0);
         Assert.Equal(file, Path.GetFullPath(Assert.Single(ShareSheet.Shared)));
+
+        // The event log's section as the snapshot gathers it (the file is encrypted for the customer): its entries.
+        using var eventLog = Resolve<HMI.Core.Services.IServiceManager>().Get<HMI.Core.Services.ISnapshotProvider>("Service.EventLog");
+        var section = Await(() => eventLog.Service.GetSnapshotDataAsync(CancellationToken.None));
+        Assert.True(section.success);
+        Assert.Contains(section.result, line => line.Contains("Sensor antenna - Dirty lens (Failure)"));
     }
 
     // A cancelled snapshot hands back every provider it took, so the next snapshot gets them again.
