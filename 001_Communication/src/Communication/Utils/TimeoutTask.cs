@@ -26,7 +26,7 @@ namespace Communication.Utils
 
             // On timeout the task is not cancelled; it keeps running and its later result or fault
             // is ignored. Result never blocks here because tsk already finished.
-            if (tmpTask != tsk)
+            if (tmpTask != tsk || tsk.Status != TaskStatus.RanToCompletion)
                 return failResult;
             else
                 return tsk.Result;
