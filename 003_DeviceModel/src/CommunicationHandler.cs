@@ -251,6 +251,12 @@ namespace DeviceModel {
                     }
                 });
             }
+
+            // When no transaction matches, nothing was sent that could finish the status, so the
+            // result is reported right here.
+            if (transactions.Count == 0) {
+                resultCallback?.Invoke(new CommunicationResultEventArgs(transactionSendStatus.OverallStatus, parameters, transactionSendStatus.TransactionErrorInformations));
+            }
         }
 
         /// <summary>
