@@ -91,9 +91,9 @@ namespace DeviceModel.CommunicationModel
 
                     for (var i = 0; i < requestItems.Length; i++)
                     {
-                        // Unlike the Write branch, this dereferences requestedItems without a null
-                        // check, so a null argument throws here.
-                        var val1 = requestedItems.FirstOrDefault(requested => requested.item.Equals(requestItems[i]));
+                        // A null requestedItems is treated as an empty selection, as in the Write
+                        // branch.
+                        var val1 = (requestedItems ?? Enumerable.Empty<(ITransactionItem item, string extension)>()).FirstOrDefault(requested => requested.item.Equals(requestItems[i]));
                         // A default tuple has a null item, so this distinguishes "requested with
                         // an extension" from "not requested", and unrequested items are still
                         // encoded without an extension.
@@ -120,7 +120,7 @@ namespace DeviceModel.CommunicationModel
                         // selection.
                         if (requestItems[i].IsConstant)
                             requestData.AddRange(requestItems[i].GetValue(null));
-                        else if (requestedItems.Any(requested => requested.item.Equals(requestItems[i])))
+                        else if (requestedItems != null && requestedItems.Any(requested => requested.item.Equals(requestItems[i])))
                         {
                             var val1 = requestedItems.FirstOrDefault(requested => requested.item.Equals(requestItems[i]));
                             if (val1.item != null)
