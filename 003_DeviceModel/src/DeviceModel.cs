@@ -43,32 +43,36 @@ public class DeviceModel : Interfaces.IDeviceModel
         {
             var oldValue = paramChanged;
             EventHandler<ParametersChangedEventArgs> newValue;
+            EventHandler<ParametersChangedEventArgs> expectedValue;
 
             do
             {
-                newValue = (EventHandler<ParametersChangedEventArgs>)Delegate.Combine(oldValue, value);
+                expectedValue = oldValue;
+                newValue = (EventHandler<ParametersChangedEventArgs>)Delegate.Combine(expectedValue, value);
                 // Lock-free subscribe. CompareExchange stores newValue only if the field still
                 // holds oldValue, and it returns the value the field held. If another thread
                 // changed the field in between, the loop rebuilds the delegate from that value and
                 // tries again.
-                oldValue = Interlocked.CompareExchange(ref paramChanged, newValue, oldValue);
+                oldValue = Interlocked.CompareExchange(ref paramChanged, newValue, expectedValue);
             }
-            while (oldValue != newValue);
+            while (!ReferenceEquals(oldValue, expectedValue));
         }
 
         remove
         {
             var oldValue = paramChanged;
             EventHandler<ParametersChangedEventArgs> newValue;
+            EventHandler<ParametersChangedEventArgs> expectedValue;
 
             do
             {
                 // This works the same way as add. Removing a handler that was never added leaves
                 // the delegate unchanged, so the loop exits after the first exchange.
-                newValue = (EventHandler<ParametersChangedEventArgs>)Delegate.Remove(oldValue, value);
-                oldValue = Interlocked.CompareExchange(ref paramChanged, newValue, oldValue);
+                expectedValue = oldValue;
+                newValue = (EventHandler<ParametersChangedEventArgs>)Delegate.Remove(expectedValue, value);
+                oldValue = Interlocked.CompareExchange(ref paramChanged, newValue, expectedValue);
             }
-            while (oldValue != newValue);
+            while (!ReferenceEquals(oldValue, expectedValue));
         }
     }
 
@@ -130,11 +134,11 @@ public class DeviceModel : Interfaces.IDeviceModel
         {
             // ParameterCache can still be null if no parameter has ever been added and
             // ReinitializeModel has not run. The same applies to TransactionCache below.
-            ParameterCache.Remove(currentModel);
+            ParameterCache?.Remove(currentModel);
         }
         else if (currentModelItem is CommunicationTransaction communicationTransactionToRemove)
         {
-            TransactionCache.Remove(communicationTransactionToRemove);
+            TransactionCache?.Remove(communicationTransactionToRemove);
         }
     }
 
