@@ -17,7 +17,7 @@ namespace DeviceModel.MenuModel
 	{
 		public MenuEndpoint(string id, DeviceModelItem referencedItem, bool isReadOnly) : base(id)
 		{
-			this.ReferencedItem = referencedItem;
+			this.referencedItem = referencedItem;
 			if (this.ReferencedItem != null)
 			{
 				this.ReferencedItem.ItemChanged += new ItemChangedEvent(this.OnReferencedItemChanged);
