@@ -233,7 +233,7 @@ public bool IsCorrectFormat(string formattedValue)
                         switch (displayStyle)
                         {
                             case DisplayStyle.Integer:
-                                return "{0:d}";
+                                return "{0:f0}";
                             case DisplayStyle.FloatingPoint:
                                 // With decimalPlaces 2, the value 3.14159 gives "3.14". With -1
                                 // the culture's default number of decimals applies.
