@@ -221,10 +221,22 @@ namespace DeviceModel.ParameterModel.ScalarParameter
                 if (formatInfo.FormatType == FormatType.IpAddress)
                 {
                     var array = value.Split('.');
+                    if (array.Length != 4)
+                    {
+                        result = default(T);
+                        return false;
+                    }
+
                     string text = "";
                     for (int num = 0; num < array.Length; num++)
                     {
-                        byte octet = byte.Parse(array[num]);
+                        byte octet;
+                        if (!byte.TryParse(array[num], out octet))
+                        {
+                            result = default(T);
+                            return false;
+                        }
+
                         text += octet.ToString("X2");
                     }
 
