@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using DeviceModel.CommunicationModel.DataConverters.GDC;
 using DeviceModel.CommunicationModel.DataConverters.HART;
 using DeviceModel.CommunicationModel.DataConverters.Standard;
 using DeviceModel.CommunicationModel.Interfaces;
 using DeviceModel.DependencyModel.Expressions;
 using DeviceModel.DependencyModel.Expressions.Literals;
+using DeviceModel.GenericDeviceModel;
+using DeviceModel.LocalizationModel;
+using DeviceModel.ParameterModel.ScalarParameter;
 using Xunit;
 
 namespace Foundation.Tests
@@ -131,6 +135,22 @@ namespace Foundation.Tests
             Assert.False(converter.ConvertValue(new byte[3], out int _));
             Assert.True(new ShortConverter(false).ConvertValue(new byte[] { 0xFF, 0xFE }, out short signed));
             Assert.Equal(-2, signed);
+        }
+    }
+
+    public class ParameterTests
+    {
+        private static readonly TextProvider Text = new TextProvider("p.text", new Dictionary<TextType, Dictionary<string, string>>());
+
+        // A saved value is marked persistent, not invalid.
+        [Fact]
+        public void SavingAValueMarksItPersistent()
+        {
+            var parameter = new Parameter<int>("p", ItemClassification.NONE, Text, true, 5, null, null, null, false, false, null, null);
+
+            parameter.SaveValue(new Dictionary<string, object>());
+
+            Assert.Equal(ItemState.Persistent, parameter.ItemState);
         }
     }
 }

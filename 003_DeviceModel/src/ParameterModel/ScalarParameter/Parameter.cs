@@ -514,8 +514,8 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             // LastPersistenValue.
             SetLastPersistentValue(Value);
 
-            // Keeps every existing state flag, adds Invalid, and then adds Persistent.
-            ItemState state = ItemState | ItemState.Invalid;
+            // Keeps every existing state flag and then adds Persistent.
+            ItemState state = ItemState;
             ItemState = ItemState.Persistent | state;
 
             RaiseItemChangedEvent("LastPersistentValue");
