@@ -152,5 +152,15 @@ namespace Foundation.Tests
 
             Assert.Equal(ItemState.Persistent, parameter.ItemState);
         }
+
+        // The bounds' tolerance is relative, so 1.2e9, 20 % above a maximum of 1e9, is out of range.
+        [Fact]
+        public void ALargeRangeRefusesAValueWellAboveItsMaximum()
+        {
+            var range = new RangeElement<double>("r", 0, 1e9);
+
+            Assert.True(range.IsInRange(1e9));
+            Assert.False(range.IsInRange(1.2e9));
+        }
     }
 }

@@ -240,11 +240,9 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             {
                 var value = (float)(object)current;
                 var reference = (float)(object)check;
-                // The tolerance scales with the magnitude of current: for 1000f it is 1e-7, so two
-                // values agree when their difference divided by their summed magnitudes is below
-                // 1e-7. When current is negative the tolerance is negative and only exactly equal
-                // values match.
-                var epsilon = value * 1e-10f;
+                // The tolerance does not depend on the magnitude of current: two values agree when
+                // their difference divided by their summed magnitudes is below 1e-10.
+                var epsilon = 1e-10f;
                 var equal = false;
 
                 if (value == reference)
@@ -253,8 +251,9 @@ namespace DeviceModel.ParameterModel.ScalarParameter
                 }
                 else if (value == 0)
                 {
-                    // When current is 0 the tolerance is 0, so this branch only matches values
-                    // that are exactly equal, which the first check already caught.
+                    // When current is 0 the bound epsilon * float.Epsilon is below any nonzero
+                    // float, so this branch only matches values that are exactly equal, which the
+                    // first check already caught.
                     equal = Math.Abs(value - reference) < epsilon * float.Epsilon;
                 }
                 else if (reference == 0)
@@ -281,9 +280,9 @@ namespace DeviceModel.ParameterModel.ScalarParameter
                 var value = (double)(object)current;
                 var reference = (double)(object)check;
                 var equal = false;
-                // Same scheme as the float branch: for 1000.0 the tolerance is about 1e-7 relative
-                // to the summed magnitudes.
-                var epsilon = value * 1.000000013351432e-10;
+                // Same scheme as the float branch: the tolerance is about 1e-10 relative to the
+                // summed magnitudes.
+                var epsilon = 1.000000013351432e-10;
 
                 if (value == reference)
                 {
