@@ -210,6 +210,12 @@ public class UnitProviderWithClass : BasicModelItem, IUnitProvider
     internal override void Initialize()
     {
         base.Initialize();
+        if (unitClassParameter != null)
+        {
+            unitClassParameter.ItemChanged -= this.UnitClassParameterItemChanged;
+            unitClassParameter.ItemChanged += this.UnitClassParameterItemChanged;
+        }
+
         // Provider subscriptions are made here rather than in AddUnitParameter, so providers added
         // after Initialize are not listened to.
         foreach (var kv in unitClassProviderMapping_Proto)
