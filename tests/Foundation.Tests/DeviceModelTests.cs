@@ -9,6 +9,7 @@ using DeviceModel.DependencyModel.Expressions.Literals;
 using DeviceModel.GenericDeviceModel;
 using DeviceModel.LocalizationModel;
 using DeviceModel.ParameterModel.ScalarParameter;
+using DeviceModel.UnitModel;
 using Xunit;
 
 namespace Foundation.Tests
@@ -161,6 +162,18 @@ namespace Foundation.Tests
 
             Assert.True(range.IsInRange(1e9));
             Assert.False(range.IsInRange(1.2e9));
+        }
+
+        // With Celsius selected, 212 F converts to 373.15 K through Fahrenheit's own offset and factor.
+        [Fact]
+        public void AConversionBetweenTwoOtherUnitsUsesTheSourceUnitsOffset()
+        {
+            var fahrenheit = new UnitInfo("f", 1, 2, "F", 32, 1.8);
+            var kelvin = new UnitInfo("k", 1, 3, "K", 273.15, 1);
+            var selector = new UnitSelector("u", ItemClassification.NONE, Text, true, 1, false, false, null, null, ConversionType.RecalculateInModel,
+                new UnitInfo("c", 1, 1, "C", 0, 1), fahrenheit, kelvin);
+
+            Assert.Equal(373.15, selector.GetValue(212.0, fahrenheit, kelvin), 9);
         }
     }
 }

@@ -183,20 +183,22 @@ namespace DeviceModel.UnitModel
             // the read and the exchange.
             add
             {
-                UnitChangedEvent compareExchange;
-                UnitChangedEvent oldHandler = _UnitChanged;
+                UnitChangedEvent compareExchange = _UnitChanged;
+                UnitChangedEvent oldHandler;
                 do
                 {
+                    oldHandler = compareExchange;
                     UnitChangedEvent newHandler = (UnitChangedEvent)Delegate.Combine(oldHandler, value);
                     compareExchange = System.Threading.Interlocked.CompareExchange(ref _UnitChanged, newHandler, oldHandler);
                 } while (compareExchange != oldHandler);
             }
             remove
             {
-                UnitChangedEvent compareExchange;
-                UnitChangedEvent oldHandler = _UnitChanged;
+                UnitChangedEvent compareExchange = _UnitChanged;
+                UnitChangedEvent oldHandler;
                 do
                 {
+                    oldHandler = compareExchange;
                     UnitChangedEvent newHandler = (UnitChangedEvent)Delegate.Remove(oldHandler, value);
                     compareExchange = System.Threading.Interlocked.CompareExchange(ref _UnitChanged, newHandler, oldHandler);
                 } while (compareExchange != oldHandler);
@@ -223,12 +225,11 @@ namespace DeviceModel.UnitModel
                         {
                             return value;
                         }
-                        // Values already in the base unit skip this step; note that the offset
-                        // comes from CurrentUnitInfo, while the factor comes from
-                        // currentUnitValue.
+                        // Values already in the base unit skip this step; both the offset and
+                        // the factor come from currentUnitValue.
                         if (currentUnitValue.UnitCode != BaseUnitInfo.UnitCode)
                         {
-                            doubleVal = (doubleVal - Convert.ToDecimal(CurrentUnitInfo.Offset)) / Convert.ToDecimal(currentUnitValue.Factor);
+                            doubleVal = (doubleVal - Convert.ToDecimal(currentUnitValue.Offset)) / Convert.ToDecimal(currentUnitValue.Factor);
                         }
 
                         var computedVal = doubleVal * Convert.ToDecimal(newUnitValue.Factor) + Convert.ToDecimal(newUnitValue.Offset);
