@@ -177,10 +177,6 @@ namespace EventLogService.Operations
             {
                 logEntries = logEntries.Union(logEntriesFirstLogEntry);
             }
-            else if (firstIndex < maxCount && firstIndex != lastIndex)
-            {
-                logEntries = logEntries.Union(logEntriesFirstLogEntry);
-            }
 
             // The log holds a single entry when the first and last indexes match, so no backward
             // stepping is needed.
@@ -201,10 +197,11 @@ namespace EventLogService.Operations
                     break;
                 }
 
-                // The first entry is never added inside the loop. It is only added by the Union
-                // calls above, so reaching its index ends the walk without a duplicate.
+                // Without a count limit the first entry was added by the Union call above, so
+                // reaching its index ends the walk without a duplicate; with a limit it is added
+                // here if there is still room.
                 finished = logEntriesPreviousLogEntry.FirstOrDefault().Index == firstIndex || logEntries.Count() >= maxCount;
-                if (!finished)
+                if (!finished || (maxCount != int.MaxValue && logEntries.Count() < maxCount))
                 {
                     logEntries = logEntries.Union(logEntriesPreviousLogEntry);
                 }
