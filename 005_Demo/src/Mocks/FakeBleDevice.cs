@@ -33,17 +33,17 @@ namespace Demo.Mocks
         }
         public Task<IService> GetServiceAsync(Guid id, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return null;
+            return Task.FromResult<IService>(null);
         }
 
         public Task<IList<IService>> GetServicesAsync(CancellationToken cancellationToken = default(CancellationToken))
         {
-            return null;
+            return Task.FromResult<IList<IService>>(new List<IService>());
         }
 
         public Task<int> RequestMtuAsync(int mtu)
         {
-            return null;
+            return Task.FromResult(mtu);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Demo.Mocks
 
         public Task<bool> UpdateRssiAsync()
         {
-            return null;
+            return Task.FromResult(true);
         }
 
         /// <summary>
