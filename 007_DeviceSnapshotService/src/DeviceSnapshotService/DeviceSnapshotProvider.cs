@@ -73,7 +73,14 @@ namespace DeviceSnapshotService
             // worksheet loop has stopped. Without a completed run there is nothing to wait on.
             if (_createSnapshotTask is not null)
             {
-                await _createSnapshotTask;
+                try
+                {
+                    await _createSnapshotTask;
+                }
+                catch (OperationCanceledException)
+                {
+                    /* the run ended canceled, which is the expected outcome here */
+                }
                 _createSnapshotTask.Dispose();
             }
 
