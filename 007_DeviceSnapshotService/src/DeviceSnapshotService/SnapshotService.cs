@@ -70,7 +70,14 @@ namespace DeviceSnapshotService
 			this.Logger.Debug("Stopping to wait for fetch task", "CancelFetchTask", 77, "DeviceSnapshotService");
 			if (this._fetchTask != null)
 			{
-				await this._fetchTask;
+				try
+				{
+					await this._fetchTask;
+				}
+				catch (OperationCanceledException)
+				{
+					this.Logger.Debug("Fetch task ended cancelled", "CancelFetchTask", 81, "DeviceSnapshotService");
+				}
 				this._fetchTask.Dispose();
 			}
 			this.Logger.Debug("Stopped to wait for fetch task", "CancelFetchTask", 85, "DeviceSnapshotService");
