@@ -72,13 +72,14 @@ namespace MIRETO.Android.DependencyService
                 result = true;
             });
 
-            currentSnack.Show();
+            var snack = currentSnack;
+            snack.Show();
 
             await Task.Delay(duration);
 
-            // This may dismiss a newer snackbar if another call replaced the field during the
-            // delay.
-            currentSnack.Dismiss();
+            // Only the snackbar shown by this call is dismissed, even if another call replaced
+            // the field during the delay.
+            snack.Dismiss();
 
             return result;
         }
@@ -102,11 +103,12 @@ namespace MIRETO.Android.DependencyService
                 snackText?.SetTextColor(Color.Red);
             }
 
-            currentSnack.Show();
+            var snack = currentSnack;
+            snack.Show();
 
             await Task.Delay(duration);
 
-            currentSnack.Dismiss();
+            snack.Dismiss();
         }
     }
 }
