@@ -24,7 +24,7 @@ namespace OpticheckMobile.Android.Renderers
             button.SetAllCaps(customButton != null && customButton.AllCaps);
 
             // Set Horizontal text alignment
-            switch (customButton.TextAlignment)
+            switch (customButton?.TextAlignment)
             {
                 case Xamarin.Forms.TextAlignment.Center:
                     button.TextAlignment = global::Android.Views.TextAlignment.Center;
