@@ -200,7 +200,7 @@ namespace EventLog.Service
                 {
                     // A row that throws while being built is logged and left out. The remaining
                     // entries are still processed.
-                    Logger.Error($"EventLogSnapshotProvider: Error creating row for {entry.StartLogEntry?.Event.Value} ({entry.StartLogEntry.LogEvent.Name.Value}");
+                    Logger.Error($"EventLogSnapshotProvider: Error creating row for {entry.StartLogEntry?.Event?.Value} ({entry.StartLogEntry?.LogEvent?.Name?.Value}");
                 }
             }
 
