@@ -112,7 +112,7 @@ namespace EventLog.Service.GDC
             _accumulatedLogData.AddRange(logDatas);
             // Grouping runs over all accumulated entries, so a start from an earlier batch can
             // pair with an end read in a later one.
-            var logs = logDatas.Count() == 0 ? Enumerable.Empty<LogGroup>() : FormLogGroups(_accumulatedLogData, statusInfo);
+            var logs = _accumulatedLogData.Count == 0 ? Enumerable.Empty<LogGroup>() : FormLogGroups(_accumulatedLogData, statusInfo);
 
             return (eventLogStatus, logs, readComplete);
         }
