@@ -307,7 +307,7 @@ public class LogReader : BaseLogReader
       // Details are built when the unit code is zero or negative, or when a symbol was found. A
       // positive code with no known unit leaves the details empty.
       var paraEvent = unitCodeEvent <= default(int) || !string.IsNullOrEmpty(paraUnitEvent) ?
-        CreateTextResource($"{string.Format("{0}{1}", convertedValueOld, paraUnitEvent)}{string.Format("{0}{1}", convertedValueNew, paraUnitEvent)}{_eventLogContractKbl.GetChangeLogDetailsByKey(item.ParameterKey, textResourceManager.CurrentLanguage)}") :
+        CreateTextResource($"{string.Format("{0}{1}", convertedValueOld, paraUnitEvent)}{Environment.NewLine}{string.Format("{0}{1}", convertedValueNew, paraUnitEvent)}{Environment.NewLine}{_eventLogContractKbl.GetChangeLogDetailsByKey(item.ParameterKey, textResourceManager.CurrentLanguage)}") :
         CreateTextResource(EmptyString);
 
       kblAppLogEntry.Details = paraEvent;
