@@ -132,6 +132,19 @@ public class StatusTests : Phone
         Assert.Equal("Event 8", status.GetRaisedEvents(2).Single().Label.Value);
     }
 
+    // The event log's question "is this event still raised in the category it was logged in": the radar's
+    // raised failure event is found under the failure mask, not under function check (nothing raised there).
+    [Fact]
+    public void EventRaised_OnlyUnderItsCategoryMask()
+    {
+        var data = new NE107.Service.Model.StatusData(Read());
+        var failure = data.RaisedCategories.First();
+        var evt = data.GetRaisedEvents(data.GetRaisedGroups(failure.ID).First().ID).First();
+        Assert.Equal(0x80ul, failure.Mask);
+        Assert.True(data.IsEventRaised(0x80, evt.DescriptionTextId));
+        Assert.False(data.IsEventRaised(0x10, evt.DescriptionTextId));
+    }
+
     // Category rules: a mapping byte names the group's category (80 failure ... 01 information); raised
     // categories come highest first; a group with no configuration and no category is a failure group named
     // by its number; a byte with a bit of no category is refused; a mapping of the wrong length changes nothing.

@@ -105,7 +105,8 @@ namespace NE107.Service.Model
         }
 
         /// <summary>
-        /// Searches every raised group of every raised category and returns true at the first
+        /// Searches every raised group of every raised category whose mask shares a bit with the
+        /// category mask and returns true at the first
         /// raised event with this description text. Gives false when nothing matches or there is no
         /// snapshot.
         /// </summary>
@@ -113,6 +114,7 @@ namespace NE107.Service.Model
         {
             foreach (var cat in this.RaisedCategories)
             {
+                if ((cat.Mask & categoryMask) == 0) continue;
                 foreach (var group in this.GetRaisedGroups(cat.ID))
                 {
                     if (this.GetRaisedEvents(group.ID).Any(evt => evt.DescriptionTextId == descriptionTextId))
