@@ -269,7 +269,7 @@ namespace BlackBoxTestsPlugin.Business
             {
                 // Name follows "Test" with no separator, so the log reads for example "Problem
                 // with Assembly TestMyTest".
-                _logger.Error($"Problem with Assembly Test{Name}", exception);
+                _logger?.Error($"Problem with Assembly Test{Name}", exception);
             }
         }
 
@@ -314,13 +314,13 @@ namespace BlackBoxTestsPlugin.Business
         }
 
         /// <summary>
-        /// Logger is null when the event-aggregator-only constructor is used, so Run then throws
-        /// here before any try block; derived classes using that constructor cannot rely on this
+        /// Logger is null when the event-aggregator-only constructor is used, so logging is then
+        /// skipped; derived classes using that constructor cannot rely on this
         /// logging.
         /// </summary>
         private void Log_TestStarted()
         {
-            Logger.Info("RUNNING TEST: " + Category + "." + Name, "Log_TestStarted", 176);
+            Logger?.Info("RUNNING TEST: " + Category + "." + Name, "Log_TestStarted", 176);
         }
 
         private void Log_TestResult(List<Exception> exceptions)
@@ -329,7 +329,7 @@ namespace BlackBoxTestsPlugin.Business
             {
                 case TestStatus.Passed:
                     {
-                        Logger.Info(
+                        Logger?.Info(
                         $"PASSED: {Category}.{Name} in {Duration}", "Log_TestResult", 183);
                         return;
                     }
@@ -341,7 +341,7 @@ namespace BlackBoxTestsPlugin.Business
                         // exception falls into the loop and logs nothing.
                         if (exceptions.Count == 1)
                         {
-                            Logger.Error(
+                            Logger?.Error(
                                     string.Format("FAILED: {0}.{1} in {3} with {2}", Category, Name, FailureReason, Duration),
                                     exceptions[0], "Log_TestResult", 189);
                         }
@@ -349,7 +349,7 @@ namespace BlackBoxTestsPlugin.Business
                         {
                             foreach (var exception in exceptions)
                             {
-                                Logger.Error(exception.Message, null, "Log_TestResult", 195);
+                                Logger?.Error(exception.Message, null, "Log_TestResult", 195);
                             }
                         }
                         break;
