@@ -290,9 +290,8 @@ namespace BlackBoxTestsPlugin.Business
             var regexVersion = new Regex(@"Version=\d*.\d*.\d*.\d*");
             if (regexVersion.IsMatch(value))
             {
-                // string.Replace is literal, not a regex, so this returns the value unchanged
-                // unless it contains that pattern text verbatim.
-                return value.Replace(@", Version=\d*.\d*.\d*.\d*", "");
+                // Removes the ", Version=..." part matched by the pattern.
+                return Regex.Replace(value, @", Version=\d*.\d*.\d*.\d*", "");
             }
 
             var regexIndex = new Regex(@", \d*]");
