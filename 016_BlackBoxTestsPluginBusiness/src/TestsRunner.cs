@@ -182,7 +182,8 @@ namespace BlackBoxTestsPlugin.Business
             count = tests.Count;
             RaiseTotalCountChanged(count);
 
-            await RunAllAsync(cancellationTokenSource.Token);
+            runTask = RunAllAsync(cancellationTokenSource.Token);
+            await runTask;
 
             return true;
         }
@@ -424,6 +425,8 @@ namespace BlackBoxTestsPlugin.Business
         {
             ITest currentTest;
             SetStatus(TestsRunnerStatus.Running);
+            try
+            {
             // Tests run strictly one at a time, in queue order. Cancellation is checked only
             // between tests, so a test already started finishes and its result is still reported.
             // The token is also passed down to the setup and to the test itself.
@@ -447,7 +450,9 @@ namespace BlackBoxTestsPlugin.Business
                 await ClearCategoriesAsync(false);
             }
             while (currentTest != null && !tempToken.IsCancellationRequested);
-
+            }
+            finally
+            {
             // Final teardown of any category still registered.
             await ClearCategoriesAsync(true);
 
@@ -455,6 +460,7 @@ namespace BlackBoxTestsPlugin.Business
             // After disposal the source is null. From then on Stop does nothing to it, and Start
             // needs Reset to create a new one.
             DisposeCancellationTokenSource();
+            }
         }
 
         /// <summary>
@@ -583,7 +589,10 @@ namespace BlackBoxTestsPlugin.Business
                 {
                     await entryCache.PrefetchAsync(reporter.Key);
                 }
-                categories.Remove(reporter.Key);
+                lock (syncRoot)
+                {
+                    categories.Remove(reporter.Key);
+                }
             }
         }
         
