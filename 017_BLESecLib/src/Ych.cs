@@ -338,8 +338,15 @@ internal sealed class Inflater
         internal void ReadBytes(byte[] buffer, int offset, int count) {
             // Reads straight from the stream, which is only valid right after AlignToByte has
             // emptied the bit buffer.
-            int read = stream.Read(buffer, offset, count);
-            position += read << 3;
+            int total = 0;
+            while (total < count) {
+                int read = stream.Read(buffer, offset + total, count - total);
+                if (read <= 0) {
+                    throw new EndOfStreamException();
+                }
+                total += read;
+            }
+            position += total << 3;
         }
     }
     /// <summary>

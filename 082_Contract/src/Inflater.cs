@@ -369,10 +369,10 @@ internal sealed class Inflater
             while (total < count)
             {
                 int read = this.stream.Read(buffer, offset + total, count - total);
-                // A short stream ends the copy early; the caller is not told how many bytes
-                // actually arrived.
+                // Input that ends inside the block throws rather than leaving the buffer part
+                // unfilled.
                 if (read <= 0)
-                    break;
+                    throw new EndOfStreamException();
                 total += read;
             }
             this.position += total << 3;

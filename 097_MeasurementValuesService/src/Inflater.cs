@@ -401,9 +401,18 @@ internal sealed class Inflater
 
 		internal void ReadInput(byte[] buffer, int offset, int count)
 		{
-			int read = stream.Read(buffer, offset, count);
-			// Counts only bytes actually returned; a short read is not retried.
-			totalBitsRead += read << 3;
+			// A short read is retried; input that ends inside the block throws.
+			int total = 0;
+			while (total < count)
+			{
+				int read = stream.Read(buffer, offset + total, count - total);
+				if (read <= 0)
+				{
+					throw new EndOfStreamException();
+				}
+				total += read;
+			}
+			totalBitsRead += total << 3;
 		}
 	}
 
