@@ -54,14 +54,14 @@ namespace Components.Contract
 
         /// <summary>
         /// Only works when the argument is also a TypedArgument&lt;T&gt;, otherwise the cast
-        /// throws. The value lookup reads the source argument's current value, not the value passed
-        /// in, and throws if no member matches it.
+        /// throws. The value lookup matches the value passed in against the converted members, and
+        /// returns null if no member matches it.
         /// </summary>
         public static IComboTypedArgument<R, IStandardComboMember<R>> Cast<T, R>(this IComboTypedArgument<T, IStandardComboMember<T>> self)
         {
             var typedSelf = (TypedArgument<T>)(object)self;
             return new ComboTypedArgument<R, IStandardComboMember<R>>(typedSelf.BaseArgument, typedSelf.TextResourceManager,
-                (_, value) => self.AllValues.FirstOrDefault(x => Equals(x.Value, self.Value)).Cast<T, R>(),
+                (_, value) => self.AllValues.Select(x => x.Cast<T, R>()).FirstOrDefault(x => Equals(x.Value, value)),
                 (_, member) => member.Value,
                 CastItems<T, R>(self.AllValues));
         }
