@@ -196,7 +196,7 @@ namespace CurrentOutputBasic.UI.Xamarin.ViewModels
             {
                 LineStyle = LineStyle.Solid,
                 StrokeThickness = 1,
-                Type = LineAnnotationType.LinearEquation,
+                Type = LineAnnotationType.Horizontal,
                 Color = OxyColor.Parse(ResourceResolver.Color("jaldetoGray").ToHex()),
                 Y = chartParameters.Current100Percent,
                 TextColor = OxyColor.Parse(ResourceResolver.Color("jaldetoGray").ToHex()),
@@ -209,7 +209,7 @@ namespace CurrentOutputBasic.UI.Xamarin.ViewModels
             {
                 LineStyle = LineStyle.Solid,
                 StrokeThickness = 1,
-                Type = LineAnnotationType.LinearEquation,
+                Type = LineAnnotationType.Horizontal,
                 Color = OxyColor.Parse(ResourceResolver.Color("jaldetoGray").ToHex()),
                 Y = chartParameters.Current0Percent,
                 TextColor = OxyColor.Parse(ResourceResolver.Color("jaldetoGray").ToHex()),
