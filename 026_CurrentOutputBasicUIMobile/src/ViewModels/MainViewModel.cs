@@ -160,11 +160,13 @@ public class MainViewModel : MobileViewModel<CurrentOutputBasicUIMobileTexts>
             }
 
             // If the user does not fix the values, the configuration is re-read from the service
-            // instead of being written. If that re-read also fails, the transaction is still
-            // staged.
-            if (fixed_ == false && await this.ReadConfiguration(false))
+            // instead of being written. If that re-read fails, nothing is written either.
+            if (fixed_ == false)
             {
-                this.UpdateConfiguration();
+                if (await this.ReadConfiguration(false))
+                {
+                    this.UpdateConfiguration();
+                }
                 return;
             }
 

@@ -170,12 +170,14 @@ namespace CurrentOutputBasic.UI.Xamarin.ViewModels
 
                 var discardChanges = !editOutOfRangeResult;
                 // If fixing the values is abandoned, local changes are dropped by rereading. When
-                // that reread fails, execution falls through and still writes the edited
-                // configuration.
+                // that reread fails, nothing is written.
                 if (discardChanges)
                 {
                     // failed to edit one or more parameters, read configuration again to discard all changes
-                    discardChanges = await ReadConfiguration();
+                    if (!await ReadConfiguration())
+                    {
+                        return;
+                    }
                 }
 
                 if (discardChanges)
