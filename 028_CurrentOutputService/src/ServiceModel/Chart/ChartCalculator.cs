@@ -71,6 +71,8 @@ namespace CurrentOutputService.ServiceModel.Chart
                 // Order matters: the cutoff value is then clamped to CurrentMin and CurrentMax, so
                 // both results respect the current limits.
                 ApplyLowFlowCutoff(newPoint);
+                ApplyMinMaxValueRange(newPoint, isBipolar);
+                ApplyBipolarRange(newPoint, _inputParams.Polarity);
                 ApplyMinMaxRange(newPoint);
                 
                 points.Add(newPoint);
