@@ -102,14 +102,15 @@ namespace CurrentOutputTrim.Service
             if (serviceResult.IsSuccess == false)
             {
                 Logger.Error($"Exception during {nameof(CommitTrimmingAsync)} of the {nameof(Id)}: {value}.");
+                return serviceResult;
             }
             else
             {
                 Logger.Info(TextResources.CurrentOutputTrimService_WriteTrimming);
             }
 
-            // The result reflects only the value write. A failed commit is logged, but the method
-            // still reports success when the write itself succeeded.
+            // The result reflects both the value write and the commit. A failed commit is logged
+            // and reported as the result.
             return new OperationResult(result);
         }
 
@@ -218,8 +219,8 @@ namespace CurrentOutputTrim.Service
                 UserInteraction?.ShowProgress(ProgressType.Read);
                 using var silStatusService = serviceManager.Get<ISILStatusService>();
                 var (operationResult, silState) = await silStatusService.Service.ReadCurrentSILState();
-                // The progress indicator is hidden only when the read returns. If the read throws,
-                // the catch does not hide it.
+                // The progress indicator is hidden when the read returns. If the read throws,
+                // the catch hides it.
                 UserInteraction?.HideProgress();
 
                 if (operationResult.IsSuccess == false)
@@ -243,6 +244,7 @@ namespace CurrentOutputTrim.Service
             {
                 // If the safety state cannot be read, the configuration read fails and
                 // isSilModeActive keeps its previous value.
+                UserInteraction?.HideProgress();
                 Logger.Error(TextResources.GeneralService_ErrorMessageReadSilMode, exception, nameof(CurrentOutputTrimService));
                 return OperationResult.Failure(false);
             }
