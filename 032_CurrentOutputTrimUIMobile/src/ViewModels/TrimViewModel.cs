@@ -104,6 +104,7 @@ namespace CurrentOutputTrim.UI.Mobile.ViewModels
             if (stagingResult.WasCancelled)
             {
                 TrimValue.ResetValue();
+                RaisePropertyChanged(nameof(TrimValueString));
             }
         }
 
