@@ -100,7 +100,10 @@ namespace CurrentOutputTrim.UI.Xamarin.ViewModels
 			// The staged transaction finishes the configuration on the service when committed.
 			var t = await Plugin.TransactionStage.AddDefaultTransaction(TrimStageId, async () => await Plugin.GetService<ICurrentOutputTrimingCalibrationService>().FinishConfiguration());
 			if (t.WasCancelled)
+			{
 				TrimValue.ResetValue();
+				RaisePropertyChanged(nameof(TrimValueString));
+			}
 		}
 
 		public override void OnPageAppearing()
