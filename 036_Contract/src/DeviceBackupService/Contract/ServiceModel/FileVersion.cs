@@ -46,14 +46,14 @@ namespace DeviceBackupService.Contract.ServiceModel
             FileVersion first,
             FileVersion second)
         {
-            return !first.Equals(second);
+            return !object.Equals(first, second);
         }
 
         public static bool operator ==(
             FileVersion first,
             FileVersion second)
         {
-            return first.Equals(second);
+            return object.Equals(first, second);
         }
 
         /// <summary>
@@ -134,7 +134,10 @@ namespace DeviceBackupService.Contract.ServiceModel
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return (((this.Major * 397) ^ this.Minor) * 397) ^ this.Revision;
+            }
         }
 
         /// <summary>
