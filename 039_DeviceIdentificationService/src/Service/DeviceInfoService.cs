@@ -349,7 +349,7 @@ namespace DeviceIdentificationService.Service
             if (string.IsNullOrEmpty(data.SerialNumber) && !IsPerseusElectronicRevision(data.ElectronicRevision))
             {
                 var metaInfo = await CreateMetaInfoProvider();
-                var deviceType = metaInfo.DeviceType;
+                var deviceType = metaInfo?.DeviceType;
                 data.SerialNumber = DeviceTypeToStringConverter(deviceType);
             }
 
@@ -448,7 +448,7 @@ namespace DeviceIdentificationService.Service
             var list = new List<IEnumerable<string>>();
 
             var metaInfo = await ReadMetaInfo();
-            list.Add(new[] {metaInfo.Name});
+            list.Add(new[] {metaInfo?.Name});
 
             try
             {
@@ -495,7 +495,7 @@ namespace DeviceIdentificationService.Service
             var tableContent = new List<List<string>>();
 
             var metaInfo = await ReadMetaInfo();
-            tableContent.Add(new List<string> {_translations.DeviceName.Value, metaInfo.Name});
+            tableContent.Add(new List<string> {_translations.DeviceName.Value, metaInfo?.Name});
 
             try
             {
@@ -576,7 +576,7 @@ namespace DeviceIdentificationService.Service
             var reportheaderdata = new ReportHeaderProviderData();
 
             var metaInfo = await ReadMetaInfo();
-            reportheaderdata.DeviceName = metaInfo.Name;
+            reportheaderdata.DeviceName = metaInfo?.Name;
 
             var tag = await ReadDeviceTag();
             if (tag.Item1)
@@ -598,7 +598,7 @@ namespace DeviceIdentificationService.Service
                 Logger.Error("Could not read hw identification for report header.");
             }
 
-            reportheaderdata.DeviceImage = metaInfo.Image;
+            reportheaderdata.DeviceImage = metaInfo?.Image;
 
             reportheaderdata.DtmType = CurrentDeviceType?.Name.Value;
             try

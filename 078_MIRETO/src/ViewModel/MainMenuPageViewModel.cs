@@ -180,11 +180,11 @@ namespace MIRETO.ViewModel
                 {
                     var meta = await deviceInfoService.ReadMetaInfo();
                     //Snapshot meta image stream
-                    var imgStream = meta.Image;
+                    var imgStream = meta?.Image;
                     // The stream is captured in a local so the image factory returns that one
                     // stream, not whatever meta.Image holds when it runs.
                     deviceImage = ImageSource.FromStream(() => imgStream);
-                    connectedDeviceValue = meta.Name;
+                    connectedDeviceValue = meta?.Name;
                 }
             }
 
