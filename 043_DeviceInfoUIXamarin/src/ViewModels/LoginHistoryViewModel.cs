@@ -27,7 +27,13 @@ namespace DeviceInfo.UI.Xamarin.ViewModels
             // Loading runs on a thread-pool task that is not awaited, so Initialize returns while
             // the history is still being read; IsInitializing stays true until ReadLogins
             // finishes.
-            _ = Task.Run(ReadLogins);
+            _ = Task.Run(ReadLogins).ContinueWith(t =>
+            {
+                _ = t.Exception;
+                IsInitializing = false;
+                DependencyService.Resolve<INotificationService>()
+                    .ShowNotification(Texts.LoginsReadError.Value, NotificationLevel.Error, 3000);
+            }, TaskContinuationOptions.OnlyOnFaulted);
             await base.Initialize();
         }
 
