@@ -264,8 +264,8 @@ namespace DeviceInfo.UI.Xamarin.ViewModels
 
         public ICommand MeasurementTapped => new Command<MeasurementViewModel>(measurement =>
         {
-            // Set to false on the first tap and never reset in this class, so only one navigation
-            // to the measurement view happens per view model instance.
+            // Set to false on the first tap and reset in ViewAppearing, so only one navigation
+            // to the measurement view happens per appearance.
             if (this.canExecuteMeasurementPlugin)
             {
                 using var _ = this.Plugin.ServiceManager.Get<IPluginNavigationService>(out var pluginNavigation);
@@ -294,6 +294,7 @@ namespace DeviceInfo.UI.Xamarin.ViewModels
 
             this.AccessRole = this.sessionService.AccessRoleInfo.Name;
             this.canTapAccessRole = true;
+            this.canExecuteMeasurementPlugin = true;
 
             using (this.Plugin.ServiceManager.Get<IDeviceInfo>(out var devInfo))
             {
