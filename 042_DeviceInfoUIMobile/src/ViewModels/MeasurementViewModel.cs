@@ -178,8 +178,7 @@ internal class MeasurementViewModel : NotificationObject
 			Name = measurement.Name.Value;
 			Value = measurement.Value.Value;
 
-			// A totalizer keeps its earlier Min and Max, which start at 0. The Y axis is then
-			// bounded by those values, not by the value range.
+			// A totalizer has no value range and keeps its earlier Min and Max.
 			if (!measurement.IsTotalizer)
 			{
 				Min = measurement.Value.ValueRange.Min;
@@ -190,9 +189,9 @@ internal class MeasurementViewModel : NotificationObject
 			TimeStamp = measurement.TimeStamp;
 			series.Points.Add(new DataPoint(Axis.ToDouble(TimeStamp - startTime), Value));
 			// The fixed axis limits make the chart span the configured range instead of
-			// auto-scaling to the data.
-			Model.GetAxisOrDefault(LeftAxisKey, null)!.Maximum = Max;
-			Model.GetAxisOrDefault(LeftAxisKey, null)!.Minimum = Min;
+			// auto-scaling to the data; a totalizer's axis scales to the data.
+			Model.GetAxisOrDefault(LeftAxisKey, null)!.Maximum = measurement.IsTotalizer ? double.NaN : Max;
+			Model.GetAxisOrDefault(LeftAxisKey, null)!.Minimum = measurement.IsTotalizer ? double.NaN : Min;
 			Model.InvalidatePlot(true);
 
 			if (measurement.Quality is not null)

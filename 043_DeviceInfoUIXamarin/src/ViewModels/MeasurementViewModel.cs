@@ -280,9 +280,9 @@ namespace DeviceInfo.UI.Xamarin.ViewModels
                 this.series.Points.Add(new DataPoint(Axis.ToDouble(this.TimeStamp - this.startTime), this.Value));
 
                 // The axis range follows the measurement range, so values outside it are drawn
-                // clipped.
-                this.Model.GetAxisOrDefault(this.LeftAxisKey, null).Maximum = this.Max;
-                this.Model.GetAxisOrDefault(this.LeftAxisKey, null).Minimum = this.Min;
+                // clipped. Totalizers have no such range, so their axis scales to the data.
+                this.Model.GetAxisOrDefault(this.LeftAxisKey, null).Maximum = measurement.IsTotalizer ? double.NaN : this.Max;
+                this.Model.GetAxisOrDefault(this.LeftAxisKey, null).Minimum = measurement.IsTotalizer ? double.NaN : this.Min;
 
                 this.Model.InvalidatePlot(true);
 
