@@ -19,7 +19,7 @@ namespace DeviceInfo.UI.Xamarin.Views
       InitializeComponent();
       // Tiles are built in code rather than XAML; each call of CreateMeasurementView yields a
       // fresh, unshared view tree for one item of the collection.
-      measurementCollection.ItemTemplate = new DataTemplate(CreateMeasurementView);
+      BindableLayout.SetItemTemplate(measurementCollection, new DataTemplate(CreateMeasurementView));
     }
 
     /// <summary>
