@@ -10,8 +10,8 @@ namespace DeviceMetaInfo.DeviceIdentification
     internal class HartDeviceFactory : IHartDeviceFactory
     {
         /// <summary>
-        /// This field keeps its value between calls, so a later call that matches no type can still
-        /// return the device found earlier.
+        /// This field is cleared at the start of each call, so a call that matches no type throws
+        /// instead of returning a device found earlier.
         /// </summary>
         private HartDevice detectedHartDevice;
         private readonly ManufacturerProvider manufacturerProvider;
@@ -25,6 +25,7 @@ namespace DeviceMetaInfo.DeviceIdentification
 
         public HARTDeviceMetaInfo Create(HartArgumentsContainer hartArgummentsContainer)
         {
+            detectedHartDevice = null;
             // The lookup needs type code, revision and manufacturer id together; an unknown
             // combination fails here before any device type is tried.
             var deviceInfo = manufacturerProvider.GetNameByDeviceTypeCode(hartArgummentsContainer.DeviceTypeCode, hartArgummentsContainer.DeviceRevision, (int)hartArgummentsContainer.ManufacturerId);
