@@ -9,8 +9,7 @@ namespace DeviceMetaInfo.DeviceIdentification
     internal class KblDeviceFactory : IKblDeviceFactory
     {
         /// <summary>
-        /// This field keeps its value between calls, so a later call that matches no type can still
-        /// return the device found earlier.
+        /// This field holds the device found by the latest call to Create, or null if none matched.
         /// </summary>
         private KblDevice detectedKblDevice;
         private readonly SupportedKblDeviceTypeLoader supportedKblDeviceTypeLoader;
@@ -22,6 +21,7 @@ namespace DeviceMetaInfo.DeviceIdentification
         
         public KblDeviceMetaInfo Create(KblArgumentsContainer kblArgumentsContainer)
         {
+            detectedKblDevice = null;
             foreach (var hartDevice in supportedKblDeviceTypeLoader.LoadTypes())
             {
                 // Each loaded type must have a static IsCompatible(KblArgumentsContainer) and a
