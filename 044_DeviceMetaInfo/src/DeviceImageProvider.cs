@@ -249,8 +249,8 @@ namespace DeviceMetaInfo
         }
 
         /// <summary>
-        /// The same stream instance is used for icon, small and big images, so disposing
-        /// DeviceImages disposes it three times.
+        /// Icon, small and big images each get their own stream instance opened from the same
+        /// resource.
         /// </summary>
         private DeviceImages GetLocalImage(string imagePath)
         {
@@ -260,7 +260,13 @@ namespace DeviceMetaInfo
                 imageStream = this.resourceProvider.OpenResourceStream(DEFAULT_MFC_IMAGE_PATH, CURRENT_ASSEMBLY_NAME, typeof(DeviceMetaInfoProvider));
             }
 
-            return new DeviceImages(imageStream, imageStream, imageStream);
+            return new DeviceImages(imageStream, this.OpenLocalImageStream(imagePath), this.OpenLocalImageStream(imagePath));
+        }
+
+        private Stream OpenLocalImageStream(string imagePath)
+        {
+            return this.resourceProvider.OpenResourceStream(imagePath, CURRENT_ASSEMBLY_NAME, typeof(DeviceMetaInfoProvider))
+                ?? this.resourceProvider.OpenResourceStream(DEFAULT_MFC_IMAGE_PATH, CURRENT_ASSEMBLY_NAME, typeof(DeviceMetaInfoProvider));
         }
 
         private string GetExternImagePath(string manufacturer, string imageName)
