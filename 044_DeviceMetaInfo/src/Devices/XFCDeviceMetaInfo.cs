@@ -88,9 +88,10 @@ namespace DeviceMetaInfo.Devices
                 ConverterName);
             ImageName = nameLookup.GetProductImageFileName(ProductName);
 
-            // ManufacturerId is not set on this path, unlike the IFC and UFC constructors.
+            // ManufacturerId is set on this path as in the IFC and UFC constructors.
             currentDeviceType = deviceType;
             ManufacturerName = MANUFACTURER_NAME;
+            ManufacturerId = MANUFACTURER_ID;
         }
 
         public uint SensorId
