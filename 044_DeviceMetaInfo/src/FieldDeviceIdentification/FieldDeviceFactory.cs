@@ -15,8 +15,8 @@ namespace DeviceMetaInfo.FieldDeviceIdentification
   class FieldDeviceFactory : IFieldDeviceFactory
   {
     /// <summary>
-    /// This is kept on the instance, so a later Create call on the same factory that finds no match
-    /// returns the device found before instead of throwing.
+    /// This is kept on the instance and cleared at the start of each detection in Create, so a call
+    /// that finds no match throws instead of returning an earlier device.
     /// </summary>
     FieldDevice detectedFieldDevice;
     private readonly SupportedFieldDeviceTypeLoader supportedFieldDeviceTypeLoader;
@@ -37,6 +37,8 @@ namespace DeviceMetaInfo.FieldDeviceIdentification
       var fieldDeviceId = new FieldDeviceId(interpretedPayLoad);
       if (!fieldDeviceId.IsValid())
         throw new DeviceCommunicationException();
+
+      detectedFieldDevice = null;
 
       var types = supportedFieldDeviceTypeLoader.LoadTypes();
       foreach (var type in types)
