@@ -4,6 +4,7 @@ using DeviceMetaInfo.DeviceIdentification.NamingLookups.Manufacturer;
 using DeviceMetaInfo.Devices;
 using DeviceMetaInfo.NamingLookups;
 using HMI.Core.Services;
+using HMI.Core.Services.DeviceIdentification.ServiceModel;
 using Start.Tests;
 
 namespace Backup.Tests;
@@ -58,6 +59,17 @@ public class DeviceMetaInfoTests : Phone
         Assert.Equal(("OPTIWAVE 7500", "OPTIWAVE_7500_SIL.png", "Jaldeto", DeviceType.RLC400), (radar.ProductName, radar.ImageName, radar.ManufacturerName, radar.DeviceType));
         Assert.Equal("OPTISWIRL 4200", provider.GetDeviceMetaInformation(237, 0, 1, 69, false).ProductName);
         Assert.ThrowsAny<Exception>(() => provider.GetDeviceMetaInformation(999, 0, 1, 69, false));
+    }
+
+    // An entry level radar is named by the model in its raw C-number: a 1540 with a display is no 1520.
+    [Fact]
+    public void EntryLevelRadar_NamedByTheModelInItsCNumber()
+    {
+        ConnectDemo();
+        MenuWith("Setup", 30);
+        Answers["32519.0"] = System.Text.Encoding.ASCII.GetBytes("GALRADEX1540DISP");
+        var meta = Call<IDeviceIdentificationService, IMetaInfo>(s => s.GetMetaInfo());
+        Assert.Equal(("OPTIWAVE 1540", "Extern.Jaldeto.$.OPTIWAVE_1540_DISP.png"), (meta.Name, meta.ImageId));
     }
 
     // Sensor names by sensor id: the converter's number goes into the sensor's, an obsolete sensor loses

@@ -33,15 +33,14 @@ namespace DeviceMetaInfo.FieldDeviceIdentification.Level
         }
 
         /// <summary>
-        /// The product is chosen from the first seven characters of the raw C-number text, and the
+        /// The product is chosen from the first twelve characters of the raw C-number text, and the
         /// picture is refined by markers in the full text.
         /// </summary>
         protected void ExtractProductName()
         {
             string cNumberText = fieldDeviceId.cNumberRaw.Text;
-            // Throws if the raw C-number text is shorter than seven characters, and also if
-            // cNumberRaw is null.
-            string typeText = cNumberText.Substring(0, 7);
+            // Shorter texts are taken whole. Throws if cNumberRaw is null.
+            string typeText = cNumberText.Substring(0, Math.Min(cNumberText.Length, 12));
             switch (typeText)
             {
                 case "GALRADEX1520":
