@@ -62,7 +62,7 @@ namespace DeviceMetaInfo.NamingLookups
                         neededNumber += "0";
                     }
 
-                    deviceName = deviceName.Substring(0, firstNumberIndex + neededNumber.Length).Replace(proposedNumber, neededNumber);
+                    deviceName = deviceName.Substring(0, firstNumberIndex + proposedNumber.Length).Replace(proposedNumber, neededNumber);
                 }
 
                 return deviceName.Replace(" ", "_") + ".png";
