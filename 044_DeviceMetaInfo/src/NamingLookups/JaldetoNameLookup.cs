@@ -89,7 +89,7 @@ namespace DeviceMetaInfo.NamingLookups
             // "MFC 400S" becomes "MFC400S".
             if (string.IsNullOrEmpty(sensorName))
             {
-                return converterName.Replace(" ", "");
+                return converterName?.Replace(" ", "") ?? string.Empty;
             }
 
             if (string.IsNullOrEmpty(converterName))
