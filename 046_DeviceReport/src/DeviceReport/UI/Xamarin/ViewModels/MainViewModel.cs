@@ -66,23 +66,29 @@ namespace DeviceReport.UI.Xamarin.ViewModels
             Stream ms = null;
             bool snapshotValid = false;
             await busyPage.Show();
-            IReportingService reportingService;
-            // The handle from Get is disposed at the end of the using block, so the service is
-            // only used inside it; the returned stream outlives it.
-            using (this.Plugin.Context.IoCContainer.Resolve<IServiceManager>().Get<IReportingService>(out reportingService))
+            try
             {
-                // With no reporting service registered, snapshotValid stays false and the method
-                // returns after hiding the busy page.
-                if (reportingService != null)
+                IReportingService reportingService;
+                // The handle from Get is disposed at the end of the using block, so the service is
+                // only used inside it; the returned stream outlives it.
+                using (this.Plugin.Context.IoCContainer.Resolve<IServiceManager>().Get<IReportingService>(out reportingService))
                 {
-                    var (result, stream) = await reportingService.GenerateReport();
-                    snapshotValid = result.IsSuccess;
-                    ms = stream;
+                    // With no reporting service registered, snapshotValid stays false and the method
+                    // returns after hiding the busy page.
+                    if (reportingService != null)
+                    {
+                        var (result, stream) = await reportingService.GenerateReport();
+                        snapshotValid = result.IsSuccess;
+                        ms = stream;
+                    }
                 }
             }
-            // Hidden before saving so the notification and share sheet are not covered by the busy
-            // page.
-            await busyPage.Hide();
+            finally
+            {
+                // Hidden before saving so the notification and share sheet are not covered by the busy
+                // page.
+                await busyPage.Hide();
+            }
             if (!snapshotValid)
             {
                 // A failed result may still hand back a stream, so it is disposed before
