@@ -108,16 +108,18 @@ namespace DeviceSnapshot.UI.Xamarin.ViewModels
                     // later than the dispose in the other direction either.
                     await busyPage.Hide();
 
-                    if (snapshotValid) {
-                        await SaveSnapshotAsync(ms);
+                    try {
+                        if (snapshotValid) {
+                            await SaveSnapshotAsync(ms);
+                        }
+                    } finally {
+                        // This runs whether or not the save happened, and also when SaveSnapshotAsync
+                        // throws.
+                        ms?.Dispose();
+
+                        // Let the user to create new snapshot
+                        canCreateSnapshot = true;
                     }
-
-                    // This runs whether or not the save happened. If SaveSnapshotAsync throws, the
-                    // stream is not disposed and canCreateSnapshot stays false.
-                    ms?.Dispose();
-
-                    // Let the user to create new snapshot
-                    canCreateSnapshot = true;
                 });
             }
         }
