@@ -72,6 +72,10 @@ namespace EventLog.UI.Mobile.ViewModels
                 // filtering when the selection is empty.
                 bool removedAll = new HashSet<int>(filterItems.Select(item => item.Key)).SetEquals(selectedEventTypes);
                 IsEventTypeFilterActive = !removedAll;
+                if (removedAll)
+                {
+                    selectedEventTypes = Enumerable.Empty<int>();
+                }
                 return true;
             }
             else
