@@ -378,6 +378,8 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
         {
             return;
         }
+        try
+        {
         using (stopRead = new CancellationTokenSource())
         {
             ToolbarConfig.InfoBar.IsVisible = false;
@@ -418,9 +420,13 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
                     durationMs: 3000);
             }
         }
+        }
+        finally
+        {
         // Cleared after the using block, so the guard in RefreshLog opens again only once the read
         // and its error notification have finished.
         stopRead = null;
+        }
         RaisePropertyChanged(nameof(LoadMoreItemsText));
         UpdateSubToolbar(HeaderText, HasSearchOrFilter ? Texts.ShowAll.Value : "");
     }

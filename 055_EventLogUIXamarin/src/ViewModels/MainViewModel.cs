@@ -330,6 +330,8 @@ namespace EventLog.UI.Xamarin.ViewModels
 
       // stopRead is non-null only while a read is in flight. RefreshLog uses it to refuse a second
       // read, and Close uses it to cancel the current one.
+      try
+      {
       using (this.stopRead = new CancellationTokenSource())
       {
         base.ToolbarConfig.InfoBar.IsVisible = false;
@@ -367,9 +369,13 @@ namespace EventLog.UI.Xamarin.ViewModels
           await DependencyService.Resolve<INotificationService>().ShowNotificationAsync(base.Texts.FailedPermissions.Value, NotificationLevel.Warning, 3000);
         }
       }
+      }
+      finally
+      {
       // Cleared only after the using block has disposed the source, so Close never cancels a
       // disposed token it could still see.
       this.stopRead = null;
+      }
       this.RaisePropertyChanged(nameof(this.LoadMoreItemsText));
       this.UpdateSubToolbar(this.HeaderText, this.HasSearchOrFilter ? base.Texts.ShowAll.Value : "");
     }
