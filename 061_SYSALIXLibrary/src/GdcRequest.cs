@@ -242,16 +242,15 @@ namespace SYSALIX.Library
                 telegram[4] = (byte)(ObjectNumber & 0xFF);
                 telegram[5] = ControlByte;
 
-                // calculate and append checksum to complete the gdc request
-                ushort checksum = GdcChecksum.GdcAdditive16(telegram, telegram[1] + 2);
-
-                // The data copy runs after the checksum call, so the checksum is computed over the
-                // buffer as it is at that moment.
+                // The data copy runs before the checksum call, so the checksum covers the data.
                 if (Data != null)
                 {
                     // append data
                     Array.Copy(Data, 0, telegram, 6, dataLength);
                 }
+
+                // calculate and append checksum to complete the gdc request
+                ushort checksum = GdcChecksum.GdcAdditive16(telegram, telegram[1] + 2);
 
                 // The checksum is stored little-endian, low byte first, in the last two bytes.
                 telegram[dataLength + 6] = (byte)(checksum & 0xFF);
@@ -297,8 +296,9 @@ namespace SYSALIX.Library
             BroadcastType = requestCreator.BroadcastType;
             ObjectNumber = requestCreator.ObjectNumber;
             SubNumber = requestCreator.ObjectSubNumber;
-            // This path takes its kinds from the creator and never sets ControlByte, so the
-            // control byte stays 0 and SetSpecificType is not run.
+            // This path takes its kinds from the creator and sets only the write value of the
+            // control byte directly, so SetSpecificType is not run.
+            if (Type == RequestType.Standard && StandardType == RequestStandardType.Write) controlByte = 1;
             Data = new byte[0];
         }
 
@@ -396,13 +396,13 @@ namespace SYSALIX.Library
                     return null;
             }
 
-            // Layout is object number big-endian in bytes 0-1, sub-number in byte 2, control byte
-            // in byte 3. Byte 4 is skipped and data starts at byte 5. Fewer than 4 bytes throws.
+            // Layout is object number big-endian in bytes 0-1, sub-number in byte 2, zero byte
+            // in byte 3, control byte in byte 4. Data starts at byte 5. Fewer than 5 bytes throws.
             ushort gdcObjectNumber = (ushort)((data[0] << 8) | data[1]);
             byte gdcSubObjectNumber = data[2];
-            byte gdcControlByte = data[3];
+            byte gdcControlByte = data[4];
             byte[] gdcData;
-            // With 5 bytes or fewer the data is empty; the skipped byte 4 is never read.
+            // With 5 bytes or fewer the data is empty; the zero byte 3 is never read.
             if (data.Length <= 5)
             {
                 gdcData = new byte[0];
