@@ -294,7 +294,7 @@ namespace SYSALIX.Library
         {
             // remove header and footer from gdc telegram
             var dataCount = (int)bytes[1] - 4;
-            if (dataCount < 8)
+            if (dataCount < 1)
             {
                 data = null;
             }
