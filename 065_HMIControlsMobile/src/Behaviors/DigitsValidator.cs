@@ -123,7 +123,7 @@ namespace HMI.Controls.Mobile.Behaviors
             return (System.Windows.Input.ICommand)view.GetValue(ValidationCompleteProperty);
         }
 
-        public static void SetValidationComplete(BindableObject view, bool value)
+        public static void SetValidationComplete(BindableObject view, object value)
         {
             view.SetValue(ValidationCompleteProperty, value);
         }

@@ -192,7 +192,7 @@ public class NumberValidator
         return (ICommand)view.GetValue(ValidationCompleteProperty);
     }
 
-    public static void SetValidationComplete(BindableObject view, bool value)
+    public static void SetValidationComplete(BindableObject view, object value)
     {
         view.SetValue(ValidationCompleteProperty, value);
     }
