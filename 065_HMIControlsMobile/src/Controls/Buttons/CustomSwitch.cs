@@ -29,6 +29,7 @@ public class CustomSwitch : Switch
 
     private void OnToggled(object sender, ToggledEventArgs e)
     {
+        isSwitchToggled = e.Value;
         // Raise the event when the switch is toggled
         if (notifyUiFlag)
         {
