@@ -161,7 +161,11 @@ namespace HMI.Controls.Mobile.Controls.ColumnListView
                     // so every later row stays empty as well.
                     if (!isCollectionEmpty && gridItemsQueue.Current != null)
                     {
-                        grid_listview.Add(CreateNewItem(gridItemsQueue.Current), c, r);
+                        var item = CreateNewItem(gridItemsQueue.Current);
+                        if (item != null)
+                        {
+                            grid_listview.Add(item, c, r);
+                        }
                         isCollectionEmpty = !gridItemsQueue.MoveNext();
                     }
                 }
@@ -214,7 +218,11 @@ namespace HMI.Controls.Mobile.Controls.ColumnListView
         private View CreateNewItem(object context)
         {
             // Every item gets its own view built from the template, bound to that item.
-            var element = ItemTemplate.CreateContent() as View;
+            var element = ItemTemplate?.CreateContent() as View;
+            if (element == null)
+            {
+                return null;
+            }
             element.BindingContext = context;
             // The tapped item is passed as the command parameter. The CommandParameter property is
             // not used here.
