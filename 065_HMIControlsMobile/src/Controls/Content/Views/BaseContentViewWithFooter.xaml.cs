@@ -147,17 +147,17 @@ public partial class BaseContentViewWithFooter : BaseContentView
 			//gesture aktuell in Bewegung
 			case GestureStatus.Running:
 				// TotalY is measured from the start of the gesture, so it is added to the position
-				// the footer had when the drag began. Running events that arrive while an earlier
-				// await is pending use the old currentRelPos.
-				var newRelPos = this.currentRelPos + e.TotalY;
+				// the footer had when the drag began. That start position is kept in oldRelPos
+				// until the gesture completes.
+				var newRelPos = this.oldRelPos + e.TotalY;
 
 				// Clamp to the range 0..180 so the footer can neither lift off the bottom edge nor
 				// hide the drag bar.
-				if (this.currentRelPos + e.TotalY >= this.collapsedRelPos)
+				if (this.oldRelPos + e.TotalY >= this.collapsedRelPos)
 				{
 					newRelPos = this.collapsedRelPos;
 				}
-				else if (this.currentRelPos + e.TotalY <= this.expandedRelPos)
+				else if (this.oldRelPos + e.TotalY <= this.expandedRelPos)
 				{
 					newRelPos = this.expandedRelPos;
 				}
