@@ -7,8 +7,8 @@ namespace HMI.Controls.Mobile.Controls.Content.Views
     public partial class WizardControl : Microsoft.Maui.Controls.Grid
     {
         /// <summary>
-        /// Index of the page currently shown in focusPage. It is null until the first successful
-        /// load, so the first load always builds a page.
+        /// Index of the page currently shown in focusPage. It is null until a successful load for
+        /// the current Pages and PageTemplate, so the next load always builds a page.
         /// </summary>
         private int? loadedPos = null;
 
@@ -238,6 +238,10 @@ namespace HMI.Controls.Mobile.Controls.Content.Views
 
             if (propertyName == nameof(WizardPosition) || propertyName == nameof(Pages) || propertyName == nameof(PageTemplate))
             {
+                if (propertyName != nameof(WizardPosition))
+                {
+                    loadedPos = null;
+                }
                 LoadCurrentPage();
             }
         }
