@@ -1,3 +1,4 @@
+using System.Globalization;
 using HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
@@ -5,6 +6,8 @@ using HMI.Controls.Mobile.Controls.Popup.ViewModels.Picker;
 using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
 using HMI.Controls.Mobile.Parameters;
 using HMI.Controls.Mobile.Services;
+using HMI.Core.IoCContainer;
+using HMI.Runtime.Mobile.Services;
 
 namespace Controls.Tests
 {
@@ -49,6 +52,33 @@ namespace Controls.Tests
             Tap(PopupResult.Yes);
             Assert.True(await edit);
             Assert.Equal(15u, parameter.Value);
+        }
+
+        // The app's number culture (German: decimal comma) rules the typed value, whatever the
+        // phone's own culture: "1,5" is one and a half, within 0..10.
+        [Fact]
+        public async Task FloatParameter_ReadsTheTypedValueInTheAppsCulture()
+        {
+            var phone = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Container.RegisterInstance(Fake<IAppSettingsService>.Of(("get_TranslationLanguage", "en"),
+                    ("get_CurrentCulture", new CultureInfo("de-DE")), ("get_MaxDigits", 3)));
+                var parameter = Factory.CreateFloatParameter("Level", 2, "m", 0, 10, false);
+                var edit = Edit(parameter);
+
+                Type("1,5");
+                Assert.True(((FloatInputPopupViewModelItem)Input.Items.Single()).ValidatableValue.IsValid);
+                Tap(PopupResult.Yes);
+
+                Assert.True(await edit);
+                Assert.Equal(1.5, parameter.Value);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = phone;
+            }
         }
 
         // A string's range is its text length; the setter gets the confirmed text.

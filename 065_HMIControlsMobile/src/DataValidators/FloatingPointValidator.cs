@@ -21,15 +21,15 @@ namespace HMI.Controls.Mobile.DataValidators
 			base.RuleFor(vm => vm.TextValue).Cascade(CascadeMode.Stop)
 											.NotEmpty()
 											.Must((vm, s) => !s.Contains(appSettingsService.CurrentCulture.NumberFormat.NumberGroupSeparator))
-											.Must((vm, s) => IsDouble(s))
-											.Must((vm, s) => double.Parse(vm.TextValue) >= vm.MinValue).When(vm => vm.MinValue.HasValue, ApplyConditionTo.CurrentValidator)
-											.Must((vm, s) => double.Parse(vm.TextValue) <= vm.MaxValue).When(vm => vm.MaxValue.HasValue, ApplyConditionTo.CurrentValidator)
+											.Must((vm, s) => IsDouble(s, appSettingsService.CurrentCulture))
+											.Must((vm, s) => double.Parse(vm.TextValue, appSettingsService.CurrentCulture) >= vm.MinValue).When(vm => vm.MinValue.HasValue, ApplyConditionTo.CurrentValidator)
+											.Must((vm, s) => double.Parse(vm.TextValue, appSettingsService.CurrentCulture) <= vm.MaxValue).When(vm => vm.MaxValue.HasValue, ApplyConditionTo.CurrentValidator)
                                             .Must((vm, s) => GetDecimalPlaces(s, appSettingsService.CurrentCulture) <= appSettingsService.MaxDigits);
 		}
 
-        private static bool IsDouble(string s)
+        private static bool IsDouble(string s, IFormatProvider provider)
 		{
-			return double.TryParse(s, out double _);
+			return double.TryParse(s, provider, out double _);
 		}
 
         /// <summary>

@@ -122,8 +122,8 @@ namespace HMI.Controls.Mobile.Controls.Popup.ViewModels.Input
             {
                 // Formats the initial value the same way as the text; for example 1.23456 at 2
                 // digits becomes "1.23".
-                double initVal = double.Parse(Regex.Replace(DisplayConversions.ToString(InitialValue, InputPrecision), @"[.\,]", DecimalSeparator));
-                double inputVal = double.Parse(Regex.Replace(ValidatableValue.Value, @"[.\,]", DecimalSeparator));
+                double initVal = double.Parse(Regex.Replace(DisplayConversions.ToString(InitialValue, InputPrecision), @"[.\,]", DecimalSeparator), ((IRuntimeSettings)appSettingsService).CurrentCulture.NumberFormat);
+                double inputVal = double.Parse(Regex.Replace(ValidatableValue.Value, @"[.\,]", DecimalSeparator), ((IRuntimeSettings)appSettingsService).CurrentCulture.NumberFormat);
 
                 // If the text still shows the rounded initial value, keeps the exact InitialValue
                 // so that opening and confirming does not lose precision.
