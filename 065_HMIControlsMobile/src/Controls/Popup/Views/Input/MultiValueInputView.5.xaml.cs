@@ -25,9 +25,9 @@ public partial class MultiValueInputView : CommunityToolkit.Maui.Views.Popup
             viewModel.InputItems = new List<InputPopupViewModelItem> { new InputPopupViewModelItem() { Placeholder = lastOpenedValue } };
 
         // Null placeholders count as empty here, so this runs only when some item has real text,
-        // and then it replaces the first item's text.
+        // and then it remembers the first such text for later popups.
         if (viewModel.InputItems.Any(o => o.Placeholder?.Length > 0))
-            viewModel.InputItems.First().Placeholder = lastOpenedValue;
+            lastOpenedValue = viewModel.InputItems.First(o => o.Placeholder?.Length > 0).Placeholder;
 
         InvalidateMeasure();
 
