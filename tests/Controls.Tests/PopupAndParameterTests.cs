@@ -4,6 +4,7 @@ using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Picker;
 using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
+using HMI.Controls.Mobile.Formatters;
 using HMI.Controls.Mobile.Parameters;
 using HMI.Controls.Mobile.Services;
 using HMI.Core.IoCContainer;
@@ -79,6 +80,14 @@ namespace Controls.Tests
             {
                 CultureInfo.CurrentCulture = phone;
             }
+        }
+
+        // The chart's time axis formats an hour-long span with the format it is given.
+        [Fact]
+        public void ChartTimeFormat_FormatsSpansOfHours()
+        {
+            var span = new TimeSpan(3, 25, 0);
+            Assert.Equal("03h 25m", span.ToString(ChartFormatter.TimeFormat(span)));
         }
 
         // A string's range is its text length; the setter gets the confirmed text.

@@ -49,7 +49,7 @@ namespace HMI.Controls.Mobile.Formatters
                 return @"dd\d\ hh\h";
 
             if (span.Hours != 0)
-                return @"hh\h mm\m";
+                return @"hh\h\ mm\m";
 
             return @"mm\m\ ss\s";
         }
