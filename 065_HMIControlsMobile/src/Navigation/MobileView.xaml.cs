@@ -79,7 +79,7 @@ namespace HMI.Controls.Mobile.Navigation
         {
             // The view model is initialised before it becomes the binding context, so bindings
             // start from initialised state.
-            await viewModel?.Initialize();
+            if (viewModel != null) await viewModel.Initialize();
             BindingContext = viewModel;
         }
 
@@ -88,7 +88,7 @@ namespace HMI.Controls.Mobile.Navigation
         /// </summary>
         public virtual async Task OnViewAppearing(bool refresh)
         {
-            await viewModel?.ViewAppearing(refresh);
+            if (viewModel != null) await viewModel.ViewAppearing(refresh);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace HMI.Controls.Mobile.Navigation
         /// </summary>
         public virtual async Task OnViewDissapearing()
         {
-            await viewModel?.ViewDissapearing();
+            if (viewModel != null) await viewModel.ViewDissapearing();
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace HMI.Controls.Mobile.Navigation
         /// </summary>
         public Task Unlock()
         {
-            // With no view model this returns null, not a completed task.
-            return viewModel?.Unlock();
+            // With no view model this returns a completed task.
+            return viewModel?.Unlock() ?? Task.CompletedTask;
         }
 
         /// <summary>
