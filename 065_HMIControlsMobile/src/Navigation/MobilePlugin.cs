@@ -453,7 +453,7 @@ namespace HMI.Controls.Mobile.Navigation
         [EventSubscription(typeof(PluginAccessModeChanged))]
         public void OnPluginAccessModeChanged(PluginAccessMode accessMode)
         {
-            AccessModeChanged?.Invoke(this, accessMode);
+            AccessModeChanged?.Invoke(this, CurrentView?.AccessMode ?? accessMode);
         }
 
         [EventSubscription(typeof(SessionAccessRoleChangedEvent))]

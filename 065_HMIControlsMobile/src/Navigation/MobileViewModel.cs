@@ -121,8 +121,8 @@ public abstract class MobileViewModel : NotificationObject, IMobileViewModel, IA
     public void OnPluginAccessModeChanged(PluginAccessMode accessMode)
     {
         // Any flag beyond Full, including Bluetooth read-only, makes the screen read-only.
-        IsReadOnlyMode = accessMode.IsFull() is false;
-        OnAccessModeChanged(accessMode);
+        IsReadOnlyMode = AccessMode.IsFull() is false;
+        OnAccessModeChanged(AccessMode);
     }
 
     protected void SetRequiredWriteAccessRole(AccessRole accessRole)
