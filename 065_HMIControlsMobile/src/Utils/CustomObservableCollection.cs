@@ -39,6 +39,7 @@ namespace HMI.Controls.Mobile.Utils
             }
 
             InvalidateItems();
+            TriggerDataChanged();
         }
 
         public void InvalidateItems()
