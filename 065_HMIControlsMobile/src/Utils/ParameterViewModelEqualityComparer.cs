@@ -18,7 +18,7 @@ namespace HMI.Controls.Mobile.Utils
 
         public int GetHashCode([DisallowNull] IParameterViewModel obj)
         {
-            return obj.GetHashCode();
+            return obj.Label.GetHashCode();
         }
     }
 }
