@@ -46,9 +46,9 @@ namespace HMI.Core
           for (var i = 0; i < resourceNames.Length; i++)
           {
             string resourceName = resourceNames[i];
-            // Only names ending in ".resource" (any case) are collected; the XmlExtension constant
-            // plays no part in this filter.
-            if (resourceName.EndsWith(".resource", StringComparison.OrdinalIgnoreCase))
+            // Only names ending in XmlExtension or ".resources" (any case) are collected.
+            if (resourceName.EndsWith(XmlExtension, StringComparison.OrdinalIgnoreCase) ||
+                resourceName.EndsWith(".resources", StringComparison.OrdinalIgnoreCase))
             {
               // Each stream is handed to the caller, who must dispose it. If an exception stops
               // the loop, streams already added stay open in the returned list.
