@@ -6,6 +6,8 @@ namespace HMI.Core
 {
     public static class Extensions
     {
+        // Smallest positive normal single-precision value.
+        private const float MinNormal = 1.17549435E-38f;
         /// <summary>
         /// Extension to print the parameters passed to a method..
         /// </summary>
@@ -59,11 +61,11 @@ namespace HMI.Core
                 return true;
             }
 
-            if (a == 0.0f || b == 0.0f || absA + absB < float.MinValue)
+            if (a == 0.0f || b == 0.0f || absA + absB < MinNormal)
             {
                 // a or b is zero or both are extremely close to it
                 // relative error is less meaningful here
-                return diff < (epsilon * float.MinValue);
+                return diff < (epsilon * MinNormal);
             }
             else
             {
