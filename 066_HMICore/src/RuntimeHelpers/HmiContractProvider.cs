@@ -191,12 +191,11 @@ namespace HMI.Core.RuntimeHelpers
 
             if (assemblyParts.Length >= 1)
             {
-                // An exact lowercase-case extension match returns an empty name, so the later path
-                // points to a bare extension file and the load yields null; only other casings
+                // An exact lowercase-case extension match is stripped here; only other casings
                 // reach the stripping below.
                 if (Path.GetExtension(assemblyParts[0]) == StringConstants.Dll)
                 {
-                    return string.Empty;
+                    return assemblyParts[0][..^StringConstants.Dll.Length];
                 }
 
                 if (assemblyParts[0].EndsWith(StringConstants.Dll, StringComparison.OrdinalIgnoreCase))
