@@ -56,9 +56,8 @@ namespace HMI.Core.RuntimeHelpers
                     var interfaces = type.GetInterfaces();
                     foreach (var i in interfaces)
                     {
-                        // Accepts a type if any of its interfaces is T or a base of T, not only T
-                        // itself.
-                        if (i.IsAssignableFrom(typeof(T)))
+                        // Accepts a type if any of its interfaces is T or derives from T.
+                        if (typeof(T).IsAssignableFrom(i))
                         {
                             pluginInterfaceType = type;
                             break;
