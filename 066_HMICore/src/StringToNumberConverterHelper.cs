@@ -569,14 +569,13 @@ namespace HMI.Core
 
                 if (d.Equals(InfiniteString))
                 {
-                    // Formatted with the current culture, so the converter receives
-                    // culture-dependent text for a value the helper otherwise treats as
-                    // culture-free.
-                    d = double.MaxValue.ToString();
+                    // Formatted with the invariant culture, so the converter receives
+                    // culture-free text.
+                    d = double.MaxValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (d.Equals(InfiniteNegativeString))
                 {
-                    d = double.MinValue.ToString();
+                    d = double.MinValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 // The decimal count is passed through unchecked; its range is up to the converter.
