@@ -177,8 +177,7 @@ namespace HMI.Core
 		string IArgument.Value {
 			get { return this.BaseArgument.Value; }
 			set {
-				// Capture IsModified before writing, because OnIsModifiedValueChanged combines it
-				// with the new comparison result.
+				// Capture IsModified before writing and pass it to OnIsModifiedValueChanged.
 				bool oldValue = this.IsModified;
 				this.BaseArgument.Value = value;
 				this.OnIsModifiedValueChanged(oldValue);
@@ -454,10 +453,9 @@ namespace HMI.Core
 			// culture's comparison. newValue is assumed non-null here; a null base value would
 			// throw.
 			bool isModified = !newValue.Equals(presetValue, StringComparison.CurrentCulture);
-			// The result is ORed with the state before the write. So once the value was modified,
-			// the notice still reports true even if the new value matches the preset again, e.g.
-			// old true and new false gives true.
-			this.OnIsModifiedChanged(isModified | oldValue);
+			// The notice reports the new comparison result, so it clears when the value matches
+			// the preset again.
+			this.OnIsModifiedChanged(isModified);
         }
 
         protected void OnIsModifiedChanged(bool isModified)
