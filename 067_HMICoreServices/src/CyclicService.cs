@@ -29,7 +29,7 @@ namespace HMI.Core.Services
         /// <summary>
         /// Event to wait onstart
         /// </summary>
-        protected ManualResetEvent onStartEvent = new ManualResetEvent(false);
+        protected ManualResetEvent onStartEvent = new ManualResetEvent(true);
 
         /// <summary>
         /// Timeout for signalling the doWork task -> 1min
@@ -94,10 +94,15 @@ namespace HMI.Core.Services
 
             State = CyclicServiceState.Running;
 
-            await DoWork();
-
-            // This releases the next run, or a Pause or Stop that is waiting for DoWork to end.
-            this.doWorkEvent.Set();
+            try
+            {
+                await DoWork();
+            }
+            finally
+            {
+                // This releases the next run, or a Pause or Stop that is waiting for DoWork to end.
+                this.doWorkEvent.Set();
+            }
         }
 
         /// <summary>
@@ -245,8 +250,8 @@ namespace HMI.Core.Services
         /// </summary>
         public async Task Pause()
         {
-            // onStartEvent starts unsignalled and is reset during OnStart. A Pause therefore
-            // blocks until some OnStart has completed.
+            // onStartEvent starts signalled and is reset during OnStart. A Pause therefore
+            // blocks while an OnStart is in progress.
             onStartEvent.WaitOne();
 
             this.Logger.Debug($"{Resources.PausingService} '{GetType().Name}'", nameof(this.Pause));

@@ -142,4 +142,14 @@ public class CoriolisTests : Phone
         Assert.True(Call<IEGDService, OperationResult>(s => s.SetDetectionSensitivity(55.0)).IsSuccess);
         Assert.Equal(55.0, Float(answers["44100.0"]), 3);
     }
+
+    // Auto read switched off pauses the cyclic services; the gas detection, not started on connect, is
+    // not running, so its pause returns at once.
+    [Fact]
+    public void Egd_NotStarted_PauseReturns()
+    {
+        Connect();
+        using var reference = Resolve<IServiceManager>().Get<IEGDService>(out var service);
+        Assert.True(Task.Run(() => service.Pause()).Wait(TimeSpan.FromSeconds(10)));
+    }
 }
