@@ -75,7 +75,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
                 }
                 else
                 {
-                    currentLogin = items.First();
+                    currentLogin = items.FirstOrDefault();
                 }
             }
 
