@@ -252,7 +252,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             message = "Name\t" + HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(DeviceIdentificationService.GetUserDeviceName(manufacturer, result1.value.Item2), options);
             values.Add(new List<string>() { message });
 
-            message = "Seriennummer\t" + HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result5.value.Item2, options);
+            message = "Seriennummer\t" + (result5.value != null ? HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result5.value.Item2, options) : "");
             values.Add(new List<string>() { message });
 
             // The label is always written. The value is appended only when the read succeeded and
@@ -269,7 +269,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             values.Add(new List<string>(){message
             });
 
-            message = "Typ\t" + HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result1.value.Item2, options);
+            message = "Typ\t" + (deviceType == "Bluetooth adapter" ? "Bluetooth Adapter" : HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result1.value.Item2, options));
             values.Add(new List<string>() { message });
 
             message = "Leiterplattennummer\t" + HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result4.value.Item2, options);
@@ -412,7 +412,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             string message = "Name\t" + HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(DeviceIdentificationService.GetUserDeviceName(manufacturer, result1.value.Item2), options);
             identificationTable.Column2CellValues.Add(message);
 
-            message = "Seriennummer\t" + HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result5.value.Item2, options);
+            message = "Seriennummer\t" + (result5.value != null ? HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result5.value.Item2, options) : "");
             identificationTable.Column2CellValues.Add(message);
 
             message = "Hersteller\t";
@@ -425,8 +425,8 @@ namespace HMI.Core.Services.DeviceIdentification.Service
 
             identificationTable.Column2CellValues.Add(message);
 
-            // For adapters the report prints a fixed type label, while the snapshot prints the raw
-            // type value.
+            // For adapters the report prints a fixed type label, as the snapshot does; otherwise
+            // the raw type value is printed.
             message = "Typ\t" + (isBtAdapter ? "Bluetooth Adapter" : HMI.Core.Services.Common.Sanitize.Sanitize.DeviceString(result1.value.Item2, options));
             identificationTable.Column2CellValues.Add(message);
 
