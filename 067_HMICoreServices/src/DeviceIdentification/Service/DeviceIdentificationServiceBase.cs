@@ -107,25 +107,10 @@ namespace HMI.Core.Services.DeviceIdentification.Service
         /// Hook when device got online
         /// </summary>
         /// <returns></returns>
-        protected override async Task OnDeviceOnline()
+        protected override Task OnDeviceOnline()
         {
-            try
-            {
-                // Pending work tied to the previous session is cancelled before communication is
-                // disabled. Setting the source to null makes a repeated call a no-op through the
-                // null-conditional operators.
-                CancellationTokenSource?.Cancel();
-                CancellationTokenSource?.Dispose();
-                CancellationTokenSource = null;
-            }
-            catch (Exception e)
-            {
-                // The error is logged and swallowed so the communication shutdown below still
-                // runs.
-                Logger.Error($"Exception in {nameof(LifecyleModule.Execute)} when canceling. Exception: {e}", null, nameof(ScanService));
-            }
-
-            await base.DisableCommunication().ConfigureAwait(false);
+            Contract.IsDeviceConnected = true;
+            return Task.CompletedTask;
         }
 
         /// <summary>
