@@ -24,8 +24,8 @@ namespace HMI.Core.Services.Events
 		/// </summary>
 		readonly Dictionary<SubscriptionToken, bool> openSubscriptions = new Dictionary<SubscriptionToken, bool>();
 		/// <summary>
-		/// Keyed by the event instance, so two on-demand methods for the same event type make Add
-		/// throw a duplicate key error.
+		/// Keyed by the event instance paired with the handler delegate, so each on-demand method
+		/// gets its own entry even when several share one event type.
 		/// </summary>
 		readonly Dictionary<object, (MethodInfo subscriber, object[] arguments)> onDemandSubscriptions = new Dictionary<object, (MethodInfo subscriber, object[] arguments)>();
 		bool disposed;
@@ -134,7 +134,7 @@ namespace HMI.Core.Services.Events
 				if (subscriberAttribute.OnDemandSubscription)
 				{
 					// Stored without subscribing; OnDemandSubscribe runs the same call later.
-					onDemandSubscriptions.Add(subscriber, (subscribeMethod, subscribeArguments));
+					onDemandSubscriptions.Add(Tuple.Create(subscriber, d), (subscribeMethod, subscribeArguments));
 					continue;
 				}
 
@@ -155,8 +155,9 @@ namespace HMI.Core.Services.Events
 		{
 			// Entries stay in the dictionary, so each call adds a fresh subscription; calling it
 			// twice without unsubscribing subscribes twice.
-			foreach (var (subscriber, subscribeInfo) in onDemandSubscriptions)
+			foreach (var (key, subscribeInfo) in onDemandSubscriptions)
 			{
+				var subscriber = ((Tuple<object, Delegate>)key).Item1;
 				if (subscribeInfo.subscriber.Invoke(subscriber, subscribeInfo.arguments) is SubscriptionToken token)
 				{
 					openSubscriptions.Add(token, false);
