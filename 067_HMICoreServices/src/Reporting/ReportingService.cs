@@ -564,18 +564,15 @@ namespace HMI.Core.Services.Reporting
         {
             try
             {
-                var headerProvider =
+                using var headerProvider =
                     this.serviceManager.Get<IReportHeaderProvider>(this.Contract.ReportHeaderProviderId);
                 (bool isSuccess, ReportHeaderProviderData providerData) =
                     await headerProvider.Service.GetReportHeaderDataAsync(cancellationToken);
-                // On success, the provider reference is kept open rather than disposed. Only the
-                // failure path releases it.
+                // The provider reference is released on every path when this block is left.
                 if (isSuccess)
                 {
                     return (isSuccess, providerData);
                 }
-
-                headerProvider.Dispose();
             }
             catch (ServiceLockedException exception)
             {
