@@ -405,9 +405,9 @@ namespace HMI.Core.Services
          // for that trigger.
          await this.ReadCriticalArguments(CriticalArguments.Trigger.BeforeEachRead);
 
-         // The maxAge, pluginId, transactionIds and forceValidate parameters are not passed on:
-         // the read always uses -1 and the service's own id and ActiveTransactionIds.
-         var status = await this.deviceCommunication.ReadAsync(arguments, -1, this.id, this.ActiveTransactionIds);
+         // The forceValidate parameter is not passed on. A null pluginId or transactionIds falls
+         // back to the service's own id and ActiveTransactionIds.
+         var status = await this.deviceCommunication.ReadAsync(arguments, maxAge, pluginId ?? this.id, transactionIds ?? this.ActiveTransactionIds);
 
          await this.ReadCriticalArguments(CriticalArguments.Trigger.AfterEachRead);
          return status;
