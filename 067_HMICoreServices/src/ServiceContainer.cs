@@ -124,7 +124,10 @@ namespace HMI.Core.Services
             {
                 Context.TextTable.CurrentLanguage = targetLanguage;
             }
-            Context.TextResourceManager.CurrentLanguage = targetLanguage;
+            if (Context.TextResourceManager != null)
+            {
+                Context.TextResourceManager.CurrentLanguage = targetLanguage;
+            }
         }
 
         protected void PopulateArgumentsDictionary(IEnumerable<IArgument> arguments)
@@ -170,7 +173,7 @@ namespace HMI.Core.Services
         {
             foreach (IArgument arg in updatedArguments)
             {
-                if (arguments.ContainsKey(arg.Id))
+                if (arg.Id != null && arguments.ContainsKey(arg.Id))
                     yield return this.arguments[arg.Id];
             }
         }
