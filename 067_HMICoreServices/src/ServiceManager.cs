@@ -147,7 +147,12 @@ namespace HMI.Core.Services
                     // Disposing the reference removes the lock taken below, using the same
                     // argument order so the keys match.
                     ServiceReference<TService> serviceReference = new ServiceReference<TService>(service, service2 =>
-                                                                                                           Lock(containerId, service.Id, typeof(TService), false, ownerId));
+                                                                                                           {
+                                                                                                               lock (_criticalSection)
+                                                                                                               {
+                                                                                                                   Lock(containerId, service.Id, typeof(TService), false, ownerId);
+                                                                                                               }
+                                                                                                           });
                     // A lock is only recorded when the service asks for one for this type.
                     // Otherwise the reference can be handed out any number of times.
                     if (service.RequiresLock(typeof(TService))) Lock(containerId, service.Id, typeof(TService), true, ownerId);
