@@ -115,8 +115,8 @@ namespace HMI.Core.Services.UnitLibrary.DefaultService
 
                 CustomConversionInfoData toBase = new CustomConversionInfoData(DoubleToString(offset), DoubleToString(factor), "linear", "add", false);
                 // The reverse direction uses the reciprocal factor: a factor of 4 is stored as
-                // "0.25". Both directions carry the same offset.
-                CustomConversionInfoData fromBase = new CustomConversionInfoData(DoubleToString(offset), DoubleToString(1 / factor), "linear", "add", false);
+                // "0.25". The reverse direction carries the negated offset.
+                CustomConversionInfoData fromBase = new CustomConversionInfoData(DoubleToString(-offset), DoubleToString(1 / factor), "linear", "add", false);
 
                 // The fromBase data goes in as Conversion and the toBase data as
                 // InverseConversion. This is the same pairing AddCustomUnit uses for its
@@ -152,7 +152,7 @@ namespace HMI.Core.Services.UnitLibrary.DefaultService
 
 
                 CustomConversionInfoData toBase = new CustomConversionInfoData(DoubleToString(offset), DoubleToString(factor), "linear", "add", false);
-                CustomConversionInfoData fromBase = new CustomConversionInfoData(DoubleToString(offset), DoubleToString(1 / factor), "linear", "add", false);
+                CustomConversionInfoData fromBase = new CustomConversionInfoData(DoubleToString(-offset), DoubleToString(1 / factor), "linear", "add", false);
 
 
                 // Source and target are both the base unit; only the attached conversion data
