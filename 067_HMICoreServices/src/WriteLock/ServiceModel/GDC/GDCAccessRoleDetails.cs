@@ -65,8 +65,8 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.GDC
                     if (!this.writeLockContract.WriteOnlyPasswords)
                     {
                         // A password counts as switched off when it equals the role's disabled
-                        // password value, so this reads Password.Value without a null check.
-                        this.IsPasswordDisabled = passwordData.Password.Value == passwordData.DisabledPassword.Value;
+                        // password value; a missing password value counts as not switched off.
+                        this.IsPasswordDisabled = passwordData.Password != null && passwordData.Password.Value == passwordData.DisabledPassword.Value;
                     }
                 }
             }
@@ -137,7 +137,7 @@ namespace HMI.Core.Services.WriteLock.ServiceModel.GDC
 
             passwordData = foundItem.Value;
 
-            if (passwordData?.DisabledPassword != null)
+            if (passwordData?.DisabledPassword != null && passwordData.Password != null)
             {
                 return passwordData.Password.Value == passwordData.DisabledPassword.Value;
             }
