@@ -93,7 +93,7 @@ namespace IFC400.ER0_0_1
             }
             set
             {
-                ((TypedArgument<int>)_BaseDTMType).Value = ((TypedArgument<int>)value).Value;
+                ((TypedArgument<int>)this.BaseDTMType).Value = ((TypedArgument<int>)value).Value;
             }
         }
 
