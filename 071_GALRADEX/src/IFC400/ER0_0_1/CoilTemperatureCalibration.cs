@@ -120,13 +120,13 @@ namespace IFC400.ER0_0_1
         {
             get
             {
-                // Created on first read and cached after that. The setter assumes this has already
-                // run.
+                // Created on first read and cached after that. The setter also goes through this
+                // getter.
                 return this._AccessRole_Service_Fixed ?? (this._AccessRole_Service_Fixed = this.CreateAccessRole_Service_Fixed<int>());
             }
             set
             {
-                this._AccessRole_Service_Fixed.Value = value.Value;
+                this.AccessRole_Service_Fixed.Value = value.Value;
             }
         }
 
