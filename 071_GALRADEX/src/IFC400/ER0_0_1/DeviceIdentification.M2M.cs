@@ -50,9 +50,9 @@ namespace IFC400.ER0_0_1
         public TypedArgument<int> AccessRole_Operator_Fixed
         {
             get { return _AccessRole_Operator_Fixed ?? (_AccessRole_Operator_Fixed = CreateAccessRole_Operator_Fixed<int>()); }
-            // The setter copies only Value and needs the backing field to exist, so read the
-            // property once before assigning.
-            set { _AccessRole_Operator_Fixed.Value = value.Value; }
+            // The setter copies only Value and creates the backing field through the getter if
+            // needed.
+            set { AccessRole_Operator_Fixed.Value = value.Value; }
         }
 
         /// <summary>Structure length of the contract for deserialization.</summary>
