@@ -41,9 +41,9 @@ namespace IFC400.ER0_0_1
         public TypedArgument<int> _AccessRole_Service_Fixed;
         TypedArgument<T> CreateAccessRole_Service_Fixed<T>() => new TypedArgument<T>(Arguments[Offset], TextResourceManager);
         /// <summary>
-        /// Setting this before any read writes through a null backing field.
+        /// Setting this before any read creates the backing field first.
         /// </summary>
-        public TypedArgument<int> AccessRole_Service_Fixed { get => _AccessRole_Service_Fixed ?? (_AccessRole_Service_Fixed = CreateAccessRole_Service_Fixed<int>()); set => _AccessRole_Service_Fixed.Value = value.Value; }
+        public TypedArgument<int> AccessRole_Service_Fixed { get => _AccessRole_Service_Fixed ?? (_AccessRole_Service_Fixed = CreateAccessRole_Service_Fixed<int>()); set => AccessRole_Service_Fixed.Value = value.Value; }
         /// <summary>
         /// The write role comes from the argument's own access metadata, not from its int value.
         /// </summary>
