@@ -70,7 +70,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_10017_28_FO_D_Simulation_Control.Value = value.Value;
+				Gdc_10017_28_FO_D_Simulation_Control.Value = value.Value;
 			}
 		}
 		private TypedArgument<T> CreateGdc_10018_28_FO_D_Simulation_Value<T>()
@@ -86,7 +86,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_10018_28_FO_D_Simulation_Value.Value = value.Value;
+				Gdc_10018_28_FO_D_Simulation_Value.Value = value.Value;
 			}
 		}
 		private Gdc_04406_32_unit_Hz_FormatInfo_ItemTypedArgument<T> CreateGdc_04406_32_unit_Hz<T>()
@@ -104,7 +104,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_04406_32_unit_Hz.Value = value.Value;
+				Gdc_04406_32_unit_Hz.Value = value.Value;
 			}
 		}
 		private FrequencyOutDSimulationValid_FormatInfo_ItemTypedArgument<T> CreateFrequencyOutDSimulationValid<T>()
@@ -121,7 +121,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_FrequencyOutDSimulationValid.Value = value.Value;
+				FrequencyOutDSimulationValid.Value = value.Value;
 			}
 		}
 		private SimulationReadOnlyFalse_FormatInfo_ItemTypedArgument<T> CreateSimulationReadOnlyFalse<T>()
@@ -138,7 +138,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_SimulationReadOnlyFalse.Value = value.Value;
+				SimulationReadOnlyFalse.Value = value.Value;
 			}
 		}
 		/// <summary>
