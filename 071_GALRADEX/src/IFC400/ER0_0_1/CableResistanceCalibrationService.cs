@@ -71,6 +71,7 @@ namespace IFC400.ER0_0_1
         public CableResistanceCalibrationService(IArgument[] arguments, IEnvironment environment, TextResources.ITextResourceManager textResourceManager, int offset) : base(arguments, environment, textResourceManager)
         {
             Offset = offset;
+            resources = textResourceManager.CableResistanceCalibrationTexts();
         }
 
         /// <summary>

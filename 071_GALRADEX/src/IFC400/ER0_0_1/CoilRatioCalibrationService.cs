@@ -214,6 +214,7 @@ namespace IFC400.ER0_0_1
             : base(arguments, environment, textResourceManager)
         {
             this.Offset = offset;
+            this.resources = HMIContracts.IFC400.ER0_0_1.Contracts.GDC.CoilRatioCalibration.Internationalization.TextResourceManagerExtensions.CoilRatioCalibrationTexts(textResourceManager);
         }
 
         private TypedArgument<T> CreateGdc_33207_32_SE_SENSOR_COIL_RATIO<T>()

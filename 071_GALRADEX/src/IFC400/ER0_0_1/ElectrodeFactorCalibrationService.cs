@@ -162,9 +162,7 @@ namespace IFC400.ER0_0_1
          : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
       {
          // The short constructor starts the structure at offset 0 of the context's argument array,
-         // so its six arguments are expected at indices 0 to 5. The text resources are only loaded
-         // on this path. An instance built through the offset constructor leaves resources null,
-         // and reading ServiceName then fails.
+         // so its six arguments are expected at indices 0 to 5.
          this.resources =
             HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ElectrodeFactorCalibration.Internationalization
                .TextResourceManagerExtensions.ElectrodeFactorCalibrationTexts(context.TextResourceManager);
@@ -185,6 +183,9 @@ namespace IFC400.ER0_0_1
          // CreateGdc_ method reads Arguments[Offset + n], so the array needs at least Offset +
          // StructureLength entries.
          Offset = offset;
+         this.resources =
+            HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ElectrodeFactorCalibration.Internationalization
+               .TextResourceManagerExtensions.ElectrodeFactorCalibrationTexts(textResourceManager);
       }
       
       /// <summary>Creates a new instance of type

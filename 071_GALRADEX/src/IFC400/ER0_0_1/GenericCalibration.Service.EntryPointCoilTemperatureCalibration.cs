@@ -26,15 +26,13 @@ namespace IFC400.ER0_0_1 {
         /// </summary>
         public TextResources.ITextResource ServiceName {
             get {
-                // Depends on resources, so it fails for instances built through the four-argument
-                // constructor.
+                // Depends on resources, which every constructor sets.
                 return this.resources.ServiceName;
             }
         }
         
         /// <summary>
-        /// Set only by the context constructor; when the four-argument constructor is used this
-        /// stays null and ServiceName throws a NullReferenceException.
+        /// Set by the constructors from the text resource manager.
         /// </summary>
         private readonly global::IFC400.ER0_0_1.Contracts.GDC.CoilTemperatureCalibration.Internationalization.CoilTemperatureCalibrationTexts resources;
         
@@ -526,6 +524,7 @@ namespace IFC400.ER0_0_1 {
             // Offset is set only here and never changes; every slot index is computed relative to
             // it.
             this.Offset = offset;
+            this.resources = global::IFC400.ER0_0_1.Contracts.GDC.CoilTemperatureCalibration.Internationalization.TextResourceManagerExtensions.CoilTemperatureCalibrationTexts(textResourceManager);
         }
 
         /// <summary>

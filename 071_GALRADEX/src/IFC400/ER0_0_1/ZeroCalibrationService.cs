@@ -25,13 +25,10 @@ namespace IFC400.ER0_0_1
         #endregion
 
         #region Constructors
-        /// <summary>
-        /// Leaves the resources field unset, so ServiceName only works when the instance is built
-        /// through the context constructor.
-        /// </summary>
         public ZeroCalibrationService(global::HMI.Core.IArgument[] arguments, global::HMI.Core.IEnvironment environment, global::TextResources.ITextResourceManager textResourceManager, int offset) : base(arguments, environment, textResourceManager)
         {
             this.Offset = offset;
+            this.resources = global::HMIContracts.IFC400.ER0_0_1.Contracts.GDC.ZeroCalibration.Internationalization.TextResourceManagerExtensions.ZeroCalibrationTexts(textResourceManager);
         }
         #endregion
         #region Argument Getters

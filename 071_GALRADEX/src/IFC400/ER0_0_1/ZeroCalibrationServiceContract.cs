@@ -14,8 +14,6 @@ namespace IFC400.ER0_0_1
                                                                                       context.TextResourceManager,
                                                                                       0)
         {
-            // Only this constructor sets resources, so ServiceName would throw a
-            // NullReferenceException on an instance built with the four-argument constructor.
             this.resources = context.TextResourceManager.ZeroCalibrationTexts();
         }
 

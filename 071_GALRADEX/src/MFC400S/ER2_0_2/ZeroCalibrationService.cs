@@ -30,6 +30,7 @@ namespace MFC400S.ER2_0_2
             : base(arguments, environment, textResourceManager)
         {
             Offset = offset;
+            resources = textResourceManager.ZeroCalibrationTexts();
         }
 
         TypedArgument<T> CreateZeroFlowOffset<T>()
@@ -201,8 +202,6 @@ namespace MFC400S.ER2_0_2
         public ZeroCalibrationService(IHmiContractContext context)
             : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
         {
-            // Only this constructor sets resources, so ServiceName fails with a
-            // NullReferenceException on instances made with the offset constructor.
             resources = context.TextResourceManager.ZeroCalibrationTexts();
         }
 
