@@ -106,7 +106,7 @@ namespace IFC400.ER0_0_1
         /// stored object. It copies only the Value of the given argument into the existing one, so
         /// the bound argument slot stays the same.
         /// </summary>
-        public Gdc_42098_32_Hardware_C_FormatInfo_ItemTypedArgument<int> Gdc_42098_32_Hardware_C { get => _Gdc_42098_32_Hardware_C ?? (_Gdc_42098_32_Hardware_C = CreateGdc_42098_32_Hardware_C<int>()); set => ((TypedArgument<int>)_Gdc_42098_32_Hardware_C).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42098_32_Hardware_C_FormatInfo_ItemTypedArgument<int> Gdc_42098_32_Hardware_C { get => _Gdc_42098_32_Hardware_C ?? (_Gdc_42098_32_Hardware_C = CreateGdc_42098_32_Hardware_C<int>()); set => ((TypedArgument<int>)Gdc_42098_32_Hardware_C).Value = ((TypedArgument<int>)value).Value; }
 
         /// <summary>
         /// Terminal A starts right after Hardware C, at relative position 1. Terminal B starts at
@@ -134,7 +134,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_42210_32_EinheitMassendurchfluss_FormatInfo_ItemTypedArgument<int> Gdc_42210_32_EinheitMassendurchfluss { get => _Gdc_42210_32_EinheitMassendurchfluss ?? (_Gdc_42210_32_EinheitMassendurchfluss = CreateGdc_42210_32_EinheitMassendurchfluss<int>()); set => ((TypedArgument<int>)_Gdc_42210_32_EinheitMassendurchfluss).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42210_32_EinheitMassendurchfluss_FormatInfo_ItemTypedArgument<int> Gdc_42210_32_EinheitMassendurchfluss { get => _Gdc_42210_32_EinheitMassendurchfluss ?? (_Gdc_42210_32_EinheitMassendurchfluss = CreateGdc_42210_32_EinheitMassendurchfluss<int>()); set => ((TypedArgument<int>)Gdc_42210_32_EinheitMassendurchfluss).Value = ((TypedArgument<int>)value).Value; }
 
         private Gdc_32367_32_unit_class_volume_flow_FormatInfo_ItemTypedArgument<T> CreateGdc_32367_32_unit_class_volume_flow<T>()
         {
@@ -146,7 +146,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_32367_32_unit_class_volume_flow_FormatInfo_ItemTypedArgument<int> Gdc_32367_32_unit_class_volume_flow { get => _Gdc_32367_32_unit_class_volume_flow ?? (_Gdc_32367_32_unit_class_volume_flow = CreateGdc_32367_32_unit_class_volume_flow<int>()); set => ((TypedArgument<int>)_Gdc_32367_32_unit_class_volume_flow).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_32367_32_unit_class_volume_flow_FormatInfo_ItemTypedArgument<int> Gdc_32367_32_unit_class_volume_flow { get => _Gdc_32367_32_unit_class_volume_flow ?? (_Gdc_32367_32_unit_class_volume_flow = CreateGdc_32367_32_unit_class_volume_flow<int>()); set => ((TypedArgument<int>)Gdc_32367_32_unit_class_volume_flow).Value = ((TypedArgument<int>)value).Value; }
 
         private Gdc_42202_32_EinheitGeschwindigkeit_FormatInfo_ItemTypedArgument<T> CreateGdc_42202_32_EinheitGeschwindigkeit<T>()
         {
@@ -158,7 +158,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_42202_32_EinheitGeschwindigkeit_FormatInfo_ItemTypedArgument<int> Gdc_42202_32_EinheitGeschwindigkeit { get => _Gdc_42202_32_EinheitGeschwindigkeit ?? (_Gdc_42202_32_EinheitGeschwindigkeit = CreateGdc_42202_32_EinheitGeschwindigkeit<int>()); set => ((TypedArgument<int>)_Gdc_42202_32_EinheitGeschwindigkeit).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42202_32_EinheitGeschwindigkeit_FormatInfo_ItemTypedArgument<int> Gdc_42202_32_EinheitGeschwindigkeit { get => _Gdc_42202_32_EinheitGeschwindigkeit ?? (_Gdc_42202_32_EinheitGeschwindigkeit = CreateGdc_42202_32_EinheitGeschwindigkeit<int>()); set => ((TypedArgument<int>)Gdc_42202_32_EinheitGeschwindigkeit).Value = ((TypedArgument<int>)value).Value; }
 
         private Gdc_42214_32_EinheitTemperatur_FormatInfo_ItemTypedArgument<T> CreateGdc_42214_32_EinheitTemperatur<T>()
         {
@@ -170,7 +170,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_42214_32_EinheitTemperatur_FormatInfo_ItemTypedArgument<int> Gdc_42214_32_EinheitTemperatur { get => _Gdc_42214_32_EinheitTemperatur ?? (_Gdc_42214_32_EinheitTemperatur = CreateGdc_42214_32_EinheitTemperatur<int>()); set => ((TypedArgument<int>)_Gdc_42214_32_EinheitTemperatur).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42214_32_EinheitTemperatur_FormatInfo_ItemTypedArgument<int> Gdc_42214_32_EinheitTemperatur { get => _Gdc_42214_32_EinheitTemperatur ?? (_Gdc_42214_32_EinheitTemperatur = CreateGdc_42214_32_EinheitTemperatur<int>()); set => ((TypedArgument<int>)Gdc_42214_32_EinheitTemperatur).Value = ((TypedArgument<int>)value).Value; }
 
         private Gdc_42218_32_EinheitLeitfhigkeit_FormatInfo_ItemTypedArgument<T> CreateGdc_42218_32_EinheitLeitfhigkeit<T>()
         {
@@ -182,7 +182,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_42218_32_EinheitLeitfhigkeit_FormatInfo_ItemTypedArgument<int> Gdc_42218_32_EinheitLeitfhigkeit { get => _Gdc_42218_32_EinheitLeitfhigkeit ?? (_Gdc_42218_32_EinheitLeitfhigkeit = CreateGdc_42218_32_EinheitLeitfhigkeit<int>()); set => ((TypedArgument<int>)_Gdc_42218_32_EinheitLeitfhigkeit).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42218_32_EinheitLeitfhigkeit_FormatInfo_ItemTypedArgument<int> Gdc_42218_32_EinheitLeitfhigkeit { get => _Gdc_42218_32_EinheitLeitfhigkeit ?? (_Gdc_42218_32_EinheitLeitfhigkeit = CreateGdc_42218_32_EinheitLeitfhigkeit<int>()); set => ((TypedArgument<int>)Gdc_42218_32_EinheitLeitfhigkeit).Value = ((TypedArgument<int>)value).Value; }
 
         private Gdc_04400_32_unit_percent_FormatInfo_ItemTypedArgument<T> CreateGdc_04400_32_unit_percent<T>()
         {
@@ -194,7 +194,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_04400_32_unit_percent_FormatInfo_ItemTypedArgument<int> Gdc_04400_32_unit_percent { get => _Gdc_04400_32_unit_percent ?? (_Gdc_04400_32_unit_percent = CreateGdc_04400_32_unit_percent<int>()); set => ((TypedArgument<int>)_Gdc_04400_32_unit_percent).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_04400_32_unit_percent_FormatInfo_ItemTypedArgument<int> Gdc_04400_32_unit_percent { get => _Gdc_04400_32_unit_percent ?? (_Gdc_04400_32_unit_percent = CreateGdc_04400_32_unit_percent<int>()); set => ((TypedArgument<int>)Gdc_04400_32_unit_percent).Value = ((TypedArgument<int>)value).Value; }
 
         private Gdc_42185_32_unit_pressure_FormatInfo_ItemTypedArgument<T> CreateGdc_42185_32_unit_pressure<T>()
         {
@@ -206,7 +206,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_42185_32_unit_pressure_FormatInfo_ItemTypedArgument<int> Gdc_42185_32_unit_pressure { get => _Gdc_42185_32_unit_pressure ?? (_Gdc_42185_32_unit_pressure = CreateGdc_42185_32_unit_pressure<int>()); set => ((TypedArgument<int>)_Gdc_42185_32_unit_pressure).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42185_32_unit_pressure_FormatInfo_ItemTypedArgument<int> Gdc_42185_32_unit_pressure { get => _Gdc_42185_32_unit_pressure ?? (_Gdc_42185_32_unit_pressure = CreateGdc_42185_32_unit_pressure<int>()); set => ((TypedArgument<int>)Gdc_42185_32_unit_pressure).Value = ((TypedArgument<int>)value).Value; }
 
         /// <summary>
         /// Hardware A and Hardware B come last, at relative positions 161 and 162. Hardware C is at
@@ -222,7 +222,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_42096_32_Hardware_A_FormatInfo_ItemTypedArgument<int> Gdc_42096_32_Hardware_A { get => _Gdc_42096_32_Hardware_A ?? (_Gdc_42096_32_Hardware_A = CreateGdc_42096_32_Hardware_A<int>()); set => ((TypedArgument<int>)_Gdc_42096_32_Hardware_A).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42096_32_Hardware_A_FormatInfo_ItemTypedArgument<int> Gdc_42096_32_Hardware_A { get => _Gdc_42096_32_Hardware_A ?? (_Gdc_42096_32_Hardware_A = CreateGdc_42096_32_Hardware_A<int>()); set => ((TypedArgument<int>)Gdc_42096_32_Hardware_A).Value = ((TypedArgument<int>)value).Value; }
 
         private Gdc_42097_32_Hardware_B_FormatInfo_ItemTypedArgument<T> CreateGdc_42097_32_Hardware_B<T>()
         {
@@ -234,7 +234,7 @@ namespace IFC400.ER0_0_1
                 enumContainer.All);
         }
 
-        public Gdc_42097_32_Hardware_B_FormatInfo_ItemTypedArgument<int> Gdc_42097_32_Hardware_B { get => _Gdc_42097_32_Hardware_B ?? (_Gdc_42097_32_Hardware_B = CreateGdc_42097_32_Hardware_B<int>()); set => ((TypedArgument<int>)_Gdc_42097_32_Hardware_B).Value = ((TypedArgument<int>)value).Value; }
+        public Gdc_42097_32_Hardware_B_FormatInfo_ItemTypedArgument<int> Gdc_42097_32_Hardware_B { get => _Gdc_42097_32_Hardware_B ?? (_Gdc_42097_32_Hardware_B = CreateGdc_42097_32_Hardware_B<int>()); set => ((TypedArgument<int>)Gdc_42097_32_Hardware_B).Value = ((TypedArgument<int>)value).Value; }
 
         /// <summary>
         /// Number of argument entries this block spans. It is the last relative position, 162, plus
