@@ -14,9 +14,9 @@ namespace IFC400.ER0_0_1
 		{
 			get => _MassFlow_Measurement ?? (_MassFlow_Measurement = CreateMassFlow_Measurement<double>());
 			// The setter copies only Value into the cached wrapper and does not replace it, so
-			// other holders of the wrapper see the change; if the getter has not run first, the
-			// field is still null.
-			set => _MassFlow_Measurement.Value = value.Value;
+			// other holders of the wrapper see the change; going through the getter creates the
+			// wrapper first if the field is still null.
+			set => MassFlow_Measurement.Value = value.Value;
 		}
 		public Gdc_42210_32_EinheitMassendurchfluss_Clone_0_FormatInfo_ItemTypedArgument<int> Gdc_42210_32_EinheitMassendurchfluss_Clone_0
 		{
