@@ -56,9 +56,9 @@ namespace IFC400.ER0_0_1
             // Built on first read and then reused, so every caller shares one typed argument over
             // the same underlying argument.
             get => _Gdc_32531_32_Verification_Feature ?? (_Gdc_32531_32_Verification_Feature = CreateGdc_32531_32_Verification_Feature<int>());
-            // Copies only the incoming Value into the existing instance; the backing field is read
-            // directly here, so it must already be filled by a prior get.
-            set => _Gdc_32531_32_Verification_Feature.Value = value.Value;
+            // Copies only the incoming Value into the existing instance; the getter is used here, so
+            // the instance is built first if it has not been read yet.
+            set => Gdc_32531_32_Verification_Feature.Value = value.Value;
         }
 
         /// <summary>
