@@ -54,7 +54,7 @@ namespace IFC400.ER0_0_1
 			{
 				// Copies the incoming value into the cached instance rather than replacing the
 				// reference. Anything already holding that instance therefore sees the change.
-				_Gdc_14004_83_Tag_Clone.Value = value.Value;
+				Gdc_14004_83_Tag_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
@@ -95,7 +95,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_44079_83_DevVar_C_analog_SIL_Clone.Value = value.Value;
+				Gdc_44079_83_DevVar_C_analog_SIL_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
@@ -131,7 +131,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_38138_83_Alarm_Code_C_Clone.Value = value.Value;
+				Gdc_38138_83_Alarm_Code_C_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
@@ -152,7 +152,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_38133_83_Custom_Error_Current_Clone.Value = value.Value;
+				Gdc_38133_83_Custom_Error_Current_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
@@ -173,7 +173,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_38079_83_SCO_C_Time_Constant_Clone.Value = value.Value;
+				Gdc_38079_83_SCO_C_Time_Constant_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
@@ -208,7 +208,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_33137_83_Flow_direction_Clone.Value = value.Value;
+				Gdc_33137_83_Flow_direction_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
@@ -243,7 +243,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_33096_83_SE_SENSOR_LINE_FREQUENCY_SELECT_Clone.Value = value.Value;
+				Gdc_33096_83_SE_SENSOR_LINE_FREQUENCY_SELECT_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
@@ -278,7 +278,7 @@ namespace IFC400.ER0_0_1
 			}
 			set
 			{
-				_Gdc_42005_83_Menu_Display_Clone.Value = value.Value;
+				Gdc_42005_83_Menu_Display_Clone.Value = value.Value;
 			}
 		}
 		#endregion 
