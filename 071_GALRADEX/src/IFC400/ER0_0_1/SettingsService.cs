@@ -46,8 +46,8 @@ namespace IFC400.ER0_0_1
       }
       set
       {
-        // Copies only the value, and throws if the getter has not run yet.
-        _AutoReadMode.Value = value.Value;
+        // Copies only the value, building the argument first if it does not exist yet.
+        AutoReadMode.Value = value.Value;
       }
     }
   }
