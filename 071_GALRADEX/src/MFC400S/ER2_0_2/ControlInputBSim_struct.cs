@@ -41,7 +41,7 @@ namespace MFC400S.ER2_0_2
 			{
 				// Copies only the value into the cached wrapper, leaving its slot and choices in
 				// place.
-				_VarSimEnable.Value = value.Value;
+				VarSimEnable.Value = value.Value;
 			}
 		}
 
@@ -63,7 +63,7 @@ namespace MFC400S.ER2_0_2
 			}
 			set
 			{
-				_VarSimValue.Value = value.Value;
+				VarSimValue.Value = value.Value;
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace MFC400S.ER2_0_2
 			}
 			set
 			{
-				_VarMinRange.Value = value.Value;
+				VarMinRange.Value = value.Value;
 			}
 		}
 
@@ -103,7 +103,7 @@ namespace MFC400S.ER2_0_2
 			}
 			set
 			{
-				_VarMaxRange.Value = value.Value;
+				VarMaxRange.Value = value.Value;
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace MFC400S.ER2_0_2
 			}
 			set
 			{
-				_VarUnit.Value = value.Value;
+				VarUnit.Value = value.Value;
 			}
 		}
 
@@ -145,7 +145,7 @@ namespace MFC400S.ER2_0_2
 			}
 			set
 			{
-				_VarValid.Value = value.Value;
+				VarValid.Value = value.Value;
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace MFC400S.ER2_0_2
 			}
 			set
 			{
-				_VarReadOnly.Value = value.Value;
+				VarReadOnly.Value = value.Value;
 			}
 		}
 		public int Offset { get; }
