@@ -38,8 +38,8 @@ namespace MFC400S.ER2_0_2
 		{
 			// Created on first read and cached in the double-underscore field.
 			get { return this.__ ?? (this.__ = this.Create_<DeviceIdentificationService>()); }
-			// Writes only the value through the backing field, which is null until a get has run.
-			set { this.__.Value = value.Value; }
+			// Writes only the value through the getter, which creates the argument if needed.
+			set { this._.Value = value.Value; }
 		}
 	
 		/// <summary>
