@@ -193,11 +193,10 @@ namespace MFC400S.ER2_0_2
         { get { return VarSimEnable; } }
 
         /// <summary>
-        /// Unlike the other accessors, this builds a new wrapper on every read instead of returning
-        /// the cached VarSimValue. It reads the same slot, Offset + 1.
+        /// Like the other accessors, this returns the cached VarSimValue (slot Offset + 1).
         /// </summary>
         public TypedArgument<Double> SimulatedValue
-        { get { return this.CreateVarSimValue<Double>(); } }
+        { get { return VarSimValue; } }
 
         public TypedArgument<Double> SimulationMinRange
         { get { return VarMinRange; } }

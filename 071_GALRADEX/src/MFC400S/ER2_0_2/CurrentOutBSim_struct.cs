@@ -176,12 +176,11 @@ public class CurrentOutBSim_struct : ContractBase, ISimulationArgs{
         }
     }
     /// <summary>
-    /// A new argument is built on each access instead of the cached VarSimValue, so callers never
-    /// share an instance through this property.
+    /// Returns the cached VarSimValue, so callers share one instance through this property.
     /// </summary>
     public TypedArgument<Double> SimulatedValue {
         get{
-            return CreateVarSimValue<double>();
+            return VarSimValue;
         }
     }
     public TypedArgument<Double> SimulationMinRange {

@@ -186,10 +186,9 @@ namespace MFC400S.ER2_0_2
 
         public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationEnabled { get { return VarSimEnable; } }
         /// <summary>
-        /// Returns a new wrapper on every read instead of the cached VarSimValue. Reads and writes
-        /// still go to the same argument slot.
+        /// Returns the cached VarSimValue.
         /// </summary>
-        public TypedArgument<double> SimulatedValue { get { return CreateVarSimValue<double>(); } }
+        public TypedArgument<double> SimulatedValue { get { return VarSimValue; } }
         public TypedArgument<double> SimulationMinRange { get { return VarMinRange; } }
         public TypedArgument<double> SimulationMaxRange { get { return VarMaxRange; } }
         public IComboTypedArgument<int, HMI.Core.ContractGeneration.IStandardComboMember<int>> SimulationUnit { get { return VarUnit; } }

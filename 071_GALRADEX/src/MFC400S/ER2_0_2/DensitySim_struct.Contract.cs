@@ -462,15 +462,13 @@ namespace MFC400S.ER2_0_2
         }
 
         /// <summary>
-        /// Calls the factory directly instead of the cached VarSimValue. Each read therefore
-        /// returns a wrapper instance separate from VarSimValue, although both sit over the same
-        /// slot.
+        /// Returns the cached VarSimValue, the same wrapper instance over the same slot.
         /// </summary>
         public HMI.Core.TypedArgument<double> SimulatedValue
         {
             get
             {
-                return this.CreateVarSimValue<double>();
+                return this.VarSimValue;
             }
         }
 

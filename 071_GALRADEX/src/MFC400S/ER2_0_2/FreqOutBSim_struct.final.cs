@@ -265,7 +265,7 @@ namespace MFC400S.ER2_0_2
         #region SimulatedValue
         public HMI.Core.TypedArgument<double> SimulatedValue
         {
-            get { return CreateVarSimValue<double>(); }
+            get { return VarSimValue; }
         }
         #endregion
         #region SimulationMinRange

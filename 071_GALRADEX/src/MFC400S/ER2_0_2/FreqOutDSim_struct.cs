@@ -155,10 +155,9 @@ namespace MFC400S.ER2_0_2
 		}
 		public IComboTypedArgument<int, IStandardComboMember<int>> SimulationEnabled { get {return this.VarSimEnable; } }
 		/// <summary>
-		/// Unlike the other members, this builds a new wrapper on each call instead of returning
-		/// the cached VarSimValue. Both wrappers refer to the same underlying argument.
+		/// Like the other members, this returns the cached VarSimValue.
 		/// </summary>
-		public TypedArgument<double> SimulatedValue { get {return this.CreateVarSimValue<double>(); } }
+		public TypedArgument<double> SimulatedValue { get {return this.VarSimValue; } }
 		public TypedArgument<double> SimulationMinRange { get {return this.VarMinRange; } }
 		public TypedArgument<double> SimulationMaxRange { get {return this.VarMaxRange; } }
 		public IComboTypedArgument<int, IStandardComboMember<int>> SimulationUnit { get {return this.VarUnit; } }

@@ -297,9 +297,8 @@ namespace MFC400S.ER2_0_2
         {
             get
             {
-                // This property does not use the _VarSimValue cache and returns a new wrapper on
-                // every read, although it wraps the same argument as VarSimValue.
-                return this.CreateVarSimValue<double>();
+                // This property returns the same cached wrapper as VarSimValue.
+                return VarSimValue;
             }
         }
 

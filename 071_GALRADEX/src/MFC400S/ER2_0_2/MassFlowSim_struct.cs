@@ -198,10 +198,10 @@ namespace MFC400S.ER2_0_2
     }
 
     /// <summary>
-    /// The members below map this structure onto ISimulationArgs. Most return the cached wrappers.
+    /// The members below map this structure onto ISimulationArgs. They return the cached wrappers.
     /// </summary>
     public IComboTypedArgument<int, IStandardComboMember<int>> SimulationEnabled => VarSimEnable;
-    public TypedArgument<double> SimulatedValue => CreateVarSimValue<double>();
+    public TypedArgument<double> SimulatedValue => VarSimValue;
     public TypedArgument<double> SimulationMinRange => VarMinRange;
     public TypedArgument<double> SimulationMaxRange => VarMaxRange;
     public IComboTypedArgument<int, IStandardComboMember<int>> SimulationUnit => VarUnit;

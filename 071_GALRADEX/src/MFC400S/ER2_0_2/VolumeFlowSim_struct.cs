@@ -190,12 +190,11 @@ namespace MFC400S.ER2_0_2 {
             }
         }
         /// <summary>
-        /// Unlike the other members, this builds a new argument on every read instead of returning
-        /// the cached VarSimValue. Each call returns a separate instance over the same slot.
+        /// Like the other members, this returns the cached VarSimValue.
         /// </summary>
         public TypedArgument<double> SimulatedValue {
             get {
-                return CreateVarSimValue<double>();
+                return VarSimValue;
             }
         }
         public TypedArgument<double> SimulationMinRange {
