@@ -217,35 +217,34 @@ namespace MFC400S.ER2_0_2
         public global::HMI.Core.TypedArgument<string> Tag0
         {
             get { return _Tag0 ?? (_Tag0 = CreateTag0<string>()); }
-            // The setter writes into the cached argument without creating it, so a read of Tag0
-            // must happen before any assignment; otherwise _Tag0 is null and the assignment
-            // throws. Only the incoming argument's Value is copied, so the instance bound to
+            // The setter writes into the cached argument, creating it first if it does not exist
+            // yet. Only the incoming argument's Value is copied, so the instance bound to
             // Arguments[Offset] stays the one held here.
-            set { this._Tag0.Value = value.Value; }
+            set { this.Tag0.Value = value.Value; }
         }
         private global::HMI.Core.TypedArgument<T> CreateTag1<T>() => new global::HMI.Core.TypedArgument<T>(Arguments[Offset + 1], TextResourceManager);
         public global::HMI.Core.TypedArgument<string> Tag1
         {
             get { return _Tag1 ?? (_Tag1 = CreateTag1<string>()); }
-            set { this._Tag1.Value = value.Value; }
+            set { this.Tag1.Value = value.Value; }
         }
         private global::HMI.Core.TypedArgument<T> CreateTag2<T>() => new global::HMI.Core.TypedArgument<T>(Arguments[Offset + 2], TextResourceManager);
         public global::HMI.Core.TypedArgument<string> Tag2
         {
             get { return _Tag2 ?? (_Tag2 = CreateTag2<string>()); }
-            set { this._Tag2.Value = value.Value; }
+            set { this.Tag2.Value = value.Value; }
         }
         private global::HMI.Core.TypedArgument<T> CreateTag3<T>() => new global::HMI.Core.TypedArgument<T>(Arguments[Offset + 3], TextResourceManager);
         public global::HMI.Core.TypedArgument<string> Tag3
         {
             get { return _Tag3 ?? (_Tag3 = CreateTag3<string>()); }
-            set { this._Tag3.Value = value.Value; }
+            set { this.Tag3.Value = value.Value; }
         }
         private global::HMI.Core.TypedArgument<T> CreateTag4<T>() => new global::HMI.Core.TypedArgument<T>(Arguments[Offset + 4], TextResourceManager);
         public global::HMI.Core.TypedArgument<string> Tag4
         {
             get { return _Tag4 ?? (_Tag4 = CreateTag4<string>()); }
-            set { this._Tag4.Value = value.Value; }
+            set { this.Tag4.Value = value.Value; }
         }
         /// <summary>
         /// Equals the number of tags, which is the number of array slots this structure consumes
