@@ -74,11 +74,11 @@ namespace MFC400S.ER2_0_2
 		/// </summary>
 		public Fmt_verificationFeature_ItemTypedArgument<int> VerificationFeature
 		{
-			// Created on first read; the setter needs this to have run, since it writes through
-			// the backing field.
+			// Created on first read; the setter reads through this getter, so it also
+			// creates the argument when needed.
 			get { return _VerificationFeature ?? (_VerificationFeature = CreateVerificationFeature<int>()); }
-			// Throws on a null backing field if used before any get.
-			set { this._VerificationFeature.Value = value.Value; }
+			// Goes through the getter, so it is safe to use before any get.
+			set { this.VerificationFeature.Value = value.Value; }
 		}
 	
 		/// <summary>
