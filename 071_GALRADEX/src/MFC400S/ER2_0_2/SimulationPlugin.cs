@@ -51,11 +51,10 @@ namespace MFC400S.ER2_0_2
                 }
                 
             }
-            // This writes into the cached wrapper, which is null until the getter has run once. A
-            // write before that throws.
+            // This writes into the cached wrapper, which the getter creates on first use.
             set
             {                
-                this._AccessRole_Operator_Fixed.Value = value.Value;
+                this.AccessRole_Operator_Fixed.Value = value.Value;
             }
         }
 
