@@ -49,9 +49,9 @@ namespace MFC400S.ER2_0_2
             }
             set
             {
-                // Copies only the value into the existing wrapper. The wrapper object bound to the
+                // Copies only the value into the shared wrapper, creating it first if needed. The wrapper object bound to the
                 // slot stays the same, so references handed out earlier keep working.
-                this._StopSimulation.Value = value.Value;
+                this.StopSimulation.Value = value.Value;
             }
         }
         public global::MFC400S.ER2_0_2.MeasurementSimulations MeasurementSimulations
