@@ -137,8 +137,7 @@ namespace MFC400S.ER2_0_2
         {
             get
             {
-                // Lazy creation keeps one shared instance, unlike SimulatedValue, which builds a
-                // new one each time.
+                // Lazy creation keeps one shared instance, which SimulatedValue also returns.
                 return _VarSimValue ?? (_VarSimValue = this.CreateVarSimValue<double>());
             }
 
@@ -433,9 +432,8 @@ namespace MFC400S.ER2_0_2
         {
             get
             {
-                // Unlike the other accessors this builds a new argument on every read, so it is
-                // not the instance held in VarSimValue.
-                return CreateVarSimValue<double>();
+                // Like the other accessors this returns the cached argument held in VarSimValue.
+                return VarSimValue;
             }
         }
         
