@@ -101,7 +101,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Measurement_Select ?? (_Measurement_Select = CreateMeasurement_Select<int>());
                 }
-            set { _Measurement_Select.Value = value.Value; }
+            set { Measurement_Select.Value = value.Value; }
             }
 
 
@@ -111,7 +111,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_Concentration_1 ?? (_Range_Min_Concentration_1 = CreateRange_Min_Concentration_1<double>()); 
                 } 
-            set { _Range_Min_Concentration_1.Value = value.Value; }
+            set { Range_Min_Concentration_1.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Range_Min_Concentration_2
@@ -120,7 +120,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_Concentration_2 ?? (_Range_Min_Concentration_2 = CreateRange_Min_Concentration_2<double>()); 
                 } 
-            set { _Range_Min_Concentration_2.Value = value.Value; }
+            set { Range_Min_Concentration_2.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_Density
             {
@@ -128,7 +128,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_Density ?? (_Range_Min_Density = CreateRange_Min_Density<double>()); 
                 } 
-            set { _Range_Min_Density.Value = value.Value; }
+            set { Range_Min_Density.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_DiagHz
             {
@@ -136,7 +136,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_DiagHz ?? (_Range_Min_DiagHz = CreateRange_Min_DiagHz<double>()); 
                 } 
-            set { _Range_Min_DiagHz.Value = value.Value; }
+            set { Range_Min_DiagHz.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Range_Min_DiagNoUnit
@@ -145,7 +145,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_DiagNoUnit ?? (_Range_Min_DiagNoUnit = CreateRange_Min_DiagNoUnit<double>()); 
                 } 
-            set { _Range_Min_DiagNoUnit.Value = value.Value; }
+            set { Range_Min_DiagNoUnit.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_DiagOhm
             {
@@ -153,7 +153,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_DiagOhm ?? (_Range_Min_DiagOhm = CreateRange_Min_DiagOhm<double>()); 
                 } 
-            set { _Range_Min_DiagOhm.Value = value.Value; }
+            set { Range_Min_DiagOhm.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_DiagPercent
             {
@@ -161,7 +161,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_DiagPercent ?? (_Range_Min_DiagPercent = CreateRange_Min_DiagPercent<double>()); 
                 } 
-            set { _Range_Min_DiagPercent.Value = value.Value; }
+            set { Range_Min_DiagPercent.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_Flow_Velocity
             {
@@ -169,7 +169,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_Flow_Velocity ?? (_Range_Min_Flow_Velocity = CreateRange_Min_Flow_Velocity<double>()); 
                 } 
-            set { _Range_Min_Flow_Velocity.Value = value.Value; }
+            set { Range_Min_Flow_Velocity.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_MassFlow
             {
@@ -177,7 +177,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_MassFlow ?? (_Range_Min_MassFlow = CreateRange_Min_MassFlow<double>()); 
                 } 
-            set { _Range_Min_MassFlow.Value = value.Value; }
+            set { Range_Min_MassFlow.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_Temperature
             {
@@ -185,7 +185,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_Temperature ?? (_Range_Min_Temperature = CreateRange_Min_Temperature<double>()); 
                 } 
-            set { _Range_Min_Temperature.Value = value.Value; }
+            set { Range_Min_Temperature.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Min_VolumeFlow
             {
@@ -193,7 +193,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Min_VolumeFlow ?? (_Range_Min_VolumeFlow = CreateRange_Min_VolumeFlow<double>()); 
                 } 
-            set { _Range_Min_VolumeFlow.Value = value.Value; }
+            set { Range_Min_VolumeFlow.Value = value.Value; }
             }
 
 
@@ -207,7 +207,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_Concentration_1 ?? (_Range_Max_Concentration_1 = CreateRange_Max_Concentration_1<double>()); 
                 } 
-            set { _Range_Max_Concentration_1.Value = value.Value; }
+            set { Range_Max_Concentration_1.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Range_Max_Concentration_2
@@ -216,7 +216,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_Concentration_2 ?? (_Range_Max_Concentration_2 = CreateRange_Max_Concentration_2<double>()); 
                 } 
-            set { _Range_Max_Concentration_2.Value = value.Value; }
+            set { Range_Max_Concentration_2.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_Density
             {
@@ -224,7 +224,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_Density ?? (_Range_Max_Density = CreateRange_Max_Density<double>()); 
                 } 
-            set { _Range_Max_Density.Value = value.Value; }
+            set { Range_Max_Density.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_DiagHz
             {
@@ -232,7 +232,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_DiagHz ?? (_Range_Max_DiagHz = CreateRange_Max_DiagHz<double>()); 
                 } 
-            set { _Range_Max_DiagHz.Value = value.Value; }
+            set { Range_Max_DiagHz.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Range_Max_DiagNoUnit
@@ -241,7 +241,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_DiagNoUnit ?? (_Range_Max_DiagNoUnit = CreateRange_Max_DiagNoUnit<double>()); 
                 } 
-            set { _Range_Max_DiagNoUnit.Value = value.Value; }
+            set { Range_Max_DiagNoUnit.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_DiagOhm
             {
@@ -249,7 +249,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_DiagOhm ?? (_Range_Max_DiagOhm = CreateRange_Max_DiagOhm<double>()); 
                 } 
-            set { _Range_Max_DiagOhm.Value = value.Value; }
+            set { Range_Max_DiagOhm.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_DiagPercent
             {
@@ -257,7 +257,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_DiagPercent ?? (_Range_Max_DiagPercent = CreateRange_Max_DiagPercent<double>()); 
                 } 
-            set { _Range_Max_DiagPercent.Value = value.Value; }
+            set { Range_Max_DiagPercent.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_Flow_Velocity
             {
@@ -265,7 +265,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_Flow_Velocity ?? (_Range_Max_Flow_Velocity = CreateRange_Max_Flow_Velocity<double>()); 
                 } 
-            set { _Range_Max_Flow_Velocity.Value = value.Value; }
+            set { Range_Max_Flow_Velocity.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_MassFlow
             {
@@ -273,7 +273,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_MassFlow ?? (_Range_Max_MassFlow = CreateRange_Max_MassFlow<double>()); 
                 } 
-            set { _Range_Max_MassFlow.Value = value.Value; }
+            set { Range_Max_MassFlow.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_Temperature
             {
@@ -281,7 +281,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_Temperature ?? (_Range_Max_Temperature = CreateRange_Max_Temperature<double>()); 
                 } 
-            set { _Range_Max_Temperature.Value = value.Value; }
+            set { Range_Max_Temperature.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Range_Max_VolumeFlow
             {
@@ -289,7 +289,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Range_Max_VolumeFlow ?? (_Range_Max_VolumeFlow = CreateRange_Max_VolumeFlow<double>()); 
                 } 
-            set { _Range_Max_VolumeFlow.Value = value.Value; }
+            set { Range_Max_VolumeFlow.Value = value.Value; }
             }
 
 
@@ -299,7 +299,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Current_Span ?? (_Current_Span = CreateCurrent_Span<int>());
                 }
-            set { _Current_Span.Value = value.Value; }
+            set { Current_Span.Value = value.Value; }
             }
 
 
@@ -309,7 +309,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Current_Span_Custom_Min ?? (_Current_Span_Custom_Min = CreateCurrent_Span_Custom_Min<double>()); 
                 } 
-            set { _Current_Span_Custom_Min.Value = value.Value; }
+            set { Current_Span_Custom_Min.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Current_Span_Custom_Max
@@ -318,7 +318,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Current_Span_Custom_Max ?? (_Current_Span_Custom_Max = CreateCurrent_Span_Custom_Max<double>()); 
                 } 
-            set { _Current_Span_Custom_Max.Value = value.Value; }
+            set { Current_Span_Custom_Max.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Current_Span_Fixed_Min_Non_Hart
             {
@@ -326,7 +326,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Current_Span_Fixed_Min_Non_Hart ?? (_Current_Span_Fixed_Min_Non_Hart = CreateCurrent_Span_Fixed_Min_Non_Hart<double>()); 
                 } 
-            set { _Current_Span_Fixed_Min_Non_Hart.Value = value.Value; }
+            set { Current_Span_Fixed_Min_Non_Hart.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Current_Span_Fixed_Min_Hart
             {
@@ -334,7 +334,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Current_Span_Fixed_Min_Hart ?? (_Current_Span_Fixed_Min_Hart = CreateCurrent_Span_Fixed_Min_Hart<double>()); 
                 } 
-            set { _Current_Span_Fixed_Min_Hart.Value = value.Value; }
+            set { Current_Span_Fixed_Min_Hart.Value = value.Value; }
             }
 
 
@@ -346,7 +346,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Current_Span_Fixed_Max ?? (_Current_Span_Fixed_Max = CreateCurrent_Span_Fixed_Max<double>()); 
                 } 
-            set { _Current_Span_Fixed_Max.Value = value.Value; }
+            set { Current_Span_Fixed_Max.Value = value.Value; }
             }
 
 
@@ -359,7 +359,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Extended_Span_Min ?? (_Extended_Span_Min = CreateExtended_Span_Min<double>()); 
                 } 
-            set { _Extended_Span_Min.Value = value.Value; }
+            set { Extended_Span_Min.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Extended_Span_Max
@@ -368,7 +368,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Extended_Span_Max ?? (_Extended_Span_Max = CreateExtended_Span_Max<double>()); 
                 } 
-            set { _Extended_Span_Max.Value = value.Value; }
+            set { Extended_Span_Max.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Extended_Span_Fixed_Min_Non_Hart
             {
@@ -376,7 +376,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Extended_Span_Fixed_Min_Non_Hart ?? (_Extended_Span_Fixed_Min_Non_Hart = CreateExtended_Span_Fixed_Min_Non_Hart<double>()); 
                 } 
-            set { _Extended_Span_Fixed_Min_Non_Hart.Value = value.Value; }
+            set { Extended_Span_Fixed_Min_Non_Hart.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Extended_Span_Fixed_Min_Hart
             {
@@ -384,7 +384,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Extended_Span_Fixed_Min_Hart ?? (_Extended_Span_Fixed_Min_Hart = CreateExtended_Span_Fixed_Min_Hart<double>()); 
                 } 
-            set { _Extended_Span_Fixed_Min_Hart.Value = value.Value; }
+            set { Extended_Span_Fixed_Min_Hart.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Extended_Span_Fixed_Max
             {
@@ -392,7 +392,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Extended_Span_Fixed_Max ?? (_Extended_Span_Fixed_Max = CreateExtended_Span_Fixed_Max<double>()); 
                 } 
-            set { _Extended_Span_Fixed_Max.Value = value.Value; }
+            set { Extended_Span_Fixed_Max.Value = value.Value; }
             }
 
 
@@ -402,7 +402,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Alarm_Code_Select ?? (_Alarm_Code_Select = CreateAlarm_Code_Select<int>());
                 }
-            set { _Alarm_Code_Select.Value = value.Value; }
+            set { Alarm_Code_Select.Value = value.Value; }
             }
 
 
@@ -412,7 +412,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Alarm_Code_Custom ?? (_Alarm_Code_Custom = CreateAlarm_Code_Custom<double>()); 
                 } 
-            set { _Alarm_Code_Custom.Value = value.Value; }
+            set { Alarm_Code_Custom.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Alarm_Code_Low_Fixed_Hart
@@ -421,7 +421,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Alarm_Code_Low_Fixed_Hart ?? (_Alarm_Code_Low_Fixed_Hart = CreateAlarm_Code_Low_Fixed_Hart<double>()); 
                 } 
-            set { _Alarm_Code_Low_Fixed_Hart.Value = value.Value; }
+            set { Alarm_Code_Low_Fixed_Hart.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Alarm_Code_Low_Fixed_Non_Hart
             {
@@ -429,7 +429,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Alarm_Code_Low_Fixed_Non_Hart ?? (_Alarm_Code_Low_Fixed_Non_Hart = CreateAlarm_Code_Low_Fixed_Non_Hart<double>()); 
                 } 
-            set { _Alarm_Code_Low_Fixed_Non_Hart.Value = value.Value; }
+            set { Alarm_Code_Low_Fixed_Non_Hart.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Alarm_Code_High_Fixed
             {
@@ -437,7 +437,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Alarm_Code_High_Fixed ?? (_Alarm_Code_High_Fixed = CreateAlarm_Code_High_Fixed<double>()); 
                 } 
-            set { _Alarm_Code_High_Fixed.Value = value.Value; }
+            set { Alarm_Code_High_Fixed.Value = value.Value; }
             }
 
 
@@ -447,7 +447,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Error_Condition ?? (_Error_Condition = CreateError_Condition<int>());
                 }
-            set { _Error_Condition.Value = value.Value; }
+            set { Error_Condition.Value = value.Value; }
             }
 
 
@@ -457,7 +457,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Limitation_Threshold ?? (_Limitation_Threshold = CreateLimitation_Threshold<double>()); 
                 } 
-            set { _Limitation_Threshold.Value = value.Value; }
+            set { Limitation_Threshold.Value = value.Value; }
             }
 
         public HMI.Core.TypedArgument<double> Limitation_Hysteresis
@@ -466,7 +466,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Limitation_Hysteresis ?? (_Limitation_Hysteresis = CreateLimitation_Hysteresis<double>()); 
                 } 
-            set { _Limitation_Hysteresis.Value = value.Value; }
+            set { Limitation_Hysteresis.Value = value.Value; }
             }
 
 
@@ -476,7 +476,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Polarity ?? (_Polarity = CreatePolarity<int>());
                 }
-            set { _Polarity.Value = value.Value; }
+            set { Polarity.Value = value.Value; }
             }
 
 
@@ -486,7 +486,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Damping ?? (_Damping = CreateDamping<double>()); 
                 } 
-            set { _Damping.Value = value.Value; }
+            set { Damping.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> LFC_Threshold
             {
@@ -494,7 +494,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _LFC_Threshold ?? (_LFC_Threshold = CreateLFC_Threshold<double>()); 
                 } 
-            set { _LFC_Threshold.Value = value.Value; }
+            set { LFC_Threshold.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> LFC_Hysteresis
             {
@@ -502,7 +502,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _LFC_Hysteresis ?? (_LFC_Hysteresis = CreateLFC_Hysteresis<double>()); 
                 } 
-            set { _LFC_Hysteresis.Value = value.Value; }
+            set { LFC_Hysteresis.Value = value.Value; }
             }
 
 
@@ -512,7 +512,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Special_Function ?? (_Special_Function = CreateSpecial_Function<int>());
                 }
-            set { _Special_Function.Value = value.Value; }
+            set { Special_Function.Value = value.Value; }
             }
 
 
@@ -522,7 +522,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Trimming_Min ?? (_Trimming_Min = CreateTrimming_Min<double>()); 
                 } 
-            set { _Trimming_Min.Value = value.Value; }
+            set { Trimming_Min.Value = value.Value; }
             }
         public HMI.Core.TypedArgument<double> Trimming_Max
             {
@@ -530,7 +530,7 @@ namespace MFC400S.ER2_0_2
                 {
                 return _Trimming_Max ?? (_Trimming_Max = CreateTrimming_Max<double>()); 
                 } 
-            set { _Trimming_Max.Value = value.Value; }
+            set { Trimming_Max.Value = value.Value; }
             }
 
 
