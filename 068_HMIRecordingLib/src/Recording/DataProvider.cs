@@ -31,16 +31,15 @@ namespace HMI.RecordingLib.Recording
             result += "{";
             result += "\n";
             result += Header.ToJson();
-            result += ",";
-            result += "\n";
             foreach (var data in DataBlocks)
             {
+                result += ",";
+                result += "\n";
                 result += "\"DataBlock\" : ";
                 var json = BlockDeserializer.Deserialize(Header, data.SerializedData);
                 result += json;
-                result += ",";
-                result += "\n";
             }
+            result += "\n";
             result += "}";
 
             return result;
