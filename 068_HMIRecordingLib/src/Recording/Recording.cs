@@ -255,10 +255,14 @@ namespace HMI.RecordingLib.Recording
             result += "\n";
             result += "{";
             result += "\n";
+            var providerIndex = 0;
             foreach (var provider in DataProviders)
             {
                 result += provider.ToJson();
-                result += ",";
+                if (++providerIndex < DataProviders.Count)
+                {
+                    result += ",";
+                }
                 result += "\n";
             }
 
