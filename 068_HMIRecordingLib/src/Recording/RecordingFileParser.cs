@@ -54,6 +54,7 @@ namespace HMI.RecordingLib.Recording
 
                 var dataProviders = new Dictionary<int, DataProvider>();
                 var timestamp = DateTimeOffset.MinValue;
+                currentFilePosition = 0;
                 MoveFilePointer(reader, 0);
 
                 // With the header cached it is not parsed again; reading restarts at the data
@@ -64,6 +65,7 @@ namespace HMI.RecordingLib.Recording
 
                     // Reset the state and try to parse the data section again
                     dataSectionParsingState = Recording.ParsingState.NotStarted;
+                    currentFilePosition = dataSectionPosition;
                     MoveFilePointer(reader, dataSectionPosition);
                 }
 
