@@ -32,6 +32,8 @@ namespace HMI.Runtime.DeviceModel.Communication
 		private Task transactionTask;
 		private CancellationTokenSource tokenSource;
 
+		private Task publishTask = Task.FromResult(0);
+
 		private ITransaction transaction;
 
 		private bool running;
@@ -200,7 +202,7 @@ namespace HMI.Runtime.DeviceModel.Communication
 
 			// Publishing happens on the thread pool, so slow subscribers never hold up the
 			// transaction loop.
-			Task.Run(() =>
+			this.publishTask = this.publishTask.ContinueWith(_ =>
 			{
 				if (value)
 				{
@@ -212,7 +214,7 @@ namespace HMI.Runtime.DeviceModel.Communication
 					eventAggregator.GetEvent<CommunicationEndedEvent>()
 						.Publish(sourceId);
 				}
-			});
+			}, TaskScheduler.Default);
 		}
 
 		#endregion
