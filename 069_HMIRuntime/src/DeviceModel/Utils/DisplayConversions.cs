@@ -67,7 +67,7 @@ public static class DisplayConversions
         if (index > 0)
         {
             // Calculate the end index for the desired number of decimals excluding '0. '
-            int endIndex = index + decimals + 1;
+            int endIndex = decimals > 0 ? index + decimals + 1 : index;
             // Check if the number of decimals is how much is in the number.
             if (endIndex > strValue.Length)
                 return strValue;
