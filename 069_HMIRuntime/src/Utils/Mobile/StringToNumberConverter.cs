@@ -91,6 +91,10 @@ namespace HMI.Runtime.Utils.Mobile
             // -2.789 gives -2.78, since truncation moves toward zero instead of rounding.
             var powered = Math.Pow(10, precision);
             var truncated = Math.Truncate(powered * value);
+            // When the scaled product lands just short of a whole number, take that number if it
+            // maps back to the same value.
+            var next = value < 0 ? truncated - 1 : truncated + 1;
+            if (next / powered == value) truncated = next;
             var res = truncated / powered;
             return res;
         }        
