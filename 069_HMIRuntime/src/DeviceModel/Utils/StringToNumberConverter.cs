@@ -77,20 +77,26 @@ namespace HMI.Runtime.DeviceModel.Utils
         }
 
         /// <summary>
-        /// The precision argument is ignored, so the fraction is always dropped: "12.78" gives 12
-        /// and "-12.78" gives -12.
+        /// Keeps precision fractional digits, cutting toward zero: with precision 1 "12.78" gives
+        /// 12.7 and "-12.78" gives -12.7.
         /// </summary>
         public double StringToTruncateDoubleIgnoreCulture(string d, int precision)
         {
-            return Math.Truncate(Convert.ToDouble(d, CultureInfo.InvariantCulture));
+            return TruncateDouble(Convert.ToDouble(d, CultureInfo.InvariantCulture), precision);
         }
 
         /// <summary>
-        /// Truncates toward zero whatever the precision, so 3.99 gives 3.
+        /// Truncates toward zero to precision fractional digits, so 3.99 with precision 0 gives 3.
         /// </summary>
         public double TruncateDouble(double value, int precision)
         {
-            return Math.Truncate(value);
+            var powered = Math.Pow(10, precision);
+            var truncated = Math.Truncate(powered * value);
+            // When the scaled product lands just short of a whole number, take that number if it
+            // maps back to the same value.
+            var next = value < 0 ? truncated - 1 : truncated + 1;
+            if (next / powered == value) truncated = next;
+            return truncated / powered;
         }
 
         /// <summary>

@@ -84,14 +84,20 @@ namespace HMI.Runtime.Utils.Xamarin
         // Method for truncating a string that represents a double
         public double StringToTruncateDoubleIgnoreCulture(string d, int precision)
         {
-            // Math.Truncate cuts toward zero, so "-2.7" gives -2 and "2.7" gives 2; the precision
-            // argument is not read here.
-            return Math.Truncate(Convert.ToDouble(d, CultureInfo.InvariantCulture));
+            // Math.Truncate cuts toward zero, so with precision 0 "-2.7" gives -2 and "2.7" gives 2;
+            // the precision argument sets how many fractional digits are kept.
+            return TruncateDouble(Convert.ToDouble(d, CultureInfo.InvariantCulture), precision);
         }
         // Method for truncating a double
         public double TruncateDouble(Double value, int precision)
         {
-            return Math.Truncate(value);
+            double factor = Math.Pow(10, precision);
+            double truncated = Math.Truncate(value * factor);
+            // When the scaled product lands just short of a whole number, take that number if it
+            // maps back to the same value.
+            double next = value < 0 ? truncated - 1 : truncated + 1;
+            if (next / factor == value) truncated = next;
+            return truncated / factor;
         }
     }
 }
