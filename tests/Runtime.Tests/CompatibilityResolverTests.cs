@@ -22,6 +22,8 @@ namespace Runtime.Tests
             "</SupportedInterfaceTypes><SupportedDevices><Device type='entrylevelradar'><DeviceDataEntries>" +
             "<DeviceDataEntry ER='2.0.0'><DeviceContractsPath>C.ER200</DeviceContractsPath><DeviceModel>m200</DeviceModel></DeviceDataEntry>" +
             "<DeviceDataEntry ER='2.1.0'><DeviceContractsPath>C.ER210</DeviceContractsPath><DeviceModel>m210</DeviceModel></DeviceDataEntry>" +
+            "<DeviceDataEntry ER='2.4'><DeviceContractsPath>C.ER24</DeviceContractsPath><DeviceModel>m24</DeviceModel></DeviceDataEntry>" +
+            "<DeviceDataEntry ER='2.4.0'><DeviceContractsPath>C.ER240</DeviceContractsPath><DeviceModel>m240</DeviceModel></DeviceDataEntry>" +
             "<DeviceDataEntry ER='2.2.0'><DeviceContractsPath>C.ER220</DeviceContractsPath><DeviceModel>m220</DeviceModel></DeviceDataEntry>" +
             "</DeviceDataEntries></Device></SupportedDevices></CompatibleDevices>";
 
@@ -70,10 +72,12 @@ namespace Runtime.Tests
         private static CompatibilityResolver Resolver(Provider provider) =>
             new CompatibilityResolver(provider, new DefaultLoggerFactory().CreateLogger());
 
-        // Listed interface and ER: the first entry whose ER prefixes the revision; a version not
-        // listed: OfficialyNotSupported with the last entry's paths; unlisted interface: Incompatible.
+        // Listed interface and ER: the first entry whose ER has the revision's three parts (not
+        // "2.4", a text prefix of "2.4.0"); a version not listed: OfficialyNotSupported with the
+        // last entry's paths; unlisted interface: Incompatible.
         [Theory]
         [InlineData(1u, 3, 1, CompatibilityError.None, "C.ER210", "m210")]
+        [InlineData(1u, 3, 4, CompatibilityError.None, "C.ER240", "m240")]
         [InlineData(1u, 4, 1, CompatibilityError.OfficialyNotSupported, "C.ER220", "m220")]
         [InlineData(1u, 3, 3, CompatibilityError.OfficialyNotSupported, "C.ER220", "m220")]
         [InlineData(2u, 3, 1, CompatibilityError.Incompatible, null, null)]

@@ -111,11 +111,10 @@ namespace HMI.Runtime.Mobile.Services.Compatibility
                 IsVersionSupported(deviceElectronicRevision, allDeviceDataEntries?.Select(entry => entry.ER)))
                 compatibilityError = CompatibilityError.None;
 
-            // On a match, takes the first entry whose ER is a string prefix of the revision, so
-            // the order of entries decides the result. For example, ER "1.2" would match revision
-            // "1.2.3" before a later ER "1.2.3" is reached. Otherwise it falls back to the last
-            // entry, and all paths are null if the device has no entries.
-            var deviceDataEntry = compatibilityError == CompatibilityError.None ? allDeviceDataEntries?.FirstOrDefault(entry => deviceElectronicRevision.StartsWith(entry.ER)) : allDeviceDataEntries?.LastOrDefault();
+            // On a match, takes the first entry whose ER has the same first three version parts
+            // as the revision, as compared by IsVersionSupported. Otherwise it falls back to the
+            // last entry, and all paths are null if the device has no entries.
+            var deviceDataEntry = compatibilityError == CompatibilityError.None ? allDeviceDataEntries?.FirstOrDefault(entry => IsVersionSupported(deviceElectronicRevision, new[] { entry.ER })) : allDeviceDataEntries?.LastOrDefault();
 
             deviceModelPath = deviceDataEntry?.DeviceModel;
             deviceBackupPath = deviceDataEntry?.DeviceBackup;
