@@ -52,7 +52,7 @@ namespace ImportExport.Service.Exporters
 
         public IEnumerable<string> GetSupportedFileExtensions() { return DeviceRecordingExporter.SupportedExtensions; }
 
-        public string GetDefaultFileExtension() { return DeviceRecordingExporter.FormatName; }
+        public string GetDefaultFileExtension() { return DeviceRecordingExporter.SupportedExtensions.First(); }
 
         /// <inheritdoc />
         public async Task<string> GetDefaultFileName()
@@ -64,7 +64,7 @@ namespace ImportExport.Service.Exporters
                 string serial = await identifier.Service.GetSerialNumber();
 
                 // The name is the trimmed serial number, a resource separator, the current local
-                // time in a resource format, then the format name as extension.
+                // time in a resource format, then the default file extension.
                 return serial.Trim() + ResourceStrings.GetString(22514) +
                     DateTime.Now.ToString(ResourceStrings.GetString(22512)) +
                     GetDefaultFileExtension();
