@@ -37,6 +37,7 @@ namespace ImportExport.UI.Mobile.ViewModels
         private AsyncRelayCommand pickImportFileCommand;
         private ICommand toggleGroupedDataBlockCommand;
         private ICommand editGroupedDataBlockCommand;
+        private readonly Dictionary<GroupedDataBlocksViewModel, SummarizedDataBlock> addedDataBlocks = new Dictionary<GroupedDataBlocksViewModel, SummarizedDataBlock>();
 
         /// <summary>
         /// The services other than the import/export service are resolved from the plugin's
@@ -152,13 +153,23 @@ namespace ImportExport.UI.Mobile.ViewModels
         {
             if (groupedDataBlock.IsActive)
             {
-                WizardState.ImportDataBlocks.Add(groupedDataBlock.GetSelection());
+                var selection = groupedDataBlock.GetSelection();
+                WizardState.ImportDataBlocks.Add(selection);
+                addedDataBlocks[groupedDataBlock] = selection;
             }
             else
             {
-                // Remove takes the block that is selected now, so if the selection changed after
-                // activation, a different block may be removed than was added.
-                WizardState.ImportDataBlocks.Remove(groupedDataBlock.GetSelection());
+                // The block that was added on activation is removed, even if the selection changed
+                // since then.
+                if (addedDataBlocks.TryGetValue(groupedDataBlock, out var added))
+                {
+                    WizardState.ImportDataBlocks.Remove(added);
+                    addedDataBlocks.Remove(groupedDataBlock);
+                }
+                else
+                {
+                    WizardState.ImportDataBlocks.Remove(groupedDataBlock.GetSelection());
+                }
             }
 
             // Navigation depends on at least one optional group being active; mandatory blocks are
@@ -207,6 +218,7 @@ namespace ImportExport.UI.Mobile.ViewModels
                     WizardState.ImportDataBlocks = WizardState.SummarizedRecordingFile.SummarizedDataBlocks
                         .Where(db => importFactory.IsMandatoryBlock(db.BlockType))
                         .ToList();
+                    addedDataBlocks.Clear();
                     FileName = Path.GetFileName(filePath);
                     // Each group holds all blocks of one type. For example, three blocks of type A
                     // and one of type B give two groups, if both types are optional.
