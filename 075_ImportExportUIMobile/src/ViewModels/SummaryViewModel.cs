@@ -165,6 +165,7 @@ namespace ImportExport.UI.Mobile.ViewModels
             }
             catch (Exception)
             {
+                await notificationService.ShowNotificationAsync(Texts.OperationFailed.Value, NotificationLevel.Error, 3000);
             }
         }
 
