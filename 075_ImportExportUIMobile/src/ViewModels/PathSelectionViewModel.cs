@@ -205,14 +205,16 @@ namespace ImportExport.UI.Mobile.ViewModels
             try
             {
                 var importFactory = service.CreateImporterFactory();
-                WizardState.Importer = importFactory.CreateImporter(filePath);
-                var result = await WizardState.Importer.RetrieveRecordingFileSummary();
+                var importer = importFactory.CreateImporter(filePath);
+                var result = await importer.RetrieveRecordingFileSummary();
 
-                // On failure, the earlier file name and groups are left as they were.
+                // On failure, the earlier importer, file name and groups are left as they were.
                 if (result.IsSuccess)
                 {
+                    var identificationSummary = await importer.RetrieveIdentificationSummary();
+                    WizardState.Importer = importer;
                     WizardState.SummarizedRecordingFile = result.ExtendedStatus;
-                    WizardState.IdentificationSummary = await WizardState.Importer.RetrieveIdentificationSummary();
+                    WizardState.IdentificationSummary = identificationSummary;
                     // This replaces any earlier selection, so blocks toggled for a previously
                     // picked file are dropped.
                     WizardState.ImportDataBlocks = WizardState.SummarizedRecordingFile.SummarizedDataBlocks
@@ -227,6 +229,8 @@ namespace ImportExport.UI.Mobile.ViewModels
                         .Where(db => importFactory.IsOptionalBlock(db.Key))
                         .Select(dbs => new GroupedDataBlocksViewModel(dbs))
                         .ToList();
+                    PageContract.HasBlocksSelected = false;
+                    OnPageDataChanged();
                 }
                 else
                 {

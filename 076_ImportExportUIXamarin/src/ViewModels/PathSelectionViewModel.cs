@@ -181,8 +181,10 @@ namespace ImportExport.UI.Xamarin.ViewModels
             try
             {
                 IImporterFactory importerFactory = service.CreateImporterFactory();
-                WizardState.Importer = importerFactory.CreateImporter(filePath);
-                WizardState.RecordingSummary = await WizardState.Importer.RetrieveSummary();
+                var importer = importerFactory.CreateImporter(filePath);
+                var summary = await importer.RetrieveSummary();
+                WizardState.Importer = importer;
+                WizardState.RecordingSummary = summary;
                 // The selection is reset because the block indexes from a previous file do not
                 // apply to the new one.
                 WizardState.ImportDataBlocks = new List<SummarizedDataBlock>();
@@ -199,6 +201,7 @@ namespace ImportExport.UI.Xamarin.ViewModels
                 // keeps the earlier file on screen.
                 FilePath = filePath;
                 Items = items;
+                PageContract.HasBlocksSelected = false;
                 PageContract.ValidateData();
                 WizardState.RaiseNavigationChanged();
             }
