@@ -118,6 +118,8 @@ namespace LorroVex.LowLevel
 
         private bool channelEstablished;
 
+        private volatile bool stopWaiting;
+
         private System.Timers.Timer keepAliveTimer;
 
         private CharacteristicSession characteristicSession;
@@ -212,6 +214,7 @@ namespace LorroVex.LowLevel
             this.selectCipherMethodHandler = selectCipherMethodEventHandler;
             this.secureChannel = null;
             this.channelEstablished = false;
+            this.stopWaiting = false;
 
             try
             {
@@ -244,12 +247,12 @@ namespace LorroVex.LowLevel
                 // write type set below. A missing write characteristic was replaced by the read
                 // one above, so both roles depend on these properties.
                 if ((gatt_r.Properties & CharacteristicPropertyType.Notify) != CharacteristicPropertyType.Notify
-                    || (gatt_r.Properties & CharacteristicPropertyType.WriteWithoutResponse) != CharacteristicPropertyType.WriteWithoutResponse)
+                    || (gatt_w.Properties & CharacteristicPropertyType.WriteWithoutResponse) != CharacteristicPropertyType.WriteWithoutResponse)
                 {
                     throw new System.Exception("The selected characteristic does not contain all properties necessary to read and write data");
                 }
 
-                gatt_r.WriteType = CharacteristicWriteType.WithoutResponse;
+                gatt_w.WriteType = CharacteristicWriteType.WithoutResponse;
                 this.characteristicSession.CharacteristicValueUpdated += new EventHandler<CharacteristicUpdatedEventArgs>(this.OnCharacteristicValueUpdated);
 
                 try
@@ -268,10 +271,11 @@ namespace LorroVex.LowLevel
 
                 // The handshake starts from the first notification, handled in
                 // HandleCharacteristicValue, so this waits on the flag that handler sets. The wait
-                // is capped at 11 seconds; on timeout the polling task keeps running until the
-                // flag is set, and the outcome is judged only by whether secureChannel exists.
+                // is capped at 11 seconds; on timeout the polling task is told to stop, and the
+                // outcome is judged only by whether secureChannel exists.
                 var result = Task.Run(() => this.WaitForSecureChannel());
                 await Task.WhenAny(result, Task.Delay(11000));
+                this.stopWaiting = true;
 
                 // secureChannel stays null both when no first message arrived in time and when
                 // NegotiateCipher returned null.
@@ -550,22 +554,27 @@ namespace LorroVex.LowLevel
                         Task<bool> writeTask = this.characteristicSession.SendAsync(fragment);
 
                         // Each fragment gets 5 seconds. A timed-out or failed fragment is logged
-                        // and skipped, and later fragments are still sent.
+                        // and ends the message as failed.
                         if (Task.WhenAny(writeTask, Task.Delay(5000)).Result != writeTask)
                         {
                             LogInfo(LorroVexMessageSource.Ble, string.Format(ResourceStrings.GetLocalizedString(26020), length));
-                            continue;
+                            result = LorroVexDriverResult.Error;
+                            break;
                         }
 
                         if (writeTask.Status != TaskStatus.RanToCompletion)
                         {
                             LogError(LorroVexMessageSource.Ble, ResourceStrings.GetLocalizedString(26102), writeTask.Exception);
-                            continue;
+                            result = LorroVexDriverResult.Error;
+                            break;
                         }
 
-                        // The result reflects only the last fragment that completed, so earlier
-                        // failures can be masked by a later success.
+                        // The result succeeds only when every fragment has been written.
                         result = writeTask.Result ? LorroVexDriverResult.Success : LorroVexDriverResult.Error;
+                        if (result != LorroVexDriverResult.Success)
+                        {
+                            break;
+                        }
                     }
 
                     // Only real traffic restarts the keep-alive timer. Keep-alives are sent with
@@ -745,10 +754,8 @@ namespace LorroVex.LowLevel
         // Signal a connection lost event outside of the normal protocol operations (client went out of range, etc.)
         private void OnDeviceConnectionLost(object sender, DeviceErrorEventArgs e)
         {
-            // The flag is set before the device filter, so a connection-lost event for any device
-            // on the adapter makes Disconnect return early.
-            this.connectionLost = true;
-
+            // The flag is set only for this device, so a connection-lost event for this device
+            // makes Disconnect return early.
             if (this.ConnectionState == DeviceConnectionState.Disconnected)
             {
                 return;
@@ -760,6 +767,8 @@ namespace LorroVex.LowLevel
             {
                 return;
             }
+
+            this.connectionLost = true;
 
             // An explicit Disconnect is in progress, so that path owns teardown.
             if (this.ConnectionState == DeviceConnectionState.Disconnecting)
@@ -914,9 +923,9 @@ namespace LorroVex.LowLevel
 
         private void WaitForSecureChannel()
         {
-            // This polls every 10 ms and has no exit of its own. Connect bounds the wait with an
-            // 11-second delay.
-            while (!this.channelEstablished)
+            // This polls every 10 ms until the channel is established or Connect stops waiting
+            // after its 11-second delay.
+            while (!this.channelEstablished && !this.stopWaiting)
             {
                 Thread.Sleep(10);
             }
