@@ -138,8 +138,9 @@ namespace GdcLib
 				case RequestBroadcastType.BroadcastTypeColdstartIsRunning:
 				case RequestBroadcastType.BroadcastTypeDelayedResponse:
 					// These subtypes are accepted without error but leave ControlWord and
-					// ControlByte at zero and BroadcastSubtype at None; only the kind is set.
-					return;
+					// ControlByte at zero; the kind and BroadcastSubtype are set.
+					BroadcastSubtype = broadcastType;
+					break;
 				default:
 					throw new ArgumentOutOfRangeException(ResourceStrings.GetLocalizedString(20273), broadcastType, null);
 			}
