@@ -451,16 +451,18 @@ namespace GdcLib
 			// Get the response size
 			var size = array[0];
 
-			// These offsets and widths do not match the layout written by ToByteArray, so the two
-			// methods do not round-trip a response.
-			var objectNumber = System.BitConverter.ToInt32(array, 1);
+			// These offsets and widths follow the layout written by ToByteArray. The error number
+			// at offset 1 is not carried over.
 			var errorWord = System.BitConverter.ToInt32(array, 5);
 			var delay = System.BitConverter.ToUInt16(array, 9);
-			var subNumber = System.BitConverter.ToUInt16(array, 11);
-			var controlByte = array[13];
-			// Byte 14 is read as the result type. The constructor is called with named arguments,
-			// so their order here does not matter.
-			var resultType = array[14];
+			var objectNumber = System.BitConverter.ToUInt16(array, 11);
+			var subNumber = array[13];
+			var controlByte = array[14];
+			// The result type is not stored, so it is derived from the control byte. The
+			// constructor is called with named arguments, so their order here does not matter.
+			var resultType = (controlByte == (byte)StdGdcResponseControlByte.FinalStateOk) ? GdcResultType.Success
+				: (controlByte == (byte)StdGdcResponseControlByte.PendingOperationDelayedResponseNotification) ? GdcResultType.Delayed
+				: GdcResultType.Failure;
 
 			// Determine if there are additional data bytes to copy
 			byte[] data = new byte[0];
@@ -482,8 +484,8 @@ namespace GdcLib
 				dataCount: ((data != null) ? data.Length : 0),
 				data: data)
 			{
-				// Setting GdcError here replaces the result type read from byte 14 with Success or
-				// Failure, unless the error word equals the default None.
+				// Setting GdcError here replaces the result type derived from the control byte with
+				// Success or Failure, unless the error word equals the default None.
 				GdcError = (GdcErrorType)errorWord
 			};
 
