@@ -752,7 +752,7 @@ namespace LorroVex.Application
 
         /// <summary>
         /// When the send result is LorroVexError.SendingRequest, the session is removed from the
-        /// in-flight list and one more entry is dequeued from the device queue. Any other result is
+        /// in-flight list and, if it is at the head of the device queue, from there too. Any other result is
         /// returned unchanged and the session is kept.
         /// </summary>
         private LorroVexError CompleteTransaction(DeviceConnection device, BleSession currentTransaction)
@@ -766,10 +766,11 @@ namespace LorroVex.Application
             LogDebug(string.Format(ResourceStrings.GetLocalizedString(30373), device.SerialNumber, currentTransaction.Request.Id, result));
             device.Transactions.Remove(currentTransaction);
             requestQueues.TryGetValue(device.BleDevice.Id.ToString(), out var queue);
-            // This discards whatever entry is at the head of the queue, not necessarily
-            // currentTransaction. queue is used without a null check, so the device must already
-            // have a queue entry.
-            queue.TryDequeue(out currentTransaction);
+            // The head of the queue is removed only when it is currentTransaction itself.
+            if (queue != null && queue.TryPeek(out var head) && ReferenceEquals(head, currentTransaction))
+            {
+                queue.TryDequeue(out currentTransaction);
+            }
             return result;
         }
 
