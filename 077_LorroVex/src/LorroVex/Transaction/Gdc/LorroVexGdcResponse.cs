@@ -169,7 +169,7 @@ namespace LorroVex.Transaction.Gdc
         /// <param name="data">The payload data that will be contained in the response. If responding to a request, this is the application data that is being transmitted to the other device</param>
         public LorroVexGdcResponse(ushort objectNumber, byte objectSubNumber, byte[] data) : base(objectNumber, objectSubNumber, data, GdcResultType.Success)
         {
-
+            _isComplete = true;
         }
 
         /// <summary>
