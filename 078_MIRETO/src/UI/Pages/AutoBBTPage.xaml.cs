@@ -5,10 +5,11 @@ namespace MIRETO.UI.Pages
     public partial class AutoBBTPage : NavigationPage
     {
         /// <summary>
-        /// Empty on purpose; its XAML only supplies an AutomationId for automated tests.
+        /// Only loads its XAML, which supplies an AutomationId for automated tests.
         /// </summary>
         public AutoBBTPage()
         {
+            InitializeComponent();
         }
     }
 }
