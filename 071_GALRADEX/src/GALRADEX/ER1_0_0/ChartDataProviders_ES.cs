@@ -30,7 +30,7 @@ namespace GALRADEX.ER1_0_0
             // The wrapper is cached after first read. Assigning through the setter replaces only
             // its Value.
             get => this._SpectrumServiceProviderId ?? (this._SpectrumServiceProviderId = CreateSpectrumServiceProviderId<string>());
-            set => this._SpectrumServiceProviderId.Value = value.Value;
+            set => this.SpectrumServiceProviderId.Value = value.Value;
         }
         #endregion
         public int StructureLength => 1;
