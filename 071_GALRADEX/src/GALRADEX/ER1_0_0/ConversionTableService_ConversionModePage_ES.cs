@@ -27,10 +27,10 @@ namespace GALRADEX.ER1_0_0
 			return new ConversionTableModeType_FormatInfo_ItemTypedArgument<T>(Arguments[Offset], TextResourceManager, (a, v) => enumContainer.All.FirstOrDefault(e => EnumFieldConverter<T>.Equality(v, e.Value)), (a, e) => EnumFieldConverter<T>.ConvertFrom(e.Value), enumContainer.All);
 		}
 		/// <summary>
-		/// The setter writes into the cached argument, so reading the property first is required;
-		/// setting before any read dereferences null.
+		/// The setter writes into the cached argument, creating it first when no read has happened
+		/// yet.
 		/// </summary>
-		public ConversionTableModeType_FormatInfo_ItemTypedArgument<int> ConversionTableModeType { get => _ConversionTableModeType ?? (_ConversionTableModeType = CreateConversionTableModeType<int>()); set => _ConversionTableModeType.Value = value.Value; }
+		public ConversionTableModeType_FormatInfo_ItemTypedArgument<int> ConversionTableModeType { get => _ConversionTableModeType ?? (_ConversionTableModeType = CreateConversionTableModeType<int>()); set => ConversionTableModeType.Value = value.Value; }
 		/// <summary>
 		/// Slot Offset + 1 holds the description and Offset + 2 the title; both are registered once
 		/// and cached.
