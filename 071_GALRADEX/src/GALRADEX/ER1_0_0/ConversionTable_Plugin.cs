@@ -20,10 +20,10 @@ namespace GALRADEX.ER1_0_0
         private HMI.Core.TypedArgument<T> CreateAccessRole_Service_Fixed<T>() { return new HMI.Core.TypedArgument<T>(Arguments[Offset + 1], TextResourceManager); }
         public HMI.Core.TypedArgument<int> _AccessRole_Service_Fixed;
         /// <summary>
-        /// The setter copies into the cached argument and throws if the getter has not been read
-        /// first, since the backing field is still null then.
+        /// The setter copies into the cached argument, creating it first if the getter has not
+        /// been read yet.
         /// </summary>
-        public HMI.Core.TypedArgument<int> AccessRole_Service_Fixed { get { return _AccessRole_Service_Fixed ?? (_AccessRole_Service_Fixed = CreateAccessRole_Service_Fixed<int>()); } set { _AccessRole_Service_Fixed.Value = value.Value; } }
+        public HMI.Core.TypedArgument<int> AccessRole_Service_Fixed { get { return _AccessRole_Service_Fixed ?? (_AccessRole_Service_Fixed = CreateAccessRole_Service_Fixed<int>()); } set { AccessRole_Service_Fixed.Value = value.Value; } }
         /// <summary>
         /// Must match the number of slots read from Arguments (Offset and Offset + 1), so that a
         /// contract placed after this one starts at Offset + 2.
