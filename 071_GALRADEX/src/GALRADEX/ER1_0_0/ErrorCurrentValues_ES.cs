@@ -32,9 +32,8 @@ namespace GALRADEX.ER1_0_0
 			get { return _ErrorCurrent3_6 ?? (_ErrorCurrent3_6 = CreateErrorCurrent3_6<double>()); }
 			set 
 			{
-					// Assigning before the getter has created the wrapper dereferences a null
-					// field and throws.
-					_ErrorCurrent3_6.Value = value.Value;
+					// Going through the getter creates the wrapper before the value is assigned.
+					ErrorCurrent3_6.Value = value.Value;
 			}
 		}
 
@@ -47,7 +46,7 @@ namespace GALRADEX.ER1_0_0
 			get { return _ErrorCurrent22 ?? (_ErrorCurrent22 = CreateErrorCurrent22<double>()); }
 			set 
 			{
-					_ErrorCurrent22.Value = value.Value;
+					ErrorCurrent22.Value = value.Value;
 			}
 		}
 
@@ -62,7 +61,7 @@ namespace GALRADEX.ER1_0_0
 			get { return _ErrorCurrentHold ?? (_ErrorCurrentHold = CreateErrorCurrentHold<string>()); }
 			set 
 			{
-					_ErrorCurrentHold.Value = value.Value;
+					ErrorCurrentHold.Value = value.Value;
 			}
 		}
 
