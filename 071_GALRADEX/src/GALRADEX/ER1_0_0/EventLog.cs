@@ -69,7 +69,7 @@ namespace GALRADEX.ER1_0_0
         /// Null until the context constructor has run. The offset-based constructor leaves
         /// translations unset.
         /// </summary>
-        public ITextResource MissingStartTimeDisplayText { get { return translations.EventLog_MissingStartTime; } }
+        public ITextResource MissingStartTimeDisplayText { get { return translations == null ? null : translations.EventLog_MissingStartTime; } }
 
         private HMIContractsTexts translations;
         /// <summary>
