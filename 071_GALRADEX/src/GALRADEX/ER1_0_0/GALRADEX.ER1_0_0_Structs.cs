@@ -88,11 +88,11 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                // The setter copies only the Value into the argument this instance already holds
-                // and keeps that argument object. The cached Par_51064 array and any earlier
-                // reference from ClassArguments therefore keep pointing at the object being
-                // written.
-                this._Par_51064_0.Value = value.Value;
+                // The setter copies only the Value into the argument this instance holds, creating
+                // it through the getter if needed, and keeps that argument object. The cached
+                // Par_51064 array and any earlier reference from ClassArguments therefore keep
+                // pointing at the object being written.
+                this.Par_51064_0.Value = value.Value;
             }
         }
         
@@ -114,7 +114,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_1.Value = value.Value;
+                this.Par_51064_1.Value = value.Value;
             }
         }
         
@@ -132,7 +132,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_2.Value = value.Value;
+                this.Par_51064_2.Value = value.Value;
             }
         }
         
@@ -150,7 +150,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_3.Value = value.Value;
+                this.Par_51064_3.Value = value.Value;
             }
         }
         
@@ -168,7 +168,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_4.Value = value.Value;
+                this.Par_51064_4.Value = value.Value;
             }
         }
         
@@ -186,7 +186,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_5.Value = value.Value;
+                this.Par_51064_5.Value = value.Value;
             }
         }
         
@@ -204,7 +204,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_6.Value = value.Value;
+                this.Par_51064_6.Value = value.Value;
             }
         }
         
@@ -222,7 +222,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_7.Value = value.Value;
+                this.Par_51064_7.Value = value.Value;
             }
         }
         
@@ -240,7 +240,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_8.Value = value.Value;
+                this.Par_51064_8.Value = value.Value;
             }
         }
         
@@ -258,7 +258,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_9.Value = value.Value;
+                this.Par_51064_9.Value = value.Value;
             }
         }
         
@@ -276,7 +276,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_10.Value = value.Value;
+                this.Par_51064_10.Value = value.Value;
             }
         }
         
@@ -294,7 +294,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_11.Value = value.Value;
+                this.Par_51064_11.Value = value.Value;
             }
         }
         
@@ -312,7 +312,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_12.Value = value.Value;
+                this.Par_51064_12.Value = value.Value;
             }
         }
         
@@ -330,7 +330,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_13.Value = value.Value;
+                this.Par_51064_13.Value = value.Value;
             }
         }
         
@@ -348,7 +348,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_14.Value = value.Value;
+                this.Par_51064_14.Value = value.Value;
             }
         }
         
@@ -366,7 +366,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_15.Value = value.Value;
+                this.Par_51064_15.Value = value.Value;
             }
         }
         
@@ -384,7 +384,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_16.Value = value.Value;
+                this.Par_51064_16.Value = value.Value;
             }
         }
         
@@ -402,7 +402,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_17.Value = value.Value;
+                this.Par_51064_17.Value = value.Value;
             }
         }
         
@@ -420,7 +420,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_18.Value = value.Value;
+                this.Par_51064_18.Value = value.Value;
             }
         }
         
@@ -438,7 +438,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_19.Value = value.Value;
+                this.Par_51064_19.Value = value.Value;
             }
         }
         
@@ -456,7 +456,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_20.Value = value.Value;
+                this.Par_51064_20.Value = value.Value;
             }
         }
         
@@ -474,7 +474,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_21.Value = value.Value;
+                this.Par_51064_21.Value = value.Value;
             }
         }
         
@@ -492,7 +492,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_22.Value = value.Value;
+                this.Par_51064_22.Value = value.Value;
             }
         }
         
@@ -510,7 +510,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_23.Value = value.Value;
+                this.Par_51064_23.Value = value.Value;
             }
         }
         
@@ -528,7 +528,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_24.Value = value.Value;
+                this.Par_51064_24.Value = value.Value;
             }
         }
         
@@ -546,7 +546,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_25.Value = value.Value;
+                this.Par_51064_25.Value = value.Value;
             }
         }
         
@@ -564,7 +564,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_26.Value = value.Value;
+                this.Par_51064_26.Value = value.Value;
             }
         }
         
@@ -582,7 +582,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_27.Value = value.Value;
+                this.Par_51064_27.Value = value.Value;
             }
         }
         
@@ -600,7 +600,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_28.Value = value.Value;
+                this.Par_51064_28.Value = value.Value;
             }
         }
         
@@ -618,7 +618,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_29.Value = value.Value;
+                this.Par_51064_29.Value = value.Value;
             }
         }
         
@@ -636,7 +636,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_30.Value = value.Value;
+                this.Par_51064_30.Value = value.Value;
             }
         }
         
@@ -661,7 +661,7 @@ namespace GALRADEX.ER1_0_0 {
             }
             set
             {
-                this._Par_51064_31.Value = value.Value;
+                this.Par_51064_31.Value = value.Value;
             }
         }
         
