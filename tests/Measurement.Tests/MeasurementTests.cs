@@ -119,6 +119,18 @@ public class MeasurementTests : Phone, IDisposable
             new object[] { 192, 64, 128, 32768 | 192, 0, null }.Select(v => statuses.GetQualityStatus(v).Id));
     }
 
+    // The conversion readings take their names from the label the radar selects for each (volume,
+    // flow, level), not the first label of its list; the labels in English.
+    [Fact]
+    public void ConversionValues_NamedByTheirSelectedLabel()
+    {
+        Resolve<HMI.Runtime.DeviceModel.Services.IRuntimeSettings>().CurrentCulture = new System.Globalization.CultureInfo("en");
+        Open("Measurement values");
+        var contract = (MeasurementValuesService.Contract.IMeasurementValuesServiceContract)Get(Service<IMeasurementValuesService>(), "Contract");
+        Assert.Equal(new[] { "Volume", "Flow", "Conversion level", "Ullage volume", "Ullage conversion level" },
+            contract.MeasurementContracts.Where(m => m.LabelSource != null).Select(m => m.GetLabel().Value));
+    }
+
     // The spectrum plug-in: the corrected, empty and raw curves, the corrected one shown; the echo
     // peaks at 5 m; the raw curve switched on and the corrected one off from their cards.
     [Fact]

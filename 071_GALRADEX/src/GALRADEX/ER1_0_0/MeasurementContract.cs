@@ -99,9 +99,9 @@ namespace GALRADEX.ER1_0_0
         }
 
         /// <summary>
-        /// Takes the name of the first non-null label choice and falls back to Value's label when
-        /// there is no source, no choices or only null entries.
+        /// Takes the name of the label choice matching the source's selected value and falls back to
+        /// Value's label when there is no source, no choices or no matching entry.
         /// </summary>
-        public ITextResource GetLabel() => LabelSource?.AllValues?.FirstOrDefault(l => l != null)?.Name ?? Value.Label;
+        public ITextResource GetLabel() => LabelSource?.AllValues?.FirstOrDefault(l => l != null && l.Value == LabelSource.Value)?.Name ?? Value.Label;
     }
 }
