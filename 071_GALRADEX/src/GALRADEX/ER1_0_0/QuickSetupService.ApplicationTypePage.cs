@@ -81,9 +81,9 @@ namespace GALRADEX.ER1_0_0
 			}
 			set
 			{
-				// Assigning writes through to the existing wrapper; if the getter has not run yet,
-				// the backing field is null and this throws.
-				_Par_35004_QuicksetupApplicationType.Value = value.Value;
+				// Assigning writes through to the wrapper, creating it first if the getter has not
+				// run yet.
+				Par_35004_QuicksetupApplicationType.Value = value.Value;
 			}
 		}
 
