@@ -45,7 +45,7 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Element AdjustmentPage_Picture_Solid_Heap
         /// </summary>
-        public HMI.Core.TypedArgument<string> AdjustmentPage_Picture_Solid_Heap { get => _AdjustmentPage_Picture_Solid_Heap ?? (_AdjustmentPage_Picture_Solid_Heap = CreateAdjustmentPage_Picture_Solid_Heap<string>()); set => _AdjustmentPage_Picture_Solid_Heap.Value = value.Value; }
+        public HMI.Core.TypedArgument<string> AdjustmentPage_Picture_Solid_Heap { get => _AdjustmentPage_Picture_Solid_Heap ?? (_AdjustmentPage_Picture_Solid_Heap = CreateAdjustmentPage_Picture_Solid_Heap<string>()); set => AdjustmentPage_Picture_Solid_Heap.Value = value.Value; }
 
         /// <summary>
         /// Element AdjustmentPage_Picture_Legend
@@ -73,7 +73,7 @@ namespace GALRADEX.ER1_0_0
         /// <summary>
         /// Element AdjustmentPage_Picture_Legend
         /// </summary>
-        public AdjustmentPage_Picture_Legend_FormatInfo_ItemTypedArgument<int> AdjustmentPage_Picture_Legend { get => _AdjustmentPage_Picture_Legend ?? (_AdjustmentPage_Picture_Legend = CreateAdjustmentPage_Picture_Legend<int>()); set => _AdjustmentPage_Picture_Legend.Value = value.Value; }
+        public AdjustmentPage_Picture_Legend_FormatInfo_ItemTypedArgument<int> AdjustmentPage_Picture_Legend { get => _AdjustmentPage_Picture_Legend ?? (_AdjustmentPage_Picture_Legend = CreateAdjustmentPage_Picture_Legend<int>()); set => AdjustmentPage_Picture_Legend.Value = value.Value; }
 
         #endregion Runtime argument access
 
