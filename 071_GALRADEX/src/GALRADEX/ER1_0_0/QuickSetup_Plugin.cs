@@ -45,9 +45,8 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                // Copies the value into the cached argument, which is still null until the getter
-                // has run.
-                _AccessRole_Operator_Fixed.Value = value.Value;
+                // Copies the value into the cached argument, creating it through the getter if needed.
+                AccessRole_Operator_Fixed.Value = value.Value;
             }
         }
         /// <summary>
