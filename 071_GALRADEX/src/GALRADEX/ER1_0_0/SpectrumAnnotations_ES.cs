@@ -251,11 +251,10 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                // The setter copies only the inner Value into the instance that is already cached;
-                // it never replaces the cached argument. It does not create that instance, so the
-                // getter must have run once before any assignment, or the cached field is still
-                // null.
-                _Par_50000_TankHeight_mm_Clone_0.Value = value.Value;
+                // The setter copies only the inner Value into the cached instance; it never
+                // replaces the cached argument. It reads through the getter, so the instance is
+                // created on the first assignment if no read came before it.
+                Par_50000_TankHeight_mm_Clone_0.Value = value.Value;
             }
         }
 
@@ -272,7 +271,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                _Par_50035_DeadBand_mm_Clone_0.Value = value.Value;
+                Par_50035_DeadBand_mm_Clone_0.Value = value.Value;
             }
         }
 
@@ -289,7 +288,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                _Par_50002_BlockingDistance_mm_Clone_0.Value = value.Value;
+                Par_50002_BlockingDistance_mm_Clone_0.Value = value.Value;
             }
         }
 
@@ -306,7 +305,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                _Par_50213_TBM_LimitUp_mm_Clone_0.Value = value.Value;
+                Par_50213_TBM_LimitUp_mm_Clone_0.Value = value.Value;
             }
         }
 
@@ -323,7 +322,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                _Par_50215_TBM_LimitLow_mm_Clone_0.Value = value.Value;
+                Par_50215_TBM_LimitLow_mm_Clone_0.Value = value.Value;
             }
         }
 
@@ -340,7 +339,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                _Par_50029_MinimumPeakRequired_Clone_0.Value = value.Value;
+                Par_50029_MinimumPeakRequired_Clone_0.Value = value.Value;
             }
         }
 
@@ -366,7 +365,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                _Par_50020_TankBottomManagementEnable_Clone_0.Value = value.Value;
+                Par_50020_TankBottomManagementEnable_Clone_0.Value = value.Value;
             }
         }
 
