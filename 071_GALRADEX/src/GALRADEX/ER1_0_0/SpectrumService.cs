@@ -81,9 +81,8 @@ namespace GALRADEX.ER1_0_0
             set
             {
                 // The setter copies only the Value into the existing backing field and never
-                // replaces it. If the getter has not run first, the field is still null and the
-                // assignment throws.
-                this._Par_44004_BleOperationRequest.Value = value.Value;
+                // replaces it. Going through the getter creates the field first if needed.
+                this.Par_44004_BleOperationRequest.Value = value.Value;
             }
         }
         
@@ -104,7 +103,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                this._Par_42003_OpRequestStatus.Value = value.Value;
+                this.Par_42003_OpRequestStatus.Value = value.Value;
             }
         }
         
@@ -125,7 +124,7 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                this._UnitPar_50601_LengthUnit.Value = value.Value;
+                this.UnitPar_50601_LengthUnit.Value = value.Value;
             }
         }
         
