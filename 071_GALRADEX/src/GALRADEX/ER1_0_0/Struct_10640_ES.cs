@@ -34,7 +34,7 @@ namespace GALRADEX.ER1_0_0
         public TypedArgument<int> Par_10640_AD_BlkIndex_Next
         {
             get { return _Par_10640_AD_BlkIndex_Next ?? (_Par_10640_AD_BlkIndex_Next = CreatePar_10640_AD_BlkIndex_Next<int>()); }
-            set { _Par_10640_AD_BlkIndex_Next.Value = value.Value; }
+            set { Par_10640_AD_BlkIndex_Next.Value = value.Value; }
         }
         public TypedArgument<int> _Par_10640_AD_BlkIndex_Next;
         
@@ -49,7 +49,7 @@ namespace GALRADEX.ER1_0_0
         public TypedArgument<string> Par_10641_AD_DataBlk_Next
         {
             get { return _Par_10641_AD_DataBlk_Next ?? (_Par_10641_AD_DataBlk_Next = CreatePar_10641_AD_DataBlk_Next<string>()); }
-            set { _Par_10641_AD_DataBlk_Next.Value = value.Value; }
+            set { Par_10641_AD_DataBlk_Next.Value = value.Value; }
         }
         public TypedArgument<string> _Par_10641_AD_DataBlk_Next;
         
