@@ -53,7 +53,7 @@ public TypedArgument<double> Par_50000_TankHeight_mm
   {
     // Copies only the value into the cached wrapper and keeps the instance, so code already
     // holding the wrapper sees the new value.
-    _Par_50000_TankHeight_mm.Value = value.Value;
+    Par_50000_TankHeight_mm.Value = value.Value;
   }
 }
 
@@ -69,7 +69,7 @@ public TypedArgument<double> Par_50002_BlockingDistance_mm
   }
   set
   {
-    _Par_50002_BlockingDistance_mm.Value = value.Value;
+    Par_50002_BlockingDistance_mm.Value = value.Value;
   }
 }
 
@@ -85,7 +85,7 @@ public TypedArgument<double> Par_50004_TimeConstant_s
   }
   set
   {
-    _Par_50004_TimeConstant_s.Value = value.Value;
+    Par_50004_TimeConstant_s.Value = value.Value;
   }
 }
 
@@ -101,7 +101,7 @@ public TypedArgument<double> Par_50006_EpsilonRProduct
   }
   set
   {
-    _Par_50006_EpsilonRProduct.Value = value.Value;
+    Par_50006_EpsilonRProduct.Value = value.Value;
   }
 }
 
@@ -117,7 +117,7 @@ public TypedArgument<double> Par_50008_EpsilonRGas
   }
   set
   {
-    _Par_50008_EpsilonRGas.Value = value.Value;
+    Par_50008_EpsilonRGas.Value = value.Value;
   }
 }
 
@@ -133,7 +133,7 @@ public TypedArgument<double> Par_50010_TrackingVelocity_m_mn
   }
   set
   {
-    _Par_50010_TrackingVelocity_m_mn.Value = value.Value;
+    Par_50010_TrackingVelocity_m_mn.Value = value.Value;
   }
 }
 
@@ -149,7 +149,7 @@ public TypedArgument<double> Par_50012_TankBottomEnlargement_mm
   }
   set
   {
-    _Par_50012_TankBottomEnlargement_mm.Value = value.Value;
+    Par_50012_TankBottomEnlargement_mm.Value = value.Value;
   }
 }
 
@@ -165,7 +165,7 @@ public TypedArgument<double> Par_50014_TankBottomOffset_mm
   }
   set
   {
-    _Par_50014_TankBottomOffset_mm.Value = value.Value;
+    Par_50014_TankBottomOffset_mm.Value = value.Value;
   }
 }
 
@@ -181,7 +181,7 @@ public TypedArgument<double> Par_50016_ReferenceOffset_mm
   }
   set
   {
-    _Par_50016_ReferenceOffset_mm.Value = value.Value;
+    Par_50016_ReferenceOffset_mm.Value = value.Value;
   }
 }
 
@@ -208,7 +208,7 @@ public Par_50018_TankType_FormatInfo_ItemTypedArgument<int> Par_50018_TankType
   }
   set
   {
-    _Par_50018_TankType.Value = value.Value;
+    Par_50018_TankType.Value = value.Value;
   }
 }
 Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<T> CreatePar_50019_EmptySpectrumEnable<T>()
@@ -225,7 +225,7 @@ public Par_50019_EmptySpectrumEnable_FormatInfo_ItemTypedArgument<int> Par_50019
   }
   set
   {
-    _Par_50019_EmptySpectrumEnable.Value = value.Value;
+    Par_50019_EmptySpectrumEnable.Value = value.Value;
   }
 }
 Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<T> CreatePar_50020_TankBottomManagementEnable<T>()
@@ -242,7 +242,7 @@ public Par_50020_TankBottomManagementEnable_FormatInfo_ItemTypedArgument<int> Pa
   }
   set
   {
-    _Par_50020_TankBottomManagementEnable.Value = value.Value;
+    Par_50020_TankBottomManagementEnable.Value = value.Value;
   }
 }
 Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<T> CreatePar_50021_OverfillEnable<T>()
@@ -259,7 +259,7 @@ public Par_50021_OverfillEnable_FormatInfo_ItemTypedArgument<int> Par_50021_Over
   }
   set
   {
-    _Par_50021_OverfillEnable.Value = value.Value;
+    Par_50021_OverfillEnable.Value = value.Value;
   }
 }
 Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<T> CreatePar_50022_MultipleReflectionEnable<T>()
@@ -276,7 +276,7 @@ public Par_50022_MultipleReflectionEnable_FormatInfo_ItemTypedArgument<int> Par_
   }
   set
   {
-    _Par_50022_MultipleReflectionEnable.Value = value.Value;
+    Par_50022_MultipleReflectionEnable.Value = value.Value;
   }
 }
 Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<T> CreatePar_50023_MeasuringMode<T>()
@@ -293,7 +293,7 @@ public Par_50023_MeasuringMode_FormatInfo_ItemTypedArgument<int> Par_50023_Measu
   }
   set
   {
-    _Par_50023_MeasuringMode.Value = value.Value;
+    Par_50023_MeasuringMode.Value = value.Value;
   }
 }
 Par_50024_SensorAlgoStatusDelay_FormatInfo_ItemTypedArgument<T> CreatePar_50024_SensorAlgoStatusDelay<T>()
@@ -310,7 +310,7 @@ public Par_50024_SensorAlgoStatusDelay_FormatInfo_ItemTypedArgument<int> Par_500
   }
   set
   {
-    _Par_50024_SensorAlgoStatusDelay.Value = value.Value;
+    Par_50024_SensorAlgoStatusDelay.Value = value.Value;
   }
 }
 Par_50025_AntennaType_FormatInfo_ItemTypedArgument<T> CreatePar_50025_AntennaType<T>()
@@ -327,7 +327,7 @@ public Par_50025_AntennaType_FormatInfo_ItemTypedArgument<int> Par_50025_Antenna
   }
   set
   {
-    _Par_50025_AntennaType.Value = value.Value;
+    Par_50025_AntennaType.Value = value.Value;
   }
 }
 
@@ -347,7 +347,7 @@ public TypedArgument<int> Par_50026_NumberSubBand
   }
   set
   {
-    _Par_50026_NumberSubBand.Value = value.Value;
+    Par_50026_NumberSubBand.Value = value.Value;
   }
 }
 
@@ -363,7 +363,7 @@ public TypedArgument<int> Par_50027_NumberIntPoints
   }
   set
   {
-    _Par_50027_NumberIntPoints.Value = value.Value;
+    Par_50027_NumberIntPoints.Value = value.Value;
   }
 }
 
@@ -379,7 +379,7 @@ public TypedArgument<int> Par_50028_HighPassFilterType
   }
   set
   {
-    _Par_50028_HighPassFilterType.Value = value.Value;
+    Par_50028_HighPassFilterType.Value = value.Value;
   }
 }
 
@@ -398,7 +398,7 @@ public TypedArgument<double> Par_50029_MinimumPeakRequired
   }
   set
   {
-    _Par_50029_MinimumPeakRequired.Value = value.Value;
+    Par_50029_MinimumPeakRequired.Value = value.Value;
   }
 }
 
@@ -414,7 +414,7 @@ public TypedArgument<double> Par_50031_OverfilThreshold
   }
   set
   {
-    _Par_50031_OverfilThreshold.Value = value.Value;
+    Par_50031_OverfilThreshold.Value = value.Value;
   }
 }
 
@@ -430,7 +430,7 @@ public TypedArgument<double> Par_50033_MiniPlausibilityWindow_mm
   }
   set
   {
-    _Par_50033_MiniPlausibilityWindow_mm.Value = value.Value;
+    Par_50033_MiniPlausibilityWindow_mm.Value = value.Value;
   }
 }
 
@@ -449,7 +449,7 @@ public TypedArgument<double> Par_50035_DeadBand_mm
   }
   set
   {
-    _Par_50035_DeadBand_mm.Value = value.Value;
+    Par_50035_DeadBand_mm.Value = value.Value;
   }
 }
 /// <summary>
@@ -469,7 +469,7 @@ public Par_50037_FrequencyEstimator_FormatInfo_ItemTypedArgument<int> Par_50037_
   }
   set
   {
-    _Par_50037_FrequencyEstimator.Value = value.Value;
+    Par_50037_FrequencyEstimator.Value = value.Value;
   }
 }
 
