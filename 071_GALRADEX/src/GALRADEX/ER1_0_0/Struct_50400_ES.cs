@@ -177,9 +177,8 @@ namespace GALRADEX.ER1_0_0
 			// instance.
 			get { return _Par_50400_CalibrationOffset_Band4GHz_mm ?? (_Par_50400_CalibrationOffset_Band4GHz_mm = CreatePar_50400_CalibrationOffset_Band4GHz_mm<double>()); }
 			// The setter copies only the Value into the cached wrapper and keeps the wrapper
-			// itself. If this property was never read, the field is still null and the assignment
-			// throws.
-			set { _Par_50400_CalibrationOffset_Band4GHz_mm.Value = value.Value; }
+			// itself. If this property was never read, the wrapper is created first.
+			set { Par_50400_CalibrationOffset_Band4GHz_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50402_CalibrationFactor_Band4GHz<T>()
@@ -193,7 +192,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50402_CalibrationFactor_Band4GHz
 		{
 			get { return _Par_50402_CalibrationFactor_Band4GHz ?? (_Par_50402_CalibrationFactor_Band4GHz = CreatePar_50402_CalibrationFactor_Band4GHz<double>()); }
-			set { _Par_50402_CalibrationFactor_Band4GHz.Value = value.Value; }
+			set { Par_50402_CalibrationFactor_Band4GHz.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50404_CalibrationOffset_Band2GHz_mm<T>()
@@ -207,7 +206,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50404_CalibrationOffset_Band2GHz_mm
 		{
 			get { return _Par_50404_CalibrationOffset_Band2GHz_mm ?? (_Par_50404_CalibrationOffset_Band2GHz_mm = CreatePar_50404_CalibrationOffset_Band2GHz_mm<double>()); }
-			set { _Par_50404_CalibrationOffset_Band2GHz_mm.Value = value.Value; }
+			set { Par_50404_CalibrationOffset_Band2GHz_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50406_CalibrationFactor_Band2GHz<T>()
@@ -221,7 +220,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50406_CalibrationFactor_Band2GHz
 		{
 			get { return _Par_50406_CalibrationFactor_Band2GHz ?? (_Par_50406_CalibrationFactor_Band2GHz = CreatePar_50406_CalibrationFactor_Band2GHz<double>()); }
-			set { _Par_50406_CalibrationFactor_Band2GHz.Value = value.Value; }
+			set { Par_50406_CalibrationFactor_Band2GHz.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50408_CalibrationOffset_Band1GHz_mm<T>()
@@ -235,7 +234,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50408_CalibrationOffset_Band1GHz_mm
 		{
 			get { return _Par_50408_CalibrationOffset_Band1GHz_mm ?? (_Par_50408_CalibrationOffset_Band1GHz_mm = CreatePar_50408_CalibrationOffset_Band1GHz_mm<double>()); }
-			set { _Par_50408_CalibrationOffset_Band1GHz_mm.Value = value.Value; }
+			set { Par_50408_CalibrationOffset_Band1GHz_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50410_CalibrationFactor_Band1GHz<T>()
@@ -249,7 +248,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50410_CalibrationFactor_Band1GHz
 		{
 			get { return _Par_50410_CalibrationFactor_Band1GHz ?? (_Par_50410_CalibrationFactor_Band1GHz = CreatePar_50410_CalibrationFactor_Band1GHz<double>()); }
-			set { _Par_50410_CalibrationFactor_Band1GHz.Value = value.Value; }
+			set { Par_50410_CalibrationFactor_Band1GHz.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50412_LinTable_Reference1_mm<T>()
@@ -265,7 +264,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50412_LinTable_Reference1_mm
 		{
 			get { return _Par_50412_LinTable_Reference1_mm ?? (_Par_50412_LinTable_Reference1_mm = CreatePar_50412_LinTable_Reference1_mm<double>()); }
-			set { _Par_50412_LinTable_Reference1_mm.Value = value.Value; }
+			set { Par_50412_LinTable_Reference1_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50414_LinTable_Correction1_mm<T>()
@@ -279,7 +278,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50414_LinTable_Correction1_mm
 		{
 			get { return _Par_50414_LinTable_Correction1_mm ?? (_Par_50414_LinTable_Correction1_mm = CreatePar_50414_LinTable_Correction1_mm<double>()); }
-			set { _Par_50414_LinTable_Correction1_mm.Value = value.Value; }
+			set { Par_50414_LinTable_Correction1_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50416_LinTable_Reference2_mm<T>()
@@ -293,7 +292,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50416_LinTable_Reference2_mm
 		{
 			get { return _Par_50416_LinTable_Reference2_mm ?? (_Par_50416_LinTable_Reference2_mm = CreatePar_50416_LinTable_Reference2_mm<double>()); }
-			set { _Par_50416_LinTable_Reference2_mm.Value = value.Value; }
+			set { Par_50416_LinTable_Reference2_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50418_LinTable_Correction2_mm<T>()
@@ -307,7 +306,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50418_LinTable_Correction2_mm
 		{
 			get { return _Par_50418_LinTable_Correction2_mm ?? (_Par_50418_LinTable_Correction2_mm = CreatePar_50418_LinTable_Correction2_mm<double>()); }
-			set { _Par_50418_LinTable_Correction2_mm.Value = value.Value; }
+			set { Par_50418_LinTable_Correction2_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50420_LinTable_Reference3_mm<T>()
@@ -321,7 +320,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50420_LinTable_Reference3_mm
 		{
 			get { return _Par_50420_LinTable_Reference3_mm ?? (_Par_50420_LinTable_Reference3_mm = CreatePar_50420_LinTable_Reference3_mm<double>()); }
-			set { _Par_50420_LinTable_Reference3_mm.Value = value.Value; }
+			set { Par_50420_LinTable_Reference3_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50422_LinTable_Correction3_mm<T>()
@@ -335,7 +334,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50422_LinTable_Correction3_mm
 		{
 			get { return _Par_50422_LinTable_Correction3_mm ?? (_Par_50422_LinTable_Correction3_mm = CreatePar_50422_LinTable_Correction3_mm<double>()); }
-			set { _Par_50422_LinTable_Correction3_mm.Value = value.Value; }
+			set { Par_50422_LinTable_Correction3_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50424_LinTable_Reference4_mm<T>()
@@ -349,7 +348,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50424_LinTable_Reference4_mm
 		{
 			get { return _Par_50424_LinTable_Reference4_mm ?? (_Par_50424_LinTable_Reference4_mm = CreatePar_50424_LinTable_Reference4_mm<double>()); }
-			set { _Par_50424_LinTable_Reference4_mm.Value = value.Value; }
+			set { Par_50424_LinTable_Reference4_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50426_LinTable_Correction4_mm<T>()
@@ -363,7 +362,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50426_LinTable_Correction4_mm
 		{
 			get { return _Par_50426_LinTable_Correction4_mm ?? (_Par_50426_LinTable_Correction4_mm = CreatePar_50426_LinTable_Correction4_mm<double>()); }
-			set { _Par_50426_LinTable_Correction4_mm.Value = value.Value; }
+			set { Par_50426_LinTable_Correction4_mm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50428_Max_TankHeight_mm<T>()
@@ -379,7 +378,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50428_Max_TankHeight_mm
 		{
 			get { return _Par_50428_Max_TankHeight_mm ?? (_Par_50428_Max_TankHeight_mm = CreatePar_50428_Max_TankHeight_mm<double>()); }
-			set { _Par_50428_Max_TankHeight_mm.Value = value.Value; }
+			set { Par_50428_Max_TankHeight_mm.Value = value.Value; }
 		}
 
 		private Par_50430_DebugConnectionSpeed_FormatInfo_ItemTypedArgument<T> CreatePar_50430_DebugConnectionSpeed<T>()
@@ -402,7 +401,7 @@ namespace GALRADEX.ER1_0_0
 		public Par_50430_DebugConnectionSpeed_FormatInfo_ItemTypedArgument<int> Par_50430_DebugConnectionSpeed
 		{
 			get { return _Par_50430_DebugConnectionSpeed ?? (_Par_50430_DebugConnectionSpeed = CreatePar_50430_DebugConnectionSpeed<int>()); }
-			set { _Par_50430_DebugConnectionSpeed.Value = value.Value; }
+			set { Par_50430_DebugConnectionSpeed.Value = value.Value; }
 		}
 
 		private Par_50431_DebugData_FormatInfo_ItemTypedArgument<T> CreatePar_50431_DebugData<T>()
@@ -424,7 +423,7 @@ namespace GALRADEX.ER1_0_0
 		public Par_50431_DebugData_FormatInfo_ItemTypedArgument<int> Par_50431_DebugData
 		{
 			get { return _Par_50431_DebugData ?? (_Par_50431_DebugData = CreatePar_50431_DebugData<int>()); }
-			set { _Par_50431_DebugData.Value = value.Value; }
+			set { Par_50431_DebugData.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50432_MeasurementPeriod_ms<T>()
@@ -440,7 +439,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<long> Par_50432_MeasurementPeriod_ms
 		{
 			get { return _Par_50432_MeasurementPeriod_ms ?? (_Par_50432_MeasurementPeriod_ms = CreatePar_50432_MeasurementPeriod_ms<long>()); }
-			set { _Par_50432_MeasurementPeriod_ms.Value = value.Value; }
+			set { Par_50432_MeasurementPeriod_ms.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50434_BLE_XTAL_calibration<T>()
@@ -454,7 +453,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<long> Par_50434_BLE_XTAL_calibration
 		{
 			get { return _Par_50434_BLE_XTAL_calibration ?? (_Par_50434_BLE_XTAL_calibration = CreatePar_50434_BLE_XTAL_calibration<long>()); }
-			set { _Par_50434_BLE_XTAL_calibration.Value = value.Value; }
+			set { Par_50434_BLE_XTAL_calibration.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50436_MaxDriftCurrentOutput<T>()
@@ -468,7 +467,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50436_MaxDriftCurrentOutput
 		{
 			get { return _Par_50436_MaxDriftCurrentOutput ?? (_Par_50436_MaxDriftCurrentOutput = CreatePar_50436_MaxDriftCurrentOutput<double>()); }
-			set { _Par_50436_MaxDriftCurrentOutput.Value = value.Value; }
+			set { Par_50436_MaxDriftCurrentOutput.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50438_DebugFloat_1<T>()
@@ -482,7 +481,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50438_DebugFloat_1
 		{
 			get { return _Par_50438_DebugFloat_1 ?? (_Par_50438_DebugFloat_1 = CreatePar_50438_DebugFloat_1<double>()); }
-			set { _Par_50438_DebugFloat_1.Value = value.Value; }
+			set { Par_50438_DebugFloat_1.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50440_DebugFloat_2<T>()
@@ -496,7 +495,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50440_DebugFloat_2
 		{
 			get { return _Par_50440_DebugFloat_2 ?? (_Par_50440_DebugFloat_2 = CreatePar_50440_DebugFloat_2<double>()); }
-			set { _Par_50440_DebugFloat_2.Value = value.Value; }
+			set { Par_50440_DebugFloat_2.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50442_DebugMaxBLEPower_0_1dBm<T>()
@@ -511,7 +510,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<int> Par_50442_DebugMaxBLEPower_0_1dBm
 		{
 			get { return _Par_50442_DebugMaxBLEPower_0_1dBm ?? (_Par_50442_DebugMaxBLEPower_0_1dBm = CreatePar_50442_DebugMaxBLEPower_0_1dBm<int>()); }
-			set { _Par_50442_DebugMaxBLEPower_0_1dBm.Value = value.Value; }
+			set { Par_50442_DebugMaxBLEPower_0_1dBm.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50443_DebugU16_2<T>()
@@ -525,7 +524,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<int> Par_50443_DebugU16_2
 		{
 			get { return _Par_50443_DebugU16_2 ?? (_Par_50443_DebugU16_2 = CreatePar_50443_DebugU16_2<int>()); }
-			set { _Par_50443_DebugU16_2.Value = value.Value; }
+			set { Par_50443_DebugU16_2.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50444_SearchLensRangeStart<T>()
@@ -541,7 +540,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50444_SearchLensRangeStart
 		{
 			get { return _Par_50444_SearchLensRangeStart ?? (_Par_50444_SearchLensRangeStart = CreatePar_50444_SearchLensRangeStart<double>()); }
-			set { _Par_50444_SearchLensRangeStart.Value = value.Value; }
+			set { Par_50444_SearchLensRangeStart.Value = value.Value; }
 		}
 
 		private HMI.Core.TypedArgument<T> CreatePar_50446_SearchLensRangeStop<T>()
@@ -555,7 +554,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_50446_SearchLensRangeStop
 		{
 			get { return _Par_50446_SearchLensRangeStop ?? (_Par_50446_SearchLensRangeStop = CreatePar_50446_SearchLensRangeStop<double>()); }
-			set { _Par_50446_SearchLensRangeStop.Value = value.Value; }
+			set { Par_50446_SearchLensRangeStop.Value = value.Value; }
 		}
 
 		/// <summary>
