@@ -112,7 +112,7 @@ namespace GALRADEX.ER1_0_0
                 // not replaced. Anything already holding this wrapper, such as the cached array or
                 // an earlier ClassArguments enumeration, keeps seeing the same object and its new
                 // value.
-                _Par_51128_0.Value = value.Value;
+                Par_51128_0.Value = value.Value;
             }
         }
 
@@ -130,7 +130,7 @@ namespace GALRADEX.ER1_0_0
             {
                 // Same rule as element 0: the value is copied into the kept wrapper, so its
                 // identity stays stable.
-                _Par_51128_1.Value = value.Value;
+                Par_51128_1.Value = value.Value;
             }
         }
 
@@ -144,7 +144,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_2 ?? (_Par_51128_2 = CreatePar_51128_2<Double>()); }
             set
             {
-                _Par_51128_2.Value = value.Value;
+                Par_51128_2.Value = value.Value;
             }
         }
 
@@ -158,7 +158,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_3 ?? (_Par_51128_3 = CreatePar_51128_3<Double>()); }
             set
             {
-                _Par_51128_3.Value = value.Value;
+                Par_51128_3.Value = value.Value;
             }
         }
 
@@ -172,7 +172,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_4 ?? (_Par_51128_4 = CreatePar_51128_4<Double>()); }
             set
             {
-                _Par_51128_4.Value = value.Value;
+                Par_51128_4.Value = value.Value;
             }
         }
 
@@ -186,7 +186,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_5 ?? (_Par_51128_5 = CreatePar_51128_5<Double>()); }
             set
             {
-                _Par_51128_5.Value = value.Value;
+                Par_51128_5.Value = value.Value;
             }
         }
 
@@ -200,7 +200,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_6 ?? (_Par_51128_6 = CreatePar_51128_6<Double>()); }
             set
             {
-                _Par_51128_6.Value = value.Value;
+                Par_51128_6.Value = value.Value;
             }
         }
 
@@ -214,7 +214,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_7 ?? (_Par_51128_7 = CreatePar_51128_7<Double>()); }
             set
             {
-                _Par_51128_7.Value = value.Value;
+                Par_51128_7.Value = value.Value;
             }
         }
 
@@ -228,7 +228,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_8 ?? (_Par_51128_8 = CreatePar_51128_8<Double>()); }
             set
             {
-                _Par_51128_8.Value = value.Value;
+                Par_51128_8.Value = value.Value;
             }
         }
 
@@ -242,7 +242,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_9 ?? (_Par_51128_9 = CreatePar_51128_9<Double>()); }
             set
             {
-                _Par_51128_9.Value = value.Value;
+                Par_51128_9.Value = value.Value;
             }
         }
 
@@ -256,7 +256,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_10 ?? (_Par_51128_10 = CreatePar_51128_10<Double>()); }
             set
             {
-                _Par_51128_10.Value = value.Value;
+                Par_51128_10.Value = value.Value;
             }
         }
 
@@ -270,7 +270,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_11 ?? (_Par_51128_11 = CreatePar_51128_11<Double>()); }
             set
             {
-                _Par_51128_11.Value = value.Value;
+                Par_51128_11.Value = value.Value;
             }
         }
 
@@ -284,7 +284,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_12 ?? (_Par_51128_12 = CreatePar_51128_12<Double>()); }
             set
             {
-                _Par_51128_12.Value = value.Value;
+                Par_51128_12.Value = value.Value;
             }
         }
 
@@ -298,7 +298,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_13 ?? (_Par_51128_13 = CreatePar_51128_13<Double>()); }
             set
             {
-                _Par_51128_13.Value = value.Value;
+                Par_51128_13.Value = value.Value;
             }
         }
 
@@ -312,7 +312,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_14 ?? (_Par_51128_14 = CreatePar_51128_14<Double>()); }
             set
             {
-                _Par_51128_14.Value = value.Value;
+                Par_51128_14.Value = value.Value;
             }
         }
 
@@ -326,7 +326,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_15 ?? (_Par_51128_15 = CreatePar_51128_15<Double>()); }
             set
             {
-                _Par_51128_15.Value = value.Value;
+                Par_51128_15.Value = value.Value;
             }
         }
 
@@ -340,7 +340,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_16 ?? (_Par_51128_16 = CreatePar_51128_16<Double>()); }
             set
             {
-                _Par_51128_16.Value = value.Value;
+                Par_51128_16.Value = value.Value;
             }
         }
 
@@ -354,7 +354,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_17 ?? (_Par_51128_17 = CreatePar_51128_17<Double>()); }
             set
             {
-                _Par_51128_17.Value = value.Value;
+                Par_51128_17.Value = value.Value;
             }
         }
 
@@ -368,7 +368,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_18 ?? (_Par_51128_18 = CreatePar_51128_18<Double>()); }
             set
             {
-                _Par_51128_18.Value = value.Value;
+                Par_51128_18.Value = value.Value;
             }
         }
 
@@ -382,7 +382,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_19 ?? (_Par_51128_19 = CreatePar_51128_19<Double>()); }
             set
             {
-                _Par_51128_19.Value = value.Value;
+                Par_51128_19.Value = value.Value;
             }
         }
 
@@ -396,7 +396,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_20 ?? (_Par_51128_20 = CreatePar_51128_20<Double>()); }
             set
             {
-                _Par_51128_20.Value = value.Value;
+                Par_51128_20.Value = value.Value;
             }
         }
 
@@ -410,7 +410,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_21 ?? (_Par_51128_21 = CreatePar_51128_21<Double>()); }
             set
             {
-                _Par_51128_21.Value = value.Value;
+                Par_51128_21.Value = value.Value;
             }
         }
 
@@ -424,7 +424,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_22 ?? (_Par_51128_22 = CreatePar_51128_22<Double>()); }
             set
             {
-                _Par_51128_22.Value = value.Value;
+                Par_51128_22.Value = value.Value;
             }
         }
 
@@ -438,7 +438,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_23 ?? (_Par_51128_23 = CreatePar_51128_23<Double>()); }
             set
             {
-                _Par_51128_23.Value = value.Value;
+                Par_51128_23.Value = value.Value;
             }
         }
 
@@ -452,7 +452,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_24 ?? (_Par_51128_24 = CreatePar_51128_24<Double>()); }
             set
             {
-                _Par_51128_24.Value = value.Value;
+                Par_51128_24.Value = value.Value;
             }
         }
 
@@ -466,7 +466,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_25 ?? (_Par_51128_25 = CreatePar_51128_25<Double>()); }
             set
             {
-                _Par_51128_25.Value = value.Value;
+                Par_51128_25.Value = value.Value;
             }
         }
 
@@ -480,7 +480,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_26 ?? (_Par_51128_26 = CreatePar_51128_26<Double>()); }
             set
             {
-                _Par_51128_26.Value = value.Value;
+                Par_51128_26.Value = value.Value;
             }
         }
 
@@ -494,7 +494,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_27 ?? (_Par_51128_27 = CreatePar_51128_27<Double>()); }
             set
             {
-                _Par_51128_27.Value = value.Value;
+                Par_51128_27.Value = value.Value;
             }
         }
 
@@ -508,7 +508,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_28 ?? (_Par_51128_28 = CreatePar_51128_28<Double>()); }
             set
             {
-                _Par_51128_28.Value = value.Value;
+                Par_51128_28.Value = value.Value;
             }
         }
 
@@ -522,7 +522,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_29 ?? (_Par_51128_29 = CreatePar_51128_29<Double>()); }
             set
             {
-                _Par_51128_29.Value = value.Value;
+                Par_51128_29.Value = value.Value;
             }
         }
 
@@ -536,7 +536,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_30 ?? (_Par_51128_30 = CreatePar_51128_30<Double>()); }
             set
             {
-                _Par_51128_30.Value = value.Value;
+                Par_51128_30.Value = value.Value;
             }
         }
 
@@ -552,7 +552,7 @@ namespace GALRADEX.ER1_0_0
             get { return _Par_51128_31 ?? (_Par_51128_31 = CreatePar_51128_31<Double>()); }
             set
             {
-                _Par_51128_31.Value = value.Value;
+                Par_51128_31.Value = value.Value;
             }
         }
 
