@@ -218,10 +218,9 @@ namespace GALRADEX.ER1_0_0
 		{
 			get { return _MnuEp_Level_1837 ?? (_MnuEp_Level_1837 = CreateMnuEp_Level_1837<double>()); }
 			// The setter copies only the incoming argument's Value into the cached argument, and
-			// it dereferences the backing field directly, so reading the property once before
-			// assigning guarantees the argument exists; assigning first on a fresh instance hits a
-			// null field.
-			set { _MnuEp_Level_1837.Value = value.Value; } 
+			// it goes through the getter, so the argument is created on first assignment if it
+			// does not exist yet.
+			set { MnuEp_Level_1837.Value = value.Value; } 
 		}
 		public Par_42042_LevelStatus_FormatInfo_ItemTypedArgument<int> _Par_42042_LevelStatus;
 		private Par_42042_LevelStatus_FormatInfo_ItemTypedArgument<T> CreatePar_42042_LevelStatus<T>()
@@ -232,7 +231,7 @@ namespace GALRADEX.ER1_0_0
 		public Par_42042_LevelStatus_FormatInfo_ItemTypedArgument<int> Par_42042_LevelStatus
 		{
 			get { return _Par_42042_LevelStatus ?? (_Par_42042_LevelStatus = CreatePar_42042_LevelStatus<int>()); }
-			set { _Par_42042_LevelStatus.Value = value.Value; } 
+			set { Par_42042_LevelStatus.Value = value.Value; } 
 		}
 		public UnitPar_50601_LengthUnit_Clone_0_FormatInfo_ItemTypedArgument<int> _UnitPar_50601_LengthUnit_Clone_0;
 		private UnitPar_50601_LengthUnit_Clone_0_FormatInfo_ItemTypedArgument<T> CreateUnitPar_50601_LengthUnit_Clone_0<T>()
@@ -248,7 +247,7 @@ namespace GALRADEX.ER1_0_0
 		public UnitPar_50601_LengthUnit_Clone_0_FormatInfo_ItemTypedArgument<int> UnitPar_50601_LengthUnit_Clone_0
 		{
 			get { return _UnitPar_50601_LengthUnit_Clone_0 ?? (_UnitPar_50601_LengthUnit_Clone_0 = CreateUnitPar_50601_LengthUnit_Clone_0<int>()); }
-			set { _UnitPar_50601_LengthUnit_Clone_0.Value = value.Value; } 
+			set { UnitPar_50601_LengthUnit_Clone_0.Value = value.Value; } 
 		}
 		public HMI.Core.TypedArgument<double> _Par_31002_LevelMax;
 		private HMI.Core.TypedArgument<T> CreatePar_31002_LevelMax<T>() 
@@ -258,7 +257,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_31002_LevelMax
 		{
 			get { return _Par_31002_LevelMax ?? (_Par_31002_LevelMax = CreatePar_31002_LevelMax<double>()); }
-			set { _Par_31002_LevelMax.Value = value.Value; } 
+			set { Par_31002_LevelMax.Value = value.Value; } 
 		}
 		public HMI.Core.TypedArgument<double> _Par_31000_LevelMin;
 		private HMI.Core.TypedArgument<T> CreatePar_31000_LevelMin<T>() 
@@ -268,7 +267,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<double> Par_31000_LevelMin
 		{
 			get { return _Par_31000_LevelMin ?? (_Par_31000_LevelMin = CreatePar_31000_LevelMin<double>()); }
-			set { _Par_31000_LevelMin.Value = value.Value; } 
+			set { Par_31000_LevelMin.Value = value.Value; } 
 		}
 		public HMI.Core.TypedArgument<string> _Measurement_UniqueId_Level;
 		private HMI.Core.TypedArgument<T> CreateMeasurement_UniqueId_Level<T>() 
@@ -278,7 +277,7 @@ namespace GALRADEX.ER1_0_0
 		public HMI.Core.TypedArgument<string> Measurement_UniqueId_Level
 		{
 			get { return _Measurement_UniqueId_Level ?? (_Measurement_UniqueId_Level = CreateMeasurement_UniqueId_Level<string>()); }
-			set { _Measurement_UniqueId_Level.Value = value.Value; } 
+			set { Measurement_UniqueId_Level.Value = value.Value; } 
 		}
 		/// <summary>
 		/// This must equal the number of consecutive argument slots read from Offset, which is six
