@@ -36,9 +36,9 @@ namespace GALRADEX.ER1_0_0
             }
             set
             {
-                // The setter copies only the value into the cached instance; if the getter has not
-                // run yet the field is null and this throws.
-                this._MnuEp_Ullage_Level_Conversion_3313.Value = value.Value;
+                // The setter copies only the value into the cached instance, creating it through
+                // the getter first if needed.
+                this.MnuEp_Ullage_Level_Conversion_3313.Value = value.Value;
             }
         }
         
