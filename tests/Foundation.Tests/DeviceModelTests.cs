@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using DeviceModel.CommunicationModel.DataConverters.GDC;
 using DeviceModel.CommunicationModel.DataConverters.HART;
 using DeviceModel.CommunicationModel.DataConverters.Standard;
 using DeviceModel.CommunicationModel.Interfaces;
 using DeviceModel.DependencyModel.Expressions;
 using DeviceModel.DependencyModel.Expressions.Literals;
+using DeviceModel.GenericDeviceModel;
+using DeviceModel.LocalizationModel;
+using DeviceModel.ParameterModel.ScalarParameter;
+using DeviceModel.UnitModel;
 using Xunit;
 
 namespace Foundation.Tests
@@ -131,6 +136,44 @@ namespace Foundation.Tests
             Assert.False(converter.ConvertValue(new byte[3], out int _));
             Assert.True(new ShortConverter(false).ConvertValue(new byte[] { 0xFF, 0xFE }, out short signed));
             Assert.Equal(-2, signed);
+        }
+    }
+
+    public class ParameterTests
+    {
+        private static readonly TextProvider Text = new TextProvider("p.text", new Dictionary<TextType, Dictionary<string, string>>());
+
+        // A saved value is marked persistent, not invalid.
+        [Fact]
+        public void SavingAValueMarksItPersistent()
+        {
+            var parameter = new Parameter<int>("p", ItemClassification.NONE, Text, true, 5, null, null, null, false, false, null, null);
+
+            parameter.SaveValue(new Dictionary<string, object>());
+
+            Assert.Equal(ItemState.Persistent, parameter.ItemState);
+        }
+
+        // The bounds' tolerance is relative, so 1.2e9, 20 % above a maximum of 1e9, is out of range.
+        [Fact]
+        public void ALargeRangeRefusesAValueWellAboveItsMaximum()
+        {
+            var range = new RangeElement<double>("r", 0, 1e9);
+
+            Assert.True(range.IsInRange(1e9));
+            Assert.False(range.IsInRange(1.2e9));
+        }
+
+        // With Celsius selected, 212 F converts to 373.15 K through Fahrenheit's own offset and factor.
+        [Fact]
+        public void AConversionBetweenTwoOtherUnitsUsesTheSourceUnitsOffset()
+        {
+            var fahrenheit = new UnitInfo("f", 1, 2, "F", 32, 1.8);
+            var kelvin = new UnitInfo("k", 1, 3, "K", 273.15, 1);
+            var selector = new UnitSelector("u", ItemClassification.NONE, Text, true, 1, false, false, null, null, ConversionType.RecalculateInModel,
+                new UnitInfo("c", 1, 1, "C", 0, 1), fahrenheit, kelvin);
+
+            Assert.Equal(373.15, selector.GetValue(212.0, fahrenheit, kelvin), 9);
         }
     }
 }
