@@ -154,14 +154,18 @@ namespace MIRETO.ViewModel
             {
                 // The online menu is set before the observers register, so a status or role push
                 // arriving right away already has the online menu to replace.
-                MenuItems = await DependencyService.Resolve<MenuService>().GetOnlineMenu();
+                var onlineMenu = await DependencyService.Resolve<MenuService>().GetOnlineMenu();
+                if (!appOnlineFlag)
+                    return;
+                MenuItems = onlineMenu;
                 EnableStatusUpdates(true);
                 EnableAccessRoleUpdates(true);
                 await UpdateDeviceInfo();
                 await UpdateAccessRole();
                 // Set last, so the view shows device details only after image, name and role have
                 // been read.
-                IsModelLoaded = true;
+                if (appOnlineFlag)
+                    IsModelLoaded = true;
             }
             else
             {
