@@ -81,8 +81,8 @@ namespace MIRETO.ViewModel
                 });
 
                 // The in-flight unlock task is shared by the command closure; repeated taps are
-                // ignored until it finishes. If Unlock throws, unlockTask stays set and later taps
-                // are ignored.
+                // ignored until it finishes. If Unlock throws, the error is logged and later taps
+                // are accepted again.
                 Task unlockTask = null;
                 this.UnlockCommand = new Command(async param =>
                 {
@@ -92,9 +92,19 @@ namespace MIRETO.ViewModel
                         return;
                     }
 
-                    unlockTask = plugin.Unlock();
-                    await unlockTask;
-                    unlockTask = null;
+                    try
+                    {
+                        unlockTask = plugin.Unlock();
+                        await unlockTask;
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error("Error unlocking plugin: ", ex);
+                    }
+                    finally
+                    {
+                        unlockTask = null;
+                    }
                 });
 
                 this.plugin.UnwrittenDataChanged += Plugin_UnwrittenDataChanged;
@@ -167,7 +177,7 @@ namespace MIRETO.ViewModel
             newToolConfig.TitleText = newToolConfig.TitleText ?? pageTitle;
             // The status item comes from the shared status module and is left null if that module
             // has no current view.
-            newToolConfig.NamurItem = newToolConfig.HasNamurItem ? DependencyService.Resolve<MainService>().StatusInfoPlugin?.CurrentView.ToolbarConfig.NamurItem : null;
+            newToolConfig.NamurItem = newToolConfig.HasNamurItem ? DependencyService.Resolve<MainService>().StatusInfoPlugin?.CurrentView?.ToolbarConfig.NamurItem : null;
             // Keeps a menu action already set on the current toolbar; otherwise the menu button
             // opens the drawer.
             newToolConfig.MenuItem.ItemAction = ToolbarConfig.MenuItem.ItemAction ??

@@ -225,7 +225,8 @@ namespace OpticheckMobile.ViewModels
       /// </summary>
       private bool CanExecute => this.plugin is not null;
 
-      [RelayCommand(AllowConcurrentExecutions = false, CanExecute = nameof(CanExecute))]
+      // A failing unlock is passed to the task scheduler instead of escaping the command.
+      [RelayCommand(AllowConcurrentExecutions = false, CanExecute = nameof(CanExecute), FlowExceptionsToTaskScheduler = true)]
       private Task Unlock() => this.plugin.Unlock();
 
       public string WriteToDeviceText { get; }
