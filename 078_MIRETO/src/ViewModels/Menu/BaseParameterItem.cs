@@ -120,13 +120,15 @@ namespace MIRETO.ViewModels.Menu
 
         public event DeviceModel.GenericDeviceModel.ItemChangedEvent ItemChanged
         {
-            // Each subscriber re-subscribes the single OnItemChanged handler, so the handler runs
-            // once per attached subscriber.
+            // The single OnItemChanged handler is attached with the first subscriber and detached
+            // with the last, so it runs once per change.
             add
             {
                 lock (this.attachedEvents)
                 {
                     this.attachedEvents.Add(value);
+                    if (this.attachedEvents.Count > 1)
+                        return;
                 }
                 this.endpoint.ItemChanged += OnItemChanged;
                 this.endpoint.ReferencedItem.ItemChanged += OnItemChanged;
@@ -135,7 +137,8 @@ namespace MIRETO.ViewModels.Menu
             {
                 lock (this.attachedEvents)
                 {
-                    this.attachedEvents.Remove(value);
+                    if (!this.attachedEvents.Remove(value) || this.attachedEvents.Count > 0)
+                        return;
                 }
                 this.endpoint.ItemChanged -= OnItemChanged;
                 this.endpoint.ReferencedItem.ItemChanged -= OnItemChanged;

@@ -142,8 +142,8 @@ namespace OpticheckMobile.ViewModels.Menu
 
         /// <summary>
         /// The model events are forwarded through OnItemChanged so that ItemRefreshed runs first
-        /// and subscribers are called on the main thread. The model handler is added once per
-        /// subscriber, so each subscriber must remove its handler exactly once.
+        /// and subscribers are called on the main thread. The model handler is added with the first
+        /// subscriber and removed with the last, so it runs once per change.
         /// </summary>
         public new event ItemChangedEvent ItemChanged
         {
@@ -152,6 +152,8 @@ namespace OpticheckMobile.ViewModels.Menu
                 lock (attachedEvents)
                 {
                     attachedEvents.Add(value);
+                    if (attachedEvents.Count > 1)
+                        return;
                 }
                 endpoint.ItemChanged += OnItemChanged;
                 endpoint.ReferencedItem.ItemChanged += OnItemChanged;
@@ -160,7 +162,8 @@ namespace OpticheckMobile.ViewModels.Menu
             {
                 lock (attachedEvents)
                 {
-                    attachedEvents.Remove(value);
+                    if (!attachedEvents.Remove(value) || attachedEvents.Count > 0)
+                        return;
                 }
                 endpoint.ItemChanged -= OnItemChanged;
                 endpoint.ReferencedItem.ItemChanged -= OnItemChanged;
