@@ -253,16 +253,16 @@ namespace MIRETO.ViewModels.Menu
 
         private async Task<string> EditIntegerParameter(string value)
         {
-            // Throws on text that is not an integer. A uint above int.MaxValue also fails here,
-            // and (int)MaxRange cannot hold a uint maximum.
-            int intValue = int.Parse(value, CultureInfo.InvariantCulture);
+            // Throws on text that is not an integer. The popup upper bound is limited to
+            // int.MaxValue.
+            long intValue = long.Parse(value, CultureInfo.InvariantCulture);
 
             var inputViewModel = new IntegerInputPopupViewModel(value)
             {
                 PositiveButtonText = localization.Texts.action_positive_ok.Value,
                 NegativeButtonText = localization.Texts.action_cancel.Value,
                 DialogTitle = string.Format(localization.Texts.EditX.Value, Text),
-                MaxValue = (int)MaxRange,
+                MaxValue = (int)Math.Min(MaxRange, int.MaxValue),
                 MinValue = (int)MinRange
             };
 
