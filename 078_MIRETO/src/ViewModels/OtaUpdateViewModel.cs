@@ -126,10 +126,6 @@ namespace MIRETO.ViewModels
             IsUpdatePossible = await ReadCurrentFirmwareInfo();
 
             if (!IsUpdatePossible) return;
-
-            // Reading the access role also registers this instance as a write-lock observer, so
-            // Dispose must run to remove it.
-            CurrentAccessRole = await GetCurrentAccessRole();
             
             // Firmware older than 1.0.1 is checked for Bluetooth read-only mode; from 1.0.1 on,
             // read-only mode is always cleared.
@@ -153,6 +149,10 @@ namespace MIRETO.ViewModels
             {
                 IsReadOnlyMode = false;
             }
+
+            // Reading the access role also registers this instance as a write-lock observer, so
+            // Dispose must run to remove it.
+            CurrentAccessRole = await GetCurrentAccessRole();
             
             // A null result means no update is offered; the item is still created so the page can
             // show the none-version text.
@@ -172,11 +172,20 @@ namespace MIRETO.ViewModels
                                                                      // this update, so progress from other callers is not
                                                                      // shown on this page.
                                                                      otaService.OtaStateChanged += OtaUpdateStateChanged;
-                                                                     await otaService.UpdateFirmware(updateFirmware);
-                                                                     // If UpdateFirmware throws, this removal and the
-                                                                     // refresh are skipped and the handler stays
-                                                                     // attached.
-                                                                     otaService.OtaStateChanged -= OtaUpdateStateChanged;
+                                                                     try
+                                                                     {
+                                                                         await otaService.UpdateFirmware(updateFirmware);
+                                                                     }
+                                                                     catch (Exception e)
+                                                                     {
+                                                                         Logger.Error($"OtaUpdateViewModel - Firmware update failed: {e.Message}");
+                                                                     }
+                                                                     finally
+                                                                     {
+                                                                         // The handler is removed and the page refreshed
+                                                                         // whether or not the update succeeds.
+                                                                         otaService.OtaStateChanged -= OtaUpdateStateChanged;
+                                                                     }
                                                                      await GetInfo();
                                                                  }
                                                              })
@@ -338,10 +347,10 @@ namespace MIRETO.ViewModels
             get => currentAccessRole; set
             {
                 currentAccessRole = value;
-                // The null-forgiving operator throws here if null is assigned, for example when
-                // GetCurrentAccessRole failed. In read-only mode the write lock is never reported,
+                // A null role, for example when GetCurrentAccessRole failed, is treated as locked.
+                // In read-only mode the write lock is never reported,
                 // because read-only already restricts the UI.
-                IsWaaLocked = currentAccessRole!.Role < RequiredAccessLevel && !IsReadOnlyMode;
+                IsWaaLocked = (currentAccessRole == null || currentAccessRole.Role < RequiredAccessLevel) && !IsReadOnlyMode;
             } 
         }
         /// <summary>

@@ -409,14 +409,13 @@ internal class OtaUpdateViewModel : BasePageViewModel, IDisposable
         set {
             currentAccessRole = value;
 
-            // The setter assumes a non-null role when the check is active, so assigning null there
-            // throws.
+            // A null role, for example before the session has read one, is treated as locked.
             if (!connectivitySettings.SkipOtaUpdateAccessRoleCheck)
             {
                 // Read-only mode takes precedence: while read-only the page is not also marked
                 // WAA-locked. The comparison relies on the AccessRole enum order, so lower values
                 // than Factory lock the UI.
-                IsWaaLocked = currentAccessRole!.Role < REQUIRED_ACCESS_LEVEL && !IsReadOnlyMode;
+                IsWaaLocked = (currentAccessRole == null || currentAccessRole.Role < REQUIRED_ACCESS_LEVEL) && !IsReadOnlyMode;
             }
         }
     }
