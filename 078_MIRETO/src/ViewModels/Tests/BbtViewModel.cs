@@ -214,7 +214,7 @@ namespace MIRETO.ViewModels.Tests
                     csv.Append(item.TestStatusString).Append(ColumnSeparator)
                     .Append(item.Category).Append(ColumnSeparator)
                     .Append(item.Name).Append(ColumnSeparator)
-                    .Append(item.Info?.Replace(";","\";\"")).Append(ColumnSeparator)
+                    .Append("\"" + item.Info?.Replace("\"", "\"\"") + "\"").Append(ColumnSeparator)
                     .AppendLine(item.Duration);
                     totalDuration = totalDuration.Add(item.TotalDuration);
                 }
