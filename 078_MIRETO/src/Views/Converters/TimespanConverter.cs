@@ -168,10 +168,11 @@ namespace MIRETO.Views.Converters
 
 		private int ExtractPeriodValueFromString(string[] periodsArray, TimeSpanPeriod period)
 		{
-			string periodSuffix = GetSuffixForPeriod(period);
-			// Lookup is by substring, so " ms" and " m" can both match the same entry; the first
-			// match wins.
-			string periodString = periodsArray.FirstOrDefault(p => p.Contains(periodSuffix));
+			string periodSuffix = GetSuffixForPeriod(period).Trim();
+			// Lookup is by exact unit entry, so "ms" and "m" match different entries; the value is
+			// the entry just before the unit.
+			int suffixIndex = Array.IndexOf(periodsArray, periodSuffix);
+			string periodString = suffixIndex > 0 ? periodsArray[suffixIndex - 1] : null;
 
 			if (string.IsNullOrWhiteSpace(periodString))
 			{
@@ -181,7 +182,7 @@ namespace MIRETO.Views.Converters
 			int periodIntValue;
 
 			// A suffix missing or a number that fails to parse yields 0 for that part.
-			int.TryParse(periodString.Substring(0, periodString.IndexOf(periodSuffix)), out periodIntValue);
+			int.TryParse(periodString, out periodIntValue);
 
 			return periodIntValue;
 		}
