@@ -66,6 +66,27 @@ public class ConnectTests : Phone
         Assert.Null(Resolve<IBleService>().ConnectedDevice);
     }
 
+    // Offline reported while the online menu loads: the side menu stays the offline one.
+    [Fact]
+    public void Offline_WhileTheOnlineMenuLoads_KeepsTheOfflineMenu()
+    {
+        Connect();
+        var menu = Main.Flyout.BindingContext;
+        Until(() => TextsOf(menu, "MenuItems").Contains("Setup"));
+        // As after a disconnect: the online menu is built anew on the next load.
+        var menus = Resolve<HMI.Core.IoCContainer.IIoCContainer>().Resolve(typeof(LocalizationService).Assembly.GetType("OpticheckMobile.Services.MenuService"), null);
+        menus.GetType().GetMethod("Clear").Invoke(menus, null);
+        var changed = menu.GetType().GetMethod("OnOnlineStateChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        Do(() => { changed.Invoke(menu, new object[] { true }); changed.Invoke(menu, new object[] { false }); });
+        var load = (Task)menu.GetType().GetField("updateTask", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(menu);
+        Until(() => load.IsCompleted);
+        // Posted from a worker, so it runs after what the load posted to the UI thread.
+        bool posted = false;
+        Task.Run(() => Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() => posted = true)).Wait();
+        Until(() => posted);
+        Assert.Equal(new[] { Texts.deviceMenu_AppSettings.Value, Texts.deviceMenu_About.Value, Texts.deviceMenu_DeveloperOptions.Value }, TextsOf(menu, "MenuItems"));
+    }
+
     // A device type the compatibility matrix doesn't list: refused with its message, not connected.
     [Fact]
     public void Connect_UnlistedDevice_IsRefusedWithItsMessage()

@@ -14,6 +14,7 @@ using HMI.Runtime.DeviceModel;
 using HMI.Runtime.Mobile.Contracts;
 using HMI.Runtime.Mobile.Services;
 using Microsoft.Extensions.Options;
+using Microsoft.Maui.ApplicationModel;
 using NE107.Lib.Payload;
 using NE107.Lib.Payload.Components;
 using NE107.Lib.Utils;
@@ -54,6 +55,12 @@ namespace OpticheckMobile.ViewModels
       /// still in flight.
       /// </summary>
       private Task updateTask;
+
+      /// <summary>
+      /// This is the mode last requested from UpdateMenuItems. A finished online load is only
+      /// shown while it is still true.
+      /// </summary>
+      private volatile bool menuOnline;
 
       public MainMenuPageViewModel(
             MainService mainService, MenuService menuService,
@@ -348,20 +355,31 @@ namespace OpticheckMobile.ViewModels
 
       private void UpdateMenuItems(bool online)
       {
+         this.menuOnline = online;
          if(online)
          {
             // If a load is already in progress, the request is dropped instead of queued. A change
             // arriving mid-load is therefore not reflected until the next trigger.
             if(this.updateTask == null || this.updateTask.IsCompleted)
             {
-                // MenuItems is assigned from a thread-pool thread, so the property-changed
-                // notification is raised off the UI thread.
-                this.updateTask = Task.Run(async () => this.MenuItems = await this.menuService.GetOnlineMenu());
+                // The menu is loaded on a thread-pool thread, and MenuItems is assigned on the UI
+                // thread.
+                this.updateTask = Task.Run(async () =>
+                {
+                   var items = await this.menuService.GetOnlineMenu();
+                   MainThread.BeginInvokeOnMainThread(() =>
+                   {
+                      if(this.menuOnline)
+                      {
+                         this.MenuItems = items;
+                      }
+                   });
+                });
             }
             return;
          }
-         // The offline menu is built synchronously. An online load still in flight can finish
-         // later and overwrite it.
+         // The offline menu is built synchronously. An online load still in flight does not
+         // replace it once it finishes.
          this.MenuItems = this.menuService.GetOfflineMenu();
       }
       #endregion
