@@ -71,6 +71,7 @@ namespace OpticheckMobile.ViewModels
             Logger.Info("Started  plugin <=: " + this.modelPlugin.FullName);
 
             this.plugin = mobilePlugin;
+            this.UnlockCommand.NotifyCanExecuteChanged();
             this.PluginContent = mobilePlugin.CurrentView as View;
 
             // Read-only and lock flags are set from the view's current mode before subscribing.
@@ -131,9 +132,17 @@ namespace OpticheckMobile.ViewModels
          this.Plugin_AccessModeChanged(this.plugin, PluginAccessMode.Full);
          this.InitToolbar(DependencyService.Resolve<ToolbarConfigFactory>());
 
-         await this.plugin.Close();
+         try
+         {
+            await this.plugin.Close();
 
-         this.plugin = null;
+            this.plugin = null;
+            this.UnlockCommand.NotifyCanExecuteChanged();
+         }
+         finally
+         {
+            this.IsBusyLoading = false;
+         }
       }
 
       private void InitToolbar(ToolbarConfigFactory toolbarFactory)
