@@ -191,7 +191,7 @@ namespace OpticheckMobile.ViewModels.Tests
                     bbtCsV.Append($"{CurrenttestItem.TestStatusString}{ColumnSeparator}")
                         .Append($"{CurrenttestItem.Category}{ColumnSeparator}")
                         .Append($"{CurrenttestItem.Name}{ColumnSeparator}")
-                        .Append($"{CurrenttestItem.Info?.Replace(";", "\";\"")}{ColumnSeparator}")
+                        .Append($"\"{CurrenttestItem.Info?.Replace("\"", "\"\"")}\"{ColumnSeparator}")
                         .AppendLine($"{CurrenttestItem.Duration}");
 
                     // The total sums TotalDuration, while each row shows the Duration value.
