@@ -163,21 +163,21 @@ namespace OpticheckMobile.Views.Converters
         }
 
         /// <summary>
-        /// Uses the first token containing the suffix. Returns 0 when no token matches or the text
-        /// before the suffix does not parse.
+        /// Uses the token before the first token equal to the suffix. Returns 0 when no token matches
+        /// or the token before the suffix does not parse.
         /// </summary>
         private int ExtractPeriodValueFromString(string[] periodsArray, TimeSpanPeriod period)
         {
-            var periodSuffix = GetSuffixForPeriod(period);
-            var occurrence = periodsArray.FirstOrDefault(p => p.Contains(periodSuffix));
-            if (string.IsNullOrWhiteSpace(occurrence))
+            var periodSuffix = GetSuffixForPeriod(period).Trim();
+            var index = Array.IndexOf(periodsArray, periodSuffix);
+            if (index <= 0)
             {
                 return 0;
             }
 
             int val;
             // A failed TryParse leaves val at 0.
-            int.TryParse(occurrence.Substring(0, occurrence.IndexOf(periodSuffix)), out val);
+            int.TryParse(periodsArray[index - 1], out val);
             return val;
         }
     }
