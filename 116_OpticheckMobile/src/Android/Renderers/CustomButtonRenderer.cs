@@ -21,7 +21,7 @@ public class CustomButtonRenderer(Context context) : Microsoft.Maui.Controls.Com
 		// AllCaps is on only when the element is a CustomButton that asks for it; any other button
 		// gets mixed case.
 		button.SetAllCaps(customButton is not null && customButton.AllCaps);
-		switch (customButton.TextAlignment)
+		switch (customButton?.TextAlignment)
 		{
 			case Microsoft.Maui.TextAlignment.Start:
 				button.TextAlignment = global::Android.Views.TextAlignment.TextStart;
