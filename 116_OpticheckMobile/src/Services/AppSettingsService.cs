@@ -174,7 +174,7 @@ namespace OpticheckMobile.Services
                 bool newValue = value;
                 if (oldValue != newValue)
                 {
-                    Preferences.Default.Set("app_analytics", newValue);
+                    Preferences.Default.Set("app_analytics", newValue.ToString());
                 }
             }
         }
