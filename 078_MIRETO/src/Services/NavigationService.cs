@@ -411,6 +411,11 @@ namespace MIRETO.Services
                     }
                     menuSelection.RestoreSaved();
                 }
+                else
+                {
+                    DetachPlugin(CurrentPage);
+                    menuSelection.RestoreSaved();
+                }
             }
 
             lockNavigation = false;

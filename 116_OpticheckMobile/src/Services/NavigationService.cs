@@ -184,6 +184,8 @@ namespace OpticheckMobile.Services
             await CurrentPage.TearDown();
 
             await navigation.PopToRootAsync();
+
+            await CurrentPage.Initialize();
         }
 
         public void Open(string pluginFullName, string data)
@@ -373,6 +375,8 @@ namespace OpticheckMobile.Services
 
             // Pop to root page.
             await navigation.PopToRootAsync();
+
+            await CurrentPage.Initialize();
         }
 
         public async Task<BackButtonAction> OnBackButtonPressed()
@@ -432,6 +436,12 @@ namespace OpticheckMobile.Services
                     }
                     // Brings back the selection saved when the page being left was opened with
                     // keepPreviousPage.
+                    menuSelection.RestoreSaved();
+                }
+                else
+                {
+                    await CurrentPage.TearDown();
+
                     menuSelection.RestoreSaved();
                 }
             }
