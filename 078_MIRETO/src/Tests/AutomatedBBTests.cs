@@ -177,7 +177,7 @@ namespace MIRETO.Tests
                         .Append(ColumnSeparator)
                         .Append(t.Name)
                         .Append(ColumnSeparator)
-                        .Append(t.FailureReason?.Replace(";", "\";\""))
+                        .Append(t.FailureReason == null ? null : "\"" + t.FailureReason.Replace("\"", "\"\"") + "\"")
                         .Append(ColumnSeparator)
                         .AppendLine(t.Duration.ToString(@"hh\:mm\:ss"));
                 

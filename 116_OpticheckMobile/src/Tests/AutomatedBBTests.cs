@@ -112,12 +112,12 @@ namespace OpticheckMobile.Tests
             // totals.
             foreach (ITest t in tests.Where(t=> t.Status == TestStatus.Failed || t.Status == TestStatus.Passed).ToList())
             {
-                // Separators inside a failure reason are wrapped in quotes so the text stays in
+                // A failure reason is wrapped in quotes so separators inside it stay in
                 // one column; a null reason leaves the column empty.
                 csvBuilder.Append(Enum.GetName(typeof(TestStatus), t.Status)).Append(ColumnSeparator)
                     .Append(t.Category).Append(ColumnSeparator)
                     .Append(t.Name).Append(ColumnSeparator)
-                    .Append(t.FailureReason?.Replace(";", "\";\"")).Append(ColumnSeparator)
+                    .Append(t.FailureReason == null ? null : "\"" + t.FailureReason.Replace("\"", "\"\"") + "\"").Append(ColumnSeparator)
                     .AppendLine($"{t.Duration.ToString(@"hh\:mm\:ss")}");
                 totalTests += 1;
                 totalDuration = totalDuration.Add(t.Duration);
