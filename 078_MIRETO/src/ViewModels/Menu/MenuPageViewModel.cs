@@ -31,7 +31,7 @@ namespace MIRETO.ViewModels.Menu
             title = menu.Text;
             // Shows the cached tag first so the title is filled before the device read below
             // completes.
-            SetTitleText(DependencyService.Resolve<IBleService>().ConnectedDevice.Tag);
+            SetTitleText(DependencyService.Resolve<IBleService>().ConnectedDevice?.Tag);
             MenuItems = menu.Children;
 
             if (DependencyService.Resolve<MainService>().Online)

@@ -45,9 +45,9 @@ namespace OpticheckMobile.ViewModels.Menu
         public MenuPageViewModel(NodeMenuItem menu)
         {
             title = menu.Text;
-            // This throws if no device is connected. The tag read here is replaced later by the
+            // The tag is null if no device is connected. The tag read here is replaced later by the
             // one read from the device.
-            SetTitleText(DependencyService.Resolve<IBleService>().ConnectedDevice.Tag);
+            SetTitleText(DependencyService.Resolve<IBleService>().ConnectedDevice?.Tag);
             // Invalid children are filtered once at construction and are not re-evaluated on later
             // changes.
             MenuItems = menu.Children.Where(mi => mi.IsValid).ToList();
