@@ -66,9 +66,8 @@ namespace BlackBoxTests.EGDService
         {
             this.CheckCancellationToken();
             // Reads of the Namur status here and in the other tests assume detection is on. The
-            // check uses the captured flag, so detection may be enabled again even if an earlier
-            // test already did it.
-            if (!this.isGasDetectionEnabled)
+            // check reads the current state, so detection is enabled whenever it is off now.
+            if (!(await this.ReadGasDetection()).Item2)
             {
                 OperationResult e = await this.EnableGasDetection(true);
                 BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection status");
@@ -83,7 +82,7 @@ namespace BlackBoxTests.EGDService
         public async Task SetNamurStatusTest()
         {
             this.CheckCancellationToken();
-            if (!this.isGasDetectionEnabled)
+            if (!(await this.ReadGasDetection()).Item2)
             {
                 OperationResult e = await this.EnableGasDetection(true);
                 BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection");
@@ -106,7 +105,7 @@ namespace BlackBoxTests.EGDService
         public async Task GetDetectionSensitivityTest()
         {
             this.CheckCancellationToken();
-            if (!this.isGasDetectionEnabled)
+            if (!(await this.ReadGasDetection()).Item2)
             {
                 OperationResult e = await this.EnableGasDetection(true);
                 BlackBoxAssert.True(e.IsSuccess, "Could not enable gas detection");
@@ -121,7 +120,7 @@ namespace BlackBoxTests.EGDService
         public async Task SetDetectionSensitivityTest()
         {
             this.CheckCancellationToken();
-            if (!this.isGasDetectionEnabled)
+            if (!(await this.ReadGasDetection()).Item2)
             {
                 OperationResult e = await this.EnableGasDetection(true);
                 BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection");
