@@ -531,7 +531,7 @@ namespace ReportGenerator
             toc.AppendLine(@"<div class=""toc"">");
 
             var source = this.headings.FindAll(_ => _.IsTopLevel);
-            var minLevel = source.Min(_ => _.Level);
+            var minLevel = source.Select(_ => _.Level).DefaultIfEmpty().Min();
 
             for (int i = 0; i < source.Count; ++i)
             {
