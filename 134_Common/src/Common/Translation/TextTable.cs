@@ -77,9 +77,8 @@ namespace Common.Translation
                 return;
             }
 
-            // The absolute path matches only when the root element is DTM_TRANSLATIONS, so other
-            // roots yield an empty table.
-            foreach (XmlNode entry in document.SelectNodes("/DTM_TRANSLATIONS/Entry"))
+            // Entries are read from directly under the root element, whatever its name.
+            foreach (XmlNode entry in document.SelectNodes("Entry"))
             {
                 key = entry.SelectSingleNode(Key);
                 value = entry.SelectSingleNode(Value);
