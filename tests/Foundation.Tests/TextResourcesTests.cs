@@ -41,5 +41,24 @@ namespace Foundation.Tests
 
             Assert.Equal("Level radar", table.GetResource("Device.Name"));
         }
+
+        [Fact]
+        public void AnUnregisteredResourceNoLongerFollowsALanguageChange()
+        {
+            var manager = new TextResourceManager("deu", null);
+            var resource = manager.RegisterTextResource(new Listener());
+
+            manager.UnregisterTextResource(resource);
+            manager.CurrentLanguage = "eng";
+
+            Assert.Equal(0, resource.Changes);
+        }
+
+        private class Listener : TextResources.ILocalizable
+        {
+            public int Changes;
+
+            public void OnLanguageChanged() => Changes++;
+        }
     }
 }

@@ -34,9 +34,12 @@ namespace TextResources.ResourceManager
 		{
 			lock (textResources)
 			{
-				// The cast means resources without ITextResourceInternal are never found and stay
-				// registered.
-				textResources.Remove(resource as ITextResourceInternal);
+				// Resources may be held strongly or weakly, so both lists are searched.
+				textResources.Remove(resource);
+			}
+			lock (weakTextResourceReferences)
+			{
+				weakTextResourceReferences.RemoveAll(o => ReferenceEquals(o.Target, resource));
 			}
 		}
 		public T RegisterTextResource<T>(T resource, bool keepAlive = false) where T : ILocalizable
