@@ -312,6 +312,12 @@ public class ConversionTableRuleTests
         public double FormatY(double yValue) => yValue;
     }
 
+    sealed class TwoDecimals : IPointFormatRules
+    {
+        public double FormatX(double xValue) => Math.Round(xValue, 2);
+        public double FormatY(double yValue) => Math.Round(yValue, 2);
+    }
+
     static ConversionTableData Table(ConversionTableValidator validator, params double?[] values)
     {
         var table = new ConversionTableData(new AsIs(), new[] { validator });
@@ -358,6 +364,15 @@ public class ConversionTableRuleTests
         Assert.True(Table(new PositiveNumberValidators(Texts), 0, 0, 1, 2).IsValid);
         Assert.False(Table(new PositiveNumberValidators(Texts), 0, 0, -1, 2).IsValid);
         Assert.False(Table(new PositiveNumberValidators(Texts), 0, 0, 1, -2).IsValid);
+    }
+
+    // Rows handed over as they are made (the table page's Select over its rows): the table keeps them formatted.
+    [Fact]
+    public void AddRange_KeepsThePointsItFormatted()
+    {
+        var table = new ConversionTableData(new TwoDecimals());
+        table.AddRange(new[] { 1.234, 5.678 }.Select(v => new ConversionTableDataPoint(v, v * 2)));
+        Assert.Equal(new double?[] { 1.23, 5.68 }, table.Items.Select(p => p.XValue));
     }
 
     static List<IDataPoint> Read(string text, char column, char decimals) =>

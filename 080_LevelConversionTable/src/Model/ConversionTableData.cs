@@ -142,6 +142,7 @@ namespace Level.ConversionTable.Model
         /// </summary>
         public void AddRange(IEnumerable<ConversionTableDataPoint> itemsToAdd)
         {
+            itemsToAdd = itemsToAdd.ToList();
             foreach (var itm in itemsToAdd)
             {
                 FormatPoint(itm);
