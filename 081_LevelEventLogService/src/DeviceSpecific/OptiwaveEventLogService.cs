@@ -121,8 +121,8 @@ namespace Level.EventLog.Service.DeviceSpecific
         private static int CompareRevisions(string revision, string otherRevision)
         {
 
-            var revisionParts = Regex.Matches(revision, @"(?<=^)\d+(?=\.)");
-            var otherRevisionParts = Regex.Matches(otherRevision, @"(?<=^)\d+(?=\.)");
+            var revisionParts = Regex.Matches(revision, @"\d+");
+            var otherRevisionParts = Regex.Matches(otherRevision, @"\d+");
 
             int major, minor, patch;
             major = int.Parse(revisionParts[0].Value);
