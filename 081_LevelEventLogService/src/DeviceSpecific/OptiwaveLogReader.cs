@@ -150,14 +150,15 @@ namespace Level.EventLog.Service.DeviceSpecific
 			IEventTypeContract eventTypeContract = ((IEventLogServiceContract)this.ServiceContract).GetSupportedEventTypes().FirstOrDefault((IEventTypeContract e) => e.Id == (long)((ulong)logData.NamurLevel));
 			// Texts are looked up by the catalog record's Channel and Index, not directly by the
 			// event ID.
-			bool flag = !this.eventTexts.TryGetValue((catalogEntry.Channel, catalogEntry.Index), out var result);
+			(TextResources.ITextResource, TextResources.ITextResource) result = default;
+			bool flag = catalogEntry == null || !this.eventTexts.TryGetValue((catalogEntry.Channel, catalogEntry.Index), out result);
 			if (flag)
 			{
 				// Without a known text, both the event and the details show the bare event ID, and
 				// a warning is logged.
 				result.Item1 = new TextResources.ResourceManager.DelegateTextResource(new TextResources.ResourceManager.DelegateTextResourceGetter<string>(() => logData.EventID.ToString()));
 				result.Item2 = new TextResources.ResourceManager.DelegateTextResource(new TextResources.ResourceManager.DelegateTextResourceGetter<string>(() => logData.EventID.ToString()));
-				this.logger.Warn(string.Format(EventLogServiceTexts.UnknownLoggedEventNotificationMsg, catalogEntry.Channel, catalogEntry.Index), EventLogServiceTexts.AddContextToLog, 135);
+				this.logger.Warn(string.Format(EventLogServiceTexts.UnknownLoggedEventNotificationMsg, catalogEntry?.Channel, catalogEntry?.Index), EventLogServiceTexts.AddContextToLog, 135);
 			}
 			// The device timestamp is seconds; Ticks keeps the same instant for sorting, for
 			// example 90 s gives 900,000,000 ticks.
