@@ -76,6 +76,13 @@ namespace Level.EventLog.Service
         {
             var result = await ReadMore(isInitialLoad, cancellationToken, lastIndexEncountered);
 
+            if (result.status.IsFailedOrCanceled == true)
+            {
+                // A failed read keeps the logs read so far; only an empty log ends the reading.
+                HasMoreToRead = HasMoreToRead && result.status.ExtendedStatus != EventLogStatus.NoLogs;
+                return result.status;
+            }
+
             HasMoreToRead = !result.hasReadAllLogsSoFar;
             AllLogsReadSoFar = result.logGroups;
 
@@ -111,6 +118,8 @@ namespace Level.EventLog.Service
             if (readStatus.IsFailedOrCanceled == true)
             {
                 logger.Debug($"Oplog read failure ({(readStatus.IsCancelled ? "cancelled" : "read failed")}) - app logs where not read.", nameof(SequentialReader), 76, "D:\\SB_Builder\\GAL_Versions\\CustomerOrders\\test-windows-msvc140-x64-template_master_level450iACustomer_hmi-aci_eventlog_service_level_450_customer_as02_1_ob_1_as02d05\\Source\\OperatingPower\\Services\\SoftwareServices\\EventLogService\\Level.EventLog.Service\\Level.EventLog.Service\\SequentialReader.cs");
+                // A failed first read is tried again as a first read, from the newest entry.
+                isInitialLoad = initialLoad;
                 return (status: readStatus, logGroups: Enumerable.Empty<ILogGroup>(), hasReadAllLogsSoFar: true);
             }
 
@@ -204,7 +213,7 @@ namespace Level.EventLog.Service
 
                 // StartLogEntry is null when the start is null or its event type is not supported,
                 // and such groups never update the pair values.
-                if (logGroup.StartLogEntry != null && logGroup.StartLogEntry.IsDeviceStartUpEvent)
+                if (logGroup.StartLogEntry != null && logGroup.StartLogEntry.IsDeviceStartUpEvent && endPoint != null)
                 {
                     pairStart = endPoint.Timestamp;
                     pairIndex = endPoint.Index;

@@ -38,7 +38,8 @@ public class EventLogPageTests : Phone
         return book != null;
     }
 
-    // Logged in as Service (the radar has no Expert role to unlock the clear with), the page lists the
+    // A reader's cancelled read keeps the entries read before it. Logged in as Service (the radar has no
+    // Expert role to unlock the clear with), the page lists the
     // radar's log newest first, its two raised events ongoing (the hidden "ongoing" text shows its key);
     // search and the category filter narrow it, the export writes the shown entries to Exports, and the
     // clear, written with the page's write button, empties the device's log: a new read finds none.
@@ -47,6 +48,10 @@ public class EventLogPageTests : Phone
     {
         ConnectDemo();
         var menu = MenuWith("Event log", 30);
+        var reader = Call<IEventLogService, ILogReader>(s => s.CreateReader());
+        Assert.True(Await(() => reader.ReadMore(CancellationToken.None)).IsSuccess);
+        Assert.False(Await(() => reader.ReadMore(new CancellationToken(true))).IsSuccess);
+        Assert.Equal(7, reader.AllLogsReadSoFar.Count());
         LogInAsService();
         Run(menu, "NavigateToMenuItemCommand", List(menu, "MenuItems").Single(i => Get(i, "Text").Equals("Event log")));
         Until(() => Top.BindingContext?.GetType().Name == "PluginPageViewModel" && Get(Top.BindingContext, "PluginContent") is View v
@@ -91,7 +96,7 @@ public class EventLogPageTests : Phone
         Until(() => !Entries(page).Any() && !(bool)Get(page, "IsRefreshing"));
         Do(() => Resolve<IAppLifecycleService>().OnBackButtonPressed());
         Until(() => Top is DeviceListPage);
-        var reader = Call<IEventLogService, ILogReader>(s => s.CreateReader());
+        reader = Call<IEventLogService, ILogReader>(s => s.CreateReader());
         Assert.Equal(EventLogStatus.NoLogs, Await(() => reader.ReadMore(CancellationToken.None)).ExtendedStatus);
         Assert.Empty(reader.AllLogsReadSoFar);
     }
