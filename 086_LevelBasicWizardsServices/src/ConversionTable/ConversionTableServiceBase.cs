@@ -246,7 +246,7 @@ namespace LevelBasicWizards.Services.ConversionTable
 			bool value = this.IsAvailable;
 			if (value == false)
 			{
-				return true;
+				return false;
 			}
 
 			// Recording takes precedence over access rights. The wizard stays unavailable while
