@@ -108,12 +108,12 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             tablePageContract.ConversionTableContext.Table.Clear();
 
             tablePageContract.ConversionTableContext.Table.Add(
-                new ConversionTableDataPoint(conversionTablePoints
+                new ConversionTableDataPoint(UnitService.Convert(conversionTablePoints
                                              .First()
-                                             .XValue,
-                                             conversionTablePoints
+                                             .XValue, Contract.DeviceLengthUnitId, Contract.LengthUnit.Value),
+                                             UnitService.Convert(conversionTablePoints
                                              .First()
-                                             .YValue));
+                                             .YValue, Contract.DeviceConversionUnitId, Contract.ConversionUnit.Value)));
 
             foreach (var conversionTablePoint in conversionTablePoints.Skip(1))
             {
@@ -136,8 +136,8 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                         conversionTablePoint.YValue,
                         Contract.DeviceConversionUnitId,
                         Contract.ConversionUnit.Value);
-                // Only points after the first pass through unit conversion; the first point was
-                // added raw above, so a non-zero first point keeps its device-unit values.
+                // Points after the first pass through unit conversion, as the first point did
+                // above.
                 tablePageContract
                     .ConversionTableContext
                     .Table
@@ -197,9 +197,8 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
                         IsPageValid = false;
                         IsTableModified = false;
                         IsDeviceConnected = false;
-                        // The call is not awaited, so the page may be shown before the import data
-                        // finishes loading.
-                        _ = InitializeConversionTableWithInstanceData(tablePageContract);
+                        // The import data finishes loading before the page is shown.
+                        await InitializeConversionTableWithInstanceData(tablePageContract);
                     }
                     // Generated tables start with a minimum flow height of 0 and the range limits
                     // for the current table type.
