@@ -117,9 +117,10 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						IsPageValid = false;
 						IsTableModified = false;
 						IsDeviceConnected = false;
-						// The task is assigned but not awaited, so instance-data initialization
-						// may still be running when the progress is hidden below.
+						// The task is assigned and awaited, so instance-data initialization
+						// completes before the progress is hidden below.
 						initializationTask = InitializeConversionTableWithInstanceData(tablePageContract);
+						await initializationTask;
 					}
 
 					// A preset table type that is neither an edit nor an import is generated from
