@@ -30,10 +30,10 @@ namespace LevelBasicWizards.UI.Mobile.Converters
                 var resourceResolverService = DependencyService.Resolve<IResourceResolverService>();
                 // Resources are looked up under a "wizards_" prefix. The trimmed name must match a
                 // resource that carries that prefix.
-                var streamTask = resourceResolverService.GetResourceStream("wizards_" + imageFile);
-                // The stream task is started once here and shared. Every load request from the
-                // image source awaits that same task.
-                imageSource = ImageSource.FromStream(ct => streamTask);
+                var resourceName = "wizards_" + imageFile;
+                // Every load request from the image source fetches its own stream, since a
+                // stream can be read and disposed only once.
+                imageSource = ImageSource.FromStream(ct => resourceResolverService.GetResourceStream(resourceName));
             }
 
             return imageSource;
