@@ -286,6 +286,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
             PageContract.ConversionTableContext.DisplayConversionUnitId = result.Data.SelectedItem.Key;
             // Reloads the column titles and rows so they show values in the newly selected unit.
             UpdateUI();
+            UpdateChart();
             if (PageContract.ShouldDisplayConversionLossOfPrecisionMessage)
             {
                 await Plugin.Context.IoCContainer.Resolve<IPopupService>().ShowPopup(new PopupViewModel
