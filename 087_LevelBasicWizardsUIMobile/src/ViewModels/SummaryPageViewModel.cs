@@ -232,15 +232,15 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels
         /// </summary>
         private async Task DynamicUpdate()
         {
-            // The loop checks for cancellation only before each cycle; Task.Delay gets no token,
-            // so stopping can take up to the full 10 s interval plus one read.
+            // The loop checks for cancellation before each cycle and Task.Delay observes the token,
+            // so stopping waits at most for one read in progress.
             while (!stopDynamicUpdate.IsCancellationRequested)
             {
                 await PageContract.ReadDistance();
                 // The read runs off the UI thread, so the refresh is sent back to the main thread,
                 // where bound properties must be set.
                 Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() => UpdateUI());
-                await Task.Delay(UpdateInterval);
+                await Task.Delay(UpdateInterval, stopDynamicUpdate.Token);
             }
         }
     }

@@ -78,7 +78,7 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels
                 try
                 {
                     // Waiting here keeps a stale loop from running into the next page. The delay
-                    // takes no token, so this can block for up to one full interval plus the read.
+                    // observes the token, so this waits at most for one read in progress.
                     await dynamicUpdateTask;
                 }
                 catch
@@ -105,7 +105,7 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels
                 await this.PageContract.ReadDistance();
                 MainThread.BeginInvokeOnMainThread(UpdateUI);
 
-                await Task.Delay(UpdateInterval);
+                await Task.Delay(UpdateInterval, stopDynamicUpdate.Token);
             }
         }
 
