@@ -221,6 +221,28 @@ public class ConversionTableTests : EnglishPhone
         Assert.Contains("49.6", section.Html);
     }
 
+    // A tank shape other than the first picked, the next page shown and the wizard stepped back: the
+    // tank shape page still shows the picked shape.
+    [Fact]
+    public void ConversionTable_TankShapePicked_IsKeptWhenSteppingBack()
+    {
+        var wizard = Wizard("Conversion table");
+        Next(wizard, "EditUnitsViewModel");
+        Next(wizard, "ReadOnlyUnitsViewModel");
+        var tank = Next(wizard, "TankShapeViewModel");
+        Run(tank, "EditParameterCommand", List(tank, "Parameters")[0]);
+        Until(() => Shown is HMI.Controls.Mobile.Controls.Popup.Views.Picker.PickerPopup);
+        var shape = Options[1].Text;
+        Pick(shape);
+        Tap(PopupResult.Yes);
+        Until(() => Shown is null && Get(List(tank, "Parameters")[0], "DisplayValue").Equals(shape));
+
+        Next(wizard, "CustomFormulaViewModel");
+        Run(wizard, "PreviousPageCommand");
+        Until(() => Page(wizard) == tank && Shown is null);
+        Assert.Equal(shape, Get(List(tank, "Parameters")[0], "DisplayValue"));
+    }
+
     // The table's options, Export: the points in a CSV file of the phone's Exports folder, which the
     // import reads back.
     [Fact]

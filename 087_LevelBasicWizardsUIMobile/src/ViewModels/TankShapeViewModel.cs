@@ -76,10 +76,11 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels
 
             //Perform initialization
             var tankModels = PageContract.GetAvailableTankShapes();
-            // Every time the page appears, the selection is reset to the first available shape, so
-            // an earlier choice is not kept across visits. First throws when the contract offers
-            // no shapes.
-            PageContract.SelectedShape = tankModels.First();
+            // The shapes are rebuilt only when the contract asks for it (no shape yet, or the unit,
+            // table type or range changed); the chosen shape is then kept when still offered, else
+            // the first available shape is taken. First throws when the contract offers no shapes.
+            if (PageContract.ShouldRecreateTanks())
+                PageContract.SelectedShape = tankModels.FirstOrDefault(ts => ts.ShapeIdentificator == PageContract.SelectedShape?.ShapeIdentificator) ?? tankModels.First();
             // Initialize reads SelectedShape, so the selection has to be set before this call.
             Initialize();
         }
