@@ -40,9 +40,9 @@ namespace LevelBasicWizards.UI.Xamarin
 
         protected override void OnClosed()
         {
-            // Throws if the plugin closes before OnStarted has created the view model, because the
-            // field is still null.
-            mainViewModel.OnPluginClosed();
+            // The field is still null if the plugin closes before OnStarted has created the view
+            // model.
+            mainViewModel?.OnPluginClosed();
 
             base.OnClosed();
         }
