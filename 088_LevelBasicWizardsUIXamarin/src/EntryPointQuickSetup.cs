@@ -42,9 +42,8 @@ namespace LevelBasicWizards.UI.Xamarin
 
         protected override void OnClosed()
         {
-            // Throws if the plugin closes before OnStarted has created the view model, because the
-            // field is still null.
-            mainViewModel.OnPluginClosed();
+            // Null if the plugin closes before OnStarted has created the view model.
+            mainViewModel?.OnPluginClosed();
 
             // Null when OnStarted failed before suspending. The returned task is not awaited, so
             // polling may resume after the plugin has finished closing.
