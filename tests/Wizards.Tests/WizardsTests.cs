@@ -221,6 +221,15 @@ public class ConversionTableTests : EnglishPhone
         Assert.Contains("49.6", section.Html);
     }
 
+    // A mode other than the first tapped: only that mode of the single-choice list is marked.
+    [Fact]
+    public void ConversionTable_ModeTapped_IsTheOnlyOneMarked()
+    {
+        var page = Page(Wizard("Conversion table"));
+        Select(page, "ConversionTableModes", "Edit the table");
+        Assert.Equal(new[] { "Edit the table" }, List(page, "ConversionTableModes").Where(m => (bool)Get(m, "IsSelected")).Select(m => Get(m, "ItemName")));
+    }
+
     // A tank shape other than the first picked, the next page shown and the wizard stepped back: the
     // tank shape page still shows the picked shape.
     [Fact]

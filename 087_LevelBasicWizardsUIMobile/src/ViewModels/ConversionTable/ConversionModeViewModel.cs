@@ -54,8 +54,11 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels.ConversionTable
             get => this.selectedMode;
             set
             {
-                // Unlike the quick setup pages, no other items are cleared here, so earlier
-                // selections stay flagged.
+                // The previously selected item is cleared so only one mode stays flagged.
+                if (this.selectedMode != null && this.selectedMode != value)
+                {
+                    this.selectedMode.IsSelected = false;
+                }
                 value.IsSelected = true;
                 if (this.SetProperty(ref this.selectedMode, value) && value.Item.Value != this.PageContract.ConversionMode.Value)
                 {

@@ -49,8 +49,11 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels.ConversionTable
             get => selectedMode;
             set
             {
-                // Unlike the quick setup pages, no other items are cleared here, so earlier
-                // selections stay flagged.
+                // The previously selected item is cleared so only one mode stays flagged.
+                if (selectedMode != null && selectedMode != value)
+                {
+                    selectedMode.IsSelected = false;
+                }
                 value.IsSelected = true;
                 if(SetProperty(ref selectedMode, value) && value.Item.Value != PageContract.ConversionMode.Value)
                 {
