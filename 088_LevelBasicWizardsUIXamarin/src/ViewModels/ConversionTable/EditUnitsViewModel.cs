@@ -244,7 +244,14 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels.ConversionTable
             var cUnit = PageContract.ConversionUnits.FirstOrDefault();
             if (null != cUnit)
             {
-                ConversionUnit.BoxedValue = cUnit.Value;
+                if (ConversionUnit == null)
+                {
+                    ConversionUnit = paramFactory.CreateSelectionParameter(cUnit.Label.Value, cUnit.Value, cUnit.AllValues.Select(v => (v.Value, v.Name.Value)), v => { cUnit.Value = v; });
+                }
+                else
+                {
+                    ConversionUnit.BoxedValue = cUnit.Value;
+                }
             }
             LevelMin.BoxedValue = PageContract.LevelMin.Value;
             LevelMin.Unit = PageContract.LevelMin.Unit;
