@@ -109,7 +109,7 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         }
     }
 
-    protected IRowViewModel TableRowFromData(double x, double y, bool isValid)
+    protected IRowViewModel TableRowFromData(double? x, double? y, bool isValid)
     {
         var result = Plugin.Context.IoCContainer.Resolve<IRowViewModel>();
         result.FirstValue = x;
@@ -251,9 +251,8 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
     {
         ConversionData.Clear();
 
-        // Reads XValue.Value before checking HasValue, so a point missing a value throws here;
-        // during import that lands in the catch, which empties the table.
-        var dp = data.Select(dp => TableRowFromData(dp.XValue.Value, dp.YValue.Value, dp.XValue.HasValue && dp.YValue.HasValue));
+        // A point missing a value becomes an invalid row that keeps its null value.
+        var dp = data.Select(dp => TableRowFromData(dp.XValue, dp.YValue, dp.XValue.HasValue && dp.YValue.HasValue));
         var conversionData = new CustomObservableCollection<IRowViewModel>();
         foreach (var d in dp)
         {
@@ -385,8 +384,8 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels;
         {
             Plugin.Logger.Error("Conversion table import failed", ex);
             await Plugin.Context.IoCContainer.Resolve<INotificationService>().ShowNotificationAsync(message: Texts.ImportFailed.Value, notificationLevel: NotificationLevel.Error);
-            // Any failure, including a malformed file or a point missing a value, leaves the table
-            // empty instead of partly imported.
+            // Any failure, such as a malformed file, leaves the table empty instead of partly
+            // imported.
             ReplaceConversionData(Enumerable.Empty<IDataPoint>());
         }
     }

@@ -294,6 +294,7 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels
                 // Save selection
                 this.PageContract.ConversionTableContext.DisplayConversionUnitId = popupResult.Data.SelectedItem.Key;
                 this.UpdateUI();
+                this.UpdateChart();
             }
         });
 
@@ -328,12 +329,22 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels
                 {
                     case CSVImportExportViewModel.ImportExportAction.@import:
                         var dataPointsIn = await this.ImportConversionTable(dataSerializer);
-                        // Value is read before HasValue is checked, so a point from the file with
-                        // a missing coordinate throws here instead of becoming an invalid row. If
-                        // the import fails or is cancelled, an empty sequence comes back and
-                        // ReplaceRange clears the table.
+                        // A point from the file with a missing coordinate becomes an invalid row
+                        // that keeps its null value. If the import fails or is cancelled, null
+                        // comes back and the table is left as it is.
+                        if (dataPointsIn == null)
+                        {
+                            break;
+                        }
+
                         this.ConversionData.ReplaceRange(dataPointsIn.Select(dp =>
-                            this.TableRowFromData(dp.XValue.Value, dp.YValue.Value, dp.XValue.HasValue && dp.YValue.HasValue)));
+                        {
+                            var row = this.TableRowFromData(dp.XValue.GetValueOrDefault(), dp.YValue.GetValueOrDefault(),
+                                dp.XValue.HasValue && dp.YValue.HasValue);
+                            row.FirstValue = dp.XValue;
+                            row.SecondValue = dp.YValue;
+                            return row;
+                        }));
                         break;
                     case CSVImportExportViewModel.ImportExportAction.export:
                         await this.ExportConversionTable(this.GetConversionData(), dataSerializer);
@@ -351,7 +362,7 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels
                     await filePickerService.PickFile(FileType.ConversionTable);
 
                 // An empty file name is treated as a cancelled pick, and the method falls through
-                // to return no points.
+                // to return null.
                 if (!String.IsNullOrEmpty(fileResult.FileName))
                 {
                     // The points are deserialized while the stream is still open. If Deserialize
@@ -367,7 +378,7 @@ namespace LevelBasicWizards.UI.Xamarin.ViewModels
                     this.Texts.ImportFailed.Value, NotificationLevel.Error, 3000);
             }
 
-            return Enumerable.Empty<IDataPoint>();
+            return null;
         }
 
         private async Task ExportConversionTable(IEnumerable<IDataPoint> dataPoints, IDataSerializer dataSerializer)
