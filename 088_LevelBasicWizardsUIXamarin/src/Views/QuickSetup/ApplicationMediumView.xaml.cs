@@ -24,7 +24,7 @@ namespace LevelBasicWizards.UI.Xamarin.Views.QuickSetup
         {
             // In portrait, one column and two rows are used, with the medium cards taking 3 of the
             // 4 star shares of height. In landscape the same 1:3 split runs across columns.
-            if (base.Orientation == ScreenOrientation.Portait)
+            if (base.Orientation == ScreenOrientation.Portrait)
             {
                 ContainerColumnDefinitions = new ColumnDefinitionCollection()
                 {
@@ -63,7 +63,7 @@ namespace LevelBasicWizards.UI.Xamarin.Views.QuickSetup
         {
             get
             {
-                if (base.Orientation == ScreenOrientation.Portait)
+                if (base.Orientation == ScreenOrientation.Portrait)
                 {
                     return 0;
                 }
@@ -77,7 +77,7 @@ namespace LevelBasicWizards.UI.Xamarin.Views.QuickSetup
         {
             get
             {
-                if (base.Orientation == ScreenOrientation.Portait)
+                if (base.Orientation == ScreenOrientation.Portrait)
                 {
                     return 1;
                 }
