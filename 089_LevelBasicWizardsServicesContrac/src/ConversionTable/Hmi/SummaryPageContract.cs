@@ -639,11 +639,11 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable.Hmi
                 this.IsConversionMaxOnDeleteCaseAlreadyCalculated = true;
             }
 
-            // The denominator is levelMin minus levelMax, so 100 % falls at levelMin and 0 % at
-            // levelMax. Example: levelMax 10 and levelMin 2 give range -12.5 and offset 125, so a
-            // level of 4 gives 75 %. Equal bounds divide by zero.
-            double percentageRange  = 100d / (this.levelMinArgument.Value - this.levelMaxArgument.Value);
-            double percentageOffset = -100d * this.levelMaxArgument.Value / (this.levelMinArgument.Value - this.levelMaxArgument.Value);
+            // The denominator is the maximum minus the minimum level, so 100 % falls at the
+            // maximum and 0 % at the minimum. Example: bounds 10 and 2 give range 12.5 and offset
+            // -25, so a level of 4 gives 25 %. Equal bounds divide by zero.
+            double percentageRange  = 100d / (maximumLevel - minimumLevel);
+            double percentageOffset = -100d * minimumLevel / (maximumLevel - minimumLevel);
 
             this.percentage = this.CalculateResultFromFormula(percentageRange, level, percentageOffset);
         }
