@@ -157,9 +157,8 @@ namespace LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape
 
         public List<TankShapeModel> GetAvailableTankShapes()
         {
-            // Cached so that IsConversionTypeMass reflects the type the shapes were built for,
-            // which can differ from the current combo if the table is generated without refreshing
-            // the shapes.
+            // Cached as the type the shapes were built for; IsConversionTypeMass maps the current
+            // combo value itself.
             _lastConversionTypeSelected = MapTableType(ConversionType);
             return TankFactory.CreateTankShape(_textsManager, UnitService, _deviceDataProvider,
                 LengthUnit.Value, _lastConversionTypeSelected, GetMeasuringRange());
@@ -209,13 +208,9 @@ namespace LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape
             }
         }
 
-        /// <summary>
-        /// Reads the type cached by GetAvailableTankShapes, not the current combo value; before
-        /// that method runs it is None, so this returns false.
-        /// </summary>
         private bool IsConversionTypeMass()
         {
-            return _lastConversionTypeSelected == ConversionTableType.Mass;
+            return MapTableType(ConversionType) == ConversionTableType.Mass;
         }
 
         public double UpdateConvertedDensityValue(int oldDensityUnit, double densityValue)

@@ -125,9 +125,8 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable.Hmi.TankShape
     /// <returns>A new list with all the possible tank shapes </returns>
     public List<TankShapeModel> GetAvailableTankShapes()     
     {
-      // Refreshes the cached table type, which IsMassTable later reads;
-      // GenerateConversionTableDataPoints maps its own copy, so the mass flag there reflects the
-      // type at the last call to this method.
+      // Refreshes the cached table type used to create the shapes;
+      // GenerateConversionTableDataPoints and IsMassTable map the current combo value themselves.
       _tableType = MapTableType(ConversionType); 
       return TankFactory.CreateTankShape(_textsManager, UnitService, _deviceDataProvider, LengthUnit.Value, _tableType, _levelMax.Value);
     }
@@ -149,7 +148,7 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable.Hmi.TankShape
 
     private bool IsMassTable()
     {
-      return _tableType == ConversionTableType.Mass;
+      return MapTableType(ConversionType) == ConversionTableType.Mass;
     }
 
     #endregion
