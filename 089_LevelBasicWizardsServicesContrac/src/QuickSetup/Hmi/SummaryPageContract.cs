@@ -350,7 +350,7 @@ namespace LevelBasicWizardsServices.Contracts.QuickSetup.Hmi
             // Otherwise the Convert calls fail on a null reference.
             this.unitLibraryService = unitLibraryService;
             this.isConversionWanted = isConversionWanted;
-            if (tableContext != null && this.minFlowHeight.HasValue)
+            if (tableContext != null)
             {
                 convertionTableContext = tableContext;
                 this.minFlowHeight = minFlowHeight;
