@@ -134,12 +134,12 @@ namespace LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape
                 return true;
             }
 
-            // Measured against the distance to the bottom, not the measuring range, and only when
-            // that argument was given; updating the cached value here means a change triggers one
+            // Measured against the range the shapes are built from, and only when the distance
+            // argument was given; updating the cached value here means a change triggers one
             // rebuild, then returns false until it changes again.
-            if (_distanceToTheBottom != null && _previousMeasuringRange != _distanceToTheBottom.Value)
+            if (_distanceToTheBottom != null && _previousMeasuringRange != GetMeasuringRange())
             {
-                _previousMeasuringRange = _distanceToTheBottom.Value;
+                _previousMeasuringRange = GetMeasuringRange();
                 return true;
             }
 
