@@ -118,13 +118,15 @@ namespace LevelImportExport.Entities.Specific
             this.ConversionTableType.Value = ((ConversionTableInformation)dataInfo).TableTypeId.ToString();
 
             // set conditionally since only Table Type > 2 has MFH (min flow height field)
-            if (MinFlowHeight == null)
+            if (((ConversionTableInformation)dataInfo).MinimumFlowHeight.HasValue)
             {
-                // MinFlowHeight is always written here, even when the info has none; a null
-                // MinimumFlowHeight gives an empty string as its value.
-                MinFlowHeight = new DataEntry(DataType.SINGLE, "MinFlowHeight");
+                if (MinFlowHeight == null)
+                {
+                    // MinFlowHeight is only written when the info has a MinimumFlowHeight value.
+                    MinFlowHeight = new DataEntry(DataType.SINGLE, "MinFlowHeight");
+                }
+                MinFlowHeight.Value = ((ConversionTableInformation)dataInfo).MinimumFlowHeight.ToString();
             }
-            MinFlowHeight.Value = ((ConversionTableInformation)dataInfo).MinimumFlowHeight.ToString();
 
             // Pairs are appended to existing points, so any earlier points stay in front of the
             // new ones.
