@@ -93,6 +93,7 @@ namespace LevelImportExport
                     dataBlocks.Add(blockSpectrum);
                 }
             }
+            BinaryReader = null;
             return Task.FromResult(dataBlocks);
         }
 
@@ -242,14 +243,16 @@ namespace LevelImportExport
         public DataBlock LoadDataBlock(DataBlock dataBlock, int overallOffset = 0)
         {
             // When called outside GetDataBlocks, this opens the file for this single load. The
-            // property still refers to the disposed reader afterwards, so later calls take the
-            // else branch.
+            // property is cleared afterwards, so later calls open the file again.
             if (BinaryReader == null)
+            {
                 using (FileStream fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
                 using (BinaryReader reader = BinaryReader = new BinaryReader(fs))
                 {
                     dataBlock = LoadDataBlockEntries(dataBlock, overallOffset);
                 }
+                BinaryReader = null;
+            }
             else
                 dataBlock = LoadDataBlockEntries(dataBlock, overallOffset);
             return dataBlock;
