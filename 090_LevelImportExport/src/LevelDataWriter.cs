@@ -145,9 +145,8 @@ namespace LevelImportExport
 
         private void WriteAscii(IDataEntry entry)
         {
-            // Pads to the fixed field length; a longer value is not truncated and shifts every
-            // later offset.
-            entry.Value = entry.Value == null ? "".PadRight(entry.Length) : entry.Value.PadRight(entry.Length);
+            // Pads or cuts the value to the fixed field length so later offsets stay in place.
+            entry.Value = entry.Value == null ? "".PadRight(entry.Length) : entry.Value.PadRight(entry.Length).Substring(0, entry.Length);
             WriteAscii(entry.Value);
         }
 
