@@ -300,11 +300,12 @@ namespace LevelSimulation.Service.DeviceSpecific
                 Logger.Error("OptiwaveSimulationService.WriteArgumentsAsync failed: \nSimulationEnable = " + ((!enable) ? "fase" : "true") + "\nidx: " + simId + "\n", null);
                 return operationResult;
             }
-            // The published status comes only from this call's enable flag, not from the state of
-            // the other simulations.
+            // The published status comes from this call's enable flag and, when disabling, from
+            // the known enabled state of the other valid simulations.
             if (notifyObservers)
             {
-                ((PubSubEvent<SimulationStatus>)eventAggregator.GetEvent<SimulationStatusChangedEvent>()).Publish((!enable) ? SimulationStatus.AllSimulationsStopped : SimulationStatus.ActivationPossible);
+                bool anyEnabled = enable || simulations.Where(sim => sim != args && IsSimulationValid(sim)).Any(IsSimulationEnabled);
+                ((PubSubEvent<SimulationStatus>)eventAggregator.GetEvent<SimulationStatusChangedEvent>()).Publish((!anyEnabled) ? SimulationStatus.AllSimulationsStopped : SimulationStatus.ActivationPossible);
             }
             return operationResult;
         }
