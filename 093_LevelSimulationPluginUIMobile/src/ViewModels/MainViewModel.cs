@@ -129,8 +129,13 @@ namespace LevelSimulationPlugin.UI.Mobile.ViewModels
                     else
                     {
                         // The running simulation is stopped before the other one is collapsed and
-                        // this one expanded. If stopping fails, the steps below still run.
+                        // this one expanded. If stopping fails, this one is collapsed again.
                         await DisableSimulation();
+                        if (IsSimulationEnabled)
+                        {
+                            CollapseSimulation(simulation);
+                            return;
+                        }
 
                         if (expandedSimulation is not null)
                         {

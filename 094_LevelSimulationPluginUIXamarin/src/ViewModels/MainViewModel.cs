@@ -170,6 +170,7 @@ namespace LevelSimulationPlugin.UI.Xamarin.ViewModels
                         added.Expand(500);
                         added.Update(simulation);
                         added.Enable();
+                        this.RaisePropertyChanged(nameof(IsSimulationEnabled));
                     }
                 }
             }
@@ -235,6 +236,8 @@ namespace LevelSimulationPlugin.UI.Xamarin.ViewModels
                         // moved off the old simulation before EnableSimulation runs on the new
                         // one.
                         await this.DisableSimulation();
+                        if (this.IsSimulationEnabled)
+                            return;
 
                         if (expandedSimulation != null)
                             this.CollapseSimulation(expandedSimulation);
