@@ -238,14 +238,14 @@ namespace SimulationService
 			if (!this.TryGetSimulationArgs(simulatedValueArgId, out var simulationArgs, out var isMeasurement))
 			{
 				base.Logger.Error(ResourceText.GetString(13435) + simulatedValueArgId, default(System.Exception), ResourceText.GetString(13485));
-				return true;
+				return false;
 			}
 
 			// Only output simulations can be polled. Measurement simulations are rejected.
 			if (isMeasurement)
 			{
 				base.Logger.Error(ResourceText.GetString(13611) + simulatedValueArgId, default(System.Exception), ResourceText.GetString(13485));
-				return true;
+				return false;
 			}
 
 			// Only one polling task may exist per id. A second start for the same id returns false
