@@ -129,14 +129,14 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
             {
                 SetProperty(ref isBusy, value);
 
-                // Setting false completes the waiting task once and drops it; setting true again
-                // always creates a fresh one.
+                // Setting false completes the waiting task once and drops it; setting true creates
+                // a fresh one only when none is pending.
                 if (isBusyTask != null && !value) // done busy so resume waiting task
                 {
                     isBusyTask.TrySetResult(true);
                     isBusyTask = null;
                 }
-                else if (value) // busy changed to true: new wait task
+                else if (value && isBusyTask == null) // busy changed to true: new wait task
                 {
                     isBusyTask = new TaskCompletionSource<bool>();
                 }
@@ -188,10 +188,10 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
                         accessRoles, Texts,
                         writeLock.RequiredPasswordLength);
 
-                    // CurrentRole must already be set here; Refresh sets it only when some role
+                    // CurrentRole may still be unset here; Refresh sets it only when some role
                     // reports being logged in.
                     if (await DependencyService.Resolve<IPopupService>().ShowPopup(new SelectRoleView(selectRoleViewModel)) == PopupResult.Yes
-                        && selectRoleViewModel.CurrentRole.Id != CurrentRole.Id)
+                        && selectRoleViewModel.CurrentRole.Id != CurrentRole?.Id)
                     {
                         await LoginAs(selectRoleViewModel.CurrentRole.Id,
                             selectRoleViewModel.CurrentRole.IsPasswordProtected,
@@ -253,7 +253,7 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
             {
                 // Only a change of role closes popups and reloads; rereads of the same role are
                 // ignored.
-                if (CurrentRole.Id != role.Role)
+                if (CurrentRole?.Id != role.Role)
                 {
                     // switched role, so close open popups...
                     await DependencyService.Resolve<IPopupService>().TryClosePopup();
