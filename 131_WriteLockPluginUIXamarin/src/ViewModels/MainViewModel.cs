@@ -125,8 +125,8 @@ namespace WriteLockPlugin.UI.Xamarin.ViewModels
         public bool IsBusy
         {
             get { return isBusy; }
-            // Every change to true creates a fresh TaskCompletionSource, dropping any earlier
-            // unfinished one, and a change to false completes it. ExecuteSelectRole awaits this so
+            // A change to true creates a TaskCompletionSource unless an unfinished one exists,
+            // and a change to false completes it. ExecuteSelectRole awaits this so
             // it does not read roles while a refresh, login or commit is running.
             set
             {
@@ -136,7 +136,7 @@ namespace WriteLockPlugin.UI.Xamarin.ViewModels
                     isBusyTask.TrySetResult(true);
                     isBusyTask = null;
                 }
-                else if (value)
+                else if (value && isBusyTask == null)
                 {
                     isBusyTask = new TaskCompletionSource<bool>();
                 }
@@ -182,7 +182,7 @@ namespace WriteLockPlugin.UI.Xamarin.ViewModels
                     {
                         // Logging in again as the role already active is skipped; the password is
                         // passed only when the chosen role is protected.
-                        if (vm.CurrentRole.Id != CurrentRole.Id)
+                        if (vm.CurrentRole.Id != CurrentRole?.Id)
                         {
                             await LoginAs(vm.CurrentRole.Id, vm.CurrentRole.IsPasswordProtected, vm.CurrentRole.IsPasswordProtected ? vm.Password : null);
                         }
@@ -239,7 +239,7 @@ namespace WriteLockPlugin.UI.Xamarin.ViewModels
             {
                 // Refreshes only when the device reports a different role than the one shown,
                 // closing any open popup first so it does not work on stale role data.
-                if (CurrentRole.Id != role.Role)
+                if (CurrentRole?.Id != role.Role)
                 {
                     await DependencyService.Resolve<IPopupService>().TryClosePopup(PopupResult.Cancelled);
                     await Refresh();
