@@ -328,6 +328,21 @@ public class WriteLockTests : DemoRadar
         Tap(PopupResult.No);
     }
 
+    // The roles popup opened as the operator with its password on: another role tapped, then the
+    // operator again asks no password (the role is already logged in), so OK is on.
+    [Fact]
+    public void RolesPopup_BackToTheLoggedInRole_KeepsOkOn()
+    {
+        var main = WriteLock(Menu());
+        PasswordOn(main, "4321");
+        var ok = Pick(main, "User", null);
+        var popup = Shown.BindingContext;
+        Run(popup, "CheckedChangeCommand", List(popup, "Roles").Single(r => Get(r, "Name").Equals("Operator")));
+        Assert.False((bool)Get(popup, "IsPasswordProtected"));
+        Assert.True(ok.IsEnabled);
+        Tap(PopupResult.No);
+    }
+
     // The service's rules: the device's role codes (32705) as the app's roles (2 is none of them), no
     // user login while the operator needs no password (the default), and passwords of digits only.
     [Fact]

@@ -80,7 +80,7 @@ namespace WriteLockPlugin.UI.Mobile.ViewModels
                 RaisePropertyChanged(nameof(PasswordPlaceholder));
 
                 // enable the commit button depending the role password state
-                CommitEnabled = !CurrentRole.IsPasswordProtected
+                CommitEnabled = !IsPasswordProtected
                     || ((!string.IsNullOrEmpty(Password) && VPassword.IsValid));
 
             }

@@ -69,7 +69,7 @@ namespace WriteLockPlugin.UI.Xamarin.ViewModels
                     RaisePropertyChanged(nameof(PasswordPlaceholder));
                     // An unprotected role can always commit; a protected one needs a non-empty
                     // password that already passed validation.
-                    CommitEnabled = !CurrentRole.IsPasswordProtected || (!string.IsNullOrEmpty(Password) && VPassword.IsValid);
+                    CommitEnabled = !IsPasswordProtected || (!string.IsNullOrEmpty(Password) && VPassword.IsValid);
                 }
             });
 
