@@ -67,11 +67,13 @@ namespace WriteLockService.GDC
                 // Runs only after a successful login. If it throws, the refresh still runs and the
                 // exception then reaches the caller.
                 await continuation();
+
+                operationResult = loginResult;
             }
             finally
             {
-                // On the normal path this refresh decides the outcome. The result starts as
-                // RequestFailed and is only replaced here when the refresh fails.
+                // On the normal path this refresh decides the outcome. The result holds the login
+                // result and is only replaced here when the refresh fails.
                 var (refreshResult, refreshedAccessRoleDetails) = await this.RefreshAccessRoleDetails(accessRoleDetails);
 
                 if (refreshResult.IsSuccess)
