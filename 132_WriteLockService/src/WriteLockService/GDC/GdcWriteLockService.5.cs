@@ -79,7 +79,7 @@ namespace WriteLockService.GDC
 
                 if (!operationResult.IsSuccess)
                 {
-                    Logger.Debug($"Selected AccessRole {accessRoleDetails.Name} with password", ErrorCodes.LogIn_UNSUCCESSFUL);
+                    Logger.Debug($"Selected AccessRole {accessRoleDetails?.Name} with password", ErrorCodes.LogIn_UNSUCCESSFUL);
 
                     // Observers hear of a rejection only when the access role read fails; a
                     // successful read sends no status notification here.
