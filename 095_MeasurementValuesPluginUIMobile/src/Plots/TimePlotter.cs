@@ -167,11 +167,15 @@ internal class TimePlotter : PlotModel
     var plottable = Plottables.FirstOrDefault(p => p.Id == id);
     if (plottable != null)
     {
-      // reset history when offset goes out of order
-      if (DateTimeOffset.Compare(Offset, timestamp) >= 0)
+      // reset history when offset goes out of order; a timestamp equal to the offset keeps the
+      // points the other plottables got for it
+      if (DateTimeOffset.Compare(Offset, timestamp) > 0)
       {
         Offset = timestamp;
-        plottable.Reset();
+        foreach (var p in Plottables)
+        {
+          p.Reset();
+        }
       }
 
       // The offset passed here is the one just updated, so a reset sample always lands at X = 0.
@@ -353,12 +357,12 @@ internal class TimePlotter : PlotModel
       if (double.IsNaN(axis.ClipMinimum) || double.IsNaN(axis.ClipMaximum))
       {
         // Six labelled steps per window. For a 60 s window that is a major step of 10 s.
-        axis.MajorStep = Math.Round((axis.ActualMaximum - axis.ActualMinimum) / MajorStepsX, displayPrecision);
+        axis.MajorStep = Math.Max(defaultMajorStep, Math.Round((axis.ActualMaximum - axis.ActualMinimum) / MajorStepsX, displayPrecision));
         axis.StringFormat = ChartFormatter.TimeFormat(TimeSpanAxis.ToTimeSpan(max - min));
       }
       else
       {
-        axis.MajorStep = Math.Round((axis.ClipMaximum - axis.ClipMinimum) / MajorStepsX, displayPrecision);
+        axis.MajorStep = Math.Max(defaultMajorStep, Math.Round((axis.ClipMaximum - axis.ClipMinimum) / MajorStepsX, displayPrecision));
         axis.StringFormat = ChartFormatter.TimeFormat(TimeSpanAxis.ToTimeSpan(axis.ClipMaximum - axis.ClipMinimum));
       }
     }
