@@ -184,7 +184,7 @@ public class MeasurementTests : Phone, IDisposable
 
     // A recording started from the toolbar, kept for a few polls and stopped there: its row in the
     // recordings tab.
-    object Record(object main, IMeasurementValuesService service)
+    object Record(object main, IMeasurementValuesService service, int count = 1)
     {
         Run(main, "ToggleRecorderCommand");
         Until(() => service.Recorder.IsRecording);
@@ -193,8 +193,27 @@ public class MeasurementTests : Phone, IDisposable
         Until(() => Shown?.BindingContext is PopupViewModel);
         Tap(PopupResult.Yes);
         var recordings = Get(main, "RecsFeed");
-        Until(() => List(recordings, "Items").Count == 1, 30);
-        return List(recordings, "Items").Single();
+        Until(() => List(recordings, "Items").Count == count, 30);
+        return List(recordings, "Items").First();
+    }
+
+    // All recordings selected, then one more recorded: the reloaded list has nothing selected, and
+    // select-all then selects both.
+    [Fact]
+    public void Recordings_ReloadedAfterARecording_DropTheSelection()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var recordings = Get(main, "RecsFeed");
+        Record(main, service);
+        Run(recordings, "SelectAllCommand");
+        Assert.Equal((1, true), ((int)Get(recordings, "SelectedCount"), (bool)Get(recordings, "IsSelectedAll")));
+
+        Record(main, service, 2);
+        Assert.Equal((0, false), ((int)Get(recordings, "SelectedCount"), (bool)Get(recordings, "IsSelectedAll")));
+        Run(recordings, "SelectAllCommand");
+        Assert.Equal(2, (int)Get(recordings, "SelectedCount"));
     }
 
     // The recording's file read back holds the values and the spectrum of each poll (the spectrum

@@ -179,6 +179,9 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Feeds
             {
                 this.Items.Add(new RecordingViewModel(recording));
             }
+
+            this.SelectedCount = 0;
+            this.IsSelectedAll = false;
         }
 
         /// <summary>
