@@ -219,9 +219,9 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels
 
             Elapsed = $"{PlayerExtensions.GetElapsedTime(player, dateTimeOffset):hh\\:mm\\:ss}";
             // Maps seconds to 0..100. For example, 30 s of a 120 s recording gives 30*100/120 =
-            // 25. Integer division rounds down, and a duration under one second gives a zero
-            // divisor.
-            Position = elapsedSeconds * MaxPosition / maxSeconds;
+            // 25. Integer division rounds down, and a duration under one second gives position
+            // 0.
+            Position = maxSeconds > 0 ? elapsedSeconds * MaxPosition / maxSeconds : 0;
         }
 
         public void UpdateState(PlayerState playerState)
