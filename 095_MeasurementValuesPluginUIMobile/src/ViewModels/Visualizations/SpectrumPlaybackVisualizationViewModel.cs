@@ -88,12 +88,15 @@ namespace MeasurementValuesPlugin.UI.Mobile.ViewModels.Visualizations
             }
             else
             {
-                InitializeOrUpdateSpectrums(data);
-                PlayerControl.UpdateProgress(timestamp, blockNo);
+                MainThread.BeginInvokeOnMainThread(() =>
+                {
+                    InitializeOrUpdateSpectrums(data);
+                    PlayerControl.UpdateProgress(timestamp, blockNo);
+                });
             }
 
-            // Reached only after a spectrum has been drawn, so enabling annotations depends on
-            // data being present.
+            // Reached only after a spectrum has been drawn or queued for drawing, so enabling
+            // annotations depends on data being present.
             CanExecuteAddAnnotation = true;
         }
 
