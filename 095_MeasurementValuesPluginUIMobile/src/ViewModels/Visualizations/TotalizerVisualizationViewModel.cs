@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
@@ -158,9 +159,9 @@ internal class TotalizerVisualizationViewModel : MobileViewModel<MeasurementValu
         // thousands separator is turned into a decimal separator too, so such input parses
         // differently or not at all.
         string correctedInput = Regex.Replace(InputText ?? "", @"[.\,]", decimalSeparator);
-        // TryParse with no culture argument uses the current thread culture, which need not match
-        // decimalSeparator.
-        return double.TryParse(correctedInput, out inputValue);
+        // Parsed with decimalSeparator itself rather than the current thread culture.
+        return double.TryParse(correctedInput, NumberStyles.Float,
+            new NumberFormatInfo { NumberDecimalSeparator = decimalSeparator }, out inputValue);
     }
 
     private async Task ResetTotalizer()
