@@ -150,14 +150,16 @@ namespace MeasurementValuesPlugin.UI.Xamarin.Plots
             var plottable = Plottables.FirstOrDefault(p => p.Id == id);
             if (plottable != null)
             {
-                // A timestamp at or before the offset restarts the time base: the offset moves to
-                // it and this trend's points are cleared, while other trends keep points on the
-                // old base.
-                if (DateTimeOffset.Compare(Offset, timestamp) >= 0)
+                // A timestamp before the offset restarts the time base: the offset moves to it and
+                // the points of all trends are cleared.
+                if (DateTimeOffset.Compare(Offset, timestamp) > 0)
                 {
                     Offset = timestamp;
-                    // Clearing here keeps all points of this trend measured from the same offset.
-                    plottable.Reset();
+                    // Clearing here keeps the points of every trend measured from the same offset.
+                    foreach (var p in Plottables)
+                    {
+                        p.Reset();
+                    }
                 }
 
                 plottable.Update(timestamp, Offset, value);
@@ -357,12 +359,12 @@ namespace MeasurementValuesPlugin.UI.Xamarin.Plots
                 if (double.IsNaN(axis.ViewMinimum) | double.IsNaN(axis.ViewMaximum))
                 {
                     // Six major steps across the range, e.g. 60 s gives a 10 s step.
-                    axis.MajorStep = Math.Round((axis.ActualMaximum - axis.ActualMinimum) / MajorStepsX, displayPrecision);
+                    axis.MajorStep = Math.Max(Math.Round((axis.ActualMaximum - axis.ActualMinimum) / MajorStepsX, displayPrecision), this.defaultMajorStep);
                     axis.StringFormat = ChartFormatter.TimeFormat(TimeSpanAxis.ToTimeSpan((max - min)));
                 }
                 else
                 {
-                    axis.MajorStep = Math.Round((axis.ViewMaximum - axis.ViewMinimum) / MajorStepsX, displayPrecision);
+                    axis.MajorStep = Math.Max(Math.Round((axis.ViewMaximum - axis.ViewMinimum) / MajorStepsX, displayPrecision), this.defaultMajorStep);
                     axis.StringFormat = ChartFormatter.TimeFormat(TimeSpanAxis.ToTimeSpan(axis.ViewMaximum - axis.ViewMinimum));
                 }
             }
