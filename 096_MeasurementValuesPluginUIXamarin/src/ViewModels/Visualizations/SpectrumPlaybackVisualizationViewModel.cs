@@ -23,10 +23,9 @@ namespace MeasurementValuesPlugin.UI.Xamarin.ViewModels.Visualizations
         private readonly IPlayer player;
 
         /// <summary>
-        /// One source for the whole lifetime; once cancelled, any later timeout started with it
-        /// ends at once without clearing IsBusy.
+        /// Source for the current timeout; it is replaced with a fresh one after each cancellation.
         /// </summary>
-        private readonly CancellationTokenSource cancellationTokenSource;
+        private CancellationTokenSource cancellationTokenSource;
 
         public SpectrumPlaybackVisualizationViewModel(MobilePlugin plugin, MeasurementValuesPluginUIXamarinTexts texts, IMeasurementValuesService service, PlayerControlViewModel playerControl) : base(plugin, texts, service)
         {
@@ -82,8 +81,10 @@ namespace MeasurementValuesPlugin.UI.Xamarin.ViewModels.Visualizations
             }
             else
             {
-                this.InitializeOrUpdateSpectrums(chartSet.Values.First());
-                this.PlayerControl.UpdateProgress(timeStamp, blockNo);
+                MainThread.BeginInvokeOnMainThread(() => {
+                    this.InitializeOrUpdateSpectrums(chartSet.Values.First());
+                    this.PlayerControl.UpdateProgress(timeStamp, blockNo);
+                });
             }
         }
 
@@ -105,11 +106,12 @@ namespace MeasurementValuesPlugin.UI.Xamarin.ViewModels.Visualizations
         {
             // Runs off the UI thread. Cancelling the delay throws, and that exception is
             // swallowed.
+            var token = this.cancellationTokenSource.Token;
             Task.Run(async () =>
             {
                 try
                 {
-                    await Task.Delay(TimeSpan.FromSeconds(15), this.cancellationTokenSource.Token);
+                    await Task.Delay(TimeSpan.FromSeconds(15), token);
                 }
                 catch
                 {
@@ -119,7 +121,7 @@ namespace MeasurementValuesPlugin.UI.Xamarin.ViewModels.Visualizations
                 {
                     // IsBusy is cleared only when the 15-second delay ran out without
                     // cancellation.
-                    if(!this.cancellationTokenSource.IsCancellationRequested)
+                    if(!token.IsCancellationRequested)
                     {
                         this.IsBusy = false;
                     }
@@ -130,6 +132,7 @@ namespace MeasurementValuesPlugin.UI.Xamarin.ViewModels.Visualizations
         private void StopBusyTimeout()
         {
             this.cancellationTokenSource.Cancel();
+            this.cancellationTokenSource = new CancellationTokenSource();
         }
     }
 }
