@@ -136,7 +136,7 @@ namespace MeasurementValuesService
 
 		public IChartData DeserializeChartData(string providerId, string serializedChartData, string absoluteChartFilePath)
 		{
-			var chartDataProvider = _chartDataProviders.FirstOrDefault(x => x.ProviderID == providerId);
+			var chartDataProvider = ChartDataProviders.FirstOrDefault(x => x.ProviderID == providerId);
 			if (chartDataProvider != null)
 			{
 				var chartData = chartDataProvider.DeserializeChartData(absoluteChartFilePath, serializedChartData);
