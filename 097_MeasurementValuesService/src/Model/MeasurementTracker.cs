@@ -84,6 +84,8 @@ namespace MeasurementValuesService.Model
             this.Unit    = Source.GetUnit();
             this.RangeMin = Source.GetMin();
             this.RangeMax = Source.GetMax();
+            Measurement.RangeMin = Source.RangeMin;
+            Measurement.RangeMax = Source.RangeMax;
         }
         /// <summary>
         /// Updates the value if the measurement is to be reported.
