@@ -294,8 +294,9 @@ namespace MeasurementValuesService
                 if (!ChartsData.ContainsKey(providerID))
                 {
                     // A provider seen for the first time stores the caller's dictionary itself.
-                    // Because of the early return, the caches are not cleared on this path.
+                    // The caches are cleared before the early return.
                     ChartsData[providerID] = chartsData;
+                    ClearCaches();
                     return;
                 }
                 // Under ResetPreviousData, every value already stored for the provider is replaced
