@@ -82,13 +82,12 @@ namespace MeasurementValuesService
 		public async System.Threading.Tasks.Task<bool> SetTotalizer(string id, double newVal)
 		{
 			ITotalizerContract totalizerContract = this.GetTotalizerContractFrom(id);
-			if (totalizerContract == null)
+			if (totalizerContract == null || totalizerContract.SetTotalizer == null)
 				return false;
 
 			// Writing Value before the write is what carries newVal to the device; the same
-			// parameter object is then sent. There is no null check on SetTotalizer here, so
-			// callers check IsTotalizerValueChangeSupported first when a totalizer may lack that
-			// command.
+			// parameter object is then sent. A totalizer without that command returns false
+			// above.
 			totalizerContract.SetTotalizer.Value = newVal;
 
 			bool retVal = false;
@@ -137,12 +136,11 @@ namespace MeasurementValuesService
 		public async System.Threading.Tasks.Task<bool> ResetTotalizer(string id)
 		{
 			ITotalizerContract totalizerContract = this.GetTotalizerContractFrom(id);
-			if (totalizerContract == null)
+			if (totalizerContract == null || totalizerContract.ResetTotalizer == null)
 				return false;
 
-			// The reset is sent as a write of 0 to the ResetTotalizer parameter. Unlike
-			// StopTotalizer and StartTotalizer, this method does not check support first, so
-			// ResetTotalizer must not be null once the id is known.
+			// The reset is sent as a write of 0 to the ResetTotalizer parameter. A totalizer
+			// without a reset command returns false above.
 			totalizerContract.ResetTotalizer.Value = 0;
 
 			bool retVal = false;
