@@ -79,8 +79,8 @@ namespace MeasurementValuesService.Contract.ServiceModel
             else
             {
                 // Colons are replaced because they are not valid in Windows file names; the
-                // extension is joined with DateSeparator here, not Dot.
-                FullPath = Path.Combine(folderPath, Name.Replace(Labels.Colon, Labels.Underscore) + Labels.DateSeparator + extension);
+                // extension is joined with Dot.
+                FullPath = Path.Combine(folderPath, Name.Replace(Labels.Colon, Labels.Underscore) + Labels.Dot + extension);
             }
         }
 
