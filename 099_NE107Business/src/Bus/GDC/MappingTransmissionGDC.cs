@@ -18,6 +18,8 @@ namespace NE107.Business.Bus.GDC
     public class MappingTransmissionGDC : MappingTransmission
     {
         private const string TransactionId = "NE107_Mapping";
+
+        private bool hasUnwrittenMapping;
        
         public override void Initialize(BusType communicationBus, string pluginId, StatusInfo initializedSet, IArgumentGroups args, HMI.Core.DeviceAccess.IDeviceAccess deviceAccess)
         {
@@ -47,9 +49,13 @@ namespace NE107.Business.Bus.GDC
 
         public override void WriteMappingToArguments(StatusInfo infoSet)
         {
-            // The device value is stored before the argument is overwritten with the edited
+            // The device value is stored before the argument is first overwritten with an edited
             // mapping, so ResetDeviceMapping can restore it.
-            RememberDeviceMapping();
+            if (!hasUnwrittenMapping)
+            {
+                RememberDeviceMapping();
+            }
+            hasUnwrittenMapping = true;
 
             var mapping = infoSet.GetMapping(true);
 
@@ -119,6 +125,7 @@ namespace NE107.Business.Bus.GDC
         public override void RememberDeviceMapping()
         {
             ArgumentsGDC nE107Args = (ArgumentsGDC)args;
+            hasUnwrittenMapping = false;
             // An empty value never replaces the remembered mapping.
             if (string.IsNullOrEmpty(nE107Args.Mapping.Value))
             {
@@ -131,6 +138,7 @@ namespace NE107.Business.Bus.GDC
         {
             ArgumentsGDC nE107Args = (ArgumentsGDC)args;
             nE107Args.Mapping.Value = assumedDeviceMapping;
+            hasUnwrittenMapping = false;
         }
     }
 }
