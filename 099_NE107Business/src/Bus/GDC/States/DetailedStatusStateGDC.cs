@@ -96,7 +96,13 @@ namespace NE107.Business.Bus.GDC.States
                 for (int i = 0; i < statusInfo.RaisedGroupIndices.Count; i++)
                 {
                     ulong index = statusInfo.RaisedGroupIndices[i];
-                    var gdcStatus = this.argumentsGDC.DetailedGroupStatus[index].Value;
+                    var detailedArgument = this.argumentsGDC.DetailedGroupStatus[index];
+                    if (detailedArgument == null)
+                    {
+                        continue;
+                    }
+
+                    var gdcStatus = detailedArgument.Value;
 
                     // The first group that is rejected stops the loop; groups set before it stay
                     // applied.
