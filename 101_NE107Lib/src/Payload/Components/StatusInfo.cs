@@ -692,8 +692,8 @@ namespace NE107.Lib.Payload.Components
         {
             CheckMappingCapabilities();
 
-            // Looking up an unknown id through the indexer throws instead of returning false.
-            if ( groupID < 0 || groupID >= OutOfSpecificationStatusMask || eventGroups[groupID]==null )
+            // An unknown or null group id returns false.
+            if ( groupID < 0 || groupID >= OutOfSpecificationStatusMask || !eventGroups.ContainsKey(groupID) || eventGroups[groupID]==null )
             {
                 return false;
             }
