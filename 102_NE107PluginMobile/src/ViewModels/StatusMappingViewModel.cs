@@ -174,7 +174,7 @@ namespace NE107.Plugin.Mobile.ViewModels
         /// </summary>
         private async Task OpenCategorySelector(string groupId, Action onSelectorClosed)
         {
-            GroupViewModel groupViewModel = Groups.FirstOrDefault(g => g.GroupId.ToString() == groupId);
+            GroupViewModel groupViewModel = Groups?.FirstOrDefault(g => g.GroupId.ToString() == groupId);
 
             if (groupViewModel is null)
             {
@@ -229,10 +229,14 @@ namespace NE107.Plugin.Mobile.ViewModels
                 // and new masks are passed with it.
                 var writeResult = await Plugin.TransactionStage.AddValueTransaction(CreateTransactionId(groupViewModel.GroupId), () => ne107Service.SaveMapping(currentStatus), groupViewModel.CategoryMask, (ulong)newCategoryMask);
 
-                // On cancel the list is not rebuilt, although currentStatus already holds the new
-                // mask.
+                // On cancel the list is not rebuilt; a discarded change (stage emptied) gets its old
+                // mask back on currentStatus, a change replaced by a newer one keeps the newer mask.
                 if (writeResult.WasCancelled)
                 {
+                    if (Plugin.TransactionStage?.IsEmpty ?? true)
+                    {
+                        currentStatus.SetGroupCategoryMask(groupViewModel.GroupId, (ulong)groupViewModel.CategoryMask);
+                    }
                     return;
                 }
 
