@@ -75,11 +75,16 @@ namespace NE107.Plugin.Xamarin.ViewModels
                      // reset runs, which blocks double taps; back navigation is blocked too.
                      canReset = false;
                      RaisePropertyChanged(nameof(ResetButtonCommand));
-                     // With no callback the await gets a null task and throws, leaving the flag
-                     // false.
-                     await ResetErrorsCallback?.Invoke();
-                     canReset = true;
-                     RaisePropertyChanged(nameof(ResetButtonCommand));
+                     try
+                     {
+                         // With no callback there is nothing to await; the flag is restored either way.
+                         await (ResetErrorsCallback?.Invoke() ?? Task.CompletedTask);
+                     }
+                     finally
+                     {
+                         canReset = true;
+                         RaisePropertyChanged(nameof(ResetButtonCommand));
+                     }
                  }, () => !HasUncommitedData && canReset);
 
         [EventSubscription(typeof(NE107ReadFailedEvent))]
