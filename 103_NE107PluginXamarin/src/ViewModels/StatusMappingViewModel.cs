@@ -174,7 +174,7 @@ namespace NE107.Plugin.Xamarin.ViewModels
         {
             // Ids are compared as strings because navigation data arrives as text; an unknown id
             // shows a notice and the close callback is not called.
-            GroupViewModel groupViewModel = base.Groups.FirstOrDefault((GroupViewModel g) => g.GroupId.ToString() == groupId);
+            GroupViewModel groupViewModel = base.Groups?.FirstOrDefault((GroupViewModel g) => g.GroupId.ToString() == groupId);
             if (groupViewModel == null)
             {
                 DependencyService.Resolve<INotificationService>(DependencyFetchTarget.GlobalInstance).ShowNotification(base.Texts.InvalidGroup.Value);
@@ -205,8 +205,12 @@ namespace NE107.Plugin.Xamarin.ViewModels
                     StageResult<OperationResult> transactionResult = await base.Plugin.TransactionStage.AddValueTransaction(CreateTransactionId(groupViewModel.GroupId), () => statusService.SaveMapping(currentStatus), groupViewModel.CategoryMask, (ulong)newCategoryMask);
                     if (transactionResult.WasCancelled)
                     {
-                        // A cancelled transaction returns without redrawing, even though the local
-                        // status already holds the new mask.
+                        // A discarded transaction (stage emptied) restores the previous mask in the
+                        // local status, a replaced one keeps the newer mask; no redraw either way.
+                        if (base.Plugin.TransactionStage?.IsEmpty ?? true)
+                        {
+                            currentStatus.SetGroupCategoryMask(groupViewModel.GroupId, (ulong)groupViewModel.CategoryMask);
+                        }
                         return;
                     }
                     // The view is redrawn from the local status before the save result is
