@@ -195,11 +195,16 @@ namespace Spectrum.Service.GDC.Factories
         /// </summary>
         private List<IChartAnnotation> CreateAnnotations(ISpectrumAnnotationsContract annotationsContract)
         {
-            // The debug message dereferences the contract before the null check in
-            // GetAnnotationTypes, so a null contract throws here.
-            logger.Debug(CreateDebugMessage(annotationsContract), nameof(AnnotationFactory), 140, nameof(CreateAnnotations));
-
             List<IChartAnnotation> spectrumAnnotations = new();
+
+            // Without a contract there is nothing to annotate; the debug message and the value
+            // factory would both fail on it.
+            if (annotationsContract == null)
+            {
+                return spectrumAnnotations;
+            }
+
+            logger.Debug(CreateDebugMessage(annotationsContract), nameof(AnnotationFactory), 140, nameof(CreateAnnotations));
 
             var traceContractTypes = GetAnnotationTypes(annotationsContract);
 
