@@ -47,6 +47,7 @@ namespace Spectrum.Service.GDC
             Logger.Info(GetType().Name, MethodBase.GetCurrentMethod().Name, LayoutConstants.GdcSpectrumServiceStartCyclicReadingLoggingCode);
             // The task is stored unawaited; a non-null value is what IsCyclicReadingActive
             // reports, so it must be set only after the device accepted the start message.
+            cancellationSource = cancellationSource ?? new CancellationTokenSource();
             cyclicReadingTask = RunPeriodicRefresh();
 
             return true;
