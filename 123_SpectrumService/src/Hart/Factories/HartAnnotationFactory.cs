@@ -77,10 +77,11 @@ namespace Spectrum.Service.Hart.Factories
                     {
                         new SpectrumAdditionalParameter()
                         {
-                            // The distance parameter shows the raw peak index with no unit, while
-                            // the annotation itself is placed at the converted distance.
+                            // The distance parameter shows the converted distance, matching
+                            // where the annotation itself is placed.
                             Name = serviceTexts.MaxPeakDistanceAnnotation,
-                            Value = peakIndex.ToString()
+                            Value = distance.ToString(),
+                            Unit = axesInfo.XAxisUnit.Symbol
                         },
                         new SpectrumAdditionalParameter()
                         {
