@@ -154,9 +154,12 @@ namespace Spectrum.Service
                     completion.SetResult(operationResult);
                 });
             }
+            else
+            {
+                completion.SetResult(OperationResult.Failure<SpectrumActionResult>());
+            }
             UpdateAvaliableActions();
-            // If the action is not available, nothing ever sets the completion source, so this
-            // await does not return.
+            // If the action is not available, the completion source holds a failed result.
             return await completion.Task;
         }
 

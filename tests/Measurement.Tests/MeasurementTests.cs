@@ -182,6 +182,17 @@ public class MeasurementTests : Phone, IDisposable
         }
     }
 
+    // An action the radar offers but has not enabled (a new empty spectrum) ends with a failed result
+    // instead of leaving its caller waiting.
+    [Fact]
+    public void SpectrumAction_NotAvailable_Fails()
+    {
+        Open("Measurement values");
+        var spectrum = Service<ISpectrumService>();
+        var action = spectrum.GetSupportedActions().Single(a => a.ActionType == SpectrumActionType.NewEmptySpectrum);
+        Assert.False(Await(() => spectrum.ExecuteSpectrumAction(action)).IsSuccess);
+    }
+
     // A recording started from the toolbar, kept for a few polls and stopped there: its row in the
     // recordings tab.
     object Record(object main, IMeasurementValuesService service, int count = 1)
