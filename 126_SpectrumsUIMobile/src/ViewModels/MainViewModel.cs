@@ -236,6 +236,8 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
         UpdateSpectrums(chartData);
 
         this.chartData = chartData;
+        AddAnnotationCommand.NotifyCanExecuteChanged();
+        ToggleCyclicReadCommand.NotifyCanExecuteChanged();
     }
 
     private void InitializeSpectrums(IChartData chartData)
@@ -479,8 +481,14 @@ internal class MainViewModel : MobileViewModel<SpectrumsUIMobileTexts>
             if (actionDelegatesByType.TryGetValue(actionType, out var actionDelegate))
             {
                 CanExecuteSpectrumAction = false;
-                await actionDelegate(action);
-                CanExecuteSpectrumAction = true;
+                try
+                {
+                    await actionDelegate(action);
+                }
+                finally
+                {
+                    CanExecuteSpectrumAction = true;
+                }
             }
             else
             {
