@@ -150,7 +150,10 @@ namespace Spectrums.UI.Xamarin.ViewModels
             if (!AccessMode.IsReadLocked())
             {
                 await this.UpdateSpectrums();
-                this.ZoomToDefault(this.chartData!);
+                if (this.chartData is not null)
+                {
+                    this.ZoomToDefault(this.chartData);
+                }
             }
         }
 
@@ -182,7 +185,10 @@ namespace Spectrums.UI.Xamarin.ViewModels
             if (!AccessMode.IsReadLocked())
             {
                 await this.UpdateSpectrums();
-                this.ZoomToDefault(this.chartData!);
+                if (this.chartData is not null)
+                {
+                    this.ZoomToDefault(this.chartData);
+                }
             }
         }
 
@@ -229,7 +235,23 @@ namespace Spectrums.UI.Xamarin.ViewModels
             var operationResult = await this.service.ReadSpectrums();
             if (operationResult.IsSuccess)
             {
+                if (this.chartData is not null)
+                {
+                    foreach (var (oldSeriesId, _) in this.chartData.Series)
+                    {
+                        this.ChartModel.RemoveSeries(oldSeriesId);
+                    }
+
+                    foreach (var oldAnnotation in this.chartData.Annotations)
+                    {
+                        this.ChartModel.RemoveAnnotation(oldAnnotation.Id);
+                    }
+
+                    this.ActiveAnnotationsId.Clear();
+                }
+
                 this.chartData = operationResult.ExtendedStatus;
+                this.AddAnnotationCommand.RaiseCanExecuteChanged();
                 // ExtendedStatus is assumed non-null whenever IsSuccess is true.
                 this.ChartModel.XAxisUnit = operationResult.ExtendedStatus!.XAxisUnit.Symbol;
                 this.ChartModel.YAxisUnit = operationResult.ExtendedStatus!.YAxisUnit.Symbol;
@@ -473,8 +495,14 @@ namespace Spectrums.UI.Xamarin.ViewModels
                 if (this.actionDelegatesByType.TryGetValue(type, out var actionFunc))
                 {
                     this.CanExecuteSpectrumAction = false;
-                    await actionFunc(action);
-                    this.CanExecuteSpectrumAction = true;
+                    try
+                    {
+                        await actionFunc(action);
+                    }
+                    finally
+                    {
+                        this.CanExecuteSpectrumAction = true;
+                    }
                 }
                 else
                 {
