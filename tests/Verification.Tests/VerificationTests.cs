@@ -143,4 +143,33 @@ public class VerificationTests : Phone
         Assert.Equal(status, results.Single(r => r.Description.Value == check).Status);
         Assert.Equal(status, results.Single(r => r.Description.Value == "Hardware of sensor and converter electronics").Status);
     }
+
+    // The radar's checks run on the service its model started, as the sensor supply case does, with the
+    // additional tests named switched on.
+    IVerificationResult Verify(IUserInteraction user = null, params string[] additional)
+    {
+        ConnectDemo();
+        MenuWith("Verification", 30);
+        using var reference = Resolve<HMI.Core.Services.IServiceManager>().Get<IOpticheckDiagnosisService>(out var service);
+        object Field(string name) => service.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
+        var environment = (ITestEnvironment)Field("TestEnvironment");
+        Assert.True(environment.Initialize(Assembly.Load("OpticheckDiagnosis.Tests"), "CGOW001120", "ER18.9.7E 08072", user, null));
+        var runner = environment.CreateTestRunner(new DeviceParams(), (OpticheckDiagnosis.TestFramework.Communication.IDeviceCommunicator)Field("communication"), TestLevel.Level0, Enumerable.Empty<string>());
+        foreach (var id in additional) runner.AdditionalTests.Single(s => s.Id == id).IsSet = true;
+        var (run, result) = Await(() => runner.RunAsync(null, CancellationToken.None));
+        Assert.Equal(TestRunResult.Success, run);
+        return result;
+    }
+
+    // A radar whose NE107 groups report nothing and whose checks all pass: the verification passes.
+    [Fact]
+    public void Verification_HealthyRadar_Passes()
+    {
+        Answers["32549.33"] = new byte[4];
+
+        var result = Verify();
+
+        Assert.Equal(TestStatus.Passed, result.OverallStatus);
+        Assert.True(result.VerificationPassed);
+    }
 }

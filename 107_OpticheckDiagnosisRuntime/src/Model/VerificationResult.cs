@@ -121,7 +121,7 @@ namespace OpticheckDiagnosis.Runtime.Model
 					case TestStatus.Skipped:
 						break;
 					default:
-						if (OverallStatus == TestStatus.NotTested)
+						if (OverallStatus <= TestStatus.Passed && status != TestStatus.None)
 							OverallStatus = status;
 						break;
 				}
