@@ -34,9 +34,9 @@ namespace OpticheckDiagnosis.Runtime
         public bool IsSet
         {
             get { return isSet; }
-            // A fixed selection is forced to true whenever it is assigned, whatever value is
-            // given. Until then it keeps its default.
-            set { isSet = CanBeSet ? value : true; }
+            // A fixed selection ignores every assignment, whatever value is given, and always
+            // keeps its default.
+            set { isSet = CanBeSet ? value : isSet; }
         }
     }
 

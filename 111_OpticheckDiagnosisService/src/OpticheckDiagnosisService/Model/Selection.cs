@@ -41,8 +41,8 @@ namespace OpticheckDiagnosisService.Model
         public bool IsSet
         {
             get { return _isSet; }
-            // A selection that cannot be changed always reads as set, whatever value is assigned.
-            set { _isSet = CanBeSet ? value : true; }
+            // A selection that cannot be changed ignores every assignment and keeps its default.
+            set { _isSet = CanBeSet ? value : _isSet; }
         }
 
 
