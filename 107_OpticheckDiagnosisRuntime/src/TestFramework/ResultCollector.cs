@@ -230,9 +230,8 @@ namespace OpticheckDiagnosis.Runtime.TestFramework
         {
             collector.ThrowIfNull(nameof(collector));
             OverallStatus = ComputeNewStatus(OverallStatus, collector.OverallStatus);
-            // The abort flag is overwritten with the child's value, not OR-ed, so a child that did
-            // not abort clears an earlier abort.
-            VerificationAborted = collector.VerificationAborted;
+            // The abort flag is OR-ed with the child's value, so an earlier abort is kept.
+            VerificationAborted = VerificationAborted || collector.VerificationAborted;
             // The child's result objects are shared, not copied.
             Results.AddRange(collector.Results);
             if (crtGroupResult != null)
