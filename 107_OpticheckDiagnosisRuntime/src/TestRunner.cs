@@ -403,8 +403,8 @@ namespace OpticheckDiagnosis.Runtime
         /// <summary>
         /// Depth-first order: each dependency is preceded by its own dependencies, and the shared
         /// set removes duplicates. For example, A depends on B and C, and B depends on C, giving C
-        /// then B. Cycles that do not include the subject itself are not detected here and recurse
-        /// without end.
+        /// then B. A test already reached is not expanded again, so a cycle ends there, and a
+        /// cycle through the subject yields the subject itself.
         /// </summary>
         private IEnumerable<Test> BuildDependencyList(Test subject, HashSet<string> addedIds = null)
         {
@@ -416,20 +416,17 @@ namespace OpticheckDiagnosis.Runtime
             foreach (var testId in subject.Attribute.DependentTests)
             {
                 var test = environment.GetTest(testId);
+                // Recorded before recursing so a test reached again through a cycle is skipped.
+                if (!addedIds.Add(test.Attribute.Id))
+                {
+                    continue;
+                }
                 var dependencies = BuildDependencyList(test, addedIds);
                 foreach (var dep in dependencies)
                 {
-                    if (!addedIds.Contains(dep.Attribute.Id))
-                    {
-                        addedIds.Add(dep.Attribute.Id);
-                        yield return dep;
-                    }
+                    yield return dep;
                 }
-                if (!addedIds.Contains(test.Attribute.Id))
-                {
-                    addedIds.Add(test.Attribute.Id);
-                    yield return test;
-                }
+                yield return test;
             }
         }
     }
