@@ -51,11 +51,11 @@ namespace OpticheckDiagnosis.TestFramework.Attributes
                 return false;
             }
 
-            // Every pattern, including a regex like CG_Any, must itself be exactly ten characters
-            // long; one wrong pattern makes every value fail.
+            // Every literal pattern must itself be exactly ten characters long; one wrong literal
+            // pattern makes every value fail. Regex patterns such as CG_Any are not length-checked.
             foreach (string cgNumberPattern in this.CGNumberPatterns)
             {
-                if (cgNumberPattern.Length != CGNumberLength)
+                if (Regex.Escape(cgNumberPattern) == cgNumberPattern && cgNumberPattern.Length != CGNumberLength)
                 {
                     this.Logger.Error($"The length of pattern {nameof(cgNumberPattern)} is not {CGNumberLength}");
                     return false;
