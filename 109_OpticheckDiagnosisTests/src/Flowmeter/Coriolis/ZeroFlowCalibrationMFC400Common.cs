@@ -22,8 +22,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
         public virtual async Task ZeroCalibration(ConverterMFC400Common converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
             var communicationSuccesfullOldCalValue = await deviceCommunicator.ReadFloat(converter.OldZeroCalibrationValuePercent);
-            // Value is taken before IsSuccessful is checked, so a failed old-value read leaves an
-            // unchecked number in the difference below.
+            // A failed old-value read leaves the test unpassed, so no difference is computed.
             var oldZeroCalibrationValue = communicationSuccesfullOldCalValue.Item2;
 
             var communicationSuccesfullAutomZeroCal = await deviceCommunicator.ReadUInt8(converter.AutomaticZeroCalibration);
@@ -36,7 +35,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis
             if (communicationSuccesfullAutomZeroCal.Item1 && automZeroCal == 0)
             {
                 var communicationSuccesfullNewCalValue = await deviceCommunicator.ReadFloat(converter.NewZeroCalibrationValuePercent);
-                if (communicationSuccesfullNewCalValue.Item1)
+                if (communicationSuccesfullOldCalValue.Item1 && communicationSuccesfullNewCalValue.Item1)
                 {
                     // Difference in percent, for example new 0.35 minus old 0.20 gives 0.15, which
                     // exceeds the 0.1 limit.

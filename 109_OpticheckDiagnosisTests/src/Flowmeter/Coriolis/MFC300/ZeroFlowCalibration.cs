@@ -27,8 +27,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC300
         [SupportedER(ERRegex.V1_XX_Y)]
         public virtual async Task ZeroCalibration(ConverterMFC300 converter, IDeviceCommunicator deviceCommunicator, TestFramework.IResultCollector result)
         {
-            // The success flag of this read is not checked. If the read fails, whatever value the
-            // query holds is used as the old value.
+            // A failed read of the old value is reported as an error below, like a failed new value.
             var oldZeroCalibrationValueQuery = await deviceCommunicator.ReadFloat(converter.OldZeroCalibrationValuePercent);
 
             var oldZeroCalibrationValue = oldZeroCalibrationValueQuery.value;
@@ -37,7 +36,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC300
             // zero value in percent.
             var newZeroCalibrationValueQuery = await deviceCommunicator.ReadFloat(converter.AutomaticZeroCalibration);
 
-            if (newZeroCalibrationValueQuery.success)
+            if (oldZeroCalibrationValueQuery.success && newZeroCalibrationValueQuery.success)
             {
                 var newZeroCalibrationValue = newZeroCalibrationValueQuery.value;
 
@@ -58,8 +57,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC300
             }
             else
             {
-                // Only a failed new value yields an error. A failed read of the old value is not
-                // reported here.
+                // A failed read of either value yields an error.
                 result.AddSubResult(converter.Environment.Translations.ZeroFlowCalibration, TestStatus.Error).AddRequiredAction(converter.Environment.Translations.ZeroFlowCalibrationFailed);
             }
         }

@@ -22,12 +22,12 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC300.TestCategor
         [ER(@"^ER\d+\.\d+\.\d+\w\s*(\d*|\(\d{1,2}-\d{1,2}\))$")]
         public virtual async Task ZeroCalibration(ConverterMFC300 converter, IGdcDeviceCommunicator deviceCommunicator, IResultCollector result)
         {
-            // A failed read of the stored value is not checked. oldZeroCalibrationValue then holds
-            // whatever the failed read returned, and the offset is still computed from it.
+            // The offset is computed only when both the stored value and the automatic zero
+            // value were read successfully.
             var (okOldVal, oldZeroCalibrationValue) = await deviceCommunicator.ReadFloat(converter.OldZeroCalibrationValuePercent);
             var (okAutoZero, autoZero) = await deviceCommunicator.ReadFloat(converter.AutomaticZeroCalibration);
 
-            if (okAutoZero)
+            if (okAutoZero && okOldVal)
             {
                 var offset = autoZero - oldZeroCalibrationValue;
                 // The tolerance is 0.1 percentage points either way. For example, 0.25 minus 0.10
