@@ -70,11 +70,10 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             // give an amplitude of about 0.991 and a phase of about 2.89°, so both are inside
             // their limits.
             var amplitude = Math.Sqrt(uRefCR * uRefCR + uRefCI * uRefCI);
-            // Atan of I/R keeps the phase within ±90°, so a negative real part cannot be told
-            // apart from a positive one. When R is 0 the division gives ±Infinity or NaN.
-            // ±Infinity becomes ±90° and fails the ±5° check. NaN fails no comparison and so
-            // passes.
-            var phase = Math.Atan(uRefCI / uRefCR) * 180 / Math.PI;
+            // Atan2 of I and R gives the phase over the full ±180°, so a negative real part is
+            // told apart from a positive one. When both parts are 0 the phase is 0 and the
+            // amplitude check fails.
+            var phase = Math.Atan2(uRefCI, uRefCR) * 180 / Math.PI;
 
             // The amplitude and the phase are shown together, each with up to two decimals,
             // separated by a semicolon.
@@ -109,7 +108,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400SIL.TestCate
             }
 
             var amplitude = Math.Sqrt(uRefDR * uRefDR + uRefDI * uRefDI);
-            var phase = Math.Atan(uRefDI / uRefDR) * 180 / Math.PI;
+            var phase = Math.Atan2(uRefDI, uRefDR) * 180 / Math.PI;
 
             var displayValue = string.Format("{0:0.##}; {1:0.##}", amplitude, phase);
 
