@@ -33,8 +33,8 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF
             var (success, Value) = await deviceCommunicator.ReadFloat(converter.ElectrodeVoltageTerminal2);
             if (success)
             {
-                // A NaN reading makes this comparison false, so NaN falls through to Pass.
-                if (Math.Abs(Value - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
+                // A NaN reading is treated as out of range, so it fails.
+                if (Single.IsNaN(Value) || Math.Abs(Value - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
                 {
                     result.AddSubResult(converter.Environment.Translations.ELECTRODE_VOLTAGE_TERMINAL_2, Value, Volt, TestStatus.Fail, "=").
                         AddRequiredAction(converter.Environment.Translations.REPAIR_OF_SENSOR_OR_ELECTRODE_CONNECTIONS_REQUIRED_VOLTAGE_OUT_OF_RANGE);
@@ -55,7 +55,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF
             var (successV3, ValueV3) = await deviceCommunicator.ReadFloat(converter.ElectrodeVoltageTerminal3);
             if (successV3)
             {
-                if (Math.Abs(ValueV3 - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
+                if (Single.IsNaN(ValueV3) || Math.Abs(ValueV3 - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
                 {
                     result.AddSubResult(converter.Environment.Translations.ELECTRODE_VOLTAGE_TERMINAL_3, ValueV3, Volt, TestStatus.Fail, "=").
                         AddRequiredAction(converter.Environment.Translations.REPAIR_OF_SENSOR_OR_ELECTRODE_CONNECTIONS_REQUIRED_VOLTAGE_OUT_OF_RANGE);

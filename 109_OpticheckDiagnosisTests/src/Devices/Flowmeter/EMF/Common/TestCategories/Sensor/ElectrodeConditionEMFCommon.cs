@@ -63,9 +63,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
             // reported.
             if (operational)
             {
-                // A NaN reading makes this comparison false, so NaN lands in the passing branch
+                // A NaN reading is treated as out of range, so it lands in the failing branch
                 // below.
-                if (Math.Abs(electrodeVoltage - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
+                if (float.IsNaN(electrodeVoltage) || Math.Abs(electrodeVoltage - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
                 {
                     // Reports the measured value, not the limit, and asks for sensor or electrode
                     // connection repair.
@@ -95,7 +95,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.EMF.Common.TestCategories.S
             {
                 // Uses the same reference and deviation as terminal 2, so both electrodes share
                 // one passing band.
-                if (Math.Abs(electrodeVoltage - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
+                if (float.IsNaN(electrodeVoltage) || Math.Abs(electrodeVoltage - ElectrodeReferenceVoltage) > ElectrodeMaxDeviationVoltage)
                 {
                     // Same sensor or electrode repair action as terminal 2; the entry name tells
                     // the terminals apart.
