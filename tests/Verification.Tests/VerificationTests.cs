@@ -33,6 +33,16 @@ sealed class Files(IPlatformService phone) : IPDFConverterService, IPlatformServ
     public void NotifyOnFileLifecyleChanged(FileLifecycleChangeEvent changeEvent, string filePath) { }
 }
 
+// The operator as the proof test meets them: each input dialog shown noted and answered as given.
+sealed class Operator(Func<InputData, (Option, string)> answer) : IUserInteraction
+{
+    public readonly List<string> Shown = new();
+    public Task<(bool result, string password)> ShowPasswordMessageBox(bool allowDigitsOnlyInput, int passwordLength, string message) => Task.FromResult((false, ""));
+    public Task<bool> ShowConfirmationMessageBox(string title, string message) => Task.FromResult(true);
+    public Task<(bool ok, string value)> ShowInputMessageBox(string title, string message) => Task.FromResult((false, ""));
+    public Task<(Option option, string value)> ShowInputMessageBox(InputData inputData) { Shown.Add(inputData.SubTitle); return Task.FromResult(answer(inputData)); }
+}
+
 // The demo radar's Verification row, the diagnosis service its model starts and the report it saves.
 public class VerificationTests : Phone
 {
@@ -171,5 +181,25 @@ public class VerificationTests : Phone
 
         Assert.Equal(TestStatus.Passed, result.OverallStatus);
         Assert.True(result.VerificationPassed);
+    }
+
+    // The proof test pairs each reference with the distance its dialog showed: the radar measures 1500 mm,
+    // then 2500 mm after the first reference is taken (lengths in metres, the unit the radar names).
+    [Fact]
+    public void Verification_ProofTest_PairsEachReferenceWithTheDistanceShown()
+    {
+        Answers["50601.33"] = new byte[] { 0x2D, 0x00 };
+        Answers["42009.33"] = BitConverter.GetBytes(1500f);
+        var user = new Operator(input =>
+        {
+            Answers["42009.33"] = BitConverter.GetBytes(2500f);
+            return input.Title.EndsWith("1") ? (input.Options[1], "1.6") : (input.Options[2], "2.6");
+        });
+
+        var result = Verify(user, "GALRADEX_02");
+
+        var pairs = result.TestResults.SelectMany(c => c.Results).Where(r => r.Value?.Value?.StartsWith("Reference") == true);
+        Assert.Equal(new[] { "Distance: 1.5 m", "Distance: 2.5 m" }, user.Shown);
+        Assert.Equal(new[] { "Distance: 1.5 m | Reference: 1.6 m", "Distance: 2.5 m | Reference: 2.6 m" }, pairs.Select(r => r.Description.Value + " | " + r.Value.Value));
     }
 }

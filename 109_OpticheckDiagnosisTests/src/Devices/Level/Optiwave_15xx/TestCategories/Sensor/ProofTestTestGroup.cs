@@ -139,6 +139,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx.TestCategories.Se
                     count++;
 
                     (_, valueDistance) = await deviceCommunicator.ReadFloat(converter.DistanceValue);//get another value for the nex dialog
+                    convertedDistance = Utils.TruncateDouble(unitLibrary.Convert(valueDistance, deviceLengthUnitId, lengthUnitId), lengthUnitDecimals.Value);
                 }
                 else if (action.Id == finish.Id)
                 {
