@@ -82,10 +82,9 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400
 
             // Amplitude is the vector length of R and V, e.g. R=0.6, V=0.8 gives 1.0.
             double amplitude = Math.Sqrt((stP38Ch1R * stP38Ch1R) + (stP38Ch1V * stP38Ch1V));
-            // Atan (not Atan2) keeps the phase within -90..90 degrees, so a negative R folds into
-            // that range; R=0 yields ±90 or NaN for 0/0, and NaN fails none of the range
-            // comparisons below.
-            double phase = (Math.Atan(stP38Ch1V / stP38Ch1R) * 180) / Math.PI;
+            // Atan2 gives the phase within -180..180 degrees, so a negative R is reported near
+            // ±180; R=0 yields ±90, or 0 when both parts are 0.
+            double phase = (Math.Atan2(stP38Ch1V, stP38Ch1R) * 180) / Math.PI;
             string buf = $"{amplitude:0.##}; {phase:0.##}";
 
             // Pass window is amplitude 0.90..1.05 and phase -15..5 degrees; the phase band is
@@ -135,13 +134,14 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400
             var transactionResult = await deviceCommunicator.ReadObject(converter.SEDiagStruct3);
             if (!transactionResult.IsSuccess || !transactionResult.GetFloat(8, out float stP90Ch1R) || !transactionResult.GetFloat(12, out float stP90Ch1V))
             {
+                await deviceCommunicator.WriteByte(converter.TestMode, 0); //reset test mode
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB,
                     converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
             double amplitude = Math.Sqrt((stP90Ch1R * stP90Ch1R) + (stP90Ch1V * stP90Ch1V));
-            double phase = (Math.Atan(stP90Ch1V / stP90Ch1R) * 180) / Math.PI;
+            double phase = (Math.Atan2(stP90Ch1V, stP90Ch1R) * 180) / Math.PI;
             string buf = $"{amplitude:0.##}; {phase:0.##}";
 
             // Reference signals must lie within 0.95..1.05 in amplitude and ±5 degrees in phase.
@@ -154,8 +154,8 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, buf, "°", TestStatus.DoneOk, "=");
             }
 
-            // Test mode is reset only on this path; every earlier return after test mode was
-            // written leaves it set.
+            // Test mode is reset on this path and before returning on a failed read of the
+            // reference structure.
             var testModeResultEnd = await deviceCommunicator.WriteByte(converter.TestMode, 0); //reset test mode
             if (!testModeResultEnd)
             {
@@ -193,7 +193,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400
             }
 
             double amplitude = Math.Sqrt((stP90Ch1R * stP90Ch1R) + (stP90Ch1V * stP90Ch1V));
-            double phase = (Math.Atan(stP90Ch1V / stP90Ch1R) * 180) / Math.PI;
+            double phase = (Math.Atan2(stP90Ch1V, stP90Ch1R) * 180) / Math.PI;
             string buf = $"{amplitude:0.##}; {phase:0.##}";
 
             if (amplitude > 1.05f || amplitude < 0.95f || phase > 5 || phase < -5)
@@ -236,7 +236,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400
             }
 
             double amplitude = Math.Sqrt((stP90Ch3R * stP90Ch3R) + (stP90Ch3V * stP90Ch3V));
-            double phase = (Math.Atan(stP90Ch3V / stP90Ch3R) * 180) / Math.PI;
+            double phase = (Math.Atan2(stP90Ch3V, stP90Ch3R) * 180) / Math.PI;
             string buf = $"{amplitude:0.##}; {phase:0.##}";
 
             if (amplitude > 1.05f || amplitude < 0.95f || phase > 5 || phase < -5)

@@ -68,9 +68,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
 
             // Magnitude of the X/Y pair, for example X 0.96 and Y -0.28 give 1.0.
             var planAmplitude = Math.Sqrt(planAmplitudeX * planAmplitudeX + planAmplitudeY * planAmplitudeY);
-            // Atan of Y/X in degrees, so the result stays within -90 to 90 and the sign of X is
-            // lost; X 0.96 and Y -0.28 give about -16.26°, which fails the -15 limit.
-            var planShifitingAngle = (Math.Atan(planAmplitudeY / planAmplitudeX) * 180) / Math.PI;
+            // Atan2 of Y and X in degrees, so the result covers -180 to 180 and the sign of X is
+            // kept; X 0.96 and Y -0.28 give about -16.26°, which fails the -15 limit.
+            var planShifitingAngle = (Math.Atan2(planAmplitudeY, planAmplitudeX) * 180) / Math.PI;
             // The report shows amplitude and angle together, each rounded to at most two decimals.
             var value = $"{planAmplitude:0.##}; {planShifitingAngle:0.##}";
             // Drive limits are 0.9 to 1.05 for amplitude and -15° to 5° for angle; the angle band
@@ -114,12 +114,13 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             // Reference A/B uses the floats at offsets 8 and 12 of the third diagnosis struct.
             if (!sensorElectronicDiagnosisStructAccess.IsSuccess || !sensorElectronicDiagnosisStructAccess.GetFloat(8, out float referenceAmplitudeX) || !sensorElectronicDiagnosisStructAccess.GetFloat(12, out float referenceAmplitudeY))
             {
+                await deviceCommunicator.WriteUInt8(converter.TestMode, 0);
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, converter.Environment.Translations.CommunicationError, TestStatus.Failed);
                 return;
             }
 
             var referenceAmplitude = Math.Sqrt(referenceAmplitudeX * referenceAmplitudeX + referenceAmplitudeY * referenceAmplitudeY);
-            var referenceShifitingAngle = (Math.Atan(referenceAmplitudeY / referenceAmplitudeX) * 180) / Math.PI;
+            var referenceShifitingAngle = (Math.Atan2(referenceAmplitudeY, referenceAmplitudeX) * 180) / Math.PI;
             var value = $"{referenceAmplitude:0.##}; {referenceShifitingAngle:0.##}";
             // Reference limits are tighter than the drive limits: 0.95 to 1.05 in amplitude and
             // ±5° in angle.
@@ -133,8 +134,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
                 result.AddSubResult(converter.Environment.Translations.ReferenceSignalAB, value, "°", TestStatus.Passed, "=");
             }
 
-            // Test mode is reset to 0 only when the read succeeded; the early returns above leave
-            // the device in test mode 3.
+            // Test mode is reset to 0 here and before returning on a failed read of the struct.
             bool writeSuccessAfterTest = await deviceCommunicator.WriteUInt8(converter.TestMode, 0);
             if (!writeSuccessAfterTest)
             {
@@ -170,7 +170,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             }
 
             var referenceAmplitude = Math.Sqrt(referenceAmplitudeX * referenceAmplitudeX + referenceAmplitudeY * referenceAmplitudeY);
-            var referenceShifitingAngle = (Math.Atan(referenceAmplitudeY / referenceAmplitudeX) * 180) / Math.PI;
+            var referenceShifitingAngle = (Math.Atan2(referenceAmplitudeY, referenceAmplitudeX) * 180) / Math.PI;
             var value = $"{referenceAmplitude:0.##}; {referenceShifitingAngle:0.##}";
             if (referenceAmplitude > 1.05f || referenceAmplitude < 0.95f || referenceShifitingAngle > 5 || referenceShifitingAngle < -5)
             {
@@ -206,7 +206,7 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC400.TestCategor
             }
 
             var referenceAmplitude = Math.Sqrt(referenceAmplitudeX * referenceAmplitudeX + referenceAmplitudeY * referenceAmplitudeY);
-            var referenceShifitingAngle = (Math.Atan(referenceAmplitudeY / referenceAmplitudeX) * 180) / Math.PI;
+            var referenceShifitingAngle = (Math.Atan2(referenceAmplitudeY, referenceAmplitudeX) * 180) / Math.PI;
             var value = $"{referenceAmplitude:0.##}; {referenceShifitingAngle:0.##}";
             // Same ±5° and 0.95 to 1.05 limits as the other reference checks.
             if (referenceAmplitude > 1.05f || referenceAmplitude < 0.95f || referenceShifitingAngle > 5 || referenceShifitingAngle < -5)
