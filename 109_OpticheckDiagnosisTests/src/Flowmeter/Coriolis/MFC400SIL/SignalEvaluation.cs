@@ -51,10 +51,10 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400SIL
                 return;
             }
             double amplitude = Math.Sqrt(re * re + im * im);
-            // Atan(im/re) only covers ±90°, so a signal with a negative real part shows the same
-            // phase as its mirror image. If re is 0, the result is ±90°, which falls outside the
+            // Atan2(im, re) covers the full ±180°, so a signal with a negative real part keeps its
+            // own phase. If re is 0, the result is ±90°, which falls outside the
             // limit. Example: re 1, im 0.05 gives amplitude 1.0012 and phase 2.86°.
-            double phi = Math.Atan(im / re) * 180 / Math.PI;
+            double phi = Math.Atan2(im, re) * 180 / Math.PI;
             string valueText = $"{amplitude:0.##}; {phi:0.##}";
             // To pass, the amplitude must be between 0.95 and 1.05 and the phase between -5° and
             // +5°, with the limits inclusive.
@@ -80,7 +80,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400SIL
                 return;
             }
             double amplitude = Math.Sqrt(re * re + im * im);
-            double phi = Math.Atan(im / re) * 180 / Math.PI;
+            double phi = Math.Atan2(im, re) * 180 / Math.PI;
             string valueText = $"{amplitude:0.##}; {phi:0.##}";
             if (amplitude > 1.05f || amplitude < 0.95f || phi > 5 || phi < -5)
             {
@@ -195,7 +195,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400SIL
                 return;
             }
             double amplitude = Math.Sqrt(re * re + im * im);
-            double phi = Math.Atan(im / re) * 180 / Math.PI;
+            double phi = Math.Atan2(im, re) * 180 / Math.PI;
             string valueText = $"{amplitude:0.##}; {phi:0.##}";
             if (amplitude > 1.05f || amplitude < 0.95f || phi > 5 || phi < -5)
             {
@@ -229,7 +229,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.Coriolis.MFC400SIL
                 return;
             }
             double amplitude = Math.Sqrt(re * re + im * im);
-            double phi = Math.Atan(im / re) * 180 / Math.PI;
+            double phi = Math.Atan2(im, re) * 180 / Math.PI;
             string valueText = $"{amplitude:0.##}; {phi:0.##}";
             if (amplitude > 1.05f || amplitude < 0.95f || phi > 5 || phi < -5)
             {
