@@ -35,6 +35,7 @@ namespace OpticheckDiagnosis.Tests.Flowmeter.EMF.IFC400
             {
                 result.AddSubResult(converter.Environment.Translations.CHECK_SENSOR_ELEC_TEMPERATURE, TestStatus.Fail)
                     .AddRequiredAction(converter.Environment.Translations.SE_TEMPERATURE_OUT_OF_RANGE);
+                await CheckBackplaneFan(converter, deviceCommunicator, result);
             }
             else
             {
