@@ -167,6 +167,11 @@ namespace OpticheckDiagnosisPlugin.UI.Mobile.ViewModels
                         }
                     }
 
+                    if (filePaths.Count == 0)
+                    {
+                        return;
+                    }
+
                     ShareMultipleFilesRequest request = new ShareMultipleFilesRequest()
                     {
                         Title = "",
