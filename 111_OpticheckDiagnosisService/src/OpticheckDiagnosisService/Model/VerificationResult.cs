@@ -47,7 +47,8 @@ namespace OpticheckDiagnosisService.Model
         /// -1 is the default; both constructors always overwrite it.
         /// </summary>
         public int TestCoveragePercent { get; set; } = -1;
-        public TestLevel Level { get; }
+        [JsonProperty]
+        public TestLevel Level { get; private set; }
 
         public ITextResource LevelText { get; set; }
 
