@@ -221,6 +221,37 @@ public class ConversionTableTests : EnglishPhone
         Assert.Contains("49.6", section.Html);
     }
 
+    // A mode other than the first tapped: only that mode of the single-choice list is marked.
+    [Fact]
+    public void ConversionTable_ModeTapped_IsTheOnlyOneMarked()
+    {
+        var page = Page(Wizard("Conversion table"));
+        Select(page, "ConversionTableModes", "Edit the table");
+        Assert.Equal(new[] { "Edit the table" }, List(page, "ConversionTableModes").Where(m => (bool)Get(m, "IsSelected")).Select(m => Get(m, "ItemName")));
+    }
+
+    // A tank shape other than the first picked, the next page shown and the wizard stepped back: the
+    // tank shape page still shows the picked shape.
+    [Fact]
+    public void ConversionTable_TankShapePicked_IsKeptWhenSteppingBack()
+    {
+        var wizard = Wizard("Conversion table");
+        Next(wizard, "EditUnitsViewModel");
+        Next(wizard, "ReadOnlyUnitsViewModel");
+        var tank = Next(wizard, "TankShapeViewModel");
+        Run(tank, "EditParameterCommand", List(tank, "Parameters")[0]);
+        Until(() => Shown is HMI.Controls.Mobile.Controls.Popup.Views.Picker.PickerPopup);
+        var shape = Options[1].Text;
+        Pick(shape);
+        Tap(PopupResult.Yes);
+        Until(() => Shown is null && Get(List(tank, "Parameters")[0], "DisplayValue").Equals(shape));
+
+        Next(wizard, "CustomFormulaViewModel");
+        Run(wizard, "PreviousPageCommand");
+        Until(() => Page(wizard) == tank && Shown is null);
+        Assert.Equal(shape, Get(List(tank, "Parameters")[0], "DisplayValue"));
+    }
+
     // The table's options, Export: the points in a CSV file of the phone's Exports folder, which the
     // import reads back.
     [Fact]
@@ -312,6 +343,12 @@ public class ConversionTableRuleTests
         public double FormatY(double yValue) => yValue;
     }
 
+    sealed class TwoDecimals : IPointFormatRules
+    {
+        public double FormatX(double xValue) => Math.Round(xValue, 2);
+        public double FormatY(double yValue) => Math.Round(yValue, 2);
+    }
+
     static ConversionTableData Table(ConversionTableValidator validator, params double?[] values)
     {
         var table = new ConversionTableData(new AsIs(), new[] { validator });
@@ -358,6 +395,15 @@ public class ConversionTableRuleTests
         Assert.True(Table(new PositiveNumberValidators(Texts), 0, 0, 1, 2).IsValid);
         Assert.False(Table(new PositiveNumberValidators(Texts), 0, 0, -1, 2).IsValid);
         Assert.False(Table(new PositiveNumberValidators(Texts), 0, 0, 1, -2).IsValid);
+    }
+
+    // Rows handed over as they are made (the table page's Select over its rows): the table keeps them formatted.
+    [Fact]
+    public void AddRange_KeepsThePointsItFormatted()
+    {
+        var table = new ConversionTableData(new TwoDecimals());
+        table.AddRange(new[] { 1.234, 5.678 }.Select(v => new ConversionTableDataPoint(v, v * 2)));
+        Assert.Equal(new double?[] { 1.23, 5.68 }, table.Items.Select(p => p.XValue));
     }
 
     static List<IDataPoint> Read(string text, char column, char decimals) =>
