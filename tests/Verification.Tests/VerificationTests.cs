@@ -138,24 +138,15 @@ public class VerificationTests : Phone
     [InlineData(new byte[] { 0x00, 0x00, 0x60, 0x40 }, "Sensor voltage outside 3.2 V to 3.4 V", TestStatus.Failed)]
     public void Verification_SensorSupply_PassesAtItsLimitAndFailsPastIt(byte[] volts, string check, TestStatus status)
     {
-        ConnectDemo();
-        MenuWith("Verification", 30);
         Answers["30000.33"] = volts;
-        using var reference = Resolve<HMI.Core.Services.IServiceManager>().Get<IOpticheckDiagnosisService>(out var service);
-        object Field(string name) => service.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
-        var environment = (ITestEnvironment)Field("TestEnvironment");
-        Assert.True(environment.Initialize(Assembly.Load("OpticheckDiagnosis.Tests"), "CGOW001120", "ER18.9.7E 08072", null, null));
-        var runner = environment.CreateTestRunner(new DeviceParams(), (OpticheckDiagnosis.TestFramework.Communication.IDeviceCommunicator)Field("communication"), TestLevel.Level0, Enumerable.Empty<string>());
-        var (run, result) = Await(() => runner.RunAsync(null, CancellationToken.None));
 
-        Assert.Equal(TestRunResult.Success, run);
-        var results = result.TestResults.SelectMany(c => c.Results).ToList();
+        var results = Verify().TestResults.SelectMany(c => c.Results).ToList();
         Assert.Equal(status, results.Single(r => r.Description.Value == check).Status);
         Assert.Equal(status, results.Single(r => r.Description.Value == "Hardware of sensor and converter electronics").Status);
     }
 
-    // The radar's checks run on the service its model started, as the sensor supply case does, with the
-    // additional tests named switched on.
+    // The radar's checks run on the service its model started (its run succeeding), with the additional
+    // tests named switched on.
     IVerificationResult Verify(IUserInteraction user = null, params string[] additional)
     {
         ConnectDemo();
