@@ -153,8 +153,10 @@ public class SetupEditTests : Phone
         Assert.Equal(new byte[] { 0x41, 0x70, 0, 0 }, Stored("50010.0"));
         Assert.Equal(new byte[] { 2 }, Stored("50018.0"));
 
-        Do(() => ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(page, "RefreshCommand")).Execute(null));
-        Until(() => !(bool)Get(page, "IsRefreshing"));
+        // The command itself does not raise IsRefreshing, so the wait is for the command's own run.
+        var refresh = (CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)Get(page, "RefreshCommand");
+        Do(() => refresh.Execute(null));
+        Until(() => !refresh.IsRunning && !(bool)Get(page, "IsRefreshing"));
         Assert.Equal(new[] { "15", "Stilling well", "LT-202" }, new[] { rows[0], rows[2], rows[3] }.Select(Value));
         Assert.All(rows, r => Assert.Equal("Synchronized", Get(r, "State").ToString()));
     }
