@@ -40,13 +40,9 @@ namespace DeviceModel.LocalizationModel
 		/// </summary>
 		public void SetText(TextType textType, string languageCode, string value)
 		{
-			bool flag = this.dictionaryValues.ContainsKey(textType);
-			bool flag2 = flag;
-			if (flag2)
+			if (this.dictionaryValues.ContainsKey(textType))
 			{
-				bool flag3 = this.dictionaryValues[textType].ContainsKey(languageCode);
-				bool flag4 = flag3;
-				if (flag4)
+				if (this.dictionaryValues[textType].ContainsKey(languageCode))
 				{
 					this.dictionaryValues[textType][languageCode] = value;
 				}
@@ -86,29 +82,21 @@ namespace DeviceModel.LocalizationModel
 		public string GetText(TextType textType = TextType.LABEL, string languageCode = null, string fallbackLanguageCode = "en")
 		{
 			// Null or empty means the currently selected language.
-			bool flag = languageCode == "" || languageCode == null;
-			bool flag2 = flag;
-			if (flag2)
+			if (languageCode == "" || languageCode == null)
 			{
 				languageCode = DataManager.SelectedLanguageCode;
 			}
-			bool flag3 = !this.dictionaryValues.ContainsKey(textType);
-			bool flag4 = flag3;
-			if (flag4)
+			if (!this.dictionaryValues.ContainsKey(textType))
 			{
 				// An unknown text type gives an empty string without trying the fallback language.
 				return string.Empty;
 			}
-			bool flag7 = this.dictionaryValues[textType].ContainsKey(languageCode);
-			bool flag8 = flag7;
-			if (flag8)
+			if (this.dictionaryValues[textType].ContainsKey(languageCode))
 			{
 				return this.dictionaryValues[textType][languageCode];
 			}
-			bool flag5 = fallbackLanguageCode != string.Empty;
-			bool flag6 = flag5;
 			string result;
-			if (flag6)
+			if (fallbackLanguageCode != string.Empty)
 			{
 				// Passing an empty fallback stops the recursion after one step. For example, "de"
 				// missing falls back to "en", and if that is missing too the result is empty.
