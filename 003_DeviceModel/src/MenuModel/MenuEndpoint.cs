@@ -69,8 +69,7 @@ namespace DeviceModel.MenuModel
 		/// </summary>
 		internal override void Initialize()
 		{
-			bool flag = this.referencedItem != null;
-			if (flag)
+			if (this.referencedItem != null)
 			{
 				this.ReferencedItem.ItemChanged += new ItemChangedEvent(this.OnReferencedItemChanged);
 			}
@@ -85,14 +84,12 @@ namespace DeviceModel.MenuModel
 			{
 				return;
 			}
-			bool flag = base.Valid;
 			// The endpoint can only lose validity through its item: once its own Valid is false,
 			// the result stays false.
-			bool flag2 = flag && this.referencedItem.Valid;
-			bool flag3 = flag2 == base.Valid;
-			if (!flag3)
+			bool valid = base.Valid && this.referencedItem.Valid;
+			if (valid != base.Valid)
 			{
-				base.SetAttribute("Valid", flag2, true);
+				base.SetAttribute("Valid", valid, true);
 			}
 		}
 

@@ -23,9 +23,8 @@ namespace DeviceModel.MenuModel
 		{
 			get
 			{
-				bool flag = this.children != null;
 				IEnumerable<BasicModelItem> result;
-				if (flag)
+				if (this.children != null)
 				{
 					result = this.children.Cast<BasicModelItem>();
 				}
@@ -37,8 +36,7 @@ namespace DeviceModel.MenuModel
 			}
 			set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					// Each child must also implement IMenuItem, or the cast fails when the list is
 					// materialized.
