@@ -13,14 +13,14 @@ namespace DeviceModel.HelperMethods
 		/// </summary>
 		public static byte[] SwapArray(byte[] arr)
 		{
-			byte[] array = new byte[arr.Length];
-			int num = arr.Length - 1;
-			for (int num2 = 0; num2 < arr.Length; num2++)
+			byte[] reversed = new byte[arr.Length];
+			int sourceIndex = arr.Length - 1;
+			for (int i = 0; i < arr.Length; i++)
 			{
-				array[num2] = arr[num];
-				num--;
+				reversed[i] = arr[sourceIndex];
+				sourceIndex--;
 			}
-			return array;
+			return reversed;
 		}
 
 		/// <summary>
@@ -29,25 +29,25 @@ namespace DeviceModel.HelperMethods
 		/// </summary>
 		public static byte[] FillBytes(byte[] value, bool isLittleEndian)
 		{
-			byte[] array = new byte[4];
-			for (int num = 0; num < value.Length; num++)
+			byte[] result = new byte[4];
+			for (int i = 0; i < value.Length; i++)
 			{
-				array[num] = value[num];
+				result[i] = value[i];
 			}
-			for (int num2 = value.Length; num2 < 4; num2++)
+			for (int i = value.Length; i < 4; i++)
 			{
-				array[num2] = 0;
+				result[i] = 0;
 			}
-			return array;
+			return result;
 		}
 
 		public static List<byte> BitArrayToByteArray(BitArray bits)
 		{
 			// Rounds up to whole bytes; for example 9 bits need 2 bytes. An empty BitArray still
 			// yields one byte.
-			byte[] array = new byte[(bits.Length - 1) / 8 + 1];
-			bits.CopyTo(array, 0);
-			return array.ToList<byte>();
+			byte[] bytes = new byte[(bits.Length - 1) / 8 + 1];
+			bits.CopyTo(bytes, 0);
+			return bytes.ToList<byte>();
 		}
 	}
 }
