@@ -70,52 +70,52 @@ namespace DeviceModel.ParameterModel.ScalarParameter
 
             // Each branch round-trips through ToString and Parse to reach the concrete type, so
             // the current culture is used both ways; a value that does not parse back throws.
-            string text = value.ToString();
+            string valueText = value.ToString();
             if (typeof(T) == typeof(string))
             {
-                return text;
+                return valueText;
             }
 
             if (typeof(T) == typeof(int))
             {
-                int num = int.Parse(text);
-                return string.Format(formatInfo.GetFormatString(), num);
+                int intValue = int.Parse(valueText);
+                return string.Format(formatInfo.GetFormatString(), intValue);
             }
 
             if (typeof(T) == typeof(uint))
             {
-                uint num2 = uint.Parse(text);
-                return string.Format(formatInfo.GetFormatString(), num2);
+                uint uintValue = uint.Parse(valueText);
+                return string.Format(formatInfo.GetFormatString(), uintValue);
             }
 
             if (typeof(T) == typeof(double))
             {
-                double num3 = double.Parse(text);
-                return string.Format(formatInfo.GetFormatString(), num3);
+                double doubleValue = double.Parse(valueText);
+                return string.Format(formatInfo.GetFormatString(), doubleValue);
             }
 
             if (typeof(T) == typeof(DateTime))
             {
-                DateTime dateTime = DateTime.Parse(text);
+                DateTime dateTime = DateTime.Parse(valueText);
                 return string.Format(formatInfo.GetFormatString(), dateTime);
             }
 
             if (typeof(T) == typeof(byte))
             {
-                byte b = byte.Parse(text);
-                return string.Format(formatInfo.GetFormatString(), b);
+                byte byteValue = byte.Parse(valueText);
+                return string.Format(formatInfo.GetFormatString(), byteValue);
             }
 
             if (typeof(T) == typeof(short))
             {
-                short num4 = short.Parse(text);
-                return string.Format(formatInfo.GetFormatString(), num4);
+                short shortValue = short.Parse(valueText);
+                return string.Format(formatInfo.GetFormatString(), shortValue);
             }
 
             if (typeof(T) == typeof(ushort))
             {
-                ushort num5 = ushort.Parse(text);
-                return string.Format(formatInfo.GetFormatString(), num5);
+                ushort ushortValue = ushort.Parse(valueText);
+                return string.Format(formatInfo.GetFormatString(), ushortValue);
             }
 
             throw new ArgumentException("Unsupported DataType");
@@ -141,47 +141,47 @@ namespace DeviceModel.ParameterModel.ScalarParameter
 
             // Widening to long lets the AND below treat every supported integer type alike, and
             // uint values above int.MaxValue keep their bits.
-            long num = Convert.ToInt64(value);
-            string text = "";
+            long valueBits = Convert.ToInt64(value);
+            string labels = "";
 
             foreach (KeyValuePair<T, TextProvider> item in formatInfo.ValueList)
             {
-                long num2 = Convert.ToInt64(item.Key);
+                long keyBits = Convert.ToInt64(item.Key);
                 // An entry matches only when every bit of its key is set in the value, so a key of
                 // 0 always matches and a multi-bit key needs all its bits.
-                if ((num & num2) != num2)
+                if ((valueBits & keyBits) != keyBits)
                     continue;
                 // Labels are joined with ", " in ValueList order.
-                if (text.Length == 0)
-                    text += item.Value.GetText(TextType.LABEL, DataManager.SelectedLanguageCode, "");
+                if (labels.Length == 0)
+                    labels += item.Value.GetText(TextType.LABEL, DataManager.SelectedLanguageCode, "");
                 else
-                    text = text + ", " + item.Value.GetText(TextType.LABEL, DataManager.SelectedLanguageCode, "");
+                    labels = labels + ", " + item.Value.GetText(TextType.LABEL, DataManager.SelectedLanguageCode, "");
             }
 
-            return text;
+            return labels;
         }
 
         private string getIpAddress(T value)
         {
-            string text = value.ToString();
-            byte[] array = new byte[4];
+            string hexText = value.ToString();
+            byte[] octets = new byte[4];
             string s = "";
 
-            for (int num = 0;; num++)
+            for (int i = 0;; i++)
             {
-                if (num != 0)
+                if (i != 0)
                 {
-                    if (num >= 4)
+                    if (i >= 4)
                     {
-                        return $"{array[0]}.{array[1]}.{array[2]}.{array[3]}";
+                        return $"{octets[0]}.{octets[1]}.{octets[2]}.{octets[3]}";
                     }
                 }
 
                 // The stored address is read as 8 hex digits, two per octet: "C0A80001" gives
                 // 192.168.0.1. A shorter string throws from Substring; characters past the eighth
                 // are ignored.
-                s = text.Substring(num * 2, 2);
-                array[num] = byte.Parse(s, NumberStyles.HexNumber);
+                s = hexText.Substring(i * 2, 2);
+                octets[i] = byte.Parse(s, NumberStyles.HexNumber);
             }
         }
 
@@ -220,27 +220,27 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             {
                 if (formatInfo.FormatType == FormatType.IpAddress)
                 {
-                    var array = value.Split('.');
-                    if (array.Length != 4)
+                    var parts = value.Split('.');
+                    if (parts.Length != 4)
                     {
                         result = default(T);
                         return false;
                     }
 
-                    string text = "";
-                    for (int num = 0; num < array.Length; num++)
+                    string hexText = "";
+                    for (int i = 0; i < parts.Length; i++)
                     {
                         byte octet;
-                        if (!byte.TryParse(array[num], out octet))
+                        if (!byte.TryParse(parts[i], out octet))
                         {
                             result = default(T);
                             return false;
                         }
 
-                        text += octet.ToString("X2");
+                        hexText += octet.ToString("X2");
                     }
 
-                    result = (T)(object)text;
+                    result = (T)(object)hexText;
                     return true;
                 }
 
@@ -269,10 +269,10 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             byte byteValue;
             if (typeof(T) == typeof(byte))
             {
-                NumberStyles styles2 = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
+                NumberStyles styles = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
                     ? NumberStyles.HexNumber
                     : NumberStyles.Any);
-                if (byte.TryParse(value, styles2, CultureInfo.InvariantCulture, out byteValue))
+                if (byte.TryParse(value, styles, CultureInfo.InvariantCulture, out byteValue))
                 {
                     result = (T)(object)byteValue;
                     return true;
@@ -285,10 +285,10 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             short shortValue;
             if (typeof(T) == typeof(short))
             {
-                NumberStyles styles3 = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
+                NumberStyles styles = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
                     ? NumberStyles.HexNumber
                     : NumberStyles.Any);
-                if (short.TryParse(value, styles3, CultureInfo.InvariantCulture, out shortValue))
+                if (short.TryParse(value, styles, CultureInfo.InvariantCulture, out shortValue))
                 {
                     result = (T)(object)shortValue;
                     return true;
@@ -301,10 +301,10 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             ushort ushortValue;
             if (typeof(T) == typeof(ushort))
             {
-                NumberStyles styles4 = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
+                NumberStyles styles = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
                     ? NumberStyles.HexNumber
                     : NumberStyles.Any);
-                if (ushort.TryParse(value, styles4, CultureInfo.InvariantCulture, out ushortValue))
+                if (ushort.TryParse(value, styles, CultureInfo.InvariantCulture, out ushortValue))
                 {
                     result = (T)(object)ushortValue;
                     return true;
@@ -317,10 +317,10 @@ namespace DeviceModel.ParameterModel.ScalarParameter
             uint uintValue;
             if (typeof(T) == typeof(uint))
             {
-                NumberStyles styles5 = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
+                NumberStyles styles = (formatInfo.DisplayStyle == DisplayStyle.Hexadecimal
                     ? NumberStyles.HexNumber
                     : NumberStyles.Any);
-                if (uint.TryParse(value, styles5, CultureInfo.InvariantCulture, out uintValue))
+                if (uint.TryParse(value, styles, CultureInfo.InvariantCulture, out uintValue))
                 {
                     result = (T)(object)uintValue;
                     return true;
