@@ -52,11 +52,7 @@ namespace DeviceModel
 			// recorded, so a later reply for the same index is still handled.
 			if (args.Response.LorroVexError == LorroVex.Application.LorroVexError.None && gdcResult == SYSALIX.Library.GdcResponse.GdcResultType.Delayed)
 			{
-				Action<CommunicationProgressEventArgs> action = progressCallback;
-				if (action != null)
-				{
-					action(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: true, null, string.Empty), lookup.Count, transactionIndex));
-				}
+				progressCallback?.Invoke(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: true, null, string.Empty), lookup.Count, transactionIndex));
 				return;
 			}
 			// Marked done before recording so the all-done check below also counts this
@@ -66,11 +62,7 @@ namespace DeviceModel
 			{
 				lookup[transactionIndex].Item1.SetResponseData(operationSucceeded: true, null, args.Response.Data, lookup[transactionIndex].Item2);
 				transactionMonitor.EndRecord(lookup[transactionIndex].Item1, lookup[transactionIndex].Item2, args.Response.Data);
-				Action<CommunicationProgressEventArgs> action2 = progressCallback;
-				if (action2 != null)
-				{
-					action2(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: true, null, string.Empty), lookup.Count, transactionIndex));
-				}
+				progressCallback?.Invoke(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: true, null, string.Empty), lookup.Count, transactionIndex));
 			}
 			else
 			{
@@ -85,11 +77,7 @@ namespace DeviceModel
 					DeviceErrorInformation error = deviceErrorFactory.CreateDeviceError((int)lorroVexGdcResponse.GdcError, lorroVexGdcResponse.Text, transactionIndex);
 					transactionStatus.AddErrorMessage(error);
 				}
-				Action<CommunicationProgressEventArgs> action3 = progressCallback;
-				if (action3 != null)
-				{
-					action3(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: false, null, string.Empty), lookup.Count, transactionIndex));
-				}
+				progressCallback?.Invoke(new CommunicationProgressEventArgs(new TransactionEventArgs(transactionSuccessful: false, null, string.Empty), lookup.Count, transactionIndex));
 				// A missing object leaves the overall status untouched only when unknown
 				// parameters are ignored; every other failure marks the whole run as failed.
 				if (lorroVexGdcResponse?.GdcError != SYSALIX.Library.GdcResponse.GdcErrorType.UndefinedObject || !ignoreUnknownParameters)
@@ -101,21 +89,17 @@ namespace DeviceModel
 			// fires once.
 			if (transactionStatus.AreAllTransactionsDone())
 			{
-				List<IParameter> list = new List<IParameter>();
+				List<IParameter> parameters = new List<IParameter>();
 				// Gathers the parameters of every transaction, failed ones included, in lookup
 				// order.
 				foreach (var item in lookup)
 				{
 					foreach ((ITransactionItem, string) transactionItem in item.Item2)
 					{
-						list.Add(transactionItem.Item1.GetParameter(transactionItem.Item2));
+						parameters.Add(transactionItem.Item1.GetParameter(transactionItem.Item2));
 					}
 				}
-				Action<CommunicationResultEventArgs> action4 = resultCallback;
-				if (action4 != null)
-				{
-					action4(new CommunicationResultEventArgs(transactionStatus.OverallStatus, list, transactionStatus.TransactionErrorInformations));
-				}
+				resultCallback?.Invoke(new CommunicationResultEventArgs(transactionStatus.OverallStatus, parameters, transactionStatus.TransactionErrorInformations));
 			}
 		}
 	}
