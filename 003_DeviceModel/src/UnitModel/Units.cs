@@ -105,24 +105,24 @@ namespace DeviceModel.UnitModel
 
 		/// <summary>
 		/// Converts by going through the base unit. Equal references return the input unchanged;
-		/// otherwise T must be double, because the unbox of (object)val throws for any other type,
+		/// otherwise T must be double, because the unbox of (object)result throws for any other type,
 		/// including float or int.
 		/// </summary>
 		public virtual T GetValue<T>(T value, IUnitInfo curUnitValue, IUnitInfo newUnitValue)
 		{
-			T val;
+			T result;
 			double baseV;
 			double curV;
 
-			val = value;
+			result = value;
 			if (curUnitValue == newUnitValue)
-				return val;
+				return result;
 
-			curV = (double)(object)val;
+			curV = (double)(object)result;
 			baseV = curUnitValue.ConvertToBase(curV);
-			val = (T)(object)newUnitValue.ConvertFromBase(baseV);
+			result = (T)(object)newUnitValue.ConvertFromBase(baseV);
 
-			return val;
+			return result;
 		}
 
 		/// <summary>
