@@ -114,33 +114,33 @@ public class TransactionProvider : ITransactionProvider
 
                     foreach (var param in parameters)
                     {
-                        var obj = param.CyclicObjectNumber;
+                        var objectNumber = param.CyclicObjectNumber;
                         // The first item seen for an object number keeps it; later duplicates are
                         // skipped, so the result depends on transaction order.
-                        if (_mapTransactionObjectNumberToItem.ContainsKey(obj))
+                        if (_mapTransactionObjectNumberToItem.ContainsKey(objectNumber))
                             continue;
 
                         // Zero is treated as "no cyclic object number" and is never indexed.
-                        if (obj.Equals(0))
+                        if (objectNumber.Equals(0))
                             continue;
 
-                        _mapTransactionObjectNumberToItem.Add(obj, item);
-                        _mapTransactionObjectNumberToItemName.Add(obj, param.Id);
+                        _mapTransactionObjectNumberToItem.Add(objectNumber, item);
+                        _mapTransactionObjectNumberToItemName.Add(objectNumber, param.Id);
                     }
                 }
                 else
                 {
                     if (item.GetParameter(string.Empty) != null)
                     {
-                        var obj = item.GetParameter(string.Empty).CyclicObjectNumber;
-                        if (_mapTransactionObjectNumberToItem.ContainsKey(obj))
+                        var objectNumber = item.GetParameter(string.Empty).CyclicObjectNumber;
+                        if (_mapTransactionObjectNumberToItem.ContainsKey(objectNumber))
                             continue;
 
                         if (item.GetParameter(string.Empty).CyclicObjectNumber.Equals(0))
                             continue;
 
-                        _mapTransactionObjectNumberToItem.Add(obj, item);
-                        _mapTransactionObjectNumberToItemName.Add(obj, item.GetParameter(string.Empty).Id);
+                        _mapTransactionObjectNumberToItem.Add(objectNumber, item);
+                        _mapTransactionObjectNumberToItemName.Add(objectNumber, item.GetParameter(string.Empty).Id);
                     }
                 }
             }

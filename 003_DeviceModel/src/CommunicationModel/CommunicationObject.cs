@@ -105,11 +105,11 @@ namespace DeviceModel.CommunicationModel
             // cannot become T.
             var tValue = (T) Convert.ChangeType(value.ToString(), typeof(T));
 
-            valueConverter.ConvertValue(tValue, out var val);
+            valueConverter.ConvertValue(tValue, out var encoded);
 
             // LastReadValue here holds the converter's encoding of the value, not bytes received
             // from the device.
-            LastReadValue = val;
+            LastReadValue = encoded;
             INTERNAL_ItemValueRead(true, null, tValue, parameterId);
         }
 
@@ -172,9 +172,9 @@ namespace DeviceModel.CommunicationModel
             // back to the registered parameters.
             if (IsConstant)
             {
-                byte[] val = null;
-                if (valueConverter.ConvertValue(baseValue, out val))
-                    return val;
+                byte[] encoded = null;
+                if (valueConverter.ConvertValue(baseValue, out encoded))
+                    return encoded;
             }
 
 
@@ -186,8 +186,8 @@ namespace DeviceModel.CommunicationModel
 
             if (parameter != null)
             {
-                if (valueConverter.ConvertValue((T) parameter.GetValueAsObject(), out var val))
-                    return val;
+                if (valueConverter.ConvertValue((T) parameter.GetValueAsObject(), out var encoded))
+                    return encoded;
                 // An empty array, never null, signals a failed conversion or a missing parameter.
                 return new byte[0];
             }

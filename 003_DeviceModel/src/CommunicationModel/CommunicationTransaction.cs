@@ -93,12 +93,12 @@ namespace DeviceModel.CommunicationModel
                     {
                         // A null requestedItems is treated as an empty selection, as in the Write
                         // branch.
-                        var val1 = (requestedItems ?? Enumerable.Empty<(ITransactionItem item, string extension)>()).FirstOrDefault(requested => requested.item.Equals(requestItems[i]));
+                        var match = (requestedItems ?? Enumerable.Empty<(ITransactionItem item, string extension)>()).FirstOrDefault(requested => requested.item.Equals(requestItems[i]));
                         // A default tuple has a null item, so this distinguishes "requested with
                         // an extension" from "not requested", and unrequested items are still
                         // encoded without an extension.
-                        if (val1.item != null)
-                            requestData.AddRange(requestItems[i].GetValue(val1.extension));
+                        if (match.item != null)
+                            requestData.AddRange(requestItems[i].GetValue(match.extension));
                         else
                             requestData.AddRange(requestItems[i].GetValue(null));
                     }
@@ -122,11 +122,11 @@ namespace DeviceModel.CommunicationModel
                             requestData.AddRange(requestItems[i].GetValue(null));
                         else if (requestedItems != null && requestedItems.Any(requested => requested.item.Equals(requestItems[i])))
                         {
-                            var val1 = requestedItems.FirstOrDefault(requested => requested.item.Equals(requestItems[i]));
-                            if (val1.item != null)
-                                requestData.AddRange(val1.item.GetValue(val1.extension));
+                            var match = requestedItems.FirstOrDefault(requested => requested.item.Equals(requestItems[i]));
+                            if (match.item != null)
+                                requestData.AddRange(match.item.GetValue(match.extension));
                             else
-                                requestData.AddRange(val1.item.LastReadValue);
+                                requestData.AddRange(match.item.LastReadValue);
                         }
                     }
 
@@ -175,9 +175,9 @@ namespace DeviceModel.CommunicationModel
                     {
                         for (var i = 0; i < responseItems.Length; i++)
                         {
-                            var val = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
-                            if (val.Item1 != null)
-                                responseItems[i].ValueRead(false, errorMessage, new byte[0], val.Item2);
+                            var match = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
+                            if (match.Item1 != null)
+                                responseItems[i].ValueRead(false, errorMessage, new byte[0], match.Item2);
                             else
                                 responseItems[i].ValueRead(false, errorMessage, new byte[0], (string) null);
                         }
@@ -192,11 +192,11 @@ namespace DeviceModel.CommunicationModel
                     {
                         if (operationSucceeded)
                         {
-                            var val = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
-                            if (val.Item1 != null)
+                            var match = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
+                            if (match.Item1 != null)
                                 responseItems[i].ValueRead(operationSucceeded, errorMessage,
                                     response.ToList().GetRange(byteCount, responseItems[i].ByteCount).ToArray(),
-                                    val.Item2);
+                                    match.Item2);
                             else
                                 responseItems[i].ValueRead(operationSucceeded, errorMessage,
                                     response.ToList().GetRange(byteCount, responseItems[i].ByteCount).ToArray(),
@@ -205,9 +205,9 @@ namespace DeviceModel.CommunicationModel
                         }
                         else
                         {
-                            var val = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
-                            if (val.Item1 != null)
-                                responseItems[i].ValueRead(operationSucceeded, errorMessage, new byte[0], val.Item2);
+                            var match = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
+                            if (match.Item1 != null)
+                                responseItems[i].ValueRead(operationSucceeded, errorMessage, new byte[0], match.Item2);
                             else
                                 responseItems[i].ValueRead(operationSucceeded, errorMessage, new byte[0],
                                     (string) null);
@@ -220,9 +220,9 @@ namespace DeviceModel.CommunicationModel
                     // the request.
                     foreach (var requestItem in requestItems)
                     {
-                        var val = tItems.FirstOrDefault(requested => requested.Item1.Equals(requestItem));
-                        if (val.Item1 != null)
-                            requestItem.ValueWritten(operationSucceeded, errorMessage, val.Item2);
+                        var match = tItems.FirstOrDefault(requested => requested.Item1.Equals(requestItem));
+                        if (match.Item1 != null)
+                            requestItem.ValueWritten(operationSucceeded, errorMessage, match.Item2);
                         else
                             requestItem.ValueWritten(operationSucceeded, errorMessage, (string) null);
                     }
@@ -237,11 +237,11 @@ namespace DeviceModel.CommunicationModel
                     var writtenByteCount = 0;
                     for (var i = 0; i < responseItems.Length; i++)
                     {
-                        var val = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
-                        if (val.Item1 != null)
+                        var match = tItems.FirstOrDefault(requested => requested.Item1.Equals(responseItems[i]));
+                        if (match.Item1 != null)
                             responseItems[i].ValueRead(operationSucceeded, errorMessage,
                                 response.ToList().GetRange(writtenByteCount, responseItems[i].ByteCount).ToArray(),
-                                val.Item2);
+                                match.Item2);
                         else
                             responseItems[i].ValueRead(operationSucceeded, errorMessage,
                                 response.ToList().GetRange(writtenByteCount, responseItems[i].ByteCount).ToArray(),
