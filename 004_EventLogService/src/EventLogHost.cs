@@ -76,8 +76,7 @@ namespace EventLogService
 			// The reader is created for each call with 2000 passed as an argument, so no read
 			// state is shared between calls.
 			var readLogOperation = new EventLogReader(Id, Contract, _deviceAccess, _textResourceMap, 2000, ActiveTransactionIds);
-			var task = readLogOperation.GetLogEntries(cancellationToken, logIndex);
-			var opRes = await task;
+			var opRes = await readLogOperation.GetLogEntries(cancellationToken, logIndex);
 			return (opRes.Item1, opRes.Item2);
 		}
 
@@ -86,20 +85,16 @@ namespace EventLogService
 		{
             IEnumerable<ILogEntry> readLogEnum;
 
-            var task = this.ReadLog(cancellationToken, logIndex);
-            (OperationResult, IEnumerable<ILogEntry>) task1;
-            task1 = await task;
+            (OperationResult, IEnumerable<ILogEntry>) readResult = await this.ReadLog(cancellationToken, logIndex);
             // On failure or cancel, the original result is passed through with an empty sequence,
             // so callers must check the result before using the data.
-            if ((task1.Item1.IsFailedOrCanceled))
+            if (readResult.Item1.IsFailedOrCanceled)
             {
-                Logger.Debug("Operation canceled=" + (((task1.Item1.IsCancelled)) ? "true" : "false") + ". returning empty list.", "ReadLogGrouped", 078);
-                (OperationResult, IEnumerable<(ILogEntry, ILogEntry)>) val;
-                val = (task1.Item1, Enumerable.Empty<(ILogEntry, ILogEntry)>());
-                return val;
+                Logger.Debug("Operation canceled=" + (readResult.Item1.IsCancelled ? "true" : "false") + ". returning empty list.", "ReadLogGrouped", 078);
+                return (readResult.Item1, Enumerable.Empty<(ILogEntry, ILogEntry)>());
             }
 
-            readLogEnum = task1.Item2;
+            readLogEnum = readResult.Item2;
             // Starts and clears are split by EventStartedFlag. Both lists are ordered newest
             // first, which fixes which clear a start pairs with.
             var logEntriesStart = readLogEnum.Where(x => x.EventStartedFlag).OrderByDescending(l => l.TimeStamp).ToList();
@@ -111,7 +106,7 @@ namespace EventLogService
                 // The first clear entry with the same message id whose time is at or after the
                 // start is used. Both lists are sorted newest first, so this is the newest such
                 // clear entry, not the nearest one. Entries with a null timestamp never pair.
-                ILogEntry logEntryEnd = logEntriesClear.FirstOrDefault(x => ((((((x.MessageId == logEntryStart.MessageId) && (x.TimeStamp != null)) && (logEntryStart.TimeStamp != null)) && (x.TimeStamp.GetValueOrDefault() >= logEntryStart.TimeStamp.GetValueOrDefault()))) ? 1 : 0) != 0);
+                ILogEntry logEntryEnd = logEntriesClear.FirstOrDefault(x => (x.MessageId == logEntryStart.MessageId) && (x.TimeStamp != null) && (logEntryStart.TimeStamp != null) && (x.TimeStamp.GetValueOrDefault() >= logEntryStart.TimeStamp.GetValueOrDefault()));
 				if (logEntryEnd != null)
 				{
 					groupedLogEntries.Add((logEntryStart, logEntryEnd));
@@ -155,7 +150,7 @@ namespace EventLogService
 				resultLogEntries.Add(((ILogEntry)null, logEntryClear));
 			}
 
-			return (task1.Item1, resultLogEntries);
+			return (readResult.Item1, resultLogEntries);
 		}
 
 
