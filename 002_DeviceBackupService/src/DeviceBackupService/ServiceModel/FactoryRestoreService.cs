@@ -68,34 +68,30 @@ namespace DeviceBackupService.ServiceModel
 
 		public async Task<ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>> FactoryRestore(string packageName, Action<double> progressCallback)
 		{
-			List<string> list = new List<string>();
-			Tuple<OperationResult<FactoreRestoreStatus>, byte[]> tuple = await ReadDetailedBackup(packageName);
-			Tuple<OperationResult<FactoreRestoreStatus>, byte[]> tuple2 = tuple;
-			tuple2.Deconstruct<OperationResult<FactoreRestoreStatus>, byte[]>(out OperationResult<FactoreRestoreStatus> operationResult, out var item);
-			OperationResult<FactoreRestoreStatus> operationResult2 = operationResult;
-			byte[] array = item;
-			if (operationResult2.IsFailedOrCanceled)
+			List<string> failedEntries = new List<string>();
+			(OperationResult<FactoreRestoreStatus> readResult, byte[] backupData) = await ReadDetailedBackup(packageName);
+			if (readResult.IsFailedOrCanceled)
 			{
-				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(operationResult2.ExtendedStatus), list);
+				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(readResult.ExtendedStatus), failedEntries);
 			}
-			PickRecordParser obj;
+			PickRecordParser parser;
 			try
 			{
-				obj = PickFactory.Create(array, base.Logger);
-				obj.UpdateEntries();
+				parser = PickFactory.Create(backupData, base.Logger);
+				parser.UpdateEntries();
 			}
 			catch (Exception ex)
 			{
 				base.Logger.Error("Failed to parse the detailed backup", ex);
-				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
+				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), failedEntries);
 			}
 			if (await TimeoutTask.Run(deviceCommunication.WriteAsync(new IArgument[] { base.Contract.CopyParameterBlock }, Id), RequestStatus.Failure, WriteTimeoutMs) != RequestStatus.Success)
 			{
 				base.Logger.Error("CopyParameterBlock failed on enabling parameter writing", null);
-				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
+				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), failedEntries);
 			}
-			int num = 0;
-			foreach (PickPacket current in obj.Entries)
+			int index = 0;
+			foreach (PickPacket current in parser.Entries)
 			{
 				GdcDeviceObjectId id = new GdcDeviceObjectId
 				{
@@ -106,23 +102,23 @@ namespace DeviceBackupService.ServiceModel
 				if (requestStatus == RequestStatus.Cancelled)
 				{
 					base.Logger.Error("SetClear can not be executed", null);
-					return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
+					return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), failedEntries);
 				}
 				if (requestStatus == RequestStatus.Failure)
 				{
 					base.Logger.Warn("SetClear Data failed " + current.ToString());
-					list.Add(current.ToString());
+					failedEntries.Add(current.ToString());
 				}
-				progressCallback?.Invoke(100.0 * (double)(num + 1) / (double)obj.Entries.Count);
-				num++;
+				progressCallback?.Invoke(100.0 * (double)(index + 1) / (double)parser.Entries.Count);
+				index++;
 			}
 			if (await TimeoutTask.Run(deviceCommunication.WriteAsync(new IArgument[] { base.Contract.Warmstart }, Id), RequestStatus.Failure, WriteTimeoutMs) != RequestStatus.Success)
 			{
 				base.Logger.Error("Send Warmstart failed", null);
-				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), list);
+				return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Failure<FactoreRestoreStatus>(FactoreRestoreStatus.None), failedEntries);
 			}
 			base.Logger.Info("Executed Parameterset copy, Restart initiated");
-			return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Success(FactoreRestoreStatus.None), list);
+			return new ValueTuple<OperationResult<FactoreRestoreStatus>, IEnumerable<string>>(OperationResult.Success(FactoreRestoreStatus.None), failedEntries);
 		}
 
 		public AccessRole GetFactoryRestoreRequiredAccessLevel()
