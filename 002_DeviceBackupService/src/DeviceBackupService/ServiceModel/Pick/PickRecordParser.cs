@@ -57,23 +57,23 @@ namespace DeviceBackupService.ServiceModel.Pick
                 throw new Exception(ResourceStrings.LookupString(23276));
             }
 
-            var num = 0;
+            var offset = 0;
             // The transport header is parsed first, and its returned length is the offset where
             // the entry parsing starts.
-            num = num + Transport.Parse(_buffer.Skip(num).Take(_buffer.Length - num)
+            offset = offset + Transport.Parse(_buffer.Skip(offset).Take(_buffer.Length - offset)
                 .ToArray());
             // Entries are read while more than 6 bytes remain, and each ParseHeader return value
             // moves the offset forward.
-            while (_buffer.Length - num > 6)
+            while (_buffer.Length - offset > 6)
             {
                 var packet = new PickPacket();
-                var next = num + packet.ParseHeader(_buffer, num);
-                num = next;
+                var next = offset + packet.ParseHeader(_buffer, offset);
+                offset = next;
                 Entries.Add(packet);
             }
 
             // After the last entry exactly 2 bytes must remain. Any other remainder throws.
-            if (_buffer.Length - num != 2)
+            if (_buffer.Length - offset != 2)
             {
                 throw new Exception(ResourceStrings.LookupString(23171));
             }
@@ -128,13 +128,13 @@ namespace DeviceBackupService.ServiceModel.Pick
         /// </summary>
         public static string ToHexString(byte[] _byteArray)
         {
-            var stringBuilder2 = new StringBuilder(_byteArray.Length * 2);
+            var hexBuilder = new StringBuilder(_byteArray.Length * 2);
             foreach (var b in _byteArray)
             {
-                stringBuilder2.AppendFormat(ResourceStrings.LookupString(23450), b);
+                hexBuilder.AppendFormat(ResourceStrings.LookupString(23450), b);
             }
 
-            return stringBuilder2.ToString();
+            return hexBuilder.ToString();
         }
     }
 }
