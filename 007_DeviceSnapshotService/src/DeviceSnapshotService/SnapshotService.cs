@@ -153,7 +153,7 @@ namespace DeviceSnapshotService
 		public async Task<ValueTuple<OperationResult, MemoryStream, bool>> CreateSnapshot(Action<int> percentageChanged, CancellationToken token)
 		{
 			MemoryStream memoryStream = new MemoryStream();
-			IList<ValueTuple<ServiceReference<ISnapshotProvider>, string>> list = null;
+			IList<ValueTuple<ServiceReference<ISnapshotProvider>, string>> providers = null;
 			bool encryptedSnapshotSaved = false;
 			try
 			{
@@ -164,18 +164,14 @@ namespace DeviceSnapshotService
 				{
 					try
 					{
-						CancellationTokenSource cancellationTokenSource = this._cancellationTokenSource;
-						if (cancellationTokenSource != null)
-						{
-							cancellationTokenSource.Cancel();
-						}
+						this._cancellationTokenSource?.Cancel();
 					}
 					catch (Exception e)
 					{
 						this.Logger.Error("Cancelling token failed.", e, "CreateSnapshot", 216);
 					}
 				});
-				list = await this.GetSnapshotProviders();
+				providers = await this.GetSnapshotProviders();
 				// The language switch lasts only for the using block and is restored afterwards.
 				using (this.Context.Environment.ChangeLanguage("en-US"))
 				{
@@ -190,14 +186,14 @@ namespace DeviceSnapshotService
 						// first provider block starts at row 4.
 						worksheet.Cells[lineNumber++, 0] = string.Format("{0}Labnr = {1}", Separator, DateTimeOffset.Now.ToString("yyyy-MM-dd_HH-mm-ss"));
 						lineNumber = lineNumber + 1;
-						int numberOfConnections = list.Count;
-						int num = 0;
+						int numberOfConnections = providers.Count;
+						int processedCount = 0;
 						int percentage = 0;
 						if (percentageChanged != null)
 						{
 							percentageChanged(percentage);
 						}
-						foreach (ValueTuple<ServiceReference<ISnapshotProvider>, string> valueTuple in list)
+						foreach (ValueTuple<ServiceReference<ISnapshotProvider>, string> valueTuple in providers)
 						{
 							ServiceReference<ISnapshotProvider> snapshotProviderConnection = valueTuple.Item1;
 							// Each provider connection is disposed after use, also when an
@@ -211,9 +207,7 @@ namespace DeviceSnapshotService
 								{
 									throw new OperationCanceledException();
 								}
-								ValueTuple<bool, IEnumerable<IEnumerable<string>>> valueTuple2 = await this.TryGetDataFromSnapshotProvider(snapshotProviderConnection.Service, this._cancellationTokenSource.Token);
-								bool success = valueTuple2.Item1;
-								IEnumerable<IEnumerable<string>> dataLines = valueTuple2.Item2;
+								(bool success, IEnumerable<IEnumerable<string>> dataLines) = await this.TryGetDataFromSnapshotProvider(snapshotProviderConnection.Service, this._cancellationTokenSource.Token);
 								if (success)
 								{
 									lineNumber = await this.AddToHistoryWorksheet(dataLines, worksheet, lineNumber, this._cancellationTokenSource.Token);
@@ -226,11 +220,11 @@ namespace DeviceSnapshotService
 									// result is then Failure with a null stream.
 									break;
 								}
-								num = num + 1;
+								processedCount = processedCount + 1;
 								// Integer truncation, so 1 of 3 providers done gives 33 and 2 of 3
 								// gives 66. With no providers the loop never runs, so there is no
 								// division by zero.
-								percentage = (int)((double)num / (double)numberOfConnections * 100.0);
+								percentage = (int)((double)processedCount / (double)numberOfConnections * 100.0);
 								if (percentageChanged != null)
 								{
 									percentageChanged(percentage);
@@ -270,7 +264,7 @@ namespace DeviceSnapshotService
 				this._cancellationTokenSource.Dispose();
 				this._cancellationTokenSource = null;
 				// Providers not reached (cancelled, or after a failing one) are handed back too.
-				foreach (ValueTuple<ServiceReference<ISnapshotProvider>, string> provider in list ?? Array.Empty<ValueTuple<ServiceReference<ISnapshotProvider>, string>>())
+				foreach (ValueTuple<ServiceReference<ISnapshotProvider>, string> provider in providers ?? Array.Empty<ValueTuple<ServiceReference<ISnapshotProvider>, string>>())
 				{
 					provider.Item1.Dispose();
 				}
