@@ -41,8 +41,8 @@ namespace NE107.Service.Bus.PB
         /// Throws a Exception if status has neither 1 nor 32 parameters.
         /// </summary>
         private bool Has32Parameters =>
-            Contract is IProfibusNE107Status32Params containing32Parameters ? true :
-            Contract is IProfibusNE107StatusOneParam containing1Parameter ? false : throw new Exception("Status has neither 1 nor 32 parameters.");
+            Contract is IProfibusNE107Status32Params ? true :
+            Contract is IProfibusNE107StatusOneParam ? false : throw new Exception("Status has neither 1 nor 32 parameters.");
 
         /// <summary>
         /// Converts the communication flag into its condition mask bit.
