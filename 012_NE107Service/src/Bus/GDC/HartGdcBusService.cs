@@ -99,11 +99,10 @@ internal class HartGdcBusService : NE107ServiceBase
             mapping = ConversionHART.ConvertMappingGDC2HART(mapping);
         }
         ((IArgument)hartContract.StatusMapping).Value = mapping;
-        var writeStatus = await DeviceCommunication.WriteAsync(new HMI.Core.TypedArgument<string>[]
+        RequestStatus status = await DeviceCommunication.WriteAsync(new HMI.Core.TypedArgument<string>[]
         {
             hartContract.StatusMapping
         }, Id, ActiveTransactionIds);
-        RequestStatus status = writeStatus;
         return new OperationResult(status);
     }
 }
