@@ -85,7 +85,7 @@ namespace NE107.Service.Model
                 {
                     foreach (Event @event in raisedEvents)
                     {
-                        yield return (IEvent)new StatusEvent(@event);
+                        yield return new StatusEvent(@event);
                     }
                 }
             }
@@ -104,7 +104,7 @@ namespace NE107.Service.Model
                 {
                     foreach (Event @event in events)
                     {
-                        yield return (IEvent)new StatusEvent(@event);
+                        yield return new StatusEvent(@event);
                     }
                 }
             }
