@@ -67,7 +67,7 @@ namespace DeviceModel {
 
             // detect amount of transactions which will be sent
             var transactionSendStatus = new TransactionSendStatus(transactions.Count
-                                                                  + CalcPreWriteTransactionCount(transactions.Select(transaction => transaction.Transaction)));
+                                                                  + CountPrePostReadTransactions(transactions.Select(transaction => transaction.Transaction)));
 
             //pre-transaction
             if (transactionProvider.PreReadTransaction != null && transactions.Any(transaction => !transaction.Transaction.IgnorePreTransactions)) {
@@ -100,7 +100,7 @@ namespace DeviceModel {
 
 
             // Post read is sent only if at least one transaction does not ignore post
-            // transactions. This is the same condition CalcPreWriteTransactionCount uses, so the
+            // transactions. This is the same condition CountPrePostReadTransactions uses, so the
             // count and the sends stay in step.
             if (transactionProvider.PostReadTransaction != null && transactions.Any(transaction => !transaction.Transaction.IgnorePostTransactions)) {
                 var request = transactionProvider.PostReadTransaction.GetRequest(new List<ValueTuple<ITransactionItem, string>>());
@@ -127,7 +127,7 @@ namespace DeviceModel {
         /// Counts the pre and post read transactions that will be sent. The condition must stay
         /// identical to the checks in InternalReadItems.
         /// </summary>
-        private int CalcPreWriteTransactionCount(IEnumerable<ICommunicationTransaction> transactions) {
+        private int CountPrePostReadTransactions(IEnumerable<ICommunicationTransaction> transactions) {
             var count = 0;
             if (transactionProvider.PreReadTransaction != null) {
 
@@ -147,7 +147,7 @@ namespace DeviceModel {
         /// This is the write counterpart. It uses PreWriteTransaction and PostWriteTransaction, and
         /// its condition must match the checks in InternalWriteItems.
         /// </summary>
-        private int CalcPreWriteTransactionCount2(IEnumerable<ICommunicationTransaction> transactions) {
+        private int CountPrePostWriteTransactions(IEnumerable<ICommunicationTransaction> transactions) {
             var count = 0;
             if (transactionProvider.PreWriteTransaction != null) {
 
@@ -208,7 +208,7 @@ namespace DeviceModel {
             var transactions = transactionProvider.FindTransactions(items, TransactionType.Write);
 
             // detect amount of transactions which will be sent
-            var transactionSendStatus = new TransactionSendStatus(transactions.Count + CalcPreWriteTransactionCount2(transactions.Select(transaction => transaction.Transaction)));
+            var transactionSendStatus = new TransactionSendStatus(transactions.Count + CountPrePostWriteTransactions(transactions.Select(transaction => transaction.Transaction)));
 
             //pre-transaction
             if (transactionProvider.PreWriteTransaction != null && transactions.Any(transaction => !transaction.Transaction.IgnorePreTransactions)) {
