@@ -319,29 +319,29 @@ namespace DeviceModel
         {
             add
             {
-                var handler2 = _deviceStateChanged;
-                EventHandler handler3;
+                var current = _deviceStateChanged;
+                EventHandler snapshot;
                 do
                 {
-                    handler3 = handler2;
-                    var handler4 = (EventHandler)Delegate.Combine(handler3, value);
-                    handler2 = Interlocked.CompareExchange(ref _deviceStateChanged, handler4, handler3);
+                    snapshot = current;
+                    var updated = (EventHandler)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange(ref _deviceStateChanged, updated, snapshot);
                 }
-                while (handler2 != handler3);
+                while (current != snapshot);
             }
             remove
             {
                 // Same compare-and-swap retry as the add accessor. Removing a handler that was
                 // never added leaves the list unchanged.
-                var handler2 = _deviceStateChanged;
-                EventHandler handler3;
+                var current = _deviceStateChanged;
+                EventHandler snapshot;
                 do
                 {
-                    handler3 = handler2;
-                    var handler4 = (EventHandler)Delegate.Remove(handler3, value);
-                    handler2 = Interlocked.CompareExchange(ref _deviceStateChanged, handler4, handler3);
+                    snapshot = current;
+                    var updated = (EventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref _deviceStateChanged, updated, snapshot);
                 }
-                while (handler2 != handler3);
+                while (current != snapshot);
             }
         }
 
