@@ -27,8 +27,8 @@ namespace DeviceModel.HelperMethods
             // false.
             while (toCheck != null && toCheck != typeof(object)) {
             TypeInfo cur = toCheck.GetTypeInfo();
-                var cur2 = cur.IsGenericType ? toCheck.GetGenericTypeDefinition() : toCheck;
-                if (baseType == cur2) { return true; }    
+                var candidate = cur.IsGenericType ? toCheck.GetGenericTypeDefinition() : toCheck;
+                if (baseType == candidate) { return true; }    
                 toCheck = cur.BaseType;
             }
             return false;
@@ -82,8 +82,8 @@ namespace DeviceModel.HelperMethods
                                         // transmittable. Anything else contributes nothing.
                                         if (((IBasicModelItem)_item) is ITransmittable)
                                         {
-                                            retList.AddRange(GetTransactionItems((ITransmittable)_item, out var paramList2));
-                                            paramList.AddRange(paramList2);
+                                            retList.AddRange(GetTransactionItems((ITransmittable)_item, out var childParameters));
+                                            paramList.AddRange(childParameters);
                                             break;
                                         }
                                         continue;
