@@ -173,20 +173,18 @@ namespace EventLog.Service.GDC
 
             foreach (var item in logDataList)
             {
-                LogData startdata;
-                LogData enddata;
-                startdata = item.Item1;
-                enddata = item.Item2;
+                LogData startdata = item.Item1;
+                LogData enddata = item.Item2;
 
                 string duration;
                 if (startdata != null && enddata != null)
                 {
                     // Duration is end ticks minus start ticks. Example: 0 and 90,000,000 ticks of
                     // 100 ns give 9 seconds.
-                    var duration1 = TimeSpan.FromTicks(enddata.Ticks);
-                    double seconds1 = duration1.TotalSeconds;
-                    var duration2 = TimeSpan.FromTicks(startdata.Ticks);
-                    duration = GetFormattedTimeSpan(TimeSpan.FromSeconds(seconds1 - duration2.TotalSeconds), true);
+                    var endTime = TimeSpan.FromTicks(enddata.Ticks);
+                    double endSeconds = endTime.TotalSeconds;
+                    var startTime = TimeSpan.FromTicks(startdata.Ticks);
+                    duration = GetFormattedTimeSpan(TimeSpan.FromSeconds(endSeconds - startTime.TotalSeconds), true);
                 }
                 else if (startdata!=null && enddata == null)
                 {
@@ -327,8 +325,6 @@ namespace EventLog.Service.GDC
 
             TimeSpan diffrence = to - startDateFullAdded;
 
-            var years1 = years;
-
             var months = monthsAddedUptoEndDate;
 
             var days = diffrence.Days;
@@ -343,9 +339,9 @@ namespace EventLog.Service.GDC
 
             var returnValue = new StringBuilder();
 
-            if (years1 != 0)
+            if (years != 0)
             {
-                returnValue.Append(years1).Append(resources.Years.Value);
+                returnValue.Append(years).Append(resources.Years.Value);
             }
 
             if (months != 0)
