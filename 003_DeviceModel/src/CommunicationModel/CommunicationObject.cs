@@ -147,8 +147,7 @@ namespace DeviceModel.CommunicationModel
         {
             // The written event is raised only while active, but IsActive is cleared in both
             // cases.
-            bool isActive = IsActive;
-            if (isActive)
+            if (IsActive)
             {
 
                 INTERNAL_ItemValueWritten(new TransactionEventArgs(operationSucceeded, errorMsg, parameterId));
