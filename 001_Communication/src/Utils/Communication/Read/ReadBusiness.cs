@@ -58,8 +58,7 @@ namespace Utils.Communication.Read
         {
             // Copying the delegate to a local first means the null check and the invoke use the
             // same value.
-            DataReadFailedDelegate readFailed = DataReadFailed;
-            readFailed?.Invoke();
+            DataReadFailed?.Invoke();
             return true;
         }
 
@@ -70,18 +69,16 @@ namespace Utils.Communication.Read
             // arrives through the success path.
             if (StateMachine.Status == StateMachineStatus.Offline)
             {
-                DataReadFailedDelegate readFailed = DataReadFailed;
-                readFailed?.Invoke();
+                DataReadFailed?.Invoke();
             }
             else
             {
                 // Any other status, such as Error or Running, produces no callback here.
                 if (StateMachine.Status == StateMachineStatus.Success)
                 {
-                    DataReadSuccessfullDelegate readSuccessfull = DataReadSuccessfull;
                     // This assumes the payload implements IPayloadUtils; any other payload would
                     // fail with a null reference here.
-                    readSuccessfull?.Invoke(payloadUtils.DataBlock);
+                    DataReadSuccessfull?.Invoke(payloadUtils.DataBlock);
                 }
             }
             return true;
