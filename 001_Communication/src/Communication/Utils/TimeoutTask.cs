@@ -14,10 +14,10 @@ namespace Communication.Utils
         public static async Task<T> Run<T>(Task<T> tsk, T failResult, int timeout = DefaultTimeout)
         {
             var timeoutTask = Task.Delay(timeout);
-            Task tmpTask;
+            Task completedTask;
             try
             {
-                tmpTask = await Task.WhenAny(tsk, timeoutTask);
+                completedTask = await Task.WhenAny(tsk, timeoutTask);
             }
             catch (TaskCanceledException)
             {
@@ -26,7 +26,7 @@ namespace Communication.Utils
 
             // On timeout the task is not cancelled; it keeps running and its later result or fault
             // is ignored. Result never blocks here because tsk already finished.
-            if (tmpTask != tsk || tsk.Status != TaskStatus.RanToCompletion)
+            if (completedTask != tsk || tsk.Status != TaskStatus.RanToCompletion)
                 return failResult;
             else
                 return tsk.Result;
