@@ -92,8 +92,8 @@ public class DemoMeasurement
         }
         public static ValueGenerator Create(double minRange, double maxRange)
         {
-            var step = igu.anr(minRange, maxRange);
-            var initial = igu.anq(minRange, maxRange);
+            var step = SimulatedReading.Step(minRange, maxRange);
+            var initial = SimulatedReading.StartValue(minRange, maxRange);
             return new ValueGenerator
             {
                 Direction = Trend.Pick(),

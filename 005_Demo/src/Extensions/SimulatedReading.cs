@@ -1,13 +1,13 @@
 // Written for this build: the helper that DemoMeasurement calls for the step and the start value of a
-// simulated reading is not among the decompiled sources. Its names are the ones the caller uses.
+// simulated reading is not among the decompiled sources.
 namespace Demo.Extensions
 {
-    internal static class igu
+    internal static class SimulatedReading
     {
         /// <summary>
         /// The step of a simulated reading: a tenth of its range.
         /// </summary>
-        public static double anr(double minRange, double maxRange)
+        public static double Step(double minRange, double maxRange)
         {
             return (maxRange - minRange) / 10;
         }
@@ -15,7 +15,7 @@ namespace Demo.Extensions
         /// <summary>
         /// The start value of a simulated reading: the middle of its range.
         /// </summary>
-        public static double anq(double minRange, double maxRange)
+        public static double StartValue(double minRange, double maxRange)
         {
             return (minRange + maxRange) / 2;
         }
