@@ -99,8 +99,8 @@ namespace DeviceBackupService.ServiceModel
             {
                 using (serviceManager.Get<IBleDeviceInfo>(out var services))
                 {
-                    var (item1, item2) = await services.ReadBluetoothFwVersion();
-                    return (item1, item2);
+                    var (success, version) = await services.ReadBluetoothFwVersion();
+                    return (success, version);
                 }
             }
             catch (ServiceManagerException ex)
