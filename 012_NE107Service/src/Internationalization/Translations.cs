@@ -8,11 +8,11 @@ namespace NE107.Service.Internationalization
     /// </summary>
     public class Translations : TextResources.ResourceManager.LocalTextTableBase
     {
-        private ITextResource translationId0;
-        private ITextResource translationId1;
-        private ITextResource translationId2;
-        private ITextResource translationId3;
-        private ITextResource translationId4;
+        private ITextResource statusServiceName;
+        private ITextResource categoryId;
+        private ITextResource groupId;
+        private ITextResource eventId;
+        private ITextResource eventName;
 
         /// <summary>
         /// The key names given here and the names passed to CreateResource must match entries in
@@ -29,10 +29,10 @@ namespace NE107.Service.Internationalization
                 // All five properties follow this pattern. The first get creates the resource and
                 // stores it in its field, and later gets return the stored instance. If
                 // CreateResource returns null, nothing is stored, so the next get calls it again.
-                ITextResource textResource = this.translationId0;
+                ITextResource textResource = this.statusServiceName;
                 if (textResource == null)
                 {
-                    this.translationId0 = textResource = this.CreateResource("StatusServiceName");
+                    this.statusServiceName = textResource = this.CreateResource("StatusServiceName");
                 }
                 return textResource;
             }
@@ -42,10 +42,10 @@ namespace NE107.Service.Internationalization
         {
             get
             {
-                ITextResource textResource = this.translationId1;
+                ITextResource textResource = this.categoryId;
                 if (textResource == null)
                 {
-                    this.translationId1 = textResource = this.CreateResource("CategoryId");
+                    this.categoryId = textResource = this.CreateResource("CategoryId");
                 }
                 return textResource;
             }
@@ -55,10 +55,10 @@ namespace NE107.Service.Internationalization
         {
             get
             {
-                ITextResource textResource = this.translationId2;
+                ITextResource textResource = this.groupId;
                 if (textResource == null)
                 {
-                    this.translationId2 = textResource = this.CreateResource("GroupId");
+                    this.groupId = textResource = this.CreateResource("GroupId");
                 }
                 return textResource;
             }
@@ -68,10 +68,10 @@ namespace NE107.Service.Internationalization
         {
             get
             {
-                ITextResource textResource = this.translationId3;
+                ITextResource textResource = this.eventId;
                 if (textResource == null)
                 {
-                    this.translationId3 = textResource = this.CreateResource("EventId");
+                    this.eventId = textResource = this.CreateResource("EventId");
                 }
                 return textResource;
             }
@@ -81,10 +81,10 @@ namespace NE107.Service.Internationalization
         {
             get
             {
-                ITextResource textResource = this.translationId4;
+                ITextResource textResource = this.eventName;
                 if (textResource == null)
                 {
-                    this.translationId4 = textResource = this.CreateResource("EventName");
+                    this.eventName = textResource = this.CreateResource("EventName");
                 }
                 return textResource;
             }
