@@ -116,10 +116,10 @@ namespace DeviceBackupService.ServiceModel
             // in finally.
             await UpdateAccessRoleAsync();
 
-            bool batchOk = false;
-            // ChunkSize is the fallback index if ComputeStatusAsync throws before returning one;
-            // batchOk then stays false, so nothing is restored.
-            int batchIndex = ChunkSize;
+            bool timeoutChanged = false;
+            // RestoreLoginTimeout is the fallback if SetWriteLoginTimeoutOnDevices throws before
+            // returning one; timeoutChanged then stays false, so nothing is set back.
+            int previousTimeout = RestoreLoginTimeout;
 
             try
             {
@@ -127,7 +127,7 @@ namespace DeviceBackupService.ServiceModel
                 {
                     int processedTotal = 0;
 
-                    (batchOk, batchIndex) = await SetWriteLoginTimeoutOnDevices(ChunkSize);
+                    (timeoutChanged, previousTimeout) = await SetWriteLoginTimeoutOnDevices(RestoreLoginTimeout);
 
                     var parametersById = MatchBackupParameters(deviceObjectIds, backupFile.DeviceParameters);
                     var objectIds = FilterByCategoryAndAccess(parametersById.Keys, parametersNotToBackup, accessRole);
@@ -213,11 +213,11 @@ namespace DeviceBackupService.ServiceModel
             }
             finally
             {
-                // Device settings are restored with the index returned by the first
-                // ComputeStatusAsync call, but only if that call succeeded and the restore was not
-                // cancelled through cts.
-                if (batchOk && !(cts != null && cts.IsCancellationRequested))
-                    await SetWriteLoginTimeoutOnDevices(batchIndex);
+                // The write-login timeout is set back to the value returned by the first
+                // SetWriteLoginTimeoutOnDevices call, but only if that call succeeded and the restore
+                // was not cancelled through cts.
+                if (timeoutChanged && !(cts != null && cts.IsCancellationRequested))
+                    await SetWriteLoginTimeoutOnDevices(previousTimeout);
 
                 // Remote write access is disabled on every exit path, including early failure
                 // returns and cancellation.

@@ -23,7 +23,7 @@ namespace DeviceBackupService.ServiceModel
 		private readonly IDeviceCommunication deviceCommunication;
 		private List<Communication.BaseDeviceObjectId> deviceObjectIds;
 		private DeviceBackup backup;
-		private const int ChunkSize = 600;
+		private const int RestoreLoginTimeout = 600;
 		private readonly HostType runningHost;
 		private readonly IServiceManager serviceManager;
 		private HashSet<string> categories;
