@@ -128,13 +128,13 @@ namespace ChangeLogService.Operations
       {
         // Passing -1 and this.requestIds lets the device access track this request together with
         // the others in the list.
-        RequestStatus num = await this.DeviceAccess.DeviceCommunication.ReadAsync(args, -1, this.ChannelName, this.requestIds, false);
+        RequestStatus readStatus = await this.DeviceAccess.DeviceCommunication.ReadAsync(args, -1, this.ChannelName, this.requestIds, false);
         // Cancellation is checked again after the await, so a cancellation that arrives during the
         // read still ends as Cancelled with null entries.
         if (!token.IsCancellationRequested)
         {
           // Any non-success request status becomes Unknown, and in that case the list stays empty.
-          result.Status = (num == RequestStatus.Success) ? RequestStatus.Success : RequestStatus.Failure;
+          result.Status = (readStatus == RequestStatus.Success) ? RequestStatus.Success : RequestStatus.Failure;
           list = new List<IChangeLogEntry>();
           if (result.IsSuccess)
           {
