@@ -81,14 +81,14 @@ namespace DeviceMetaInfo.FieldDeviceIdentification
           if (methodInfo == null)
             return null;
 
-          Task method = (Task)methodInfo.Invoke(null, new object[] { communicationController });
-          await method.ConfigureAwait(false);
+          Task task = (Task)methodInfo.Invoke(null, new object[] { communicationController });
+          await task.ConfigureAwait(false);
 
           // The result is read by reflection because the return type is only known as Task; the
           // cast requires a Task of IAdditionalFieldDeviceInfo.
-          var task = method.GetType().GetProperty("Result").GetValue(method);
+          var additionalInfo = task.GetType().GetProperty("Result").GetValue(task);
 
-          return (IAdditionalFieldDeviceInfo)task;
+          return (IAdditionalFieldDeviceInfo)additionalInfo;
         }
       }
 
