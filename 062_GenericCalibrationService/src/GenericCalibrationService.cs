@@ -94,11 +94,10 @@ namespace GenericCalibration.Service
         public async Task<(OperationResult, ICalibrationData)> RunCalibration(CalibrationType calibrationType, double calibrationValue = double.NaN, double targetValue = double.NaN)
         {
             ICalibrationData calibrationData = new CalibrationData();
-            OperationResult operationResult;
             CalibrationRunnerBase runner = CreateCalibrationRunner(calibrationType, Id, Contract, DeviceCommunication, ActiveTransactionIds);
             // A calibration type with no case in CreateCalibrationRunner yields a null runner, so
             // this call requires Zero, Gain or Delta.
-            operationResult = await runner.RunCalibration(calibrationValue, targetValue).ConfigureAwait(false);
+            OperationResult operationResult = await runner.RunCalibration(calibrationValue, targetValue).ConfigureAwait(false);
             // Canceled results return silently and only real failures are logged; the returned
             // data is the empty CalibrationData, never partial values.
             if (operationResult.IsFailedOrCanceled)
@@ -183,8 +182,7 @@ namespace GenericCalibration.Service
                 Logger.Error("Log entry must not be null.", null, "UpdateLogEntry", 196);
                 return OperationResult.Failure();
             }
-            RequestStatus requestStatus;
-            requestStatus = await DeviceCommunication.ReadAsync(logArguments, 100, Id, ActiveTransactionIds).ConfigureAwait(false);
+            RequestStatus requestStatus = await DeviceCommunication.ReadAsync(logArguments, 100, Id, ActiveTransactionIds).ConfigureAwait(false);
             if (requestStatus != RequestStatus.Success)
             {
                 if (requestStatus == RequestStatus.Failure)
