@@ -4,19 +4,19 @@ using System.Reflection;
 
 internal sealed class ResourceStrings
 {
-    public static string GetString(int itl)
+    public static string GetString(int id)
     {
-        return ResourceStrings.ResourceTable.Instance.GetEntry(itl);
+        return ResourceStrings.ResourceTable.Instance.GetEntry(id);
     }
 
-    public static string XorDecode(int itl)
+    public static string XorDecode(int id)
     {
         char[] array = "(\"\u000b%".ToCharArray();
         for (int i = array.Length - 1; i >= 0; i--)
         {
-            // Each character is XORed with 103 and with itl, so only the right itl yields the
+            // Each character is XORed with 103 and with id, so only the right id yields the
             // resource name.
-            array[i] = (char)(array[i] ^ 103 ^ itl);
+            array[i] = (char)(array[i] ^ 103 ^ id);
         }
         return new string(array);
     }
@@ -44,12 +44,12 @@ internal sealed class ResourceStrings
             }
         }
 
-        public string GetEntry(int itl)
+        public string GetEntry(int id)
         {
             // An unknown number throws KeyNotFoundException rather than returning null.
-            return this.entries[itl];
+            return this.entries[id];
         }
     }
 
-    private delegate string StringDecoder(int itl);
+    private delegate string StringDecoder(int id);
 }
