@@ -38,7 +38,7 @@ internal sealed class ResourceStrings
             long length;
             System.IO.BinaryReader binaryReader;
             System.IO.MemoryStream memoryStream;
-            memoryStream = ilk.nxj(System.Reflection.IntrospectionExtensions.GetTypeInfo(typeof(ResourceStrings.StringTable)).Assembly.GetManifestResourceStream(decoder.Invoke(0)));
+            memoryStream = ResourceStreamDecoder.Decode(System.Reflection.IntrospectionExtensions.GetTypeInfo(typeof(ResourceStrings.StringTable)).Assembly.GetManifestResourceStream(decoder.Invoke(0)));
             strings = new System.Collections.Generic.Dictionary<int, string>();
             length = memoryStream.Length;
             binaryReader = new System.IO.BinaryReader(memoryStream);
