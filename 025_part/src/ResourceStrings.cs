@@ -7,8 +7,7 @@ internal sealed class ResourceStrings
 
     public static string DecodeChars(int id)
     {
-        char[] c = "æâôý".ToCharArray();
-        char[] array = c;
+        char[] array = "æâôý".ToCharArray();
         for (int index = array.Length - 1; index >= 0; index--)
         {
             // XOR with 151 and id undoes itself; id 0 gives the resource name.
