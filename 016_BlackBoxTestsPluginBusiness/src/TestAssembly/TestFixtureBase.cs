@@ -193,16 +193,7 @@ namespace BlackBoxTestsPlugin.Business.TestAssembly
             // With no class filter the method filter is dropped as well, so the test is created
             // unfiltered. Otherwise the class filter is combined with the method filter, which may
             // be null.
-            ITestFilter identityFilter;
-            if (classFilter == null)
-            {
-                identityFilter = null;
-            }
-            else
-            {
-                identityFilter = classFilter.Combine(blackBoxTestsFilter);
-            }
-            blackBoxTestsFilter = identityFilter;
+            blackBoxTestsFilter = classFilter?.Combine(blackBoxTestsFilter);
             string error;
             ITestMethod testMethod = methodFactory.CreateTestMethod(methodInfo, blackBoxTestsFilter, out error);
             if (testMethod != null)
