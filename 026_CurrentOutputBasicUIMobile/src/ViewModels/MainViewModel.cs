@@ -149,11 +149,11 @@ public class MainViewModel : MobileViewModel<CurrentOutputBasicUIMobileTexts>
             var invalidValueParameters = this.Parameters
                 .Where(p => p.IsValueInRange == false)
                 .ToArray();
-            var fixed_ = true;
+            var valuesFixed = true;
 
             if (invalidValueParameters.Any())
             {
-                fixed_ = await this.parameterEditor.EditInputValueParameters(
+                valuesFixed = await this.parameterEditor.EditInputValueParameters(
                     this.Texts.FixInvalidValuesTitle.Value,
                     this.Texts.FixOutOfRangeValuesDescription.Value,
                     invalidValueParameters);
@@ -161,7 +161,7 @@ public class MainViewModel : MobileViewModel<CurrentOutputBasicUIMobileTexts>
 
             // If the user does not fix the values, the configuration is re-read from the service
             // instead of being written. If that re-read fails, nothing is written either.
-            if (fixed_ == false)
+            if (valuesFixed == false)
             {
                 if (await this.ReadConfiguration(false))
                 {
