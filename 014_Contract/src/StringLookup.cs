@@ -12,10 +12,9 @@ internal sealed class StringLookup
     public static string DecodeString(int id)
     {
         char[] chArray = "ÐíÆÊ".ToCharArray();
-        int num = chArray.Length;
-        while (--num >= 0)
+        int index = chArray.Length;
+        while (--index >= 0)
         {
-            int index = num;
             chArray[index] = (char) (chArray[index] ^ 132 ^ id);
         }
         return new string(chArray);
@@ -39,9 +38,9 @@ internal sealed class StringLookup
         {
             MemoryStream input = StreamDecryptor.DecryptStream(typeof(EmbeddedStringTable).GetTypeInfo().Assembly.GetManifestResourceStream(decoder.Invoke(0)));
             this.strings = new Dictionary<int, string>();
-            long num = input.Length;
+            long length = input.Length;
             BinaryReader reader = new BinaryReader(input);
-            while (input.Position < num)
+            while (input.Position < length)
             {
                 // The key is taken from the byte offset before the read, so each text's key
                 // depends on where it starts in the stream. For example, the first text at offset
