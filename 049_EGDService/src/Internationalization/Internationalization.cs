@@ -16,25 +16,25 @@ namespace EGDService.Internationalization {
         /// string must match the resource name exactly. Without locking, two threads can each
         /// create one, and the last write wins.
         /// </summary>
-        public ITextResource ServiceName { get { return pbb ?? (pbb = CreateResource("ServiceName")); } }
-        public ITextResource DetectionEnabled { get { return pbc ?? (pbc = CreateResource("DetectionEnabled")); } }
-        public ITextResource DetectionSensitivity { get { return pbd ?? (pbd = CreateResource("DetectionSensitivity")); } }
-        public ITextResource StatusCategory { get { return pbe ?? (pbe = CreateResource("StatusCategory")); } }
-        public ITextResource Yes { get { return pbf ?? (pbf = CreateResource("Yes")); } }
-        public ITextResource No { get { return pbg ?? (pbg = CreateResource("No")); } }
-        public ITextResource GasDetectionEnabledReadFail { get { return pbh ?? (pbh = CreateResource("GasDetectionEnabledReadFail")); } }
-        public ITextResource GasDetectionSensitivityReadFail { get { return pbi ?? (pbi = CreateResource("GasDetectionSensitivityReadFail")); } }
-        public ITextResource NamurStatusReadFail { get { return pbj ?? (pbj = CreateResource("NamurStatusReadFail")); } }
+        public ITextResource ServiceName { get { return serviceName ?? (serviceName = CreateResource("ServiceName")); } }
+        public ITextResource DetectionEnabled { get { return detectionEnabled ?? (detectionEnabled = CreateResource("DetectionEnabled")); } }
+        public ITextResource DetectionSensitivity { get { return detectionSensitivity ?? (detectionSensitivity = CreateResource("DetectionSensitivity")); } }
+        public ITextResource StatusCategory { get { return statusCategory ?? (statusCategory = CreateResource("StatusCategory")); } }
+        public ITextResource Yes { get { return yes ?? (yes = CreateResource("Yes")); } }
+        public ITextResource No { get { return no ?? (no = CreateResource("No")); } }
+        public ITextResource GasDetectionEnabledReadFail { get { return gasDetectionEnabledReadFail ?? (gasDetectionEnabledReadFail = CreateResource("GasDetectionEnabledReadFail")); } }
+        public ITextResource GasDetectionSensitivityReadFail { get { return gasDetectionSensitivityReadFail ?? (gasDetectionSensitivityReadFail = CreateResource("GasDetectionSensitivityReadFail")); } }
+        public ITextResource NamurStatusReadFail { get { return namurStatusReadFail ?? (namurStatusReadFail = CreateResource("NamurStatusReadFail")); } }
 
-        private ITextResource pbb;
-        private ITextResource pbc;
-        private ITextResource pbd;
-        private ITextResource pbe;
-        private ITextResource pbf;
-        private ITextResource pbg;
-        private ITextResource pbh;
-        private ITextResource pbi;
-        private ITextResource pbj;
+        private ITextResource serviceName;
+        private ITextResource detectionEnabled;
+        private ITextResource detectionSensitivity;
+        private ITextResource statusCategory;
+        private ITextResource yes;
+        private ITextResource no;
+        private ITextResource gasDetectionEnabledReadFail;
+        private ITextResource gasDetectionSensitivityReadFail;
+        private ITextResource namurStatusReadFail;
     }
     public static class TextResourceManagerExtensions {
         public static Translations Translations(this ITextResourceManager @this) {
