@@ -104,19 +104,18 @@ namespace BlackBoxTestsPlugin.Business
         /// </summary>
         public void GenerateTests(ITestTarget executionEnvironment)
         {
-            TestAssemblyLoader assembly1 = default;
-            TestAssemblyLoader assembly = new TestAssemblyLoader(this.fullFileServiceTestAssemblyPath, Log);
+            TestAssemblyLoader serviceTestAssembly = new TestAssemblyLoader(this.fullFileServiceTestAssemblyPath, Log);
 
-            assembly1 = new TestAssemblyLoader(this.fullFileServiceTestAssemblyPath, this.Log);
-            assembly.TryLoadAssembly(this.fileServiceTestAssemblyName);
-            assembly1.TryLoadAssembly(this.filePluginTestAssemblyName);
+            TestAssemblyLoader pluginTestAssembly = new TestAssemblyLoader(this.fullFileServiceTestAssemblyPath, this.Log);
+            serviceTestAssembly.TryLoadAssembly(this.fileServiceTestAssemblyName);
+            pluginTestAssembly.TryLoadAssembly(this.filePluginTestAssemblyName);
 
             // adding service test to test suite
-            this.GenerateServiceTests(assembly, executionEnvironment);
-            this.GenerateServiceTests(assembly1, executionEnvironment);
+            this.GenerateServiceTests(serviceTestAssembly, executionEnvironment);
+            this.GenerateServiceTests(pluginTestAssembly, executionEnvironment);
 
            // adding plugin test to test suite
-            this.GeneratePluginTests(assembly1, executionEnvironment);
+            this.GeneratePluginTests(pluginTestAssembly, executionEnvironment);
         }
 
         /// <summary>
