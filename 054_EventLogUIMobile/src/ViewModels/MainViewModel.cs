@@ -383,12 +383,12 @@ public class MainViewModel : MobileViewModel<EventLogUIMobileTexts>
         using (stopRead = new CancellationTokenSource())
         {
             ToolbarConfig.InfoBar.IsVisible = false;
-            (EventLogReader.ReadStatus readStatus, IEnumerable<ILogGroup> posLumps) = await logReader.Read(stopRead.Token);
+            (EventLogReader.ReadStatus readStatus, IEnumerable<ILogGroup> readGroups) = await logReader.Read(stopRead.Token);
 
             if (readStatus != EventLogReader.ReadStatus.Error)
             {
                 List<EntryViewModel> logGroups = [];
-                foreach (ILogGroup item in posLumps)
+                foreach (ILogGroup item in readGroups)
                 {
                     // A group that fails to convert is logged and skipped, so one corrupted record
                     // does not drop the rest of the page.
