@@ -3,9 +3,9 @@ using System.Security.Cryptography;
 
 class BackupStreamDecryptor
 {
-    public static MemoryStream DecryptBackup(Stream sos)
+    public static MemoryStream DecryptBackup(Stream source)
     {
-        BinaryReader reader = new BinaryReader(sos);
+        BinaryReader reader = new BinaryReader(source);
         Aes aes = Aes.Create();
         bool isEncrypted = reader.ReadBoolean();
         bool useStreamHelper = reader.ReadBoolean();
@@ -35,7 +35,7 @@ class BackupStreamDecryptor
         MemoryStream result = new MemoryStream();
         if (isEncrypted)
         {
-            using (CryptoStream cryptoStream = new CryptoStream(sos, aes.CreateDecryptor(), CryptoStreamMode.Read))
+            using (CryptoStream cryptoStream = new CryptoStream(source, aes.CreateDecryptor(), CryptoStreamMode.Read))
             {
                 if (useStreamHelper)
                 {
@@ -49,11 +49,11 @@ class BackupStreamDecryptor
         }
         else if (useStreamHelper)
         {
-            StreamHelpers.jns(sos, result);
+            StreamHelpers.jns(source, result);
         }
         else
         {
-            CopyStream(sos, result);
+            CopyStream(source, result);
         }
 
         result.Position = 0;
