@@ -49,11 +49,11 @@ namespace BlackBoxTestsPlugin.Business.TestAssembly
 		/// </returns>
 		public override Task Invoke(object[] args = null)
 		{
-			var local = (Action<T>)Delegate;
+			var typedBlackBoxTest = (Action<T>)Delegate;
 			// A missing delegate and a null argument array both end in the same
 			// ArgumentNullException, so an unbound step cannot be told apart from a missing
 			// context by exception type.
-			if (local != null && args != null)
+			if (typedBlackBoxTest != null && args != null)
 			{
 				// Exactly one argument, the context, is accepted; an empty array or extra values
 				// throw rather than being ignored.
@@ -70,7 +70,7 @@ namespace BlackBoxTestsPlugin.Business.TestAssembly
 				}
 
 				// The type check above guarantees "as T" gives a non-null value.
-				local(args[0] as T);
+				typedBlackBoxTest(args[0] as T);
 			}
 			else
 			{
@@ -142,10 +142,10 @@ namespace BlackBoxTestsPlugin.Business.TestAssembly
 		/// </returns>
 		public override async Task Invoke(object[] args = null)
 		{
-			var local = (Func<T, Task>)Delegate;
+			var typedBlackBoxTest = (Func<T, Task>)Delegate;
 			// Because this method is async, these checks surface as a faulted task, not as a
 			// synchronous throw.
-			if (local != null && args != null)
+			if (typedBlackBoxTest != null && args != null)
 			{
 				if (args.Length != 1)
 				{
@@ -159,7 +159,7 @@ namespace BlackBoxTestsPlugin.Business.TestAssembly
 
 				// A null Task returned by the test method makes this await throw
 				// NullReferenceException.
-				await local(args[0] as T);
+				await typedBlackBoxTest(args[0] as T);
 			}
 			else
 			{
