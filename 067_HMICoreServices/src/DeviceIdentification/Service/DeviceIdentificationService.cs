@@ -308,8 +308,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             // With auto-squawk, the device receives the AutoSquawk value instead of SquawkEnabled.
             this.Contract.Squawk.Value = (this.Contract.HasAutoSquawk) ? this.Contract.AutoSquawk : this.Contract.SquawkEnabled;
 
-            var task = this.DeviceCommunication.WriteAsync(new System.Collections.Generic.List<IArgument>() { this.Contract.Squawk }, this.Id, this.ActiveTransactionIds, false).ConfigureAwait(false);
-            var status = await task;
+            var status = await this.DeviceCommunication.WriteAsync(new System.Collections.Generic.List<IArgument>() { this.Contract.Squawk }, this.Id, this.ActiveTransactionIds, false).ConfigureAwait(false);
             
             if (status != RequestStatus.Success)
                 this.Logger.Error("CalculateSquawkAsync, Request failed!");
@@ -335,8 +334,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
 
             this.Contract.Squawk.Value = this.Contract.SquawkDisabled;
 
-            var task = this.DeviceCommunication.WriteAsync(new System.Collections.Generic.List<IArgument>() { this.Contract.Squawk }, this.Id, this.ActiveTransactionIds, false).ConfigureAwait(false);
-            var requestStatus = await task;
+            var requestStatus = await this.DeviceCommunication.WriteAsync(new System.Collections.Generic.List<IArgument>() { this.Contract.Squawk }, this.Id, this.ActiveTransactionIds, false).ConfigureAwait(false);
             bool success = (requestStatus == RequestStatus.Success);
             if (success == false)
             {
@@ -529,9 +527,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             {
                 // The argument list holds only the BLE connection parameter; on success its Value
                 // holds the value just read, compared below.
-                var currentTask = this.DeviceCommunication.ReadAsync(new IArgument[] { Contract.BLEConnection }, -1, Id, ActiveTransactionIds, false);
-
-                if (await currentTask.ConfigureAwait(false) == RequestStatus.Success)
+                if (await this.DeviceCommunication.ReadAsync(new IArgument[] { Contract.BLEConnection }, -1, Id, ActiveTransactionIds, false).ConfigureAwait(false) == RequestStatus.Success)
                 {
                     // A value that matches neither BleOn nor BleOff leaves the state Unknown, yet
                     // it is still logged as read.
@@ -1084,23 +1080,23 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             {
                 IdentificationBlock block = new IdentificationBlock()
                 {
-                    VNumber = (string)Contract.SensorVNumber?.Value ?? string.Empty,
-                    SerialNumber = (string)Contract.SerialNumber?.Value ?? string.Empty,
+                    VNumber = Contract.SensorVNumber?.Value ?? string.Empty,
+                    SerialNumber = Contract.SerialNumber?.Value ?? string.Empty,
                     ElectronicSerialNumber = Contract.ElectronicSerialNumber?.Value.ToString() ?? string.Empty,
-                    FirmwareVersion = (string)Contract.FirmwareVersion?.Value ?? string.Empty,
-                    ElectronicRevision = (string)Contract.ElectronicRevision?.Value ?? string.Empty,
-                    DeviceProductionDate = (string)Contract.DeviceProductionDate?.Value ?? string.Empty,
-                    DeviceCalibrationDate = (string)Contract.DeviceCalibrationDate?.Value ?? string.Empty,
+                    FirmwareVersion = Contract.FirmwareVersion?.Value ?? string.Empty,
+                    ElectronicRevision = Contract.ElectronicRevision?.Value ?? string.Empty,
+                    DeviceProductionDate = Contract.DeviceProductionDate?.Value ?? string.Empty,
+                    DeviceCalibrationDate = Contract.DeviceCalibrationDate?.Value ?? string.Empty,
                     DeviceRevision = ((int?)Contract.DeviceRevision?.Value).ToString() ?? string.Empty,
                     ManufacturerId = ((int?)Contract.ManufacturerId?.Value).ToString() ?? string.Empty,
                     ManufacturerDeviceTypeCode = ((int?)Contract.ManufacturerDeviceTypeCode?.Value).ToString() ?? string.Empty,
                     ManufacturerDeviceSubtypeCode = ((int?)Contract.ManufacturerDeviceSubTypeCode?.Value).ToString() ?? string.Empty,
-                    ShortTag = ((string)Contract.Tag?.Value) ?? string.Empty,
-                    BleFirmware = (string)Contract.BleFirmwareVersion?.Value ?? string.Empty,
-                    RadarFirmware = (string)Contract.RadarFirmware?.Value ?? string.Empty,
-                    SensorFirmware = (string)Contract.SensorFirmware?.Value ?? string.Empty,
-                    LocalDisplayFirmware = (string)Contract.LocalDisplayFirmware?.Value ?? string.Empty,
-                    DeviceDescription = ((IBasicDeviceIdentificationServiceContract)Contract).CurrentDeviceType?.Name.Value ?? string.Empty
+                    ShortTag = Contract.Tag?.Value ?? string.Empty,
+                    BleFirmware = Contract.BleFirmwareVersion?.Value ?? string.Empty,
+                    RadarFirmware = Contract.RadarFirmware?.Value ?? string.Empty,
+                    SensorFirmware = Contract.SensorFirmware?.Value ?? string.Empty,
+                    LocalDisplayFirmware = Contract.LocalDisplayFirmware?.Value ?? string.Empty,
+                    DeviceDescription = Contract.CurrentDeviceType?.Name.Value ?? string.Empty
                 };
 
                 return OperationResult.Success(block.Serialize());

@@ -123,23 +123,23 @@ namespace HMI.Core.Services.DeviceIdentification.Service
             {
                 IdentificationBlock block = new IdentificationBlock()
                 {
-                    VNumber = (string)Contract.SensorVNumber?.Value ?? string.Empty,
-                    SerialNumber = (string)Contract.SerialNumber?.Value ?? string.Empty,
+                    VNumber = Contract.SensorVNumber?.Value ?? string.Empty,
+                    SerialNumber = Contract.SerialNumber?.Value ?? string.Empty,
                     ElectronicSerialNumber = Contract.ElectronicSerialNumber?.Value.ToString() ?? string.Empty,
-                    FirmwareVersion = (string)Contract.FirmwareVersion?.Value ?? string.Empty,
-                    ElectronicRevision = (string)Contract.ElectronicRevision?.Value ?? string.Empty,
-                    DeviceProductionDate = (string)Contract.DeviceProductionDate?.Value ?? string.Empty,
-                    DeviceCalibrationDate = (string)Contract.DeviceCalibrationDate?.Value ?? string.Empty,
+                    FirmwareVersion = Contract.FirmwareVersion?.Value ?? string.Empty,
+                    ElectronicRevision = Contract.ElectronicRevision?.Value ?? string.Empty,
+                    DeviceProductionDate = Contract.DeviceProductionDate?.Value ?? string.Empty,
+                    DeviceCalibrationDate = Contract.DeviceCalibrationDate?.Value ?? string.Empty,
                     DeviceRevision = ((int?)Contract.DeviceRevision?.Value).ToString() ?? string.Empty,
                     ManufacturerId = ((int?)Contract.ManufacturerId?.Value).ToString() ?? string.Empty,
                     ManufacturerDeviceTypeCode = ((int?)Contract.ManufacturerDeviceTypeCode?.Value).ToString() ?? string.Empty,
                     ManufacturerDeviceSubtypeCode = ((int?)Contract.ManufacturerDeviceSubTypeCode?.Value).ToString() ?? string.Empty,
-                    ShortTag = ((string)Contract.Tag?.Value) ?? string.Empty,
-                    BleFirmware = (string)Contract.BleFirmwareVersion?.Value ?? string.Empty,
-                    RadarFirmware = (string)Contract.RadarFirmware?.Value ?? string.Empty,
-                    SensorFirmware = (string)Contract.SensorFirmware?.Value ?? string.Empty,
-                    LocalDisplayFirmware = (string)Contract.LocalDisplayFirmware?.Value ?? string.Empty,
-                    DeviceDescription = ((IBasicDeviceIdentificationServiceContract)Contract).CurrentDeviceType?.Name.Value ?? string.Empty
+                    ShortTag = Contract.Tag?.Value ?? string.Empty,
+                    BleFirmware = Contract.BleFirmwareVersion?.Value ?? string.Empty,
+                    RadarFirmware = Contract.RadarFirmware?.Value ?? string.Empty,
+                    SensorFirmware = Contract.SensorFirmware?.Value ?? string.Empty,
+                    LocalDisplayFirmware = Contract.LocalDisplayFirmware?.Value ?? string.Empty,
+                    DeviceDescription = Contract.CurrentDeviceType?.Name.Value ?? string.Empty
                 };
 
                 return OperationResult.Success(block.Serialize());
