@@ -219,37 +219,37 @@ namespace HMI.Core.Services.Reporting
 
             #region Get all device information as report header data.
 
-            (success, ReportHeaderProviderData reportHeaderProviderData2) =
+            (success, ReportHeaderProviderData reportHeaderProviderData) =
                 await this.GetReportHeaderDataAsync(cancellationToken);
 
-            if (success && reportHeaderProviderData2 != null)
+            if (success && reportHeaderProviderData != null)
             {
                 // Get the device serial number
-                reportHeader.DeviceSerialNumber = reportHeaderProviderData2.DeviceSerialNumber;
+                reportHeader.DeviceSerialNumber = reportHeaderProviderData.DeviceSerialNumber;
 
                 // Get the current DTM type
-                reportHeader.DtmType = reportHeaderProviderData2.DtmType;
+                reportHeader.DtmType = reportHeaderProviderData.DtmType;
 
                 // Get the current device tag
-                reportHeader.DeviceTag = reportHeaderProviderData2.DeviceTag;
+                reportHeader.DeviceTag = reportHeaderProviderData.DeviceTag;
 
                 // Get the current device name
-                reportHeader.DeviceName = reportHeaderProviderData2.DeviceName;
+                reportHeader.DeviceName = reportHeaderProviderData.DeviceName;
 
                 // Get the current application name
-                reportHeader.ApplicationName = reportHeaderProviderData2.ApplicationName;
+                reportHeader.ApplicationName = reportHeaderProviderData.ApplicationName;
 
                 // Get the Company Logo
-                reportHeader.CompanyLogo = reportHeaderProviderData2.CompanyLogo;
+                reportHeader.CompanyLogo = reportHeaderProviderData.CompanyLogo;
 
                 // Change progress value to Overview percentage
                 this.overallProgress += OverviewProgressPercentage;
 
                 // Get the Company URL
-                reportHeader.CompanyUrl = reportHeaderProviderData2.CompanyUrl;
+                reportHeader.CompanyUrl = reportHeaderProviderData.CompanyUrl;
 
                 // Get device image
-                reportHeader.DeviceImage = reportHeaderProviderData2.DeviceImage;
+                reportHeader.DeviceImage = reportHeaderProviderData.DeviceImage;
             }
             else
             {
