@@ -146,7 +146,7 @@ namespace HMI.Core.Services
 
                     // Disposing the reference removes the lock taken below, using the same
                     // argument order so the keys match.
-                    ServiceReference<TService> serviceReference = new ServiceReference<TService>(service, service2 =>
+                    ServiceReference<TService> serviceReference = new ServiceReference<TService>(service, disposed =>
                                                                                                            {
                                                                                                                lock (_criticalSection)
                                                                                                                {
