@@ -42,7 +42,7 @@ internal class snapshotRestoreCryptoHelper
             {
                 if (isCompressed)
                 {
-                    orf.roe(cryptoStream, memoryStream);
+                    StreamInflater.Inflate(cryptoStream, memoryStream);
                 }
                 else
                 {
@@ -52,7 +52,7 @@ internal class snapshotRestoreCryptoHelper
         }
         else if (isCompressed)
         {
-            orf.roe(source, memoryStream);
+            StreamInflater.Inflate(source, memoryStream);
         }
         else
         {

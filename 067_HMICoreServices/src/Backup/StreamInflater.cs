@@ -4,9 +4,9 @@ using System.IO;
 
 namespace HMI.Core.Services.Backup;
 
-internal static class orf
+internal static class StreamInflater
 {
-    public static void roe(Stream source, Stream destination)
+    public static void Inflate(Stream source, Stream destination)
     {
         throw new NotSupportedException("Compressed snapshot streams are not supported.");
     }
