@@ -161,7 +161,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
         /// <summary>
         /// Name of the snapshot provider
         /// </summary>
-        public override ITextResource SnapshotName => this.pyh.DeviceIdentificationService_StandardInfoServiceName;
+        public override ITextResource SnapshotName => this._txt.DeviceIdentificationService_StandardInfoServiceName;
 
         /// <summary>
         /// asks the provider if it is able to provide any snapshot data
@@ -323,7 +323,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
         /// <summary>
         /// The file name for the report.
         /// </summary>
-        public override ITextResource ReportContentProviderName => this.pyh.DeviceIdentificationService_StandardInfoServiceName;
+        public override ITextResource ReportContentProviderName => this._txt.DeviceIdentificationService_StandardInfoServiceName;
 
         /// <summary>
         /// Ask the content provider if it has content available, this method should be as fast as possible.
@@ -398,7 +398,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
 
             // The identification table starts with a caption cell. The firmware and hardware rows
             // are collected separately into their own tables.
-            Table identificationTable = new Table { Column1CellValues = new List<string> { pyh.UISnapshotExport_IsResult_IdentificationInfo } };
+            Table identificationTable = new Table { Column1CellValues = new List<string> { _txt.UISnapshotExport_IsResult_IdentificationInfo } };
             ListOfTables firmwares = new ListOfTables { Columns2CellValues = new List<IEnumerable<string>>() };
             ListOfTables hardwares = new ListOfTables { Columns2CellValues = new List<IEnumerable<string>>() };
 
@@ -484,7 +484,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
 
             // The write-lock service is obtained inside a using block, so it is released once the
             // name has been read.
-            using (this.pym.Get<IWriteLockStatusService>(out var writeLockService))
+            using (this._serviceManager.Get<IWriteLockStatusService>(out var writeLockService))
             {
                 IAccessRoleInfo accessRoleInfo = writeLockService.GetAccessRoleInfo(accessRole);
                 accessRoleName = accessRoleInfo.Name.Value;
@@ -496,7 +496,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
         /// <summary>
         /// A display name for the report header.
         /// </summary>
-        public ITextResource ReportHeaderProviderName => this.pyh.DeviceIdentificationService_StandardInfoServiceName;
+        public ITextResource ReportHeaderProviderName => this._txt.DeviceIdentificationService_StandardInfoServiceName;
 
         /// <summary>
         /// out blocks, which can be recorded
