@@ -413,10 +413,7 @@ namespace HMI.Core.Services
         /// </summary>
         public bool RegisterServiceContainer(IServiceContainer container)
         {
-            bool result;
-
-            object syncRoot = _criticalSection;
-            lock (syncRoot)
+            lock (_criticalSection)
             {
                 if (_serviceContainers.ContainsKey(container.Id))
                 {
@@ -430,9 +427,8 @@ namespace HMI.Core.Services
                 {
                     _serviceIdAssignment[service.Id] = container.Id;
                 }
-                result = true;
+                return true;
             }
-            return result;
         }
 
         #endregion
