@@ -377,21 +377,21 @@ namespace HMI.Core.Services
       {
          // Defaults to true, so auto read mode is assumed when the settings service cannot be
          // resolved.
-         bool readorget = true;
+         bool isAutoReadMode = true;
          try
          {
             var serviceManager = Context.IoCContainer.Resolve<IServiceManager>();
             // The service reference is disposed at the end of the try block, after the setting has
             // been read.
             using var serviceReference = serviceManager.Get<ISettingsService>(out var settingsService);
-            readorget = settingsService.IsAutoReadMode();
+            isAutoReadMode = settingsService.IsAutoReadMode();
          }
          catch (ServiceManagerException ex)
          {
             Logger.Error("Unable to get ISettingsService.", ex, nameof(Service<TContract>), 253);
          }
 
-         return readorget;
+         return isAutoReadMode;
       }
 
       /// <summary>
