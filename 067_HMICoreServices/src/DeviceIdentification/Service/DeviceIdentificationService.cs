@@ -510,9 +510,9 @@ namespace HMI.Core.Services.DeviceIdentification.Service
         {
             if (this.IsAvailable)
             {
-                var newFirmwareVersionArray = await this.ReadFirmwareVersion();
+                var firmwareVersionReadout = await this.ReadFirmwareVersion();
                 // Only the version text in the second tuple element is passed on.
-                var firmwareVersion = newFirmwareVersionArray.Item2;
+                var firmwareVersion = firmwareVersionReadout.Item2;
                 return firmwareVersion;
             }
             else return Contract.FirmwareVersion.Value;            
