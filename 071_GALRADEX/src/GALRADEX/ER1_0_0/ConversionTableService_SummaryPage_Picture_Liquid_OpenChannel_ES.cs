@@ -9,8 +9,6 @@ using HMI.Core.Services;
 using System.Linq;
 using TextResources;
 using Microsoft.Maui.Controls;
-using NetGui=Microsoft.Maui.Controls;
-using NetMedia=Microsoft.Maui.Media;
 using HMI.Runtime.Mobile;
 
     /// <summary>

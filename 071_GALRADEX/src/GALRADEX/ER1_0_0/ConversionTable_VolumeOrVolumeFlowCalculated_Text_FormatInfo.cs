@@ -7,8 +7,6 @@ using HMI.Core.ContractGeneration;
 using HMI.Core.Services;
 using TextResources;
 using Microsoft.Maui.Controls;
-using NetGui=Microsoft.Maui.Controls;
-using NetMedia=Microsoft.Maui.Media;
 using HMI.Runtime.Mobile;
 
     /// <summary>
