@@ -15,9 +15,9 @@ internal class EncryptedStreamReader
         byte[] mask = new byte[4];
         binaryReader.Read(mask, 0, 4);
 
-        for (int num = 0; num < headerLength; num++)
+        for (int i = 0; i < headerLength; i++)
         {
-            header[num] = (byte)(header[num] ^ mask[num % 4]);
+            header[i] = (byte)(header[i] ^ mask[i % 4]);
         }
 
         BinaryReader headerReader = new BinaryReader(new MemoryStream(header, false));
@@ -62,11 +62,11 @@ internal class EncryptedStreamReader
 
     static void CopyStream(Stream src, Stream dest)
     {
-        byte[] array = new byte[4096];
-        int num;
-        while ((num = src.Read(array, 0, array.Length)) > 0)
+        byte[] buffer = new byte[4096];
+        int bytesRead;
+        while ((bytesRead = src.Read(buffer, 0, buffer.Length)) > 0)
         {
-            dest.Write(array, 0, num);
+            dest.Write(buffer, 0, bytesRead);
         }
     }
 }
