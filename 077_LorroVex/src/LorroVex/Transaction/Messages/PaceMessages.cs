@@ -68,14 +68,14 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public override int GetHashCode()
         {
-            int num = 1;
+            int hash = 1;
             // Empty fields are left out of the hash so that it stays consistent with Equals and
             // with what WriteTo would emit; a default message always hashes to 1.
             if (this.EncryptedRandomSecret.Length != 0)
             {
-                num ^= this.EncryptedRandomSecret.GetHashCode();
+                hash ^= this.EncryptedRandomSecret.GetHashCode();
             }
-            return num;
+            return hash;
         }
 
         [DebuggerNonUserCode]
@@ -103,15 +103,15 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public int CalculateSize()
         {
-            int num = 0;
+            int size = 0;
             if (this.EncryptedRandomSecret.Length != 0)
             {
                 // The leading 1 is the single tag byte, valid because tag 10 fits in one varint
                 // byte. ComputeBytesSize adds the length prefix plus the data, so a 16-byte secret
                 // gives 1 + 1 + 16 = 18.
-                num += 1 + CodedOutputStream.ComputeBytesSize(this.EncryptedRandomSecret);
+                size += 1 + CodedOutputStream.ComputeBytesSize(this.EncryptedRandomSecret);
             }
-            return num;
+            return size;
         }
 
         [DebuggerNonUserCode]
@@ -131,12 +131,12 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public void MergeFrom(CodedInputStream input)
         {
-            uint num;
+            uint tag;
             // ReadTag returns 0 at the end of the input, which ends the loop; an empty stream
             // leaves the message unchanged.
-            while ((num = input.ReadTag()) != 0)
+            while ((tag = input.ReadTag()) != 0)
             {
-                if (num == 10)
+                if (tag == 10)
                 {
                     // If the field appears more than once, the last occurrence wins, since each
                     // read replaces the stored value.
@@ -252,12 +252,12 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public override int GetHashCode()
         {
-            int num = 1;
+            int hash = 1;
             if (this.PublicKey.Length != 0)
             {
-                num ^= this.PublicKey.GetHashCode();
+                hash ^= this.PublicKey.GetHashCode();
             }
-            return num;
+            return hash;
         }
 
         [DebuggerNonUserCode]
@@ -279,12 +279,12 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public int CalculateSize()
         {
-            int num = 0;
+            int size = 0;
             if (this.PublicKey.Length != 0)
             {
-                num += 1 + CodedOutputStream.ComputeBytesSize(this.PublicKey);
+                size += 1 + CodedOutputStream.ComputeBytesSize(this.PublicKey);
             }
-            return num;
+            return size;
         }
 
         [DebuggerNonUserCode]
@@ -302,10 +302,10 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public void MergeFrom(CodedInputStream input)
         {
-            uint num;
-            while ((num = input.ReadTag()) != 0)
+            uint tag;
+            while ((tag = input.ReadTag()) != 0)
             {
-                if (num == 10)
+                if (tag == 10)
                 {
                     this.PublicKey = input.ReadBytes();
                 }
@@ -421,16 +421,16 @@ namespace LorroVex.Transaction.Messages
         {
             // XOR mixes the two fields without regard to order, so messages whose key and nonce
             // are swapped hash alike; Equals still tells them apart.
-            int num = 1;
+            int hash = 1;
             if (this.PublicKey.Length != 0)
             {
-                num ^= this.PublicKey.GetHashCode();
+                hash ^= this.PublicKey.GetHashCode();
             }
             if (this.Nonce.Length != 0)
             {
-                num ^= this.Nonce.GetHashCode();
+                hash ^= this.Nonce.GetHashCode();
             }
-            return num;
+            return hash;
         }
 
         [DebuggerNonUserCode]
@@ -459,18 +459,18 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public int CalculateSize()
         {
-            int num = 0;
+            int size = 0;
             if (this.PublicKey.Length != 0)
             {
-                num += 1 + CodedOutputStream.ComputeBytesSize(this.PublicKey);
+                size += 1 + CodedOutputStream.ComputeBytesSize(this.PublicKey);
             }
             if (this.Nonce.Length != 0)
             {
                 // Tag 18 also fits in one byte, so a 12-byte nonce adds 1 + 1 + 12 = 14 to the
                 // total.
-                num += 1 + CodedOutputStream.ComputeBytesSize(this.Nonce);
+                size += 1 + CodedOutputStream.ComputeBytesSize(this.Nonce);
             }
-            return num;
+            return size;
         }
 
         [DebuggerNonUserCode]
@@ -494,16 +494,16 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public void MergeFrom(CodedInputStream input)
         {
-            uint num;
-            while ((num = input.ReadTag()) != 0)
+            uint tag;
+            while ((tag = input.ReadTag()) != 0)
             {
                 // Fields may arrive in any order; each tag is matched on its own and the last
                 // occurrence of each wins.
-                if (num == 10)
+                if (tag == 10)
                 {
                     this.PublicKey = input.ReadBytes();
                 }
-                else if (num == 18)
+                else if (tag == 18)
                 {
                     this.Nonce = input.ReadBytes();
                 }
@@ -621,12 +621,12 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public override int GetHashCode()
         {
-            int num = 1;
+            int hash = 1;
             if (this.Cmac.Length != 0)
             {
-                num ^= this.Cmac.GetHashCode();
+                hash ^= this.Cmac.GetHashCode();
             }
-            return num;
+            return hash;
         }
 
         [DebuggerNonUserCode]
@@ -648,12 +648,12 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public int CalculateSize()
         {
-            int num = 0;
+            int size = 0;
             if (this.Cmac.Length != 0)
             {
-                num += 1 + CodedOutputStream.ComputeBytesSize(this.Cmac);
+                size += 1 + CodedOutputStream.ComputeBytesSize(this.Cmac);
             }
-            return num;
+            return size;
         }
 
         [DebuggerNonUserCode]
@@ -671,10 +671,10 @@ namespace LorroVex.Transaction.Messages
         [DebuggerNonUserCode]
         public void MergeFrom(CodedInputStream input)
         {
-            uint num;
-            while ((num = input.ReadTag()) != 0)
+            uint tag;
+            while ((tag = input.ReadTag()) != 0)
             {
-                if (num == 10)
+                if (tag == 10)
                 {
                     this.Cmac = input.ReadBytes();
                 }
