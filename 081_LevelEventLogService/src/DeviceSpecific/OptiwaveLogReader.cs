@@ -105,32 +105,32 @@ namespace Level.EventLog.Service.DeviceSpecific
 			// Start (active) and end (inactive) records are sorted newest first, so the pairing
 			// below works from the most recent events backwards.
 			List<OptiwaveLogData> activeLogs = logData.Where((OptiwaveLogData l) => l.IsActive).OrderByDescending((OptiwaveLogData l) => l.Timestamp).ToList<OptiwaveLogData>();
-			List<OptiwaveLogData> first = logData.Where((OptiwaveLogData e) => !e.IsActive).OrderByDescending((OptiwaveLogData e) => e.Timestamp).ToList<OptiwaveLogData>();
+			List<OptiwaveLogData> inactiveLogs = logData.Where((OptiwaveLogData e) => !e.IsActive).OrderByDescending((OptiwaveLogData e) => e.Timestamp).ToList<OptiwaveLogData>();
 			List<(OptiwaveLogData, OptiwaveLogData)> eventPairs = new List<(OptiwaveLogData, OptiwaveLogData)>();
 			foreach (OptiwaveLogData entry in activeLogs)
 			{
 				// An end qualifies only if it has the same event ID and is not earlier than the
 				// start; removing it below lets each end close at most one start.
-				OptiwaveLogData next = first.FirstOrDefault((OptiwaveLogData h) => h.EventID == entry.EventID && h.Timestamp >= entry.Timestamp);
+				OptiwaveLogData next = inactiveLogs.FirstOrDefault((OptiwaveLogData h) => h.EventID == entry.EventID && h.Timestamp >= entry.Timestamp);
 				eventPairs.Add((entry, next));
 				if (next != null)
 				{
-					first.Remove(next);
+					inactiveLogs.Remove(next);
 				}
 			}
 			(OptiwaveLogData, OptiwaveLogData)[] orderedPairs = eventPairs.OrderByDescending(((OptiwaveLogData, OptiwaveLogData) l) => l.Item1.Timestamp).ToArray();
 			for (int i = 0; i < orderedPairs.Length; i++)
 			{
-				OptiwaveLogData item = orderedPairs[i].Item1;
-				OptiwaveLogData item2 = orderedPairs[i].Item2;
+				OptiwaveLogData start = orderedPairs[i].Item1;
+				OptiwaveLogData end = orderedPairs[i].Item2;
 				// Duration is the end time minus the start time in seconds, for example start 100
 				// and end 250 give 150 s. A start with no end gets the "ongoing" text instead.
-				string text = (ReferenceEquals(item, null)) ? "0" : (((ReferenceEquals(item2, null)) ? resources.Ongoing.Value : base.GetFormattedTimeSpan(TimeSpan.FromSeconds(TimeSpan.FromSeconds((double)item2.Timestamp).TotalSeconds - TimeSpan.FromSeconds((double)item.Timestamp).TotalSeconds), true)));
-				logGroups.Add(new LogGroup(this.CreateLogEntry(item), this.CreateLogEntry(item2), text));
+				string duration = (ReferenceEquals(start, null)) ? "0" : (((ReferenceEquals(end, null)) ? resources.Ongoing.Value : base.GetFormattedTimeSpan(TimeSpan.FromSeconds(TimeSpan.FromSeconds((double)end.Timestamp).TotalSeconds - TimeSpan.FromSeconds((double)start.Timestamp).TotalSeconds), true)));
+				logGroups.Add(new LogGroup(this.CreateLogEntry(start), this.CreateLogEntry(end), duration));
 			}
 			// Ends that no start claimed still appear, as groups with no start and a duration of
 			// "0".
-			foreach (OptiwaveLogData optiwaveLogData in first)
+			foreach (OptiwaveLogData optiwaveLogData in inactiveLogs)
 			{
 				logGroups.Add(new LogGroup(null, this.CreateLogEntry(optiwaveLogData), "0"));
 			}
@@ -151,8 +151,7 @@ namespace Level.EventLog.Service.DeviceSpecific
 			// Texts are looked up by the catalog record's Channel and Index, not directly by the
 			// event ID.
 			(TextResources.ITextResource, TextResources.ITextResource) result = default;
-			bool flag = catalogEntry == null || !this.eventTexts.TryGetValue((catalogEntry.Channel, catalogEntry.Index), out result);
-			if (flag)
+			if (catalogEntry == null || !this.eventTexts.TryGetValue((catalogEntry.Channel, catalogEntry.Index), out result))
 			{
 				// Without a known text, both the event and the details show the bare event ID, and
 				// a warning is logged.
