@@ -92,7 +92,7 @@ namespace ImportExport.Service.Importers
         {
             // Only configuration and unit-conversion blocks set flags; other supported types are
             // imported without any mark.
-            switch ((BlockType)blockType)
+            switch (blockType)
             {
                 case (BlockType.Configuration):
                     importStatus.ConfigurationBlockImported = true;
