@@ -32,7 +32,7 @@ namespace Level.EventLog.Service
         /// <summary>
         /// Number of events requested on each read
         /// </summary>
-        private int lastIndexEncountered = 40;
+        private int eventsPerRead = 40;
 
         /// <summary>
         /// Flag to decide if reader should start reading from the latest logs
@@ -42,7 +42,7 @@ namespace Level.EventLog.Service
         /// <summary>
         /// All logs read so far
         /// </summary>
-        private List<LogData> startPoints = new List<LogData>();
+        private List<LogData> logsReadSoFar = new List<LogData>();
 
         private EventLogOperations internal_LogReader;
 
@@ -74,7 +74,7 @@ namespace Level.EventLog.Service
 
         public override async Task<OperationResult<EventLogStatus>> ReadMore(CancellationToken cancellationToken)
         {
-            var result = await ReadMore(isInitialLoad, cancellationToken, lastIndexEncountered);
+            var result = await ReadMore(isInitialLoad, cancellationToken, eventsPerRead);
 
             if (result.status.IsFailedOrCanceled == true)
             {
@@ -123,13 +123,13 @@ namespace Level.EventLog.Service
                 return (status: readStatus, logGroups: Enumerable.Empty<ILogGroup>(), hasReadAllLogsSoFar: true);
             }
 
-            startPoints.AddRange(logBatches);
+            logsReadSoFar.AddRange(logBatches);
 
-            // startPoints holds every entry read so far, so each call rebuilds all groups from
+            // logsReadSoFar holds every entry read so far, so each call rebuilds all groups from
             // scratch; descending Index puts newest entries first.
-            var singles = startPoints.Where(data => data.GetEventType() == EventType.Single).OrderByDescending(x => x.Index).ToList();
-            var starts = startPoints.Where(data => data.GetEventType() == EventType.Start).OrderByDescending(x => x.Index).ToList();
-            var orderedEnds = startPoints.Where(data => data.GetEventType() == EventType.End).OrderByDescending(x => x.Index).ToList();
+            var singles = logsReadSoFar.Where(data => data.GetEventType() == EventType.Single).OrderByDescending(x => x.Index).ToList();
+            var starts = logsReadSoFar.Where(data => data.GetEventType() == EventType.Start).OrderByDescending(x => x.Index).ToList();
+            var orderedEnds = logsReadSoFar.Where(data => data.GetEventType() == EventType.End).OrderByDescending(x => x.Index).ToList();
 
             var logBundles = new List<(LogData start, LogData end)>();
             foreach (LogData start in starts)
@@ -282,7 +282,7 @@ namespace Level.EventLog.Service
             // to 59, e.g. 10:00:50 to 10:01:20 gives -30, shown as 30.
             var seconds = dt2.Second - dt1.Second;
 
-            var index = seconds < 0 ? 60 + seconds : seconds;
+            var wrappedSeconds = seconds < 0 ? 60 + seconds : seconds;
 
             // Each part is added only when positive and is followed by its unit text, e.g. 1 day,
             // 0 hours, 5 minutes and 3 seconds gives the day, minute and second parts in that
@@ -296,8 +296,8 @@ namespace Level.EventLog.Service
             if (minutes > 0)
                 returnval.Append(minutes).Append(resources.Minutes.Value ?? "");
 
-            if (index > 0)
-                returnval.Append(index).Append(resources.Seconds.Value ?? "");
+            if (wrappedSeconds > 0)
+                returnval.Append(wrappedSeconds).Append(resources.Seconds.Value ?? "");
 
             return string.IsNullOrEmpty(returnval.ToString()) ? "" : returnval.ToString();
         }
