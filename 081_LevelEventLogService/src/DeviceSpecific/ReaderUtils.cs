@@ -77,10 +77,10 @@ namespace Level.EventLog.Service.DeviceSpecific
                     entries.Add(
                     new OptiwaveLogData
                     {
-                        EventID = System.BitConverter.ToUInt16(ReaderUtils.SwapOrder(hexBytes, 0, 2), 0),
-                        NamurLevel = ReaderUtils.SwapOrder(hexBytes, 2, 1)[0],
-                        IsActive = System.BitConverter.ToBoolean(ReaderUtils.SwapOrder(hexBytes, 3, 1), 0),
-                        Timestamp = System.BitConverter.ToUInt32(ReaderUtils.SwapOrder(hexBytes, 4, 4), 0),
+                        EventID = System.BitConverter.ToUInt16(ReaderUtils.SwapOrder(hexBytes, EVENTLOG_STRUCTURE_EVENT_ID_OFFSET, EVENTLOG_STRUCTURE_EVENT_ID_SIZE), 0),
+                        NamurLevel = ReaderUtils.SwapOrder(hexBytes, EVENTLOG_STRUCTURE_NAMUR_LEVEL_OFFSET, EVENTLOG_STRUCTURE_NAMUR_LEVEL_SIZE)[0],
+                        IsActive = System.BitConverter.ToBoolean(ReaderUtils.SwapOrder(hexBytes, EVENTLOG_STRUCTURE_IS_ACTIVE_OFFSET, EVENTLOG_STRUCTURE_IS_ACTIVE_SIZE), 0),
+                        Timestamp = System.BitConverter.ToUInt32(ReaderUtils.SwapOrder(hexBytes, EVENTLOG_STRUCTURE_TIMESTAMP_OFFSET, EVENTLOG_STRUCTURE_TIMESTAMP_SIZE), 0),
                         SpecificNumber = chunk.Substring(EVENTLOG_STRUCTURE_SPECIFIC_NUMBER_OFFSET * 2, 8),
                         ProducerMcu = ReaderUtils.SwapOrder(hexBytes, EVENTLOG_STRUCTURE_PRODUCER_MCU_OFFSET, EVENTLOG_STRUCTURE_PRODUCER_MCU_SIZE)[0]
                     });
