@@ -77,8 +77,7 @@ namespace Level.EventLog.Service.DeviceSpecific
 				}
 				else
 				{
-					List<OptiwaveLogData> list = ReaderUtils.DecodeLogEntries(((OptiwaveEventLogContract)this.ServiceContract.StatusEventLog).FiveEventLogEntries.Value);
-					logData.AddRange(list);
+					logData.AddRange(ReaderUtils.DecodeLogEntries(((OptiwaveEventLogContract)this.ServiceContract.StatusEventLog).FiveEventLogEntries.Value));
 					// The mode changes only after a successful batch, so a failed first request
 					// never sends a "next" request.
 					if (readMode == ReadModeFirst)
