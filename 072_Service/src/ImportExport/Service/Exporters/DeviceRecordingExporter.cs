@@ -48,7 +48,7 @@ namespace ImportExport.Service.Exporters
             using (IServiceReference service = this.ResolveBlockService(current1)) {
               IRecordingBlockProvider recordingBlockProvider = service.Service as IRecordingBlockProvider;
               OperationResult<string> blockData = recordingBlockProvider.GetBase64BlockData();
-              if (((OperationResult) blockData).IsSuccess) {
+              if (blockData.IsSuccess) {
                 string extendedStatus = blockData.ExtendedStatus;
                 recordedProviders.Add(this.CreateDataProvider(timestamp, recordingBlockProvider.ProviderHeader, extendedStatus));
               }
@@ -72,7 +72,7 @@ namespace ImportExport.Service.Exporters
         outputStream = new FileStream(this.baseName, FileMode.CreateNew, FileAccess.Write);
         try {
           Recording recording = new Recording(current);
-          recording.UpdateFrom((IEnumerable<DataProvider>) recordedProviders);
+          recording.UpdateFrom(recordedProviders);
           recording.WriteTo(outputStream);
         }
         finally {
@@ -99,7 +99,7 @@ namespace ImportExport.Service.Exporters
       return dataProvider;
     }
 
-    public static IList<string> SupportedExtensions => (IList<string>) new List<string>()
+    public static IList<string> SupportedExtensions => new List<string>()
     {
       "MDM_Generic"
     };
@@ -127,7 +127,7 @@ namespace ImportExport.Service.Exporters
         (bool, string) tuple = await service.ReadElectronicRevision();
         summary.ElectronicRevision = tuple.Item2;
         // Falls back to "-" when no current device type is known.
-        summary.DeviceDescription = ((IBasicDeviceIdentificationService) service).CurrentDeviceType?.Name.Value ?? "-";
+        summary.DeviceDescription = service.CurrentDeviceType?.Name.Value ?? "-";
       }
       return summary;
     }
