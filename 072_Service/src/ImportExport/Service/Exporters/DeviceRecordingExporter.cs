@@ -22,7 +22,7 @@ namespace ImportExport.Service.Exporters
   {
     public async Task<OperationResult> Export()
     {
-      RecordingHeader current;
+      RecordingHeader header;
       List<DataProvider> recordedProviders;
       string directoryName;
       ImportExportDeviceBusType connectionType;
@@ -32,7 +32,7 @@ namespace ImportExport.Service.Exporters
         timestamp = DateTimeOffset.Now;
         recordedProviders = new List<DataProvider>();
         DeviceMetaInfo.DeviceType baseDeviceType = (DeviceMetaInfo.DeviceType) 0;
-        current = RecordingHeader.Current;
+        header = RecordingHeader.Current;
         using (ServiceReference<IDeviceIdentificationService> service = this.ServiceManager.Get<IDeviceIdentificationService>((string) null, (string) null)) {
           IDeviceIdentificationService identificationService = service.Service;
           baseDeviceType = identificationService.BaseDeviceType;
@@ -44,8 +44,8 @@ namespace ImportExport.Service.Exporters
           while (blockTypeEnumerator.MoveNext()) {
             // All data blocks share the single timestamp taken before the loop, so one export
             // carries one consistent time.
-            BlockType current1 = blockTypeEnumerator.Current;
-            using (IServiceReference service = this.ResolveBlockService(current1)) {
+            BlockType blockType = blockTypeEnumerator.Current;
+            using (IServiceReference service = this.ResolveBlockService(blockType)) {
               IRecordingBlockProvider recordingBlockProvider = service.Service as IRecordingBlockProvider;
               OperationResult<string> blockData = recordingBlockProvider.GetBase64BlockData();
               if (blockData.IsSuccess) {
@@ -64,14 +64,14 @@ namespace ImportExport.Service.Exporters
         directoryName = Path.GetDirectoryName(this.baseName);
         if (!Directory.Exists(directoryName))
           Directory.CreateDirectory(directoryName);
-        current.BaseDeviceType = baseDeviceType.ToString();
+        header.BaseDeviceType = baseDeviceType.ToString();
         // The header is filled in after the block reads, so the bus type is queried only when
         // block collection has succeeded.
         connectionType = await this.BusTypeRetriever.Retrive();
-        current.CommunicationProtocol = connectionType.ToString();
+        header.CommunicationProtocol = connectionType.ToString();
         outputStream = new FileStream(this.baseName, FileMode.CreateNew, FileAccess.Write);
         try {
-          Recording recording = new Recording(current);
+          Recording recording = new Recording(header);
           recording.UpdateFrom(recordedProviders);
           recording.WriteTo(outputStream);
         }
@@ -124,8 +124,8 @@ namespace ImportExport.Service.Exporters
         IDeviceIdentificationService service = identificationService.Service;
         summary.SerialNumber = await service.GetSerialNumber();
         summary.FirmwareVersion = await service.GetFirmwareVersion();
-        (bool, string) tuple = await service.ReadElectronicRevision();
-        summary.ElectronicRevision = tuple.Item2;
+        (bool, string) electronicRevision = await service.ReadElectronicRevision();
+        summary.ElectronicRevision = electronicRevision.Item2;
         // Falls back to "-" when no current device type is known.
         summary.DeviceDescription = service.CurrentDeviceType?.Name.Value ?? "-";
       }
