@@ -31,7 +31,7 @@ namespace ImportExport.Service.Exporters
       try {
         timestamp = DateTimeOffset.Now;
         recordedProviders = new List<DataProvider>();
-        DeviceMetaInfo.DeviceType baseDeviceType = (DeviceMetaInfo.DeviceType) 0;
+        DeviceMetaInfo.DeviceType baseDeviceType = DeviceMetaInfo.DeviceType.Unknown;
         header = RecordingHeader.Current;
         using (ServiceReference<IDeviceIdentificationService> service = this.ServiceManager.Get<IDeviceIdentificationService>((string) null, (string) null)) {
           IDeviceIdentificationService identificationService = service.Service;
