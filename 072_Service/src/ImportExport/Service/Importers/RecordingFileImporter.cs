@@ -89,9 +89,9 @@ namespace ImportExport.Service.Importers
 						busResult.StatusText = ServiceTexts.BusTypeMismatch;
 						return busResult;
 					}
-					foreach (DataProvider current in recording.DataProviders)
+					foreach (DataProvider provider in recording.DataProviders)
 					{
-						BlockType type = GetBlockType(current.Header.Id);
+						BlockType type = GetBlockType(provider.Header.Id);
 						if (!SupportsBlockType(type))
 						{
 							continue;
@@ -99,9 +99,9 @@ namespace ImportExport.Service.Importers
 						// The Information provider yields the file summary instead of listed
 						// blocks. Only its first data block is read, and if it has none the
 						// summary stays empty.
-						if (current.Header.Id == ProviderHeader.Information.Id)
+						if (provider.Header.Id == ProviderHeader.Information.Id)
 						{
-							DataBlock block = current.DataBlocks.FirstOrDefault();
+							DataBlock block = provider.DataBlocks.FirstOrDefault();
 							if (block != null)
 							{
 								InformationBlock information = Block<InformationBlock>.Deserialize(block.SerializedData);
@@ -112,18 +112,18 @@ namespace ImportExport.Service.Importers
 						}
 						// The index restarts at zero for each provider, so a summarized block is
 						// identified by its type and index together, never by index alone.
-						int p = 0;
-						foreach (DataBlock current2 in current.DataBlocks)
+						int index = 0;
+						foreach (DataBlock dataBlock in provider.DataBlocks)
 						{
-							DateTime timestamp = new DateTime(current2.Timestamp.Ticks);
-							blocks.Add(new SummarizedDataBlock(p++, GetBlockType(current.Header.Id), timestamp));
+							DateTime timestamp = new DateTime(dataBlock.Timestamp.Ticks);
+							blocks.Add(new SummarizedDataBlock(index++, GetBlockType(provider.Header.Id), timestamp));
 						}
 					}
 				}
 			}
-			catch (Exception value)
+			catch (Exception ex)
 			{
-				base.Logger.Error(ResourceStrings.GetString(20797), value, ResourceStrings.GetString(20607));
+				base.Logger.Error(ResourceStrings.GetString(20797), ex, ResourceStrings.GetString(20607));
 				// On any exception, whatever summary and blocks were gathered before the failure
 				// go back with the failure result.
 				OperationResult<SummarizedRecordingFile> operationResult = OperationResult.Failure<SummarizedRecordingFile>(new SummarizedRecordingFile(summary, blocks));
