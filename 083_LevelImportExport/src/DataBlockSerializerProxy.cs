@@ -37,8 +37,8 @@ namespace Level.ImportExport
 
             try
             {
-                IRecordingFileWriter recordingFileReader = RecordingFileFactory.CreateWriter(filePath);
-                success = await recordingFileReader.Write(dataFile);
+                IRecordingFileWriter recordingFileWriter = RecordingFileFactory.CreateWriter(filePath);
+                success = await recordingFileWriter.Write(dataFile);
             }
             catch (Exception)
             {
