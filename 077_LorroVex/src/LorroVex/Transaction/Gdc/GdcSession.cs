@@ -100,14 +100,11 @@ namespace LorroVex.Transaction.Gdc
 			// data and nothing in this method catches it.
 			if (args.State == default(ResultEventArgs.ResultState))
 			{
-				BluetoothMessage message;
-				message = BluetoothMessage.Parser.ParseFrom(args.Data);
+				BluetoothMessage message = BluetoothMessage.Parser.ParseFrom(args.Data);
 
 				LogInfo(device, $"Message received: {message.MessageOneofCase}");
 
-				BluetoothMessage.MessageOneofOneofCase messageCase;
-				messageCase = message.MessageOneofCase;
-				switch (messageCase)
+				switch (message.MessageOneofCase)
 				{
 				case BluetoothMessage.MessageOneofOneofCase.GdcAcyclicResponse:
 					HandleAcyclicResponse(device, message.GdcAcyclicResponse);
@@ -260,8 +257,7 @@ namespace LorroVex.Transaction.Gdc
 
 		private void HandleBroadcast(DeviceConnection device, GdcBroadcast broadcast)
 		{
-			DeviceConnection connection = device;
-			LogInfo(connection, $"GdcBroadcast received: {broadcast.BroadcastType}");
+			LogInfo(device, $"GdcBroadcast received: {broadcast.BroadcastType}");
 
 			if (broadcast.BroadcastType == GdcBroadcastType.BroadcastTypeWarmstartFinished)
 			{
