@@ -170,25 +170,25 @@ namespace LorroVex.LowLevel
         {
             add
             {
-                EventHandler eventHandler = this.deviceDisconnected;
-                EventHandler eventHandler2;
+                EventHandler current = this.deviceDisconnected;
+                EventHandler previous;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.
-                        CompareExchange(ref this.deviceDisconnected, (EventHandler) Delegate.Combine(eventHandler2, value), eventHandler);
-                } while (eventHandler != eventHandler2);
+                    previous = current;
+                    current = System.Threading.Interlocked.
+                        CompareExchange(ref this.deviceDisconnected, (EventHandler) Delegate.Combine(previous, value), current);
+                } while (current != previous);
             }
             remove
             {
-                EventHandler eventHandler = this.deviceDisconnected;
-                EventHandler eventHandler2;
+                EventHandler current = this.deviceDisconnected;
+                EventHandler previous;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.
-                        CompareExchange(ref this.deviceDisconnected, (EventHandler) Delegate.Remove(eventHandler2, value), eventHandler);
-                } while (eventHandler != eventHandler2);
+                    previous = current;
+                    current = System.Threading.Interlocked.
+                        CompareExchange(ref this.deviceDisconnected, (EventHandler) Delegate.Remove(previous, value), current);
+                } while (current != previous);
             }
         }
 
@@ -200,25 +200,25 @@ namespace LorroVex.LowLevel
         {
             add
             {
-                EventHandler eventHandler = this.deviceLost;
-                EventHandler eventHandler2;
+                EventHandler current = this.deviceLost;
+                EventHandler previous;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.
-                        CompareExchange(ref this.deviceLost, (EventHandler) Delegate.Combine(eventHandler2, value), eventHandler);
-                } while (eventHandler != eventHandler2);
+                    previous = current;
+                    current = System.Threading.Interlocked.
+                        CompareExchange(ref this.deviceLost, (EventHandler) Delegate.Combine(previous, value), current);
+                } while (current != previous);
             }
             remove
             {
-                EventHandler eventHandler = this.deviceLost;
-                EventHandler eventHandler2;
+                EventHandler current = this.deviceLost;
+                EventHandler previous;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.
-                        CompareExchange(ref this.deviceLost, (EventHandler) Delegate.Remove(eventHandler2, value), eventHandler);
-                } while (eventHandler != eventHandler2);
+                    previous = current;
+                    current = System.Threading.Interlocked.
+                        CompareExchange(ref this.deviceLost, (EventHandler) Delegate.Remove(previous, value), current);
+                } while (current != previous);
             }
         }
 
@@ -230,25 +230,25 @@ namespace LorroVex.LowLevel
         {
             add
             {
-                EventHandler eventHandler = this.deviceConnected;
-                EventHandler eventHandler2;
+                EventHandler current = this.deviceConnected;
+                EventHandler previous;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.
-                        CompareExchange(ref this.deviceConnected, (EventHandler) Delegate.Combine(eventHandler2, value), eventHandler);
-                } while (eventHandler != eventHandler2);
+                    previous = current;
+                    current = System.Threading.Interlocked.
+                        CompareExchange(ref this.deviceConnected, (EventHandler) Delegate.Combine(previous, value), current);
+                } while (current != previous);
             }
             remove
             {
-                EventHandler eventHandler = this.deviceConnected;
-                EventHandler eventHandler2;
+                EventHandler current = this.deviceConnected;
+                EventHandler previous;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.
-                        CompareExchange(ref this.deviceConnected, (EventHandler) Delegate.Remove(eventHandler2, value), eventHandler);
-                } while (eventHandler != eventHandler2);
+                    previous = current;
+                    current = System.Threading.Interlocked.
+                        CompareExchange(ref this.deviceConnected, (EventHandler) Delegate.Remove(previous, value), current);
+                } while (current != previous);
             }
         }
 
