@@ -80,7 +80,6 @@ namespace LorroVex.LowLevel
 
         private void HandleSupportedCipherMethods(byte[] data)
         {
-            var ownAad = default(byte[]);
             var message = LorroVex.Transaction.Messages.BluetoothMessage.Parser.ParseFrom(data);
 
             var supportedCipherMethods = message.Security.SupportedCipherMethods.CipherMethod;
@@ -100,7 +99,7 @@ namespace LorroVex.LowLevel
             step = HandshakeStep.AwaitingRandomSecret;
             HandshakeState = HandshakeState2.Negotiating;
 
-            ownAad = new LorroVex.Transaction.Messages.BluetoothMessage
+            var ownAad = new LorroVex.Transaction.Messages.BluetoothMessage
             {
                 Security = new LorroVex.Transaction.Messages.SecurityMessage
                 {
@@ -125,8 +124,6 @@ namespace LorroVex.LowLevel
 
         private void HandleEncryptedRandomSecret(byte[] data)
         {
-            var publicKey1 = default(byte[]);
-            var response = default(LorroVex.Transaction.Messages.BluetoothMessage);
             // The mode changes to Encrypted as soon as the random secret arrives, before the
             // exchange is authenticated.
             Mode = EncryptionLevel.Encrypted;
@@ -137,10 +134,10 @@ namespace LorroVex.LowLevel
             // Step 1 must run before Step 2, because public key 1 is generated from the decrypted
             // secret.
             keyEstablishment.Step1_DecryptRandomSecret(encryptedRandomSecret);
-            publicKey1 = keyEstablishment.Step2_GeneratePublicKey1();
+            var publicKey1 = keyEstablishment.Step2_GeneratePublicKey1();
             step = HandshakeStep.AwaitingPublicKey1;
 
-            response = new LorroVex.Transaction.Messages.BluetoothMessage
+            var response = new LorroVex.Transaction.Messages.BluetoothMessage
             {
                 Security = new LorroVex.Transaction.Messages.SecurityMessage
                 {
@@ -156,20 +153,17 @@ namespace LorroVex.LowLevel
 
         private void HandlePublicKey1(byte[] data)
         {
-            var publicKey2 = default(byte[]);
-            var ownNonce = default(byte[]);
-            var response = default(LorroVex.Transaction.Messages.BluetoothMessage);
             var message = LorroVex.Transaction.Messages.BluetoothMessage.Parser.ParseFrom(data);
             var otherPublicKey = message.Security.PaceAES128PublicKey1.PublicKey;
 
             var otherPublicKeyBytes = otherPublicKey.ToByteArray();
 
             LogInfo(ResourceStrings.GetLocalizedString(31928), ResourceStrings.GetLocalizedString(31842));
-            publicKey2 = keyEstablishment.Step3_GeneratePublicKey2(otherPublicKeyBytes);
+            var publicKey2 = keyEstablishment.Step3_GeneratePublicKey2(otherPublicKeyBytes);
             // The own nonce is read after Step 3 and sent together with public key 2.
-            ownNonce = keyEstablishment.OwnNonce;
+            var ownNonce = keyEstablishment.OwnNonce;
             step = HandshakeStep.AwaitingPublicKey2;
-            response = new LorroVex.Transaction.Messages.BluetoothMessage
+            var response = new LorroVex.Transaction.Messages.BluetoothMessage
             {
                 Security = new LorroVex.Transaction.Messages.SecurityMessage
                 {
@@ -186,22 +180,19 @@ namespace LorroVex.LowLevel
 
         private void HandlePublicKey2(byte[] data)
         {
-            var otherNonceBytes = default(byte[]);
-            var confirmation = default(byte[]);
-            var response = default(LorroVex.Transaction.Messages.BluetoothMessage);
             var message = LorroVex.Transaction.Messages.BluetoothMessage.Parser.ParseFrom(data);
             var otherPublicKey = message.Security.PaceAES128PublicKey2.PublicKey;
             var otherNonce = message.Security.PaceAES128PublicKey2.Nonce;
 
             var otherPublicKeyBytes = otherPublicKey.ToByteArray();
 
-            otherNonceBytes = otherNonce.ToByteArray();
+            var otherNonceBytes = otherNonce.ToByteArray();
             LogInfo(ResourceStrings.GetLocalizedString(31782), ResourceStrings.GetLocalizedString(31744));
             // The peer's nonce has to be stored before Step 4 computes the confirmation CMAC.
             keyEstablishment.OtherNonce = otherNonceBytes;
-            confirmation = keyEstablishment.Step4_CalculateConfirmation(otherPublicKeyBytes);
+            var confirmation = keyEstablishment.Step4_CalculateConfirmation(otherPublicKeyBytes);
             step = HandshakeStep.AwaitingConfirmation;
-            response = new LorroVex.Transaction.Messages.BluetoothMessage
+            var response = new LorroVex.Transaction.Messages.BluetoothMessage
             {
                 Security = new LorroVex.Transaction.Messages.SecurityMessage
                 {
