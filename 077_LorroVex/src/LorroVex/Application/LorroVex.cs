@@ -194,13 +194,13 @@ namespace LorroVex.Application
             // adapter manager events.
             transactionManager.ResponseReceived += OnResponseReceived;
             transactionManager.CyclicNotificationReceived += OnNotificationReceived;
-            transactionManager.RequestTimedOut += OnTransactionQueued;
+            transactionManager.RequestTimedOut += OnRequestTimedOut;
             transactionManager.ConnectionTimedOut += OnConnectionTimeoutRaised;
-            transactionManager.RestartStatusChanged += OnBurstStateChanged;
-            transactionManager.WarmstartFinished += OnDeviceStateRaised;
+            transactionManager.RestartStatusChanged += OnRestartStatusChanged;
+            transactionManager.WarmstartFinished += OnWarmstartFinished;
 
-            adapterManager.DeviceLost += OnDeviceConnectedFromAdapter;
-            adapterManager.DeviceConnected += OnAdapterDeviceFound;
+            adapterManager.DeviceLost += OnDeviceLost;
+            adapterManager.DeviceConnected += OnDeviceConnected;
             adapterManager.DeviceDisconnected += OnDeviceDisconnectedFromAdapter;
 
             bluetoothLE = ble;
@@ -478,7 +478,7 @@ namespace LorroVex.Application
         /// registered for this id, the previous state is torn down first through
         /// DisconnectDeviceAdapter.
         /// </summary>
-        private void OnAdapterDeviceFound(object sender, EventArgs e)
+        private void OnDeviceConnected(object sender, EventArgs e)
         {
             var device = (DeviceConnection)sender;
             var deviceId = device.BleDevice.Id.ToString();
@@ -524,7 +524,7 @@ namespace LorroVex.Application
         /// Handles DeviceLost. Per-device state is torn down before ConnectionLost is raised, so
         /// handlers already see the device as disconnected.
         /// </summary>
-        private void OnDeviceConnectedFromAdapter(object sender, EventArgs e)
+        private void OnDeviceLost(object sender, EventArgs e)
         {
             var device = (DeviceConnection)sender;
             var str = "The device " + device.SerialNumber;
@@ -557,7 +557,7 @@ namespace LorroVex.Application
         /// Handles RequestTimedOut. The timed-out session has a retry started and goes back to the
         /// end of its device queue, so the send loop sends it again.
         /// </summary>
-        private void OnTransactionQueued(object sender, EventArgs e)
+        private void OnRequestTimedOut(object sender, EventArgs e)
         {
             var session = (BleSession)sender;
             session.StartRetry();
@@ -587,12 +587,12 @@ namespace LorroVex.Application
         /// Restart status disabled sets isDisconnecting, which holds sends in WaitForDeviceReady
         /// until it is enabled again.
         /// </summary>
-        private void OnBurstStateChanged(object sender, StateFlag eventArgs)
+        private void OnRestartStatusChanged(object sender, StateFlag eventArgs)
         {
             isDisconnecting = !eventArgs.IsEnabled;
         }
 
-        private void OnDeviceStateRaised(object sender, EventArgs e)
+        private void OnWarmstartFinished(object sender, EventArgs e)
         {
             var eventHandler = DeviceStateChangedHandler;
             if (eventHandler == null)
@@ -604,7 +604,7 @@ namespace LorroVex.Application
         }
 
         /// <summary>
-        /// Per-device send loop, run as a long-running task started in OnAdapterDeviceFound. It
+        /// Per-device send loop, run as a long-running task started in OnDeviceConnected. It
         /// polls every 10 ms, dequeues requests while fewer than burstThreshold transactions are in
         /// flight, and otherwise walks the in-flight transactions to retry or time them out. It
         /// exits only when the device's cancellation source is cancelled, and any exception ends
@@ -706,7 +706,7 @@ namespace LorroVex.Application
 
                         LogDebug(string.Format(ResourceStrings.GetLocalizedString(30601), deviceSerialNumber, session.Request.Id));
                         // A session with no retries yet is handed to TimeoutTransaction. That can
-                        // raise RequestTimedOut, which OnTransactionQueued handles by re-queuing
+                        // raise RequestTimedOut, which OnRequestTimedOut handles by re-queuing
                         // the session with a retry started.
                         transactionManager.TimeoutTransaction(session);
                     }
@@ -725,7 +725,7 @@ namespace LorroVex.Application
 
         /// <summary>
         /// This throws KeyNotFoundException if no cancellation source has been registered for the
-        /// id. Sources are registered in OnAdapterDeviceFound before the loop task starts.
+        /// id. Sources are registered in OnDeviceConnected before the loop task starts.
         /// </summary>
         private bool cancellationTokenRequested(string deviceSerialNumber)
         {
