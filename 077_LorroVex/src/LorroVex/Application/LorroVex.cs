@@ -612,13 +612,13 @@ namespace LorroVex.Application
         /// </summary>
         private void ProcessDeviceRequests(DeviceConnection device)
         {
-            string deviceSerialNumber = null;
+            string deviceId = null;
             try
             {
-                deviceSerialNumber = device.BleDevice.Id.ToString();
-                LogDebug(ResourceStrings.GetLocalizedString(30827) + deviceSerialNumber + ResourceStrings.GetLocalizedString(30835));
+                deviceId = device.BleDevice.Id.ToString();
+                LogDebug(ResourceStrings.GetLocalizedString(30827) + deviceId + ResourceStrings.GetLocalizedString(30835));
 
-                while (!cancellationTokenRequested(deviceSerialNumber))
+                while (!cancellationTokenRequested(deviceId))
                 {
                     Thread.Sleep(10);
                     // burstThreshold is 1 without burst mode, so a new request is taken only when
@@ -626,13 +626,13 @@ namespace LorroVex.Application
                     // once.
                     if (device.Transactions.Count < burstThreshold)
                     {
-                        requestQueues.TryGetValue(deviceSerialNumber, out var value);
-                        if (value == null || value.IsEmpty)
+                        requestQueues.TryGetValue(deviceId, out var queue);
+                        if (queue == null || queue.IsEmpty)
                         {
                             continue;
                         }
 
-                        if (!value.TryDequeue(out var session))
+                        if (!queue.TryDequeue(out var session))
                         {
                             continue;
                         }
@@ -642,12 +642,12 @@ namespace LorroVex.Application
                         if (session.Request is LorroVexGdcRequest)
                         {
                             // Sending waits while isDisconnecting is set, for at most 30 seconds.
-                            WaitForDeviceReady(deviceSerialNumber);
+                            WaitForDeviceReady(deviceId);
                             CompleteTransaction(device, session);
                             continue;
                         }
 
-                        LogDebug(ResourceStrings.GetLocalizedString(30827) + deviceSerialNumber + ResourceStrings.GetLocalizedString(30762));
+                        LogDebug(ResourceStrings.GetLocalizedString(30827) + deviceId + ResourceStrings.GetLocalizedString(30762));
                         continue;
                     }
 
@@ -680,10 +680,10 @@ namespace LorroVex.Application
                         // handling.
                         if (session.IsResponseReceived)
                         {
-                            WaitForDeviceReady(deviceSerialNumber);
+                            WaitForDeviceReady(deviceId);
                         }
 
-                        LogDebug(string.Format(ResourceStrings.GetLocalizedString(30742), deviceSerialNumber, session.Request.Id, session.RetryCount));
+                        LogDebug(string.Format(ResourceStrings.GetLocalizedString(30742), deviceId, session.Request.Id, session.RetryCount));
                         // A session with RetryCount > 0 is removed and sent again. A non-GDC
                         // session with retries is left in the list untouched.
                         if (session.RetryCount > 0)
@@ -704,7 +704,7 @@ namespace LorroVex.Application
                             continue;
                         }
 
-                        LogDebug(string.Format(ResourceStrings.GetLocalizedString(30601), deviceSerialNumber, session.Request.Id));
+                        LogDebug(string.Format(ResourceStrings.GetLocalizedString(30601), deviceId, session.Request.Id));
                         // A session with no retries yet is handed to TimeoutTransaction. That can
                         // raise RequestTimedOut, which OnRequestTimedOut handles by re-queuing
                         // the session with a retry started.
@@ -715,7 +715,7 @@ namespace LorroVex.Application
                     device.PurgeTransactions(false);
                 }
 
-                LogDebug(ResourceStrings.GetLocalizedString(30827) + deviceSerialNumber + ResourceStrings.GetLocalizedString(30558));
+                LogDebug(ResourceStrings.GetLocalizedString(30827) + deviceId + ResourceStrings.GetLocalizedString(30558));
             }
             catch (Exception ex)
             {
@@ -727,9 +727,9 @@ namespace LorroVex.Application
         /// This throws KeyNotFoundException if no cancellation source has been registered for the
         /// id. Sources are registered in OnDeviceConnected before the loop task starts.
         /// </summary>
-        private bool cancellationTokenRequested(string deviceSerialNumber)
+        private bool cancellationTokenRequested(string deviceId)
         {
-            return cancellationSources[deviceSerialNumber].IsCancellationRequested;
+            return cancellationSources[deviceId].IsCancellationRequested;
         }
 
         /// <summary>
