@@ -24,9 +24,9 @@ internal class IntList
 		{
 			// Doubling keeps appends amortised constant; capacity goes 16, 32, 64. Overflows if
 			// count exceeds half of int.MaxValue.
-			int[] array = new int[count * 2];
-			Array.Copy(items, 0, array, 0, count);
-			items = array;
+			int[] grown = new int[count * 2];
+			Array.Copy(items, 0, grown, 0, count);
+			items = grown;
 		}
 		items[count] = value;
 		// Returns the slot just filled, before incrementing.
@@ -35,8 +35,8 @@ internal class IntList
 
 	public int[] ToArray()
 	{
-		int[] array = new int[count];
-		Array.Copy(items, 0, array, 0, count);
-		return array;
+		int[] copy = new int[count];
+		Array.Copy(items, 0, copy, 0, count);
+		return copy;
 	}
 }

@@ -132,19 +132,19 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				}
 				// Same capture-and-restore of the conversion range as on the delete path. The
 				// values must be read before SaveConfiguration runs, not after it.
-				double value = (base.Contract as IConversionTableContract).ConversionMin.Value;
-				double value2 = (base.Contract as IConversionTableContract).ConversionMax.Value;
-				OperationResult operationResult2 = await SaveConfiguration();
-				if (!operationResult2.IsSuccess)
+				double minimumBeforeSave = (base.Contract as IConversionTableContract).ConversionMin.Value;
+				double maximumBeforeSave = (base.Contract as IConversionTableContract).ConversionMax.Value;
+				OperationResult configurationResult = await SaveConfiguration();
+				if (!configurationResult.IsSuccess)
 				{
 					base.Logger.Error(StringDecoder.GetString(23659), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);
 					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
-				(base.Contract as IConversionTableContract).ConversionMin.Value = value;
-				(base.Contract as IConversionTableContract).ConversionMax.Value = value2;
-				OperationResult operationResult3 = await SaveTable(false);
-				if (!operationResult3.IsSuccess)
+				(base.Contract as IConversionTableContract).ConversionMin.Value = minimumBeforeSave;
+				(base.Contract as IConversionTableContract).ConversionMax.Value = maximumBeforeSave;
+				OperationResult tableResult = await SaveTable(false);
+				if (!tableResult.IsSuccess)
 				{
 					base.Logger.Error(StringDecoder.GetString(23755), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_WriteCurrentOutputParamsFailed.Value, true);
@@ -152,8 +152,8 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				}
 				// Second configuration save, after SaveTable, mirroring the order on the delete
 				// path: save configuration, restore range, save table, save configuration again.
-				OperationResult operationResult4 = await SaveConfiguration();
-				if (!operationResult4.IsSuccess)
+				OperationResult secondConfigurationResult = await SaveConfiguration();
+				if (!secondConfigurationResult.IsSuccess)
 				{
 					base.Logger.Error(StringDecoder.GetString(23659), null, "InstrumentExposure");
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);

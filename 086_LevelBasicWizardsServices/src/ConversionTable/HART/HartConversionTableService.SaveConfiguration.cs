@@ -41,21 +41,21 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 			/// </summary>
 			void IAsyncStateMachine.MoveNext()
 			{
-				int num = State;
+				int state = State;
 				HartConversionTableService owner = Owner;
 				OperationResult result = null;
 				try
 				{
 					TaskAwaiter<RequestStatus> current;
-					if (num < 0)
+					if (state < 0)
 					{
 						// A delete resets the output to level; otherwise the output function
 						// follows the table type, and it goes out in the same request as the
 						// range.
 						owner.Contract.OutputFunctionPv.Value = ((!owner.IsConfigurationFinishingWithDelete()) ? owner.Contract.MapTableTypeToCurrentOutput() : owner.Contract.CO_Output1Function_PV_Output_Level);
 						current = owner.DeviceCommunication.WriteAsync(new IArgument[3] { owner.Contract.OutputFunctionPv, owner.Contract.ConversionMin, owner.Contract.ConversionMax }, owner.Id, owner.ActiveTransactionIds).GetAwaiter();
-						num = 0;
-						if (Suspend(num, ref current))
+						state = 0;
+						if (Suspend(state, ref current))
 						{
 							return;
 						}
@@ -67,15 +67,15 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						State = -1;
 					}
 
-					if (num == 0)
+					if (state == 0)
 					{
 						if (current.GetResult() == RequestStatus.Success)
 						{
 							// The range is only written again after the units are read back, so a
 							// write or read failure stops the sequence with an Unknown result.
 							current = owner.DeviceCommunication.ReadAsync(new IComboTypedArgument<int, IStandardComboMember<int>>[2] { owner.Contract.LengthUnit, owner.Contract.ConversionUnit }, -1, owner.Id, owner.ActiveTransactionIds).GetAwaiter();
-							num = 1;
-							if (Suspend(num, ref current))
+							state = 1;
+							if (Suspend(state, ref current))
 							{
 								return;
 							}
@@ -87,13 +87,13 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					}
 
 					// The result check keeps a failed write from being treated as a finished read.
-					if (result == null && num == 1)
+					if (result == null && state == 1)
 					{
 						if (current.GetResult() == RequestStatus.Success)
 						{
 							current = owner.DeviceCommunication.WriteAsync(new TypedArgument<double>[2] { owner.Contract.ConversionMin, owner.Contract.ConversionMax }, owner.Id, owner.ActiveTransactionIds).GetAwaiter();
-							num = 2;
-							if (Suspend(num, ref current))
+							state = 2;
+							if (Suspend(state, ref current))
 							{
 								return;
 							}
