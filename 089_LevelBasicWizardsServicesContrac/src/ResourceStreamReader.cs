@@ -75,12 +75,12 @@ internal class ResourceStreamReader
 
 	private static void CopyStream(Stream source, Stream target)
 	{
-		var array = new byte[4096];
-		int num;
+		var buffer = new byte[4096];
+		int bytesRead;
 		// Copies in 4096-byte chunks until Read returns 0.
-		while ((num = source.Read(array, 0, array.Length)) > 0)
+		while ((bytesRead = source.Read(buffer, 0, buffer.Length)) > 0)
 		{
-			target.Write(array, 0, num);
+			target.Write(buffer, 0, bytesRead);
 		}
 	}
 }
