@@ -169,18 +169,18 @@ namespace LevelImportExport.Entities.Specific
         /// </summary>
         private int GetNumberOfPoints()
         {
-            int num = 0;
+            int numberOfPoints = 0;
             if (Convert.ToInt32(DataSectionLength.Value)== 4118)
             {
-                num = Convert.ToInt32(DataSectionLength.Value) - 22;
-                num = num/4;
+                numberOfPoints = Convert.ToInt32(DataSectionLength.Value) - 22;
+                numberOfPoints = numberOfPoints/4;
             }
             else
             {
-                num = Convert.ToInt32(DataSectionLength.Value) - 18;
+                numberOfPoints = Convert.ToInt32(DataSectionLength.Value) - 18;
             }
             
-            return num;
+            return numberOfPoints;
         }
 
         /// <summary>
