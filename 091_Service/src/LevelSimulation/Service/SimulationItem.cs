@@ -115,13 +115,13 @@ namespace LevelSimulation.Service
 
       // Uses the first visible error-current argument. If none is visible, the value is stored
       // as -1.0 to mean unavailable.
-      string str1 = arguments.ErrorCurrentValues.FirstOrDefault<IArgument>(x => x.IsVisible)?.Value;
+      string errorCurrentText = arguments.ErrorCurrentValues.FirstOrDefault<IArgument>(x => x.IsVisible)?.Value;
       // A value containing any letter is stored as -1.0 to mean unavailable. Otherwise a comma
       // decimal separator becomes a dot before an invariant-culture parse, so "3,6" reads as 3.6
       // on any locale. Other non-numeric text makes Parse throw.
-      ErrorCurrentValue = str1 == null || str1.Any<char>(x => char.IsLetter(x)) ?
+      ErrorCurrentValue = errorCurrentText == null || errorCurrentText.Any<char>(x => char.IsLetter(x)) ?
           -1.0 :
-          double.Parse(str1.Replace(',', '.'), CultureInfo.InvariantCulture);
+          double.Parse(errorCurrentText.Replace(',', '.'), CultureInfo.InvariantCulture);
     }
   }
 }
