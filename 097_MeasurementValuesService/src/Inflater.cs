@@ -127,12 +127,12 @@ internal sealed class Inflater
 			{
 				if (storedRemaining > 0)
 				{
-					int num = Math.Min(count, storedRemaining);
-					bitReader.ReadInput(buffer, offset, num);
-					window.WriteBytes(buffer, offset, num);
-					storedRemaining -= num;
-					count -= num;
-					offset += num;
+					int storedChunk = Math.Min(count, storedRemaining);
+					bitReader.ReadInput(buffer, offset, storedChunk);
+					window.WriteBytes(buffer, offset, storedChunk);
+					storedRemaining -= storedChunk;
+					count -= storedChunk;
+					offset += storedChunk;
 				}
 			}
 			else if (!endOfBlock)

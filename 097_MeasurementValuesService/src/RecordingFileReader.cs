@@ -57,8 +57,8 @@ namespace MeasurementValuesService
 			{
 				return dictionary;
 			}
-			string[] array = providerIds.ToArray();
-			HMI.RecordingLib.Recording.RecordingFileParser.Options options = new HMI.RecordingLib.Recording.RecordingFileParser.Options().SetInterval(index - 1U, index - 1U).ParseDataForProviders(array).LoadDataForProviders(array);
+			string[] providerIdArray = providerIds.ToArray();
+			HMI.RecordingLib.Recording.RecordingFileParser.Options options = new HMI.RecordingLib.Recording.RecordingFileParser.Options().SetInterval(index - 1U, index - 1U).ParseDataForProviders(providerIdArray).LoadDataForProviders(providerIdArray);
 			HMI.RecordingLib.Recording.Recording parsedRecording = this.parser.Parse(this.reader, options);
 			foreach (DataProvider dataProvider in parsedRecording.DataProviders)
 			{

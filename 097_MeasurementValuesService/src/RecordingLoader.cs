@@ -81,13 +81,13 @@ namespace MeasurementValuesService
 			IOrderedEnumerable<FileInfo> source = from i in new DirectoryInfo(folder).GetFiles("*.rec")
 			orderby i.LastWriteTime descending
 			select i;
-			List<FileInfo> list = source.ToList<FileInfo>();
-			List<IRecording> list2 = new List<IRecording>();
-			foreach (FileInfo fileInfo in list)
+			List<FileInfo> files = source.ToList<FileInfo>();
+			List<IRecording> recordings = new List<IRecording>();
+			foreach (FileInfo fileInfo in files)
 			{
-				list2.Add(this.LoadRecording(fileInfo.FullName, false));
+				recordings.Add(this.LoadRecording(fileInfo.FullName, false));
 			}
-			return list2;
+			return recordings;
 		}
 
 		/// <summary>
