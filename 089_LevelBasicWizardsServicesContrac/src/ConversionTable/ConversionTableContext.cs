@@ -269,8 +269,7 @@ namespace LevelBasicWizardsServices.Contracts.ConversionTable
             // defaultNumberOfRows empty rows.
             ConversionTableData data = this.Table;
             data.Clear();
-            bool isVolume = isDefaultVolume;
-            if (isVolume)
+            if (isDefaultVolume)
             {
                 this.Table.Add(new ConversionTableDataPoint(0, 0)); // First point (0,0), always
                 // The second point is one metre against one cubic metre, each shown in the unit
