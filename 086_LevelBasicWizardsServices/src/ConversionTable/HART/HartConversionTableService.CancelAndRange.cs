@@ -49,9 +49,9 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// <summary>
         /// Set the conversion max value of the device from the conversion table host out range end point
         /// </summary>
-        /// <param name="pageData">Conversion table from the current conversion page in device space</param>
-        /// <param name="bypassCheck">True if check shall be bypassed</param>
-        public override void SetConversionMax(double pageData, double bypassCheck)
+        /// <param name="maxFillLevel">Maximum fill level; not used, the maximum comes from the page's table</param>
+        /// <param name="minFillLevel">Minimum fill level; not used, the minimum is set to 0</param>
+        public override void SetConversionMax(double maxFillLevel, double minFillLevel)
         {
             // The range is recomputed only after a unit change; otherwise the device's conversion
             // max and min stay as they are.

@@ -16,7 +16,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
         /// interpolating on the first segment whose upper Y exceeds the target. Example: points
         /// (0,0) and (10,100), Y 50 gives X 5.
         /// </summary>
-        private double InterpolateXForY(IEnumerable<ConversionTableDataPoint> points, double calculateYforX)
+        private double InterpolateXForY(IEnumerable<ConversionTableDataPoint> points, double targetY)
         {
             // Starting from the origin lets a target below the first point interpolate between
             // (0,0) and that point.
@@ -31,13 +31,13 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
                     continue;
                 }
 
-                if (entry.YValue > calculateYforX)
+                if (entry.YValue > targetY)
                 {
-                    var lmet = previousEntry.XValue - entry.XValue;
+                    var xDifference = previousEntry.XValue - entry.XValue;
                     // If two consecutive points share the same Y the division is by zero, so
                     // tables are expected to have strictly rising Y.
-                    var lowerElement = entry.XValue + lmet / (previousEntry.YValue - entry.YValue) * (calculateYforX - entry.YValue);
-                    return System.Math.Round((double)lowerElement, 5);
+                    var interpolatedX = entry.XValue + xDifference / (previousEntry.YValue - entry.YValue) * (targetY - entry.YValue);
+                    return System.Math.Round((double)interpolatedX, 5);
                 }
 
                 previousEntry = entry;
