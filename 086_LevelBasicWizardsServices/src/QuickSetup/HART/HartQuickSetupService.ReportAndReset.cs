@@ -45,8 +45,8 @@ namespace LevelBasicWizards.Services.QuickSetup.HART
                 {
                     var html = reader.ReadToEnd();
                     var template = Handlebars.Compile(html);
-                    var x = template(report);
-                    return x;
+                    var renderedHtml = template(report);
+                    return renderedHtml;
                 }
             }
             catch (Exception e)
