@@ -179,9 +179,9 @@ namespace LevelBasicWizards.Services.ConversionTable
             conversionTableReport.XColumnLabel = tablePageContract.SourceTexts.AllValues.FirstOrDefault().Name.Value + " " + conversionTableContext.DisplayLengthUnit.Symbol + " ";
             conversionTableReport.YColumnLabel = tablePageContract.DestinationTexts.AllValues.FirstOrDefault(t => t != null).Name.Value + " " + conversionTableContext.DisplayConversionUnit.Symbol + " ";
             // Only valid items are reported, so XValue and YValue are read with .Value below.
-            var list = conversionTableContext.Table.Items.Where(o => o.IsValid).ToList();
+            var validItems = conversionTableContext.Table.Items.Where(o => o.IsValid).ToList();
             conversionTableReport.Rows = new List<ConversionTableDataPoint>();
-            foreach (var item in list)
+            foreach (var item in validItems)
             {
                 var xValue = conversionTableContext.FormatX(item.XValue.Value);
                 var yValue = conversionTableContext.FormatY(item.YValue.Value);

@@ -56,9 +56,9 @@ namespace LevelBasicWizards.Services.ConversionTable
 
         public virtual async Task WizardClosing()
         {
-            var tablePage = this.Pages.ToList().Any(p => p is TablePageContract);
+            var hasTablePage = this.Pages.ToList().Any(p => p is TablePageContract);
 
-            if (tablePage)
+            if (hasTablePage)
             {
                 // Entries, file path and flags are cleared on every call; only the page arguments
                 // are kept when a table is already marked as imported.

@@ -98,7 +98,7 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             int writeIndex = 0;
             // Items is copied into a list because it is indexed by position alongside
             // Contract.Points. That assumes there are no more items than point arguments.
-            var list = dataPoints.Items.ToList();
+            var points = dataPoints.Items.ToList();
             var allArgs = Contract.Points.ToList();
 
             // Clears every point argument before any value is assigned, so nothing left over from
@@ -109,9 +109,9 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
             // Only the leading run of complete points is used, and the loop stops at the first
             // invalid or half-filled point. For example, with points 0 and 1 complete and point 2
             // missing its Y value, writeIndex ends at 2 and every later point is ignored.
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; i < points.Count; i++)
             {
-                var dataPoint = list[i];
+                var dataPoint = points[i];
                 var pointArg = allArgs[i];
 
                 if (dataPoint.IsValid && dataPoint.XValue != null && dataPoint.YValue != null)

@@ -21,16 +21,16 @@ namespace LevelBasicWizards.Services.ConversionTable.GDC
       /// </summary>
       private List<HMI.Core.TypedArgument<double>> CollectPointValues()
       {
-         var list = new List<HMI.Core.TypedArgument<double>>();
+         var pointValues = new List<HMI.Core.TypedArgument<double>>();
          foreach (var point in Contract.Points)
          {
             if (point.XValue != null)
             {
-               list.Add(point.XValue);
-               list.Add(point.YValue);
+               pointValues.Add(point.XValue);
+               pointValues.Add(point.YValue);
             }
          }
-         return list;
+         return pointValues;
       }
       /// <summary>
       /// Copies the unit of the active table type into the conversion unit; for any other table
