@@ -205,17 +205,17 @@ namespace LevelSimulation.Service.DeviceSpecific
         /// <returns>The <see cref="ISimulation"/>s with simulation arguments.</returns>
         private async Task<IEnumerable<ISimulation>> ReadSimulations(IEnumerable<IOptiwaveSimulationArgs> args)
         {
-            var list = new List<ISimulation>();
+            var readSimulations = new List<ISimulation>();
             foreach (IOptiwaveSimulationArgs item in args)
             {
                 (OperationResult, ISimulation) tuple = await ReadSimulation(item, IsSimulationEnabled(item));
                 ISimulation simulation = tuple.Item2;
                 if (simulation != null)
                 {
-                    list.Add(simulation);
+                    readSimulations.Add(simulation);
                 }
             }
-            return list;
+            return readSimulations;
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace LevelSimulation.Service.DeviceSpecific
             }
             // Disabling always writes 0.0, never the NaN that DisableSimulation passes in.
             args.SimulatedValue.Value = ((!enable) ? 0.0 : value);
-            var source = new List<IArgument>
+            var argumentsToWrite = new List<IArgument>
             {
                 args.SimulatedValue
             };
@@ -291,9 +291,9 @@ namespace LevelSimulation.Service.DeviceSpecific
             if (!HasManualOutputValue(simId))
             {
                 args.SimulationActionCode.Value = (enable ? Contract.SimulationActionCodeEnabled : Contract.SimulationActionCodeDisabled);
-                source.Add(args.SimulationActionCode);
+                argumentsToWrite.Add(args.SimulationActionCode);
             }
-            RequestStatus requestStatus = await deviceCom.WriteAsync(source, Id, ActiveTransactionIds, false);
+            RequestStatus requestStatus = await deviceCom.WriteAsync(argumentsToWrite, Id, ActiveTransactionIds, false);
             var operationResult = new OperationResult(requestStatus);
             if (requestStatus != RequestStatus.Success)
             {
