@@ -52,10 +52,10 @@ namespace MeasurementValuesService
 		/// </summary>
 		public Dictionary<string, string> ParseProviderData(List<string> providerIds, uint index)
 		{
-			Dictionary<string, string> dictionary = new Dictionary<string, string>();
+			Dictionary<string, string> dataByProviderId = new Dictionary<string, string>();
 			if (providerIds.Count == 0)
 			{
-				return dictionary;
+				return dataByProviderId;
 			}
 			string[] providerIdArray = providerIds.ToArray();
 			HMI.RecordingLib.Recording.RecordingFileParser.Options options = new HMI.RecordingLib.Recording.RecordingFileParser.Options().SetInterval(index - 1U, index - 1U).ParseDataForProviders(providerIdArray).LoadDataForProviders(providerIdArray);
@@ -74,10 +74,10 @@ namespace MeasurementValuesService
 					};
 					// Chart data for the provider is replaced by this single block, not merged.
 					this.recording.AddOrUpdateChartsData(dataProvider.Header.Id, chartsData, RecordingUpdateOption.SingleBlock);
-					dictionary[dataProvider.Header.Id] = dataBlock.SerializedData;
+					dataByProviderId[dataProvider.Header.Id] = dataBlock.SerializedData;
 				}
 			}
-			return dictionary;
+			return dataByProviderId;
 		}
 
 		public void ParseMeasurementsAndSpectrum()
@@ -122,12 +122,12 @@ namespace MeasurementValuesService
 				}
 				else
 				{
-					Dictionary<DateTimeOffset, string> dictionary = new Dictionary<DateTimeOffset, string>();
+					Dictionary<DateTimeOffset, string> chartDataByTimestamp = new Dictionary<DateTimeOffset, string>();
 					foreach (DataBlock dataBlock in dataProvider.DataBlocks)
 					{
-						dictionary[dataBlock.Timestamp] = dataBlock.SerializedData;
+						chartDataByTimestamp[dataBlock.Timestamp] = dataBlock.SerializedData;
 					}
-					this.recording.AddOrUpdateChartsData(dataProvider.Header.Id, dictionary, RecordingUpdateOption.MultipleBlocks);
+					this.recording.AddOrUpdateChartsData(dataProvider.Header.Id, chartDataByTimestamp, RecordingUpdateOption.MultipleBlocks);
 				}
 			}
 		}
