@@ -129,12 +129,12 @@ namespace LevelBasicWizards.UI.Mobile.ViewModels
         {
             //Create parameters for editing shape sides
             var sideParameters = model.TankSidesDescriptor.Select(desc => paramFactory.CreateFloatParameter(desc.SideName, desc.SideValue,
-                desc.LengthUnit, val =>
+                desc.LengthUnit, sideValue =>
                 {
                     // Edits are written straight into the side descriptor of the current shape
                     // model, so values the user changed stay on that model even if another shape
                     // is picked later.
-                    desc.SideValue = val;
+                    desc.SideValue = sideValue;
                 }));
 
             //Assign the new collection of parameters to the view
