@@ -54,9 +54,9 @@ namespace LevelImportExport
             {
                 Type enumType = new GetEnumeration(TemplateLines[6].Trim()).Type();
                 entry.DisplayValues = new List<string>();
-                foreach (object val in Enum.GetValues(enumType))
+                foreach (object enumValue in Enum.GetValues(enumType))
                 {
-                    entry.DisplayValues.Add(string.Format("{0}: {1}", (int)val, val));
+                    entry.DisplayValues.Add(string.Format("{0}: {1}", (int)enumValue, enumValue));
                 }
             }
             return entry;

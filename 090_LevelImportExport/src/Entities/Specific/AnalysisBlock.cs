@@ -121,8 +121,8 @@ namespace LevelImportExport.Entities.Specific
                 {
                     // A null value from the info object makes ToString throw, and so does a
                     // matching entry that was never created on this block.
-                    var val = infoProp.GetValue(analysisInfo, null);
-                    ((IDataEntry)GetType().GetProperty(prop.Name).GetValue(this)).Value = val.ToString();
+                    var infoValue = infoProp.GetValue(analysisInfo, null);
+                    ((IDataEntry)GetType().GetProperty(prop.Name).GetValue(this)).Value = infoValue.ToString();
                 }
             }
 
