@@ -49,8 +49,8 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					// Min and max are captured before the save and written back into the contract
 					// after it succeeds, so the later steps use the range the user had, whatever
 					// the save leaves in the contract.
-					double savedMinimum = (base.Contract as IConversionTableContract).ConversionMin.Value;
-					double savedMaximum = (base.Contract as IConversionTableContract).ConversionMax.Value;
+					double savedMinimum = base.Contract.ConversionMin.Value;
+					double savedMaximum = base.Contract.ConversionMax.Value;
 					operationResult = await SaveConfiguration();
 					if (!operationResult.IsSuccess)
 					{
@@ -58,8 +58,8 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 						base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);
 						return new OperationResult<bool>(RequestStatus.Failure, false);
 					}
-					(base.Contract as IConversionTableContract).ConversionMin.Value = savedMinimum;
-					(base.Contract as IConversionTableContract).ConversionMax.Value = savedMaximum;
+					base.Contract.ConversionMin.Value = savedMinimum;
+					base.Contract.ConversionMax.Value = savedMaximum;
 					// On the delete path the table is saved only when the unit changed. The write
 					// path always calls SaveTable.
 					if (IsUnitChanged)
@@ -83,7 +83,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					}
 					// Size is re-read from the device after the saves, so the contract holds the
 					// size the device reports once the table is deleted.
-					RequestStatus deleteReadStatus = await base.DeviceCommunication.ReadAsync(new TypedArgument<int>[] { (base.Contract as IConversionTableContract).Size }, -1, Id, ActiveTransactionIds, false);
+					RequestStatus deleteReadStatus = await base.DeviceCommunication.ReadAsync(new TypedArgument<int>[] { base.Contract.Size }, -1, Id, ActiveTransactionIds, false);
 					if (deleteReadStatus != RequestStatus.Success)
 					{
 						base.Logger.Error(StringDecoder.GetString(23732), null, "InstrumentExposure");
@@ -104,10 +104,10 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				}
 				// The summary page takes the length unit from the contract after the unit write.
 				// It therefore shows the value held once the write succeeded.
-				GetSummaryPageContract().LengthUnitValueForDistanceConversion = (base.Contract as IConversionTableContract).LengthUnit.Value;
+				GetSummaryPageContract().LengthUnitValueForDistanceConversion = base.Contract.LengthUnit.Value;
 				// The page's table type is mapped to the contract's type before it is written. The
 				// type goes to the device before the data points.
-				operationResult = await WriteConversionTableType((base.Contract as IConversionTableContract).MapConversionTableType(conversionTablePageContract.TableConversionType.Value));
+				operationResult = await WriteConversionTableType(base.Contract.MapConversionTableType(conversionTablePageContract.TableConversionType.Value));
 				if (!operationResult.IsSuccess)
 				{
 					base.Logger.Error(StringDecoder.GetString(23512), null, "InstrumentExposure");
@@ -132,8 +132,8 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				}
 				// Same capture-and-restore of the conversion range as on the delete path. The
 				// values must be read before SaveConfiguration runs, not after it.
-				double minimumBeforeSave = (base.Contract as IConversionTableContract).ConversionMin.Value;
-				double maximumBeforeSave = (base.Contract as IConversionTableContract).ConversionMax.Value;
+				double minimumBeforeSave = base.Contract.ConversionMin.Value;
+				double maximumBeforeSave = base.Contract.ConversionMax.Value;
 				OperationResult configurationResult = await SaveConfiguration();
 				if (!configurationResult.IsSuccess)
 				{
@@ -141,8 +141,8 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 					base.UserInteraction?.ShowNotification(WizardNotificationType.Error, LocalizedTexts.ConversionTable_ErrorNotificationTitle.Value, LocalizedTexts.ConversionTable_UpdateCurrentOutputParametersFailure.Value, true);
 					return new OperationResult<bool>(RequestStatus.Failure, false);
 				}
-				(base.Contract as IConversionTableContract).ConversionMin.Value = minimumBeforeSave;
-				(base.Contract as IConversionTableContract).ConversionMax.Value = maximumBeforeSave;
+				base.Contract.ConversionMin.Value = minimumBeforeSave;
+				base.Contract.ConversionMax.Value = maximumBeforeSave;
 				OperationResult tableResult = await SaveTable(false);
 				if (!tableResult.IsSuccess)
 				{
@@ -161,7 +161,7 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
 				}
 				// Size is re-read last, so the contract holds the size reported after the new data
 				// points and configuration were written.
-				RequestStatus requestStatus = await base.DeviceCommunication.ReadAsync(new TypedArgument<int>[] { (base.Contract as IConversionTableContract).Size }, -1, Id, ActiveTransactionIds, false);
+				RequestStatus requestStatus = await base.DeviceCommunication.ReadAsync(new TypedArgument<int>[] { base.Contract.Size }, -1, Id, ActiveTransactionIds, false);
 				if (requestStatus != RequestStatus.Success)
 				{
 					base.Logger.Error(StringDecoder.GetString(23732), null, "InstrumentExposure");
