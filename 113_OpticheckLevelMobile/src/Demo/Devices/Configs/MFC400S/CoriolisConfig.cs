@@ -69,7 +69,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.MFC400S
 
         public static Dictionary<string, DemoPollData> PollDataResponses = new();
 
-        // Change log (issue 16): reading the first, next, previous or last entry (45000-45003) moves the
+        // Change log: reading the first, next, previous or last entry (45000-45003) moves the
         // device's position in its log; the entry's fields (45004-45014) are then that entry's.
         public static Dictionary<string, Func<byte[], byte[]>> RequestResponses = new()
         {

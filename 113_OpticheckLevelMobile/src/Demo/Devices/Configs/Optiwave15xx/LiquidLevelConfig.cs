@@ -26,7 +26,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
         /// </summary>
         public static Dictionary<string, DemoMeasurement> MeasurementResponses = new()
         {
-            // Measurement values (issue 13): the readings the measurement values service polls, each
+            // Measurement values: the readings the measurement values service polls, each
             // moving within its range (a float in machine byte order, as the model's converters read it):
             // electronics temperature, distance, level, reflection, current output in mA and in percent.
             { "42007.0", DemoMeasurement.Create(new byte[4], 24.0, 27.0) },
@@ -435,7 +435,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "60164.0", new byte[] { 0x00, 0x00 } }, // Par_60164_QuickOp_OP_TOTALISER_1_START
             { "60165.0", new byte[] { 0x00, 0x00 } }, // Par_60165_QuickOp_OP_TOTALISER_1_STOP
             { "65510.0", new byte[] { 0x01 } }, // par_65510
-            // Verification (issue 25): what the verification reads at its raw sub-number 33 (a string as it is
+            // Verification: what the verification reads at its raw sub-number 33 (a string as it is
             // stored, numbers in machine byte order, as its reads take them). The converter's CG number (raw and
             // production, the Optiwave 15xx converter's CGOW pattern; also the production C-number at 32518),
             // the device's serial number (A2301528042), its NE107 group status (as 32549), the verification
@@ -462,7 +462,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "42000.33", new byte[] { 0x80, 0xCB, 0xA4, 0x00 } }, // CurrentTimeStamp
         };
 
-        // Simulation and write lock (issue 15), what the device works out itself. A simulation read names
+        // Simulation and write lock, what the device works out itself. A simulation read names
         // its variable (36100: 1 reflection %, 2 level m, 3 distance m, 4 level and 5 distance conversion
         // m³, 6 totaliser m³, 7 temperature °C, 8 current mA, 9 current %, 10 global totaliser m³) and is
         // answered its default, minimum or maximum (36101/36103/36105). A login (32720) asks for a role
@@ -480,7 +480,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
 
         public static Dictionary<string, Func<byte[], byte[]>> RequestResponses = new()
         {
-            // Spectrum (issue 13): a requested spectrum is polled until its data is available (32800), which
+            // Spectrum: a requested spectrum is polled until its data is available (32800), which
             // restarts its blocks; they then come one per read, the block index (10640) with the block's data
             // (10641).
             { "32800.0", request => { EchoBlock = 0; return new byte[] { 0x00, 0x01 }; } },
@@ -498,13 +498,13 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             { "15133.0", request => Event(EventCursor, 1) },
             { "15135.0", request => Event(EventCursor, 2) },
             { "15138.0", request => Event(EventCursor, 3) },
-            // Verification (issue 25): a raised NE107 group's details read raw (32545, sub 39) for the group
+            // Verification: a raised NE107 group's details read raw (32545, sub 39) for the group
             // asked, its index and then its status (32546).
             { "32545.39", request => [request[0], .. Responses["32546." + request[0]]] },
         };
 
-        // The echo spectrum (issue 13) in its 64-byte blocks, the demo model generator's (modelgen Issue13,
-        // EchoBlocks13), and the block the device sends next.
+        // The echo spectrum in its 64-byte blocks, the demo model generator's, and the block the device sends
+        // next.
         private static readonly byte[][] EchoBlocks =
         {
             Convert.FromHexString("0A8604EFFB01E7CC01986FD428CD0A9E03E601B501B501DF01B401CB01B701CD01D401C501BE01C901B601ED01E601DF01C101E501CF01C601DB01CE01D801DC"),
@@ -536,7 +536,7 @@ namespace OpticheckLevelMobile.Demo.Devices.Configs.Optiwave15xx
             return new byte[] { 0 };
         }
 
-        // Event log (issue 23): the device's log, oldest first, each entry its index, its code (bits 30-31
+        // Event log: the device's log, oldest first, each entry its index, its code (bits 30-31
         // single 0, start 1 or end 2; bits 6-15 the event's text code in the contract's EventLogConfig; bits
         // 2-5 its NE107 category: 0 failure, 1 maintenance required, 4 information) and when it was logged on
         // the device's running-time counter (quarter seconds; 42000 is the counter now). The device was
