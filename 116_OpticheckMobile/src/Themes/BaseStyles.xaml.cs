@@ -235,7 +235,7 @@ namespace OpticheckMobile.Themes {
 		mark4[0] = __mark_setter_0;
 		mark4[1] = __mark_style_0;
 		mark4[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark5 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark4, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_1, __mark_scope_1, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark5 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark4, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_1, __mark_scope_1, __mark_scope_0, __mark_scope_0}, false);
 		object mark6 = mark5;
 		mark2.Add(mark3, mark5);
 		mark1.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark6);
@@ -268,7 +268,7 @@ namespace OpticheckMobile.Themes {
 		mark15[0] = __mark_setter_1;
 		mark15[1] = __mark_style_0;
 		mark15[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark16 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark15, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_2, __mark_scope_2, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark16 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark15, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_2, __mark_scope_2, __mark_scope_0, __mark_scope_0}, false);
 		object mark17 = mark16;
 		mark13.Add(mark14, mark16);
 		mark12.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark17);
@@ -302,7 +302,7 @@ namespace OpticheckMobile.Themes {
 		mark26[0] = __mark_setter_2;
 		mark26[1] = __mark_style_1;
 		mark26[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark27 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark26, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_3, __mark_scope_3, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark27 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark26, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_3, __mark_scope_3, __mark_scope_0, __mark_scope_0}, false);
 		object mark28 = mark27;
 		mark24.Add(mark25, mark27);
 		mark23.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark28);
@@ -340,7 +340,7 @@ namespace OpticheckMobile.Themes {
 		mark37[0] = __mark_setter_4;
 		mark37[1] = __mark_style_2;
 		mark37[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark38 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark37, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_5, __mark_scope_5, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark38 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark37, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_5, __mark_scope_5, __mark_scope_0, __mark_scope_0}, false);
 		object mark39 = mark38;
 		mark35.Add(mark36, mark38);
 		mark34.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark39);
@@ -373,7 +373,7 @@ namespace OpticheckMobile.Themes {
 		mark48[0] = __mark_setter_5;
 		mark48[1] = __mark_style_2;
 		mark48[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark49 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark48, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_6, __mark_scope_6, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark49 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark48, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_6, __mark_scope_6, __mark_scope_0, __mark_scope_0}, false);
 		object mark50 = mark49;
 		mark46.Add(mark47, mark49);
 		mark45.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark50);
@@ -406,7 +406,7 @@ namespace OpticheckMobile.Themes {
 		mark59[0] = __mark_setter_6;
 		mark59[1] = __mark_style_3;
 		mark59[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark60 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark59, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_7, __mark_scope_7, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark60 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark59, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_7, __mark_scope_7, __mark_scope_0, __mark_scope_0}, false);
 		object mark61 = mark60;
 		mark57.Add(mark58, mark60);
 		mark56.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark61);
@@ -439,7 +439,7 @@ namespace OpticheckMobile.Themes {
 		mark70[0] = __mark_setter_7;
 		mark70[1] = __mark_style_3;
 		mark70[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark71 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark70, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_8, __mark_scope_8, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark71 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark70, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_8, __mark_scope_8, __mark_scope_0, __mark_scope_0}, false);
 		object mark72 = mark71;
 		mark68.Add(mark69, mark71);
 		mark67.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark72);
@@ -472,7 +472,7 @@ namespace OpticheckMobile.Themes {
 		mark81[0] = __mark_setter_8;
 		mark81[1] = __mark_style_4;
 		mark81[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark82 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark81, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_9, __mark_scope_9, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark82 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark81, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_9, __mark_scope_9, __mark_scope_0, __mark_scope_0}, false);
 		object mark83 = mark82;
 		mark79.Add(mark80, mark82);
 		mark78.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark83);
@@ -504,7 +504,7 @@ namespace OpticheckMobile.Themes {
 		mark92[0] = __mark_setter_9;
 		mark92[1] = __mark_style_4;
 		mark92[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark93 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark92, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_10, __mark_scope_10, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark93 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark92, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_10, __mark_scope_10, __mark_scope_0, __mark_scope_0}, false);
 		object mark94 = mark93;
 		mark90.Add(mark91, mark93);
 		mark89.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark94);
@@ -537,7 +537,7 @@ namespace OpticheckMobile.Themes {
 		mark103[0] = __mark_setter_10;
 		mark103[1] = __mark_style_5;
 		mark103[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark104 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark103, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_11, __mark_scope_11, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark104 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark103, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_11, __mark_scope_11, __mark_scope_0, __mark_scope_0}, false);
 		object mark105 = mark104;
 		mark101.Add(mark102, mark104);
 		mark100.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark105);
@@ -570,7 +570,7 @@ namespace OpticheckMobile.Themes {
 		mark114[0] = __mark_setter_11;
 		mark114[1] = __mark_style_5;
 		mark114[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark115 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark114, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_12, __mark_scope_12, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark115 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark114, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_12, __mark_scope_12, __mark_scope_0, __mark_scope_0}, false);
 		object mark116 = mark115;
 		mark112.Add(mark113, mark115);
 		mark111.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark116);
@@ -603,7 +603,7 @@ namespace OpticheckMobile.Themes {
 		mark125[0] = __mark_setter_12;
 		mark125[1] = __mark_style_5;
 		mark125[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark126 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark125, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_13, __mark_scope_13, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark126 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark125, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_13, __mark_scope_13, __mark_scope_0, __mark_scope_0}, false);
 		object mark127 = mark126;
 		mark123.Add(mark124, mark126);
 		mark122.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark127);
@@ -636,7 +636,7 @@ namespace OpticheckMobile.Themes {
 		mark136[0] = __mark_setter_13;
 		mark136[1] = __mark_style_6;
 		mark136[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark137 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark136, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_14, __mark_scope_14, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark137 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark136, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_14, __mark_scope_14, __mark_scope_0, __mark_scope_0}, false);
 		object mark138 = mark137;
 		mark134.Add(mark135, mark137);
 		mark133.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark138);
@@ -669,7 +669,7 @@ namespace OpticheckMobile.Themes {
 		mark147[0] = __mark_setter_14;
 		mark147[1] = __mark_style_6;
 		mark147[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark148 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark147, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_15, __mark_scope_15, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark148 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark147, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_15, __mark_scope_15, __mark_scope_0, __mark_scope_0}, false);
 		object mark149 = mark148;
 		mark145.Add(mark146, mark148);
 		mark144.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark149);
@@ -702,7 +702,7 @@ namespace OpticheckMobile.Themes {
 		mark158[0] = __mark_setter_15;
 		mark158[1] = __mark_style_6;
 		mark158[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark159 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark158, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_16, __mark_scope_16, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark159 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark158, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_16, __mark_scope_16, __mark_scope_0, __mark_scope_0}, false);
 		object mark160 = mark159;
 		mark156.Add(mark157, mark159);
 		mark155.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark160);
@@ -734,7 +734,7 @@ namespace OpticheckMobile.Themes {
 		mark169[0] = __mark_setter_16;
 		mark169[1] = __mark_style_6;
 		mark169[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark170 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark169, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_17, __mark_scope_17, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark170 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark169, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_17, __mark_scope_17, __mark_scope_0, __mark_scope_0}, false);
 		object mark171 = mark170;
 		mark167.Add(mark168, mark170);
 		mark166.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark171);
@@ -767,7 +767,7 @@ namespace OpticheckMobile.Themes {
 		mark180[0] = __mark_setter_17;
 		mark180[1] = __mark_style_6;
 		mark180[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark181 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark180, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_18, __mark_scope_18, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark181 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark180, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_18, __mark_scope_18, __mark_scope_0, __mark_scope_0}, false);
 		object mark182 = mark181;
 		mark178.Add(mark179, mark181);
 		mark177.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark182);
@@ -800,7 +800,7 @@ namespace OpticheckMobile.Themes {
 		mark191[0] = __mark_setter_18;
 		mark191[1] = __mark_style_6;
 		mark191[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark192 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark191, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_19, __mark_scope_19, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark192 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark191, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_19, __mark_scope_19, __mark_scope_0, __mark_scope_0}, false);
 		object mark193 = mark192;
 		mark189.Add(mark190, mark192);
 		mark188.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark193);
@@ -846,7 +846,7 @@ namespace OpticheckMobile.Themes {
 		mark202[0] = __mark_setter_22;
 		mark202[1] = __mark_style_7;
 		mark202[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark203 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark202, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_23, __mark_scope_23, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark203 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark202, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_23, __mark_scope_23, __mark_scope_0, __mark_scope_0}, false);
 		object mark204 = mark203;
 		mark200.Add(mark201, mark203);
 		mark199.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark204);
@@ -879,7 +879,7 @@ namespace OpticheckMobile.Themes {
 		mark213[0] = __mark_setter_23;
 		mark213[1] = __mark_style_7;
 		mark213[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark214 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark213, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_24, __mark_scope_24, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark214 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark213, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_24, __mark_scope_24, __mark_scope_0, __mark_scope_0}, false);
 		object mark215 = mark214;
 		mark211.Add(mark212, mark214);
 		mark210.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark215);
@@ -916,7 +916,7 @@ namespace OpticheckMobile.Themes {
 		mark224[0] = __mark_setter_25;
 		mark224[1] = __mark_style_8;
 		mark224[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark225 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark224, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_26, __mark_scope_26, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark225 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark224, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_26, __mark_scope_26, __mark_scope_0, __mark_scope_0}, false);
 		object mark226 = mark225;
 		mark222.Add(mark223, mark225);
 		mark221.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark226);
@@ -949,7 +949,7 @@ namespace OpticheckMobile.Themes {
 		mark235[0] = __mark_setter_26;
 		mark235[1] = __mark_style_8;
 		mark235[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark236 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark235, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_27, __mark_scope_27, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark236 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark235, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_27, __mark_scope_27, __mark_scope_0, __mark_scope_0}, false);
 		object mark237 = mark236;
 		mark233.Add(mark234, mark236);
 		mark232.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark237);
@@ -982,7 +982,7 @@ namespace OpticheckMobile.Themes {
 		mark246[0] = __mark_setter_27;
 		mark246[1] = __mark_style_9;
 		mark246[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark247 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark246, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_28, __mark_scope_28, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark247 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark246, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_28, __mark_scope_28, __mark_scope_0, __mark_scope_0}, false);
 		object mark248 = mark247;
 		mark244.Add(mark245, mark247);
 		mark243.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark248);
@@ -1024,7 +1024,7 @@ namespace OpticheckMobile.Themes {
 		mark257[0] = __mark_setter_30;
 		mark257[1] = __mark_style_10;
 		mark257[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark258 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark257, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_31, __mark_scope_31, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark258 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark257, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_31, __mark_scope_31, __mark_scope_0, __mark_scope_0}, false);
 		object mark259 = mark258;
 		mark255.Add(mark256, mark258);
 		mark254.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark259);
@@ -1065,7 +1065,7 @@ namespace OpticheckMobile.Themes {
 		mark268[0] = __mark_setter_33;
 		mark268[1] = __mark_style_11;
 		mark268[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark269 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark268, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_34, __mark_scope_34, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark269 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark268, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_34, __mark_scope_34, __mark_scope_0, __mark_scope_0}, false);
 		object mark270 = mark269;
 		mark266.Add(mark267, mark269);
 		mark265.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark270);
@@ -1107,7 +1107,7 @@ namespace OpticheckMobile.Themes {
 		mark279[0] = __mark_setter_36;
 		mark279[1] = __mark_style_12;
 		mark279[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark280 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark279, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_37, __mark_scope_37, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark280 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark279, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_37, __mark_scope_37, __mark_scope_0, __mark_scope_0}, false);
 		object mark281 = mark280;
 		mark277.Add(mark278, mark280);
 		mark276.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark281);
@@ -1145,7 +1145,7 @@ namespace OpticheckMobile.Themes {
 		mark290[0] = __mark_setter_38;
 		mark290[1] = __mark_style_13;
 		mark290[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark291 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark290, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_39, __mark_scope_39, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark291 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark290, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_39, __mark_scope_39, __mark_scope_0, __mark_scope_0}, false);
 		object mark292 = mark291;
 		mark288.Add(mark289, mark291);
 		mark287.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark292);
@@ -1183,7 +1183,7 @@ namespace OpticheckMobile.Themes {
 		mark301[0] = __mark_setter_40;
 		mark301[1] = __mark_style_14;
 		mark301[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark302 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark301, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_41, __mark_scope_41, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark302 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark301, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_41, __mark_scope_41, __mark_scope_0, __mark_scope_0}, false);
 		object mark303 = mark302;
 		mark299.Add(mark300, mark302);
 		mark298.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark303);
@@ -1540,7 +1540,7 @@ namespace OpticheckMobile.Themes {
 		mark317[2] = __mark_setter_42;
 		mark317[3] = __mark_style_15;
 		mark317[4] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark318 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark317, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.On), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_43, __mark_scope_43, __mark_scope_43, __mark_scope_43, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark318 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark317, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.On), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_43, __mark_scope_43, __mark_scope_43, __mark_scope_43, __mark_scope_0, __mark_scope_0}, false);
 		object mark319 = mark318;
 		mark315.Add(mark316, mark318);
 		mark314.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark319);
@@ -1575,7 +1575,7 @@ namespace OpticheckMobile.Themes {
 		mark328[0] = __mark_setter_43;
 		mark328[1] = __mark_style_16;
 		mark328[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark329 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark328, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_44, __mark_scope_44, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark329 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark328, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_44, __mark_scope_44, __mark_scope_0, __mark_scope_0}, false);
 		object mark330 = mark329;
 		mark326.Add(mark327, mark329);
 		mark325.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark330);
@@ -1607,7 +1607,7 @@ namespace OpticheckMobile.Themes {
 		mark339[0] = __mark_setter_44;
 		mark339[1] = __mark_style_16;
 		mark339[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark340 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark339, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_45, __mark_scope_45, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark340 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark339, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_45, __mark_scope_45, __mark_scope_0, __mark_scope_0}, false);
 		object mark341 = mark340;
 		mark337.Add(mark338, mark340);
 		mark336.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark341);
@@ -1648,7 +1648,7 @@ namespace OpticheckMobile.Themes {
 		mark350[4] = __mark_setter_46;
 		mark350[5] = __mark_style_16;
 		mark350[6] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark351 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark350, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_47, __mark_scope_47, __mark_scope_47, __mark_scope_47, __mark_scope_46, __mark_scope_46, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark351 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark350, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_47, __mark_scope_47, __mark_scope_47, __mark_scope_47, __mark_scope_46, __mark_scope_46, __mark_scope_0, __mark_scope_0}, false);
 		object mark352 = mark351;
 		mark348.Add(mark349, mark351);
 		mark347.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark352);
@@ -1687,7 +1687,7 @@ namespace OpticheckMobile.Themes {
 		mark361[0] = __mark_setter_47;
 		mark361[1] = __mark_style_17;
 		mark361[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark362 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark361, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_48, __mark_scope_48, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark362 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark361, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_48, __mark_scope_48, __mark_scope_0, __mark_scope_0}, false);
 		object mark363 = mark362;
 		mark359.Add(mark360, mark362);
 		mark358.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark363);
@@ -1720,7 +1720,7 @@ namespace OpticheckMobile.Themes {
 		mark372[0] = __mark_setter_48;
 		mark372[1] = __mark_style_17;
 		mark372[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark373 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark372, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_49, __mark_scope_49, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark373 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark372, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_49, __mark_scope_49, __mark_scope_0, __mark_scope_0}, false);
 		object mark374 = mark373;
 		mark370.Add(mark371, mark373);
 		mark369.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark374);
@@ -1757,7 +1757,7 @@ namespace OpticheckMobile.Themes {
 		mark383[0] = __mark_setter_50;
 		mark383[1] = __mark_style_18;
 		mark383[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark384 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark383, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_51, __mark_scope_51, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark384 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark383, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_51, __mark_scope_51, __mark_scope_0, __mark_scope_0}, false);
 		object mark385 = mark384;
 		mark381.Add(mark382, mark384);
 		mark380.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark385);
@@ -1790,7 +1790,7 @@ namespace OpticheckMobile.Themes {
 		mark394[0] = __mark_setter_51;
 		mark394[1] = __mark_style_18;
 		mark394[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark395 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark394, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_52, __mark_scope_52, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark395 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark394, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_52, __mark_scope_52, __mark_scope_0, __mark_scope_0}, false);
 		object mark396 = mark395;
 		mark392.Add(mark393, mark395);
 		mark391.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark396);
@@ -1831,7 +1831,7 @@ namespace OpticheckMobile.Themes {
 		mark405[0] = __mark_setter_54;
 		mark405[1] = __mark_style_19;
 		mark405[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark406 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark405, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_55, __mark_scope_55, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark406 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark405, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_55, __mark_scope_55, __mark_scope_0, __mark_scope_0}, false);
 		object mark407 = mark406;
 		mark403.Add(mark404, mark406);
 		mark402.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark407);
@@ -1864,7 +1864,7 @@ namespace OpticheckMobile.Themes {
 		mark416[0] = __mark_setter_55;
 		mark416[1] = __mark_style_19;
 		mark416[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark417 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark416, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_56, __mark_scope_56, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark417 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark416, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_56, __mark_scope_56, __mark_scope_0, __mark_scope_0}, false);
 		object mark418 = mark417;
 		mark414.Add(mark415, mark417);
 		mark413.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark418);
@@ -1901,7 +1901,7 @@ namespace OpticheckMobile.Themes {
 		mark427[0] = __mark_setter_57;
 		mark427[1] = __mark_style_20;
 		mark427[2] = __mark_root_0;
-		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark428 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark427, (object)global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_58, __mark_scope_58, __mark_scope_0, __mark_scope_0}, false);
+		global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider mark428 = new global::Microsoft.Maui.Controls.Xaml.Internals.SimpleValueTargetProvider(mark427, global::System.Reflection.RuntimeReflectionExtensions.GetRuntimeProperty(typeof (global::Microsoft.Maui.Controls.Setter), "Value"), new global::Microsoft.Maui.Controls.Internals.NameScope[] {__mark_scope_58, __mark_scope_58, __mark_scope_0, __mark_scope_0}, false);
 		object mark429 = mark428;
 		mark425.Add(mark426, mark428);
 		mark424.Add(typeof (global::Microsoft.Maui.Controls.Xaml.IReferenceProvider), mark429);
