@@ -58,9 +58,9 @@ public class BaseMenuItem : NotificationObject, ISelectableItem<BaseMenuItem>
             // Uses the first public constructor of the page type and always passes this menu item
             // as its only argument, so target pages need a constructor taking one BaseMenuItem
             // first. navInfo is not used by the default factory.
-            var obj = CustomActivator.GetActivator(pageType.GetConstructors().First()).Invoke(new object[] { bmi });
+            var page = CustomActivator.GetActivator(pageType.GetConstructors().First()).Invoke(new object[] { bmi });
 
-            return obj as Page;
+            return page as Page;
         });
 
     protected void InitItemIcon(string imagePath)
