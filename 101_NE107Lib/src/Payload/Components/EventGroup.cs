@@ -79,9 +79,8 @@ namespace NE107.Lib.Payload.Components
     public List<Event> GetAllEvents(bool skipFiltredEvents = true, bool sortEventsFromHighToLowBitNumber = false)
     {
       List<Event> returnValues = new List<Event>();
-      foreach (var obj1 in events.Values)
+      foreach (var eEvent in events.Values)
       {
-        var eEvent = obj1;
         if (eEvent != null)
         {
           if (skipFiltredEvents == false || ((skipFiltredEvents == true) && (eEvent.IsEventFilteredOut(communicationMask) == false)))
@@ -121,9 +120,8 @@ namespace NE107.Lib.Payload.Components
     public List<Event> GetRaisedEvents(bool skipFiltredEvents = true, bool sortEventsFromHighToLowBitNumber = false)
     {
       List<Event> returnValues = new List<Event>();
-      foreach (var obj1 in events.Values)
+      foreach (Event eEvent in events.Values)
       {
-        Event eEvent = obj1;
         if (eEvent != null)
         {
           if (eEvent.Raised)
