@@ -203,14 +203,14 @@ namespace OpticheckDiagnosisService
                         xRealmdb = OpenRealm(xDatabasePath, false);
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception retryEx)
                 {
-                    Logger.Error("Exception: " + ex1.Message, null, "OpticheckDiagnosisService", 379);
+                    Logger.Error("Exception: " + retryEx.Message, null, "OpticheckDiagnosisService", 379);
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Logger.Error("Cannot Access Database", ex2, "OpticheckDiagnosisService", 384);
+                Logger.Error("Cannot Access Database", ex, "OpticheckDiagnosisService", 384);
             }
             // Null is returned whenever every attempt failed, so callers must expect a null Realm.
             return xRealmdb;
