@@ -226,9 +226,9 @@ internal class DeviceCommunicator : IGdcDeviceCommunicator, IDeviceCommunicator
 		return (false, (char)0);
 	}
 
-	public Task<(bool, int)> ReadEnum(IDeviceObject obj, byte[] rawData = null)
+	public Task<(bool, int)> ReadEnum(IDeviceObject deviceObject, byte[] rawData = null)
 	{
-		return this.ReadInt32(obj, rawData);
+		return this.ReadInt32(deviceObject, rawData);
 	}
 
 	public async Task<(bool, bool)> ReadBool(IDeviceObject deviceObject, byte[] buffer = null)
