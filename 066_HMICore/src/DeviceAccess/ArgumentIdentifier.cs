@@ -101,8 +101,7 @@ namespace HMI.Core.DeviceAccess
                     // Null means there is no argument behind this identifier, not an empty id.
                     return null;
                 }
-                var argumentID = arg.Id;
-                return argumentID;
+                return arg.Id;
           }
         }
 

@@ -48,22 +48,22 @@ namespace HMI.Core.IoCContainer
         /// </summary>
         public static IIoCContainer RegisterInstance<T>(this IIoCContainer container, T instance)
         {
-            return container.RegisterInstance(typeof(T), (object)instance, (string)null, (IoCLifetime)new IoCLifeTimePerContainer());
+            return container.RegisterInstance(typeof(T), instance, null, new IoCLifeTimePerContainer());
         }
 
         public static IIoCContainer RegisterInstance<T>(this IIoCContainer container, T instance, IoCLifetime lifetime)
         {
-            return container.RegisterInstance(typeof(T), (object)instance, null, lifetime);
+            return container.RegisterInstance(typeof(T), instance, null, lifetime);
         }
 
         public static IIoCContainer RegisterInstance<T>(this IIoCContainer container, T instance, string registrationId)
         {
-            return container.RegisterInstance(typeof(T), (object)instance, registrationId, new IoCLifeTimePerContainer());
+            return container.RegisterInstance(typeof(T), instance, registrationId, new IoCLifeTimePerContainer());
         }
 
         public static IIoCContainer RegisterInstance<T>(this IIoCContainer container, T instance, string registrationId, IoCLifetime lifetime)
         {
-            return container.RegisterInstance(typeof(T), (object)instance, registrationId, lifetime);
+            return container.RegisterInstance(typeof(T), instance, registrationId, lifetime);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace HMI.Core.IoCContainer
 
         public static bool IsRegistered<T>(this IIoCContainer container)
         {
-            return container.IsRegistered(typeof(T), (string)null);
+            return container.IsRegistered(typeof(T), null);
         }
 
         public static bool IsRegistered<T>(this IIoCContainer container, string registrationId)
