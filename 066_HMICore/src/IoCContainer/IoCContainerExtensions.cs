@@ -94,13 +94,13 @@ namespace HMI.Core.IoCContainer
 
         public static T Resolve<T>(this IIoCContainer container, string registrationId)
         {
-            object obj = container.Resolve(typeof(T), registrationId);
+            object resolved = container.Resolve(typeof(T), registrationId);
 
             // A resolved object that is not a T, including null, yields default(T) instead of an
             // invalid cast exception, so callers must check for null or default.
-            if (obj is T)
+            if (resolved is T)
             {
-                return (T)obj;
+                return (T)resolved;
             }
             else
             {
