@@ -284,7 +284,7 @@ namespace HMI.Runtime.DeviceModel.Communication
 		public void StopTransactions(string sourceId, bool sendNotifications)
 		{
 			var removedTransactions = this.pendingTransactions.RemoveAll(
-					new Predicate<ITransaction>(t => t.SourceId == sourceId));
+					t => t.SourceId == sourceId);
 
 			foreach (var removedTransaction in removedTransactions)
 			{
@@ -302,7 +302,7 @@ namespace HMI.Runtime.DeviceModel.Communication
 		{
 			// The count covers transactions still queued for this source, plus one if the
 			// executing transaction belongs to it.
-			var res = this.pendingTransactions.CountAll(new Predicate<ITransaction>(t => t.SourceId == sourceId));
+			var res = this.pendingTransactions.CountAll(t => t.SourceId == sourceId);
 
 			if (this.transaction != null && this.transaction.SourceId == sourceId)
 			{

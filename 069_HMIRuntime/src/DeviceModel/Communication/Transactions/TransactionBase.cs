@@ -48,11 +48,10 @@ namespace HMI.Runtime.DeviceModel.Communication.Transactions {
 	    /// </summary>
 	    public async Task Execute(IDataManager dataManager) {
 		    var transmittables = GetTransmittables(dataManager);
-		    TransactionType transactionType = Type;
-		    if(transactionType==TransactionType.Read) {
+		    if(Type==TransactionType.Read) {
 			    dataManager.ReadDeviceData(transmittables, false, OnReadCompleted, OnReadProgress);
 		    }
-		    else if(transactionType==TransactionType.Write) {
+		    else if(Type==TransactionType.Write) {
 			    dataManager.WriteDeviceData(transmittables, false, OnWriteCompleted, OnWriteProgress);
 		    }
 		    else {
@@ -64,7 +63,7 @@ namespace HMI.Runtime.DeviceModel.Communication.Transactions {
 		    (CommunicationResultEventArgs? result, bool success) = await completionSource.Task;
 		    // After a discard, the subclass has already been told in Discard, so it is not told a
 		    // second time here.
-		    if((discarded ? 1 : 0)==0) {
+		    if(!discarded) {
 			    OnTransactionCompleted(result, success);
 		    }
 	    }

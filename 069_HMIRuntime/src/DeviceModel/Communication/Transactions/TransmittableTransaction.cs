@@ -40,11 +40,10 @@ namespace HMI.Runtime.DeviceModel.Communication.Transactions {
 	    /// Progress is dropped when no callback was supplied.
 	    /// </summary>
 	    protected override void OnTransactionProgress(CommunicationProgressEventArgs progress) {
-		    Action<CommunicationProgressEventArgs>? callback = progressCallback;
-		    if((callback==null ? 0 : 1)==0) {
+		    if(progressCallback==null) {
 			    return;
 		    }
-		    callback(progress);
+		    progressCallback(progress);
 	    }
     }
 }
