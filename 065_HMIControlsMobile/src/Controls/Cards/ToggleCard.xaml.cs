@@ -48,7 +48,7 @@ public partial class ToggleCard
 
     public new object CommandParameter
     {
-        get => (object)GetValue(CommandParameterProperty);
+        get => GetValue(CommandParameterProperty);
         set => SetValue(CommandParameterProperty, value);
     }
 
