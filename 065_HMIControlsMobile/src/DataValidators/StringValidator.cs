@@ -37,8 +37,8 @@ namespace HMI.Controls.Mobile.DataValidators
         {
             // Throws when encoding is null, so it is only called when RequiredEncoding is set.
             var inputBytes = encoding.GetBytes(s);
-            var string16 = encoding.GetString(inputBytes);
-            return string.Equals(s, string16);
+            var roundTripped = encoding.GetString(inputBytes);
+            return string.Equals(s, roundTripped);
         }
         #endregion
     }
