@@ -219,16 +219,16 @@ namespace HMI.Runtime.Mobile.Services.Bluetooth.OtaFwUpdate
 
             // ----------------------------------------------------------------
             // --- REad from crypto image.
-            var res1 = await RunTaskWithTimeout(ReadCryptoImgData(firmwareImageStream)).ConfigureAwait(false);
+            var cryptoImageResult = await RunTaskWithTimeout(ReadCryptoImgData(firmwareImageStream)).ConfigureAwait(false);
 
-            if (res1 != UpdateFirmwareResult.Ok)
+            if (cryptoImageResult != UpdateFirmwareResult.Ok)
                 return OtaFwUpdateResult.ReadCryptoImage;
 
             // ----------------------------------------------------------------
             // --- Read device image
-            var res2 = await RunTaskWithTimeout(ReadDeviceImgData()).ConfigureAwait(false);
+            var deviceImageResult = await RunTaskWithTimeout(ReadDeviceImgData()).ConfigureAwait(false);
 
-            if (res2 != UpdateFirmwareResult.Ok)
+            if (deviceImageResult != UpdateFirmwareResult.Ok)
                 return OtaFwUpdateResult.ReadDeviceImage;
 
             // ----------------------------------------------------------------
