@@ -195,9 +195,7 @@ namespace HMI.Runtime.DeviceModel
                 var type = assembly.GetType(modelPlugin.FullName);
                 // The cast with "as" returns null when the created object is not a T, so a type
                 // mismatch surfaces later rather than here.
-                var t = Activator.CreateInstance(type) as T;
-
-                return t;
+                return Activator.CreateInstance(type) as T;
             }
             catch (Exception ex)
             {

@@ -80,8 +80,7 @@ namespace HMI.Runtime.Utils.Mobile
         public double StringToTruncateDoubleIgnoreCulture(string d, int precision)
         {
             var preTruncatedDouble =  StringToDoubleIgnoreCulture(d);
-            var t = TruncateDouble(preTruncatedDouble, precision);
-            return t;
+            return TruncateDouble(preTruncatedDouble, precision);
         }
 
         public double TruncateDouble(double value, int precision)
@@ -95,8 +94,7 @@ namespace HMI.Runtime.Utils.Mobile
             // maps back to the same value.
             var next = value < 0 ? truncated - 1 : truncated + 1;
             if (next / powered == value) truncated = next;
-            var res = truncated / powered;
-            return res;
+            return truncated / powered;
         }        
     }
 }
