@@ -20,8 +20,7 @@ namespace HMI.Controls.Mobile.Extensions
 			if (Source == null)
 				return null;
 
-			ImageSource imageSource = ImageSource.FromFile(Source);
-			return imageSource;
+			return ImageSource.FromFile(Source);
 		}
 
 	}

@@ -20,8 +20,7 @@ namespace HMI.Controls.Mobile.Extensions
 			if (status == PermissionStatus.Granted)
 				return PermissionStatus.Granted;
 
-			var result = await Permissions.RequestAsync<TPermission>();
-			return result;
+			return await Permissions.RequestAsync<TPermission>();
 		}
 
 	}

@@ -21,15 +21,13 @@ public class PopupService : IPopupService
     public async Task<PopupResult> ShowPopup(IPopupViewModel basePopupViewModel)
     {
         var popup = new SimplePopup(basePopupViewModel);
-        var result = await ShowPopup(popup);
-        return result;
+        return await ShowPopup(popup);
     }
 
     public async Task<PopupResult> ShowThreeButtonPopup(IPopupViewModel basePopupViewModel)
     {
         var popup = new ThreeButtonPopup(basePopupViewModel);
-        var result = await ShowPopup(popup);
-        return result;
+        return await ShowPopup(popup);
     }
 
     public async Task<PopupResult> ShowPopup(Popup popup)
