@@ -202,17 +202,17 @@ namespace HMI.RecordingLib.Recording
         /// </summary>
         public void SetFileName(string fileName)
         {
-            var informationBlocks = DataProviders.Where(p => p.Header.Id == ProviderHeader.Information.Id).ToList();
+            var informationProviders = DataProviders.Where(p => p.Header.Id == ProviderHeader.Information.Id).ToList();
 
-            foreach (var informationBlock in informationBlocks)
+            foreach (var informationProvider in informationProviders)
             {
-                foreach (var dataBlock in informationBlock.DataBlocks)
+                foreach (var dataBlock in informationProvider.DataBlocks)
                 {
-                    var b = Block<InformationBlock>.Deserialize(dataBlock.SerializedData);
-                    if (b != null)
+                    var informationBlock = Block<InformationBlock>.Deserialize(dataBlock.SerializedData);
+                    if (informationBlock != null)
                     {
-                        b.FileName = fileName;
-                        dataBlock.SerializedData = b.Serialize();
+                        informationBlock.FileName = fileName;
+                        dataBlock.SerializedData = informationBlock.Serialize();
                     }
                 }
             }
