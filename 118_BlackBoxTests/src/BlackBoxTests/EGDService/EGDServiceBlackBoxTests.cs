@@ -44,8 +44,7 @@ namespace BlackBoxTests.EGDService
             // The original state is captured before the access role is changed, so it reflects the
             // device as found.
             await this.RefreshGasState();
-            AsyncTransientChange<AccessRole> e = await ServiceBlackBoxTests.TransientAccessRoleTests.RunTransientRoleChange(context);
-            this.accessRoleChange = e;
+            this.accessRoleChange = await ServiceBlackBoxTests.TransientAccessRoleTests.RunTransientRoleChange(context);
             this.cancellationToken = context.CancellationToken;
         }
 
@@ -69,13 +68,13 @@ namespace BlackBoxTests.EGDService
             // check reads the current state, so detection is enabled whenever it is off now.
             if (!(await this.ReadGasDetection()).Item2)
             {
-                OperationResult e = await this.EnableGasDetection(true);
-                BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection status");
+                OperationResult enableResult = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(enableResult.IsSuccess, "Could not set gas detection status");
             }
 
             this.CheckCancellationToken();
-            (OperationResult, NE107DeviceStatus) e1 = await this.ReadNamurStatus();
-            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read Namur status");
+            (OperationResult, NE107DeviceStatus) statusRead = await this.ReadNamurStatus();
+            BlackBoxAssert.True(statusRead.Item1.IsSuccess, "Could not read Namur status");
         }
 
         [BlackBoxTest]
@@ -84,21 +83,21 @@ namespace BlackBoxTests.EGDService
             this.CheckCancellationToken();
             if (!(await this.ReadGasDetection()).Item2)
             {
-                OperationResult e = await this.EnableGasDetection(true);
-                BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection");
+                OperationResult enableResult = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(enableResult.IsSuccess, "Could not set gas detection");
             }
 
             this.CheckCancellationToken();
             // The test writes the status that differs from the captured one, so a successful
             // read-back proves the write took effect. Any captured value other than Passive,
             // including DetectionError or Unknown, leads to writing Passive.
-            NE107DeviceStatus nE107DeviceStatus = this.namurStatus.Equals(NE107DeviceStatus.Passive) ? NE107DeviceStatus.Active : NE107DeviceStatus.Passive;
-            OperationResult e1 = await this.ApplyNamurStatus(nE107DeviceStatus);
-            BlackBoxAssert.True(e1.IsSuccess, "Could not set Namur status");
+            NE107DeviceStatus newStatus = this.namurStatus.Equals(NE107DeviceStatus.Passive) ? NE107DeviceStatus.Active : NE107DeviceStatus.Passive;
+            OperationResult setResult = await this.ApplyNamurStatus(newStatus);
+            BlackBoxAssert.True(setResult.IsSuccess, "Could not set Namur status");
             this.CheckCancellationToken();
-            (OperationResult, NE107DeviceStatus) e2 = await this.ReadNamurStatus();
-            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read Namur status");
-            BlackBoxAssert.True(e2.Item2.Equals(nE107DeviceStatus), "Invalid Namur status");
+            (OperationResult, NE107DeviceStatus) statusRead = await this.ReadNamurStatus();
+            BlackBoxAssert.True(statusRead.Item1.IsSuccess, "Could not read Namur status");
+            BlackBoxAssert.True(statusRead.Item2.Equals(newStatus), "Invalid Namur status");
         }
 
         [BlackBoxTest]
@@ -107,13 +106,13 @@ namespace BlackBoxTests.EGDService
             this.CheckCancellationToken();
             if (!(await this.ReadGasDetection()).Item2)
             {
-                OperationResult e = await this.EnableGasDetection(true);
-                BlackBoxAssert.True(e.IsSuccess, "Could not enable gas detection");
+                OperationResult enableResult = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(enableResult.IsSuccess, "Could not enable gas detection");
             }
 
             this.CheckCancellationToken();
-            (OperationResult, double) e1 = await this.ReadSensitivity();
-            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read sensitivity");
+            (OperationResult, double) sensitivityRead = await this.ReadSensitivity();
+            BlackBoxAssert.True(sensitivityRead.Item1.IsSuccess, "Could not read sensitivity");
         }
 
         [BlackBoxTest]
@@ -122,48 +121,48 @@ namespace BlackBoxTests.EGDService
             this.CheckCancellationToken();
             if (!(await this.ReadGasDetection()).Item2)
             {
-                OperationResult e = await this.EnableGasDetection(true);
-                BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection");
+                OperationResult enableResult = await this.EnableGasDetection(true);
+                BlackBoxAssert.True(enableResult.IsSuccess, "Could not set gas detection");
             }
 
             this.CheckCancellationToken();
             // The test picks a value that differs from the captured sensitivity, so the read-back
             // can tell a real write from a stale value. For example, captured 1.0 gives 2.0, and
             // anything else gives 1.0.
-            double item = this.sensitivity != 1.0 ? 1.0 : 2.0;
-            OperationResult e1 = await this.ApplySensitivity(item);
-            BlackBoxAssert.True(e1.IsSuccess, "Could not set sensitivity");
-            (OperationResult, double) e2 = await this.ReadSensitivity();
-            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read sensitivity");
-            BlackBoxAssert.True(e2.Item2.Equals(item), "Invalid sensitive value");
+            double firstValue = this.sensitivity != 1.0 ? 1.0 : 2.0;
+            OperationResult firstSetResult = await this.ApplySensitivity(firstValue);
+            BlackBoxAssert.True(firstSetResult.IsSuccess, "Could not set sensitivity");
+            (OperationResult, double) firstRead = await this.ReadSensitivity();
+            BlackBoxAssert.True(firstRead.Item1.IsSuccess, "Could not read sensitivity");
+            BlackBoxAssert.True(firstRead.Item2.Equals(firstValue), "Invalid sensitive value");
             this.CheckCancellationToken();
 
             // This step writes 700, or 699 when the value is already 700, so it always changes the
             // stored value.
-            double item1 = e2.Item2 != 700.0 ? 700.0 : e2.Item2 - 1.0;
-            OperationResult e3 = await this.ApplySensitivity(item1);
-            BlackBoxAssert.True(e3.IsSuccess, "Could not set sensitivity");
-            (OperationResult, double) e4 = await this.ReadSensitivity();
-            BlackBoxAssert.True(e4.Item1.IsSuccess, "Could not read sensitivity");
-            BlackBoxAssert.True(e4.Item2.Equals(item1), "Invalid sensitive value");
+            double secondValue = firstRead.Item2 != 700.0 ? 700.0 : firstRead.Item2 - 1.0;
+            OperationResult secondSetResult = await this.ApplySensitivity(secondValue);
+            BlackBoxAssert.True(secondSetResult.IsSuccess, "Could not set sensitivity");
+            (OperationResult, double) secondRead = await this.ReadSensitivity();
+            BlackBoxAssert.True(secondRead.Item1.IsSuccess, "Could not read sensitivity");
+            BlackBoxAssert.True(secondRead.Item2.Equals(secondValue), "Invalid sensitive value");
             this.CheckCancellationToken();
 
             // This step exercises the upper bound accepted by ReadSensitivity's range check: 1000,
             // or 999 when the value is already 1000.
-            double item2 = e4.Item2 != 1000.0 ? 1000.0 : 999.0;
-            OperationResult e5 = await this.ApplySensitivity(item2);
-            BlackBoxAssert.True(e5.IsSuccess, "Could not set sensitivity");
-            (OperationResult, double) e6 = await this.ReadSensitivity();
-            BlackBoxAssert.True(e6.Item1.IsSuccess, "Could not read sensitivity");
-            BlackBoxAssert.True(e6.Item2.Equals(item2), "Invalid sensitive value");
+            double thirdValue = secondRead.Item2 != 1000.0 ? 1000.0 : 999.0;
+            OperationResult thirdSetResult = await this.ApplySensitivity(thirdValue);
+            BlackBoxAssert.True(thirdSetResult.IsSuccess, "Could not set sensitivity");
+            (OperationResult, double) thirdRead = await this.ReadSensitivity();
+            BlackBoxAssert.True(thirdRead.Item1.IsSuccess, "Could not read sensitivity");
+            BlackBoxAssert.True(thirdRead.Item2.Equals(thirdValue), "Invalid sensitive value");
         }
 
         [BlackBoxTest]
         public async Task ReadIsDetectionEnabledTest()
         {
             this.CheckCancellationToken();
-            (OperationResult, bool) e = await this.ReadGasDetection();
-            BlackBoxAssert.True(e.Item1.IsSuccess, "Could not read gas detection status");
+            (OperationResult, bool) detectionRead = await this.ReadGasDetection();
+            BlackBoxAssert.True(detectionRead.Item1.IsSuccess, "Could not read gas detection status");
         }
 
         [BlackBoxTest]
@@ -172,14 +171,14 @@ namespace BlackBoxTests.EGDService
             this.CheckCancellationToken();
             // The test writes the opposite of the captured state, so the read-back distinguishes a
             // real change from no change.
-            bool flag = !this.isGasDetectionEnabled;
-            OperationResult e = await this.EnableGasDetection(flag);
-            BlackBoxAssert.True(e.IsSuccess, "Could not set gas detection status");
+            bool newEnabled = !this.isGasDetectionEnabled;
+            OperationResult setResult = await this.EnableGasDetection(newEnabled);
+            BlackBoxAssert.True(setResult.IsSuccess, "Could not set gas detection status");
             this.CheckCancellationToken();
-            (OperationResult, bool) e1 = await this.ReadGasDetection();
-            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read gas detection status");
+            (OperationResult, bool) detectionRead = await this.ReadGasDetection();
+            BlackBoxAssert.True(detectionRead.Item1.IsSuccess, "Could not read gas detection status");
             this.CheckCancellationToken();
-            BlackBoxAssert.True(e1.Item2.Equals(flag), "Invalid gas detection status");
+            BlackBoxAssert.True(detectionRead.Item2.Equals(newEnabled), "Invalid gas detection status");
         }
 
         private async Task<(OperationResult, double)> ReadSensitivity()
@@ -190,14 +189,11 @@ namespace BlackBoxTests.EGDService
                 // outlives the helper.
                 using (this.serviceManager.Get(out IEGDService service))
                 {
-                    (OperationResult, TypedArgument<double>) e = await service.GetDetectionSensitivity();
-                    OperationResult item = e.Item1;
-                    TypedArgument<double> item1 = e.Item2;
+                    (OperationResult result, TypedArgument<double> sensitivityArgument) = await service.GetDetectionSensitivity();
                     // A valid sensitivity lies in the closed range 0 to 1000, and both ends are
                     // allowed. The check runs before the caller looks at the result.
-                    bool flag1 = item1.Value >= 0.0 && item1.Value <= 1000.0;
-                    BlackBoxAssert.True(flag1, "Invalid sensitivity value");
-                    return (item, item1.Value);
+                    BlackBoxAssert.True(sensitivityArgument.Value >= 0.0 && sensitivityArgument.Value <= 1000.0, "Invalid sensitivity value");
+                    return (result, sensitivityArgument.Value);
                 }
             }
             catch (ServiceManagerException)
@@ -231,14 +227,11 @@ namespace BlackBoxTests.EGDService
             {
                 using (this.serviceManager.Get(out IEGDService service))
                 {
-                    (OperationResult, NE107DeviceStatus) e = await service.GetNamurStatus();
-                    OperationResult item = e.Item1;
-                    NE107DeviceStatus item1 = e.Item2;
+                    (OperationResult result, NE107DeviceStatus status) = await service.GetNamurStatus();
                     // Only these five statuses count as valid. Any other enum value fails the
                     // assertion even when the read itself succeeded.
-                    bool flag1 = item1 == NE107DeviceStatus.Passive || item1 == NE107DeviceStatus.Active || item1 == NE107DeviceStatus.DetectionError || item1 == NE107DeviceStatus.SensorOutOfRange || item1 == NE107DeviceStatus.Unknown;
-                    BlackBoxAssert.True(flag1, "Invalid Namur status");
-                    return (item, item1);
+                    BlackBoxAssert.True(status == NE107DeviceStatus.Passive || status == NE107DeviceStatus.Active || status == NE107DeviceStatus.DetectionError || status == NE107DeviceStatus.SensorOutOfRange || status == NE107DeviceStatus.Unknown, "Invalid Namur status");
+                    return (result, status);
                 }
             }
             catch (ServiceManagerException)
@@ -276,8 +269,7 @@ namespace BlackBoxTests.EGDService
             {
                 using (this.serviceManager.Get(out IEGDService service))
                 {
-                    (OperationResult, bool) e = await service.IsDetectionEnabled();
-                    return (e.Item1, e.Item2);
+                    return await service.IsDetectionEnabled();
                 }
             }
             catch (ServiceManagerException)
@@ -316,17 +308,17 @@ namespace BlackBoxTests.EGDService
         /// </summary>
         private async Task RefreshGasState()
         {
-            (OperationResult, bool) e = await this.ReadGasDetection();
-            BlackBoxAssert.True(e.Item1.IsSuccess, "Could not read gas detection status");
-            this.isGasDetectionEnabled = e.Item2;
+            (OperationResult, bool) detectionRead = await this.ReadGasDetection();
+            BlackBoxAssert.True(detectionRead.Item1.IsSuccess, "Could not read gas detection status");
+            this.isGasDetectionEnabled = detectionRead.Item2;
 
-            (OperationResult, NE107DeviceStatus) e1 = await this.ReadNamurStatus();
-            BlackBoxAssert.True(e1.Item1.IsSuccess, "Could not read Namur status");
-            this.namurStatus = e1.Item2;
+            (OperationResult, NE107DeviceStatus) statusRead = await this.ReadNamurStatus();
+            BlackBoxAssert.True(statusRead.Item1.IsSuccess, "Could not read Namur status");
+            this.namurStatus = statusRead.Item2;
 
-            (OperationResult, double) e2 = await this.ReadSensitivity();
-            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read sensitivity");
-            this.sensitivity = e2.Item2;
+            (OperationResult, double) sensitivityRead = await this.ReadSensitivity();
+            BlackBoxAssert.True(sensitivityRead.Item1.IsSuccess, "Could not read sensitivity");
+            this.sensitivity = sensitivityRead.Item2;
         }
 
         /// <summary>
@@ -336,32 +328,32 @@ namespace BlackBoxTests.EGDService
         /// </summary>
         private async Task SynchronizeState()
         {
-            (OperationResult, bool) e = await this.ReadGasDetection();
-            BlackBoxAssert.True(e.Item1.IsSuccess, "Could not read gas detection status");
+            (OperationResult, bool) detectionRead = await this.ReadGasDetection();
+            BlackBoxAssert.True(detectionRead.Item1.IsSuccess, "Could not read gas detection status");
             // A write happens only when the current value differs from the captured one, so an
             // unchanged device is left untouched.
-            if (this.isGasDetectionEnabled != e.Item2)
+            if (this.isGasDetectionEnabled != detectionRead.Item2)
             {
-                OperationResult e1 = await this.EnableGasDetection(this.isGasDetectionEnabled);
-                BlackBoxAssert.True(e1.IsSuccess, "Could not restore gas detection status");
+                OperationResult restoreResult = await this.EnableGasDetection(this.isGasDetectionEnabled);
+                BlackBoxAssert.True(restoreResult.IsSuccess, "Could not restore gas detection status");
             }
 
-            (OperationResult, NE107DeviceStatus) e2 = await this.ReadNamurStatus();
-            BlackBoxAssert.True(e2.Item1.IsSuccess, "Could not read Namur status");
-            if (this.namurStatus != e2.Item2)
+            (OperationResult, NE107DeviceStatus) statusRead = await this.ReadNamurStatus();
+            BlackBoxAssert.True(statusRead.Item1.IsSuccess, "Could not read Namur status");
+            if (this.namurStatus != statusRead.Item2)
             {
-                OperationResult e3 = await this.ApplyNamurStatus(this.namurStatus);
-                BlackBoxAssert.True(e3.IsSuccess, "Could not restore Namur status");
+                OperationResult restoreResult = await this.ApplyNamurStatus(this.namurStatus);
+                BlackBoxAssert.True(restoreResult.IsSuccess, "Could not restore Namur status");
             }
 
-            (OperationResult, double) e4 = await this.ReadSensitivity();
-            BlackBoxAssert.True(e4.Item1.IsSuccess, "Could not read sensitivity");
+            (OperationResult, double) sensitivityRead = await this.ReadSensitivity();
+            BlackBoxAssert.True(sensitivityRead.Item1.IsSuccess, "Could not read sensitivity");
             // This is an exact double comparison. It works because the captured value is written
             // back unchanged, not recomputed.
-            if (this.sensitivity != e4.Item2)
+            if (this.sensitivity != sensitivityRead.Item2)
             {
-                OperationResult e5 = await this.ApplySensitivity(this.sensitivity);
-                BlackBoxAssert.True(e5.IsSuccess, "Could not restore sensitivity");
+                OperationResult restoreResult = await this.ApplySensitivity(this.sensitivity);
+                BlackBoxAssert.True(restoreResult.IsSuccess, "Could not restore sensitivity");
             }
         }
 
