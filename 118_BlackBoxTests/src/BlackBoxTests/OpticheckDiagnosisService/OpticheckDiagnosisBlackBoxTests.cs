@@ -82,30 +82,29 @@ namespace BlackBoxTests.OpticheckDiagnosisService
 
       private IVerificationResult CreateVerificationResult()
       {
-         IVerificationResult verificationResult = new VerificationResult();
-         return verificationResult;
+         return new VerificationResult();
       }
 
       private string CreateTestDatabaseFilePath(string filePath)
       {
-         string text = Path.GetFileNameWithoutExtension(filePath);
+         string fileName = Path.GetFileNameWithoutExtension(filePath);
          string extension = Path.GetExtension(filePath);
          // The suffix goes between the name and the extension. For example, "diag.db" becomes
          // "diag" + suffix + ".db" in the same directory, so the copy keeps the extension the
          // service expects.
-         string str = text + StringResources.GetString(32394) + extension;
+         string testFileName = fileName + StringResources.GetString(32394) + extension;
          string directoryName = Path.GetDirectoryName(filePath);
-         return Path.Combine(directoryName, str);
+         return Path.Combine(directoryName, testFileName);
       }
 
       [BlackBoxTest]
       public async Task OpticheckGetSupportedLevels()
       {
          // The order matters: Level1 must come first, then Level2, with nothing else.
-         IEnumerable<(TestLevel, ITextResource, ITextResource)> enumerable = this.service.GetSupportedLevels();
-         BlackBoxAssert.True(enumerable.Count() == 2, "");
-         BlackBoxAssert.True(enumerable.ElementAt(0).Item1 == TestLevel.Level1, "");
-         BlackBoxAssert.True(enumerable.ElementAt(1).Item1 == TestLevel.Level2, "");
+         IEnumerable<(TestLevel, ITextResource, ITextResource)> supportedLevels = this.service.GetSupportedLevels();
+         BlackBoxAssert.True(supportedLevels.Count() == 2, "");
+         BlackBoxAssert.True(supportedLevels.ElementAt(0).Item1 == TestLevel.Level1, "");
+         BlackBoxAssert.True(supportedLevels.ElementAt(1).Item1 == TestLevel.Level2, "");
          await Task.CompletedTask;
       }
 
@@ -114,18 +113,18 @@ namespace BlackBoxTests.OpticheckDiagnosisService
       {
          IUserInteraction userInteraction = null;
          CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
-         (OperationResult, ITestRunner) value = await this.service.CreateTestRunner(TestLevel.Level1, userInteraction, cancellationTokenSource.Token);
-         (OperationResult, ITestRunner) tuple = await this.service.CreateTestRunner(TestLevel.Level2, userInteraction, cancellationTokenSource.Token);
+         (OperationResult, ITestRunner) level1Runner = await this.service.CreateTestRunner(TestLevel.Level1, userInteraction, cancellationTokenSource.Token);
+         (OperationResult, ITestRunner) level2Runner = await this.service.CreateTestRunner(TestLevel.Level2, userInteraction, cancellationTokenSource.Token);
          // Assertions run only when both runners exist. If either is null, the test passes without
          // checking anything, including a non-successful OperationResult.
-         if (value.Item2 != null && tuple.Item2 != null)
+         if (level1Runner.Item2 != null && level2Runner.Item2 != null)
          {
-            BlackBoxAssert.Equal(value.Item1, OperationResult.Successful, "CreationStatus");
-            BlackBoxAssert.Equal(tuple.Item1, OperationResult.Successful, "CreationStatus");
-            BlackBoxAssert.False(value.Item2 == null, "testRunner1 == null");
-            BlackBoxAssert.False(tuple.Item2 == null, "testRunner2 == null");
-            BlackBoxAssert.True(value.Item2.Level == TestLevel.Level1, "CreationMethod");
-            BlackBoxAssert.True(tuple.Item2.Level == TestLevel.Level2, "CreationMethod");
+            BlackBoxAssert.Equal(level1Runner.Item1, OperationResult.Successful, "CreationStatus");
+            BlackBoxAssert.Equal(level2Runner.Item1, OperationResult.Successful, "CreationStatus");
+            BlackBoxAssert.False(level1Runner.Item2 == null, "testRunner1 == null");
+            BlackBoxAssert.False(level2Runner.Item2 == null, "testRunner2 == null");
+            BlackBoxAssert.True(level1Runner.Item2.Level == TestLevel.Level1, "CreationMethod");
+            BlackBoxAssert.True(level2Runner.Item2.Level == TestLevel.Level2, "CreationMethod");
          }
       }
 
@@ -239,12 +238,12 @@ namespace BlackBoxTests.OpticheckDiagnosisService
       public async Task OpticheckGenerateHtml()
       {
          VerificationReport report = this.service.SaveVerificationReport(new VerificationInfo(), this.CreateVerificationResult());
-         string text = await this.service.GenerateHtmlReport(report, ReportType.WithSignals);
+         string html = await this.service.GenerateHtmlReport(report, ReportType.WithSignals);
          // Both report types must produce output. Only null is rejected, so an empty string still
          // passes.
-         BlackBoxAssert.False(text == null, "Generated html report is empty");
-         text = await this.service.GenerateHtmlReport(report, ReportType.WithoutSignals);
-         BlackBoxAssert.False(text == null, "Generated html report is empty");
+         BlackBoxAssert.False(html == null, "Generated html report is empty");
+         html = await this.service.GenerateHtmlReport(report, ReportType.WithoutSignals);
+         BlackBoxAssert.False(html == null, "Generated html report is empty");
       }
 
       [BlackBoxTest]
@@ -284,12 +283,11 @@ namespace BlackBoxTests.OpticheckDiagnosisService
          verificationInfo.Density = "ß";
          verificationInfo.DensityUnit = "∂";
          verificationInfo.VerificationReason = "˘∂";
-         VerificationInfo verificationInfo2 = verificationInfo;
-         VerificationReport report = this.service.SaveVerificationReport(verificationInfo2, verificationResult);
-         string text = await this.service.SaveReportToStorage(report, ReportType.WithSignals);
-         BlackBoxAssert.True(text != null, "Generated html report is empty");
-         text = await this.service.SaveReportToStorage(report, ReportType.WithoutSignals);
-         BlackBoxAssert.True(text != null, "");
+         VerificationReport report = this.service.SaveVerificationReport(verificationInfo, verificationResult);
+         string reportPath = await this.service.SaveReportToStorage(report, ReportType.WithSignals);
+         BlackBoxAssert.True(reportPath != null, "Generated html report is empty");
+         reportPath = await this.service.SaveReportToStorage(report, ReportType.WithoutSignals);
+         BlackBoxAssert.True(reportPath != null, "");
       }
 
       [BlackBoxTest]
@@ -314,19 +312,18 @@ namespace BlackBoxTests.OpticheckDiagnosisService
          verificationInfo.Density = "ŒÖ";
          verificationInfo.DensityUnit = "ˆ`´ºß#|‰";
          verificationInfo.VerificationReason = "n±“];‹”3";
-         VerificationInfo verificationInfo2 = verificationInfo;
          IVerificationResult verificationResult = this.CreateVerificationResult();
          IEnumerable<VerificationReport> reports = await this.service.GetSavedVerificationReports();
          // Recorded before saving so the final check can confirm the report saved here was removed
          // and nothing else changed.
          int reportCount = reports.Count();
-         VerificationReport report = this.service.SaveVerificationReport(verificationInfo2, verificationResult);
-         string text = await this.service.GenerateHtmlReport(report, ReportType.WithoutSignals);
+         VerificationReport report = this.service.SaveVerificationReport(verificationInfo, verificationResult);
+         string html = await this.service.GenerateHtmlReport(report, ReportType.WithoutSignals);
          // Blanks every ISO 8601 timestamp from 2000 to 2099 with a numeric offset, for example
          // "2024-05-17T09:30:00+02:00", so the keyword checks below cannot match text inside a
          // date. The pattern is loose: the month and day classes also accept values such as "59"
          // or "39".
-         string input = new Regex("20[0-9]{2}-[0-5][0-9]-[0-3][0-9]T[0-2][0-9]:[0-5][0-9]:[0-5][0-9][:+-][0-9]{2}:[0-9]{2}", RegexOptions.None).Replace(text, string.Empty).Trim();
+         string input = new Regex("20[0-9]{2}-[0-5][0-9]-[0-3][0-9]T[0-2][0-9]:[0-5][0-9]:[0-5][0-9][:+-][0-9]{2}:[0-9]{2}", RegexOptions.None).Replace(html, string.Empty).Trim();
          BlackBoxAssert.True(input.Contains("System"), "Generated html report is not a valid html file. Keyword \"System\" not found");
          BlackBoxAssert.True(input.Contains("Status"), "Generated html report is not a valid html file. Keyword \"Status\" not found");
          BlackBoxAssert.True(input.Contains("Measurement"), "Generated html report is not a valid html file. Keyword \"Measurement\" not found");
