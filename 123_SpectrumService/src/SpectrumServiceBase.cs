@@ -125,17 +125,17 @@ namespace Spectrum.Service
                     SilMode = silState == DeviceSILState.SafeOperation;
                 }
             }
-            catch (ServiceNotFoundException ex2)
+            catch (ServiceNotFoundException ex)
             {
                 // A missing SIL status service is treated as not in SIL mode, so spectrum reading
                 // stays allowed.
                 SilMode = false;
-                Logger.Error("SIL Status Service not found!", ex2, "SpectrumServiceBase.cs", 103);
+                Logger.Error("SIL Status Service not found!", ex, "SpectrumServiceBase.cs", 103);
             }
-            catch (ServiceManagerException ex3)
+            catch (ServiceManagerException ex)
             {
                 SilMode = false;
-                Logger.Error("SIL Status Service not found!", ex3, "SpectrumServiceBase.cs", 108);
+                Logger.Error("SIL Status Service not found!", ex, "SpectrumServiceBase.cs", 108);
             }
         }
 

@@ -142,13 +142,13 @@ namespace Spectrum.Service.Hart
                     {
                         // Only int-typed arguments are kept, and each value is cast to byte, so
                         // anything above 255 keeps just its low eight bits.
-                        var array1 =
+                        var chunkBytes =
                             commandParameterTemp1.OfType<TypedArgument<int>>()
                                 .Select(element => (byte)element);
 
-                        if (array1 != null)
+                        if (chunkBytes != null)
                         {
-                            valuesExecuted.AddRange(array1);
+                            valuesExecuted.AddRange(chunkBytes);
                         }
                     }
 

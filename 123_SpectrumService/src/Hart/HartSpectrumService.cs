@@ -83,11 +83,11 @@ namespace Spectrum.Service.Hart
               .LengthUnit.Value);
           // The bound in the message is the same sum, formatted with the symbol of the configured
           // length unit.
-          double num = this.Contract.DeviceConfigurationContract.ReferenceOffset.Value + this.Contract.DeviceConfigurationContract.TankHeight.Value;
+          double maximumDistance = this.Contract.DeviceConfigurationContract.ReferenceOffset.Value + this.Contract.DeviceConfigurationContract.TankHeight.Value;
           // Exceeding the tank gives Fail, which is stronger than the Warning for a too-small
           // distance.
           return (ActionState.Fail,
-            string.Format(EmptySpectrumMessages.EmptySpectrum_Error_PartialDistanceTooBig.Value, num, model.Symbol));
+            string.Format(EmptySpectrumMessages.EmptySpectrum_Error_PartialDistanceTooBig.Value, maximumDistance, model.Symbol));
         }
       }
       return (ActionState.Success, string.Empty);
