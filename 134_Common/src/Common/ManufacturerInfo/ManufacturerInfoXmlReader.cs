@@ -23,67 +23,66 @@ namespace Common.ManufacturerInfo
             // above.
             xmlLines[1] = "<ArrayOfManufacturerInfoEntry xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">";
             StringBuilder sb = new StringBuilder();
-            string[] xmlLinesCopy = xmlLines;
             // Lines are rejoined with CRLF; the trailing separator after the last line is harmless
             // to the parser.
-            for (int index = 0; index < xmlLinesCopy.Length; ++index)
+            for (int index = 0; index < xmlLines.Length; ++index)
             {
-                string xmlLine = xmlLinesCopy[index];
+                string xmlLine = xmlLines[index];
                 sb.Append(xmlLine + "\r\n");
             }
 
             IEnumerable<ManufacturerInfoEntry> entries = ManufacturerInfoXmlReader.Deserialize(sb.ToString());
-            string entry1 = ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Company Name");
-            string companyImagePath = ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Company Image");
-            string warrantyInformationPath = ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Warranty related Information");
-            string creditCardName = ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Credit card company name");
-            string sapPrefix = ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "SAP prefix");
+            string companyName = ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Company Name");
+            string companyImagePath = ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Company Image");
+            string warrantyInformationPath = ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Warranty related Information");
+            string creditCardName = ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Credit card company name");
+            string sapPrefix = ManufacturerInfoXmlReader.ReadEntryByKey(entries, "SAP prefix");
             // A missing key yields null, which Convert.ToBoolean turns into false; any text other
             // than "true" or "false" (case-insensitive, surrounding whitespace allowed) throws
             // FormatException.
-            bool showPriceInContent = Convert.ToBoolean(ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Show price in Content?"));
+            bool showPriceInContent = Convert.ToBoolean(ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Show price in Content?"));
             // Each option is stored under the same key it is looked up by; missing entries are
             // stored as null values rather than left out.
             Dictionary<string, string> options = new Dictionary<string, string>()
             {
                 {
                     "Page Titles",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Page Titles")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Page Titles")
                 },
                 {
                     "Primary button",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Primary button")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Primary button")
                 },
                 {
                     "Secondary button",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Secondary button")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Secondary button")
                 },
                 {
                     "Tertiary button",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Tertiary button")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Tertiary button")
                 },
                 {
                     "Finish my service button",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Finish my service button")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Finish my service button")
                 },
                 {
                     "Left navigation link text",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Left navigation link text")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Left navigation link text")
                 },
                 {
                     "Left navigation label",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Left navigation label")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Left navigation label")
                 },
                 {
                     "Left navigation label text",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Left navigation label text")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Left navigation label text")
                 },
                 {
                     "Menu bar text",
-                    ManufacturerInfoXmlReader.ReadEntryByKey((IEnumerable<ManufacturerInfoEntry>)entries, "Menu bar text")
+                    ManufacturerInfoXmlReader.ReadEntryByKey(entries, "Menu bar text")
                 }
             };
-            return new ManufacturerInfo(entry1, companyImagePath, warrantyInformationPath, creditCardName, sapPrefix, options, showPriceInContent);
+            return new ManufacturerInfo(companyName, companyImagePath, warrantyInformationPath, creditCardName, sapPrefix, options, showPriceInContent);
         }
 
         /// <summary>
@@ -92,7 +91,7 @@ namespace Common.ManufacturerInfo
         /// </summary>
         private static string ReadEntryByKey(IEnumerable<ManufacturerInfoEntry> entries, string keyName)
         {
-            ManufacturerInfoEntry infoEntry = (ManufacturerInfoEntry)null;
+            ManufacturerInfoEntry infoEntry = null;
             foreach (ManufacturerInfoEntry entry in entries)
             {
                 if (entry.Key == keyName)
@@ -102,7 +101,7 @@ namespace Common.ManufacturerInfo
                 }
             }
             if (infoEntry ==  null)
-                return (string)null;
+                return null;
             return infoEntry.Entry;
         }
 
