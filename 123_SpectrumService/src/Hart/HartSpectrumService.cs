@@ -28,15 +28,15 @@ namespace Spectrum.Service.Hart
     private readonly string protoVersion = StringResources.GetResource(29165);
     private readonly int[] actionCodes =
     {
-      127,
-      132,
-      128,
-      133,
-      129,
-      134,
-      130,
-      135,
-      131
+      ActionCodeBase,
+      ActionCodeAlt,
+      ActionCodeSecond,
+      ActionCodeAltSecond,
+      ActionCodeThird,
+      ActionCodeAltThird,
+      ActionCodeFourth,
+      ActionCodeAltFourth,
+      ActionCodeFifth
     };
         
     public HartSpectrumService(IContext context, ServiceFunctionality functionality = 0) : base(context, functionality)
