@@ -104,7 +104,7 @@ namespace ReportGenerator
 ";
             header = header.Replace("@paramClaimName", title);
             header = header.Replace("@paramEmbeddedImageHtml", embeddedImageHtml);
-            this.result.Insert((int)this.reportTitleIndex, header);
+            this.result.Insert(this.reportTitleIndex, header);
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace ReportGenerator
 
             toc.AppendLine(@"</div>");
             toc.AppendLine(@"</td></tr><tr><td><p> </p>");
-            this.result.Insert((int)this.tableOfContentsIndex, toc.ToString());
+            this.result.Insert(this.tableOfContentsIndex, toc.ToString());
         }
 
         /// <summary>
