@@ -135,10 +135,10 @@ namespace JALDETO.UnitLibrary
 
             try
             {
-                var unitDefinition1 = unitDefinitionStorage.FindByUnitCode(unitCode, (BusType)busType);
-                if (unitDefinition1 != null)
+                var foundDefinition = unitDefinitionStorage.FindByUnitCode(unitCode, (BusType)busType);
+                if (foundDefinition != null)
                 {
-                    unitDefinition = unitDefinition1;
+                    unitDefinition = foundDefinition;
                     return true;
                 }
                 return false;
