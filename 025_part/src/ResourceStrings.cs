@@ -7,8 +7,7 @@ internal sealed class ResourceStrings
 
     public static string DecodeChars(int id)
     {
-        char[] c = "æâôý".ToCharArray();
-        char[] array = c;
+        char[] array = "æâôý".ToCharArray();
         for (int index = array.Length - 1; index >= 0; index--)
         {
             // XOR with 151 and id undoes itself; id 0 gives the resource name.
@@ -38,7 +37,7 @@ internal sealed class ResourceStrings
             long length;
             System.IO.BinaryReader binaryReader;
             System.IO.MemoryStream memoryStream;
-            memoryStream = ilk.nxj(System.Reflection.IntrospectionExtensions.GetTypeInfo(typeof(ResourceStrings.StringTable)).Assembly.GetManifestResourceStream(decoder.Invoke(0)));
+            memoryStream = ResourceStreamDecoder.Decode(System.Reflection.IntrospectionExtensions.GetTypeInfo(typeof(ResourceStrings.StringTable)).Assembly.GetManifestResourceStream(decoder.Invoke(0)));
             strings = new System.Collections.Generic.Dictionary<int, string>();
             length = memoryStream.Length;
             binaryReader = new System.IO.BinaryReader(memoryStream);

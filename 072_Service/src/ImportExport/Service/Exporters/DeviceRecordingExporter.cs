@@ -22,7 +22,7 @@ namespace ImportExport.Service.Exporters
   {
     public async Task<OperationResult> Export()
     {
-      RecordingHeader current;
+      RecordingHeader header;
       List<DataProvider> recordedProviders;
       string directoryName;
       ImportExportDeviceBusType connectionType;
@@ -31,8 +31,8 @@ namespace ImportExport.Service.Exporters
       try {
         timestamp = DateTimeOffset.Now;
         recordedProviders = new List<DataProvider>();
-        DeviceMetaInfo.DeviceType baseDeviceType = (DeviceMetaInfo.DeviceType) 0;
-        current = RecordingHeader.Current;
+        DeviceMetaInfo.DeviceType baseDeviceType = DeviceMetaInfo.DeviceType.Unknown;
+        header = RecordingHeader.Current;
         using (ServiceReference<IDeviceIdentificationService> service = this.ServiceManager.Get<IDeviceIdentificationService>((string) null, (string) null)) {
           IDeviceIdentificationService identificationService = service.Service;
           baseDeviceType = identificationService.BaseDeviceType;
@@ -44,11 +44,11 @@ namespace ImportExport.Service.Exporters
           while (blockTypeEnumerator.MoveNext()) {
             // All data blocks share the single timestamp taken before the loop, so one export
             // carries one consistent time.
-            BlockType current1 = blockTypeEnumerator.Current;
-            using (IServiceReference service = this.ResolveBlockService(current1)) {
+            BlockType blockType = blockTypeEnumerator.Current;
+            using (IServiceReference service = this.ResolveBlockService(blockType)) {
               IRecordingBlockProvider recordingBlockProvider = service.Service as IRecordingBlockProvider;
               OperationResult<string> blockData = recordingBlockProvider.GetBase64BlockData();
-              if (((OperationResult) blockData).IsSuccess) {
+              if (blockData.IsSuccess) {
                 string extendedStatus = blockData.ExtendedStatus;
                 recordedProviders.Add(this.CreateDataProvider(timestamp, recordingBlockProvider.ProviderHeader, extendedStatus));
               }
@@ -64,15 +64,15 @@ namespace ImportExport.Service.Exporters
         directoryName = Path.GetDirectoryName(this.baseName);
         if (!Directory.Exists(directoryName))
           Directory.CreateDirectory(directoryName);
-        current.BaseDeviceType = baseDeviceType.ToString();
+        header.BaseDeviceType = baseDeviceType.ToString();
         // The header is filled in after the block reads, so the bus type is queried only when
         // block collection has succeeded.
         connectionType = await this.BusTypeRetriever.Retrive();
-        current.CommunicationProtocol = connectionType.ToString();
+        header.CommunicationProtocol = connectionType.ToString();
         outputStream = new FileStream(this.baseName, FileMode.CreateNew, FileAccess.Write);
         try {
-          Recording recording = new Recording(current);
-          recording.UpdateFrom((IEnumerable<DataProvider>) recordedProviders);
+          Recording recording = new Recording(header);
+          recording.UpdateFrom(recordedProviders);
           recording.WriteTo(outputStream);
         }
         finally {
@@ -99,7 +99,7 @@ namespace ImportExport.Service.Exporters
       return dataProvider;
     }
 
-    public static IList<string> SupportedExtensions => (IList<string>) new List<string>()
+    public static IList<string> SupportedExtensions => new List<string>()
     {
       "MDM_Generic"
     };
@@ -124,10 +124,10 @@ namespace ImportExport.Service.Exporters
         IDeviceIdentificationService service = identificationService.Service;
         summary.SerialNumber = await service.GetSerialNumber();
         summary.FirmwareVersion = await service.GetFirmwareVersion();
-        (bool, string) tuple = await service.ReadElectronicRevision();
-        summary.ElectronicRevision = tuple.Item2;
+        (bool, string) electronicRevision = await service.ReadElectronicRevision();
+        summary.ElectronicRevision = electronicRevision.Item2;
         // Falls back to "-" when no current device type is known.
-        summary.DeviceDescription = ((IBasicDeviceIdentificationService) service).CurrentDeviceType?.Name.Value ?? "-";
+        summary.DeviceDescription = service.CurrentDeviceType?.Name.Value ?? "-";
       }
       return summary;
     }
