@@ -10,6 +10,21 @@ namespace HMI.Base.Communication
     public class DeviceBus : IEquatable<DeviceBus>
     {
         /// <summary>
+        /// Key is the bus, values the tunnels allowed over it; null means no tunnel. A bus missing
+        /// as a key cannot be built at all. Declared before the presets, whose constructors read it
+        /// while the type initializes.
+        /// </summary>
+        static Dictionary<CommunicationProtocol, IEnumerable<CommunicationProtocol?>> supportedCombinations = new Dictionary<CommunicationProtocol, IEnumerable<CommunicationProtocol?>>
+        {
+            { CommunicationProtocol.HART, new CommunicationProtocol?[]{null, CommunicationProtocol.GDC} },
+            { CommunicationProtocol.Profibus, new CommunicationProtocol?[]{null} },
+            { CommunicationProtocol.Modbus, new CommunicationProtocol?[]{null, CommunicationProtocol.GDC, CommunicationProtocol.KBL} },
+            { CommunicationProtocol.FoundationFieldbus, new CommunicationProtocol?[]{null} },
+            { CommunicationProtocol.GDC, new CommunicationProtocol?[]{null} },
+            { CommunicationProtocol.KBL, new CommunicationProtocol?[]{null} }
+        };
+
+        /// <summary>
         /// Shared presets; equality compares values, so a new DeviceBus with the same pair equals
         /// these.
         /// </summary>
@@ -30,20 +45,6 @@ namespace HMI.Base.Communication
         public static DeviceBus PureProfibus { get; } = new DeviceBus(CommunicationProtocol.Profibus, null);
 
         public static DeviceBus PureFF { get; } = new DeviceBus(CommunicationProtocol.FoundationFieldbus, null);
-
-        /// <summary>
-        /// Key is the bus, values the tunnels allowed over it; null means no tunnel. A bus missing
-        /// as a key cannot be built at all.
-        /// </summary>
-        static Dictionary<CommunicationProtocol, IEnumerable<CommunicationProtocol?>> supportedCombinations = new Dictionary<CommunicationProtocol, IEnumerable<CommunicationProtocol?>>
-        {
-            { CommunicationProtocol.HART, new CommunicationProtocol?[]{null, CommunicationProtocol.GDC} },
-            { CommunicationProtocol.Profibus, new CommunicationProtocol?[]{null} },
-            { CommunicationProtocol.Modbus, new CommunicationProtocol?[]{null, CommunicationProtocol.GDC, CommunicationProtocol.KBL} },
-            { CommunicationProtocol.FoundationFieldbus, new CommunicationProtocol?[]{null} },
-            { CommunicationProtocol.GDC, new CommunicationProtocol?[]{null} },
-            { CommunicationProtocol.KBL, new CommunicationProtocol?[]{null} }
-        };
 
         public DeviceBus(CommunicationProtocol busType, CommunicationProtocol? tunnelType)
         {
