@@ -92,8 +92,7 @@ namespace HMI.Core
                 case 68:
                     return 119;
                 case 75:
-                    // Code 75 maps to a negative id, unlike the other two.
-                    return -125;
+                    return 125;
                 case 76:
                     return 127;
                 default:
