@@ -170,7 +170,8 @@ namespace HMI.Core.Services
 
         /// <summary>
         /// Looks services up by the simple interface name through reflection, across all
-        /// containers. When several match, the first one in registration order wins.
+        /// containers. When several match, a mocked one wins, else the first one in registration
+        /// order.
         /// </summary>
         public ServiceReference<IService> GetByTypeName(string interfaceName)
         {
@@ -178,7 +179,7 @@ namespace HMI.Core.Services
             lock (_criticalSection)
             {
                 IEnumerable<IService> servicesByInterface =
-                    GetServicesByContainerId<IService>(out bool ownerLockedByCurrentContainer).Where(s => s.GetType().GetInterface(interfaceName) != null);
+                    _mockedServices.Concat(_services).Where(s => s.GetType().GetInterface(interfaceName) != null);
 
                 List<IService> services = servicesByInterface.ToList();
                 if (!services.Any())
@@ -191,7 +192,7 @@ namespace HMI.Core.Services
 
                 // Mocks have no entry in _serviceIdAssignment, so a fixed key stands in for their
                 // container.
-                string serviceContainerKey = ownerLockedByCurrentContainer ? "MockServices-" : _serviceIdAssignment[service.Id];
+                string serviceContainerKey = _mockedServices.Contains(service) ? "MockServices-" : _serviceIdAssignment[service.Id];
 
                 if (IsLocked(serviceContainerKey, service.Id, service.GetType()))
                 {
@@ -524,12 +525,12 @@ namespace HMI.Core.Services
         public IDisposable BeginSuspendingCyclicServices() => BeginSuspendingCyclicServices<ICyclicService>();
 
         /// <summary>
-        /// Only services that are Running at call time are selected. Services that are already
-        /// paused are neither paused again nor resumed later.
+        /// Only services that are Running at call time are selected, mocked and registered ones
+        /// alike. Services that are already paused are neither paused again nor resumed later.
         /// </summary>
         private IEnumerable<TService> GetCyclicServicesByType<TService>() where TService : ICyclicService
         {
-            IEnumerable<TService> servicesByInterface = GetServicesByContainerId<TService>(out bool _).Where(x => x.State == CyclicServiceState.Running);
+            IEnumerable<TService> servicesByInterface = _mockedServices.Concat(_services).OfType<TService>().Where(x => x.State == CyclicServiceState.Running);
 
             return servicesByInterface;
         }
