@@ -8,6 +8,7 @@ using DeviceModel.DependencyModel.Expressions;
 using DeviceModel.DependencyModel.Expressions.Literals;
 using DeviceModel.GenericDeviceModel;
 using DeviceModel.LocalizationModel;
+using DeviceModel.MenuModel;
 using DeviceModel.ParameterModel.ScalarParameter;
 using DeviceModel.UnitModel;
 using Xunit;
@@ -174,6 +175,26 @@ namespace Foundation.Tests
                 new UnitInfo("c", 1, 1, "C", 0, 1), fahrenheit, kelvin);
 
             Assert.Equal(373.15, selector.GetValue(212.0, fahrenheit, kelvin), 9);
+        }
+    }
+
+    public class MenuEndpointTests
+    {
+        // An endpoint hidden with its parameter shows again with it; one hidden of its own stays hidden.
+        [Fact]
+        public void AnEndpointTakesItsValidityBackWithItsItem()
+        {
+            var parameter = new Parameter<int>("p", ItemClassification.NONE, new TextProvider("p.text", new Dictionary<TextType, Dictionary<string, string>>()),
+                true, 5, null, null, null, false, false, null, null);
+            var endpoint = new MenuEndpoint("e", parameter, false);
+            var hidden = new MenuEndpoint("h", parameter, false) { Valid = false };
+
+            parameter.SetAttribute("Valid", false, true);
+            Assert.False(endpoint.Valid);
+            parameter.SetAttribute("Valid", true, true);
+
+            Assert.True(endpoint.Valid);
+            Assert.False(hidden.Valid);
         }
     }
 }

@@ -84,9 +84,10 @@ namespace DeviceModel.MenuModel
 			{
 				return;
 			}
-			// The endpoint can only lose validity through its item: once its own Valid is false,
-			// the result stays false.
-			bool valid = base.Valid && this.referencedItem.Valid;
+			// The endpoint loses validity with its item and takes it back with its item; an
+			// endpoint that was already invalid of its own stays invalid.
+			bool valid = this.referencedItem.Valid && (base.Valid || this.invalidByItem);
+			this.invalidByItem = !this.referencedItem.Valid && (base.Valid || this.invalidByItem);
 			if (valid != base.Valid)
 			{
 				base.SetAttribute("Valid", valid, true);
@@ -110,5 +111,8 @@ namespace DeviceModel.MenuModel
 		[DataMember]
 		[ProtoMember(2)]
 		protected DeviceModelItem referencedItem;
+
+		// Set while the endpoint is invalid only because its item is.
+		private bool invalidByItem;
 	}
 }
