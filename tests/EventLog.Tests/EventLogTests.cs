@@ -1,7 +1,13 @@
+using System.Reflection;
+using EventLog.Service.API;
 using EventLog.UI.Mobile.Internationalization;
 using EventLog.UI.Mobile.ViewModels;
+using HMI.Core.DeviceAccess;
+using HMI.Core.Utils;
 using HMI.Runtime.Mobile.Services;
+using Level.EventLog.Service.Contract;
 using Level.EventLog.Service.Operations;
+using Start.Tests;
 using TextResources.ResourceManager;
 
 namespace EventLog.Tests
@@ -88,6 +94,36 @@ namespace EventLog.Tests
         {
             Assert.Equal(new[] { "Empty tank", "Signal lost", "Power on" }, Names(Filter(sortBy: "StartTimeDesc")));
             Assert.Equal(new[] { "Power on", "Empty tank", "Signal lost" }, Names(Filter(sortBy: "EndTimeDesc")));
+        }
+
+        // A device link whose every read ends with the given status.
+        public class Reading : DispatchProxy
+        {
+            public RequestStatus Status;
+
+            protected override object Invoke(MethodInfo method, object[] args)
+            {
+                ((ReadRequestCompleted)args[1])(null, Status);
+                return Guid.NewGuid();
+            }
+        }
+
+        // A first read of the newest entry that the link does not support is a communication error.
+        [Fact]
+        public void AnUnsupportedFirstReadIsACommunicationError()
+        {
+            var link = DispatchProxy.Create<IDeviceCommunication, Reading>();
+            ((Reading)(object)link).Status = RequestStatus.NotSupported;
+            var access = Fake<IDeviceAccess>.Of(("get_DeviceCommunication", link), ("get_Logger", Fake<LogLibrary.ILogger>.Of()));
+            var contract = Fake<ILevelEventLogServiceContract>.Of(("get_LastEventLogEntry", new LastEventLogEntryContract(null, null, null, null, null)));
+            var operations = Activator.CreateInstance(typeof(LogData).Assembly.GetType("Level.EventLog.Service.Operations.EventLogOperations"),
+                "log", contract, access, new List<Guid>());
+
+            var read = (Task<(OperationResult<EventLogStatus>, IEnumerable<LogData>, bool)>)operations.GetType().GetMethod("GetLastEntriesAsync")
+                .Invoke(operations, new object[] { CancellationToken.None, 5 });
+
+            Assert.Equal(EventLogStatus.CommunicationError, read.Result.Item1.ExtendedStatus);
+            Assert.True(read.Result.Item1.IsFailed);
         }
     }
 }

@@ -69,7 +69,7 @@ namespace Level.EventLog.Service.Operations
 
             var (requestStatus0, logData0) = await GetEventLogEntry(cancellationToken, ServiceContract.LastEventLogEntry);
 
-            if (requestStatus0 == RequestStatus.Failure)
+            if (requestStatus0 != RequestStatus.Success && requestStatus0 != RequestStatus.Cancelled)
             {
                 Logger.Info(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, 46);
                 // The limit flag is set to true on error as well, so it does not by itself mean
