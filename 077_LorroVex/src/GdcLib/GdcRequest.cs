@@ -220,14 +220,13 @@ namespace GdcLib
                 bytes[4] = (byte)((ObjectNumber >> 0) & 0xFF);
                 bytes[5] = ControlByte;
 
-                // The checksum is taken before the data is copied in, so it covers the six header
-                // bytes plus zeros in place of the data; the length passed is bytes[1] + 2, i.e.
-                // messageLength + 8, the whole buffer including the two checksum slots, which are
-                // still zero here.
-                var checksum = GdcChecksum.GdcAdditive16(bytes, bytes[1] + 2);
-
                 if (Data != null && Data.Length > 0)
                     Array.Copy(Data, 0, bytes, 6, messageLength);
+
+                // The checksum is taken after the data is copied in, so it covers the six header
+                // bytes and the data; the length passed is bytes[1] + 2, i.e. messageLength + 8,
+                // the whole buffer including the two checksum slots, which are still zero here.
+                var checksum = GdcChecksum.GdcAdditive16(bytes, bytes[1] + 2);
 
                 // The checksum is appended low byte first, unlike the object number, which is
                 // written high byte first.
