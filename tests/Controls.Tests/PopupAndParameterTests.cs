@@ -1,4 +1,6 @@
 using System.Globalization;
+using HMI.Controls.Mobile.Controls.Content;
+using HMI.Controls.Mobile.Controls.Content.ViewModels;
 using HMI.Controls.Mobile.Controls.Content.ViewModels.Parameters;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
@@ -122,6 +124,20 @@ namespace Controls.Tests
             Assert.True(await edit);
             Assert.Equal(3, written);
             Assert.Equal("three", parameter.DisplayValue);
+        }
+
+        // The CSV options: the same character picked from the column list and from the decimal list
+        // is no valid pair; differing characters are.
+        [Fact]
+        public void CsvOptions_EqualSeparatorsFromTheirOwnLists_AreNotValid()
+        {
+            var options = Resolve<CSVImportExportViewModel>();
+            options.SelectedColumnSeparator = new SelectionItem { Text = ',' };
+            options.SelectedDecimalSeparator = new SelectionItem { Text = ',' };
+            Assert.False(options.IsValid);
+
+            options.SelectedDecimalSeparator = new SelectionItem { Text = '.' };
+            Assert.True(options.IsValid);
         }
     }
 }

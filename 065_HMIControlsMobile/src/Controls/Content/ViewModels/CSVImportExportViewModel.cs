@@ -75,7 +75,7 @@ namespace HMI.Controls.Mobile.Controls.Content.ViewModels
         /// The two separators must both be chosen and must differ, since a CSV whose column
         /// separator equals its decimal separator cannot be split back into numbers.
         /// </summary>
-        public bool IsValid => selectedColumnSeparator is not null && selectedDecimalSeparator is not null && selectedColumnSeparator != selectedDecimalSeparator;
+        public bool IsValid => selectedColumnSeparator is not null && selectedDecimalSeparator is not null && selectedColumnSeparator.Text != selectedDecimalSeparator.Text;
 
         public IEnumerable<SelectionItem> ColumnSeparators
         {
