@@ -112,6 +112,21 @@ public class IdentificationTests : Phone
         Until(() => (double)Get(temperature, "Max") == 80 && (double)Get(temperature, "Min") == -40);
     }
 
+    // Device info's summary built in code: the last-login caption and its value stand side by side in
+    // their own columns, as in the page's other rows, not over each other.
+    [Fact]
+    public void DeviceInfo_SummaryInCode_PutsLastLoginCaptionAndValueInTheirOwnColumns()
+    {
+        var page = Open(Connect(), "Device info", p => p is PluginPage);
+        DeviceInfo.UI.Mobile.Views.MainView view = null;
+        Until(() => (view = ((IVisualTreeElement)page).GetVisualTreeDescendants().OfType<DeviceInfo.UI.Mobile.Views.MainView>().FirstOrDefault()) != null);
+        Grid row = null;
+        Do(() => row = ((Layout)view.GetType().GetMethod("CreateDeviceInfoLayout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(view, null)).OfType<Grid>().Single());
+        Assert.Equal(2, row.ColumnDefinitions.Count);
+        Assert.Equal(new[] { 0, 1 }, row.Children.Select(c => row.GetColumn(c)));
+    }
+
     // Device info names the connected radar: its identification reads the raw C-number the radar answers
     // and finds an OPTIWAVE 1520 with its picture; in demo mode the page shows the demo's name for it.
     [Fact]

@@ -89,9 +89,13 @@ namespace DeviceInfo.UI.Mobile.Views
             // The row carries the tap and the visibility flag for the label and value it holds. Hiding
             // the row hides both of them.
             var loginHistoryRow = new Grid();
+            // The caption's 134-unit column, then the value's, as in the page's other rows.
+            loginHistoryRow.ColumnDefinitions = new ColumnDefinitionCollection(
+                new ColumnDefinition(new GridLength(134d)),
+                new ColumnDefinition(GridLength.Star));
             loginHistoryRow.SetBinding(IsVisibleProperty, nameof(MainViewModel.IsLoginHistorySupported));
             loginHistoryRow.Add(lastLoginLabel);
-            loginHistoryRow.Add(lastLoginValue);
+            loginHistoryRow.Add(lastLoginValue, 1);
             AddTap(loginHistoryRow, nameof(MainViewModel.LoginHistoryTapped));
 
             var measurements = new CollectionView();
