@@ -20,11 +20,11 @@ namespace MIRETO.Views
         public SetupPage()
         {
             this.Title = ResourceLoader.GetString("MainMenuResource", "Text_Setup");
-            // The same instance is kept as ViewModel and binding context; it is set before
-            // InitializeComponent so the XAML bindings resolve against it on first load.
+            this.InitializeComponent();
+            // The same instance is kept as ViewModel and binding context; it is set after
+            // InitializeComponent, since OnBindingContextChanged reads the list the XAML creates.
             this.BindingContext = this.ViewModel = new ViewModelSetup(this.IsVisibleChangedRelayCommand);
             this.ViewModel.SetInstanceName("SetupPage");
-            this.InitializeComponent();
         }
 
         /// <summary>
