@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Threading.Tasks;
 using DeviceModel;
 using DeviceModel.GenericDeviceModel.Interfaces;
@@ -12,6 +13,7 @@ using HMI.Core.IoCContainer;
 using HMI.Runtime.DeviceModel;
 using HMI.Runtime.DeviceModel.Services;
 using HMI.Runtime.DeviceModel.Utils;
+using LevelBasicWizardsServices.Contracts.QuickSetup.ServiceModel.GDC;
 using LogLibrary;
 using Xunit;
 using ItemClassification = DeviceModel.GenericDeviceModel.ItemClassification;
@@ -99,6 +101,17 @@ namespace Contracts.Tests
 
             request.Value = 7;
             Assert.Null(combo.ValueAsCombo);
+        }
+
+        // The quick setup polls the radar's operation request status (par_42003) as the factory reset
+        // does: 1 is done, the in-progress steps 2 to 12 keep it waiting, the failure items 13 to 18 end it.
+        [Fact]
+        public void QuickSetupOperationStatus_InProgressWaitsAndFailureItemsFail()
+        {
+            var contract = new QuickSetup_Service(new IArgument[0], null, null, 0);
+            Assert.Equal(QuickSetupOperationStatus.Succeeded, contract.MapOperationStatus(1));
+            Assert.All(Enumerable.Range(2, 11), v => Assert.Equal(QuickSetupOperationStatus.InProgress, contract.MapOperationStatus(v)));
+            Assert.All(Enumerable.Range(13, 6), v => Assert.Equal(QuickSetupOperationStatus.Failed, contract.MapOperationStatus(v)));
         }
     }
 }

@@ -548,25 +548,20 @@ namespace GALRADEX.ER1_0_0
         public CriticalArguments CriticalArguments { get; }
         public QuickSetupOperationStatus MapOperationStatus(int value)
         {
-            // Only 1 means success and 0 and 2 to 12 mean error; every other value, negative ones
-            // included, is reported as still in progress, so a new error code left out of this
-            // list would make the wizard wait instead of failing.
+            // Only 1 means success and 13 to 18 (the failure items of the status list) mean error;
+            // every other value, the in-progress steps 2 to 12 and negative ones included, is
+            // reported as still in progress, so a new error code left out of this list would make
+            // the wizard wait instead of failing.
             switch (value)
             {
                 case 1: 
                     return QuickSetupOperationStatus.Succeeded;
-                case 0:
-                case 2:
-                case 3: 
-                case 4:
-                case 5: 
-                case 6: 
-                case 7:
-                case 8: 
-                case 9:
-                case 10:
-                case 11: 
-                case 12: 
+                case 13:
+                case 14:
+                case 15: 
+                case 16:
+                case 17: 
+                case 18: 
                     return QuickSetupOperationStatus.Failed;
                 default:
                     return QuickSetupOperationStatus.InProgress;
