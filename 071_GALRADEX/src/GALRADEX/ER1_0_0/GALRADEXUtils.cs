@@ -6,8 +6,8 @@ namespace GALRADEX.ER1_0_0
     {
         /// <summary>
         /// Converts a raw device operation status to a wizard outcome. Only the success item maps
-        /// to Success; processing and busy count as Failure along with every error item, so a
-        /// caller polling for completion cannot tell them apart from errors.
+        /// to Succeeded and the six failure items, FAIL_BUSY included, to Failed; not active and the
+        /// in-progress steps keep a caller polling for completion.
         /// </summary>
         public static FactoryDefaultsOperationStatus MapOperationStatus(int value)
         {
@@ -25,7 +25,7 @@ namespace GALRADEX.ER1_0_0
                 case Par_42003_OpRequestStatus_FormatInfoEnum.eItem_OP_STATUS_FAIL_2_HIGH_Text:
                     return FactoryDefaultsOperationStatus.Failed;
                 // Any status not listed, including values added to the device enum later, becomes
-                // Unknown rather than Failure.
+                // InProgress rather than Failure.
                 default:
                     return FactoryDefaultsOperationStatus.InProgress;
             }
