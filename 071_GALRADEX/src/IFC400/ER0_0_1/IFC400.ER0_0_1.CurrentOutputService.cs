@@ -40,28 +40,11 @@ namespace IFC400.ER0_0_1
 
         /// <summary>
         /// This is the usual entry point. It always places the block at index 0 of the context's
-        /// argument array. Only this constructor fills MeasurementUnits and HardwareOutputs. The
-        /// offset-taking constructor leaves both null.
+        /// argument array.
         /// </summary>
         public CurrentOutputService(IHmiContractContext context)
             : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
         {
-            // The list order here is velocity, mass flow, temperature, conductivity, volume flow,
-            // percent, pressure. That is not the order in which these entries sit in the argument
-            // array. Consumers of this list should not assume it matches positions.
-            MeasurementUnits = new List<TypedArgument<int>> { Gdc_42202_32_EinheitGeschwindigkeit, Gdc_42210_32_EinheitMassendurchfluss, Gdc_42214_32_EinheitTemperatur, Gdc_42218_32_EinheitLeitfhigkeit, Gdc_32367_32_unit_class_volume_flow, Gdc_04400_32_unit_percent, Gdc_42185_32_unit_pressure };
-
-            // Pairs each hardware output selector with the terminal settings block for the same
-            // letter: A with TerminalA_ES, B with TerminalB_ES, C with TerminalC_ES. Reading these
-            // properties here forces all six to be created during construction.
-            HardwareOutputs = new (IComboTypedArgument<int, IStandardComboMember<int>> Output, global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs Data)[]
-            {
-                (Gdc_42096_32_Hardware_A, TerminalA_ES),
-
-                (Gdc_42097_32_Hardware_B, TerminalB_ES),
-
-                (Gdc_42098_32_Hardware_C, TerminalC_ES)
-            };
         }
 
         public IEnumerable<TypedArgument<int>> MeasurementUnits { get; }
@@ -83,6 +66,23 @@ namespace IFC400.ER0_0_1
             : base(arguments, environment, textResourceManager)
         {
             Offset = offset;
+
+            // The list order here is velocity, mass flow, temperature, conductivity, volume flow,
+            // percent, pressure. That is not the order in which these entries sit in the argument
+            // array. Consumers of this list should not assume it matches positions.
+            MeasurementUnits = new List<TypedArgument<int>> { Gdc_42202_32_EinheitGeschwindigkeit, Gdc_42210_32_EinheitMassendurchfluss, Gdc_42214_32_EinheitTemperatur, Gdc_42218_32_EinheitLeitfhigkeit, Gdc_32367_32_unit_class_volume_flow, Gdc_04400_32_unit_percent, Gdc_42185_32_unit_pressure };
+
+            // Pairs each hardware output selector with the terminal settings block for the same
+            // letter: A with TerminalA_ES, B with TerminalB_ES, C with TerminalC_ES. Reading these
+            // properties here forces all six to be created during construction.
+            HardwareOutputs = new (IComboTypedArgument<int, IStandardComboMember<int>> Output, global::CurrentOutputService.Contract.GDC.ICurrentOutputArgs Data)[]
+            {
+                (Gdc_42096_32_Hardware_A, TerminalA_ES),
+
+                (Gdc_42097_32_Hardware_B, TerminalB_ES),
+
+                (Gdc_42098_32_Hardware_C, TerminalC_ES)
+            };
         }
 
         /// <summary>

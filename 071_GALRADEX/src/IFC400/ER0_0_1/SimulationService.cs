@@ -34,8 +34,7 @@ namespace IFC400.ER0_0_1
     
   	
     /// <summary>
-    /// Builds only the argument wrappers. MeasurementSimulations, OutputSimulations and
-    /// HardwareOutputs stay null unless the context constructor below is used.
+    /// Builds the argument wrappers, then the simulation tables and the hardware list over them.
     /// </summary>
     public SimulationService(IArgument[] arguments, IEnvironment environment, ITextResourceManager textResourceManager, int offset)
       :base(arguments, environment, textResourceManager)
@@ -44,6 +43,12 @@ namespace IFC400.ER0_0_1
       // Base index of this contract's block in the shared Arguments array. Every child index below
       // is relative to it, so nesting this contract only needs a different offset.
       Offset =  offset;
+      // Reads through the lazy group properties, so the child groups are created here if
+      // they are not created yet.
+      InitializeMeasurementSimulations();
+      InitializeOutputSimulations();
+      // Order A, B, C, D matches slots Offset+141..144.
+      HardwareOutputs = new IArgument[] { Gdc_42096_32_Hardware_A, Gdc_42097_32_Hardware_B, Gdc_42098_32_Hardware_C, Gdc_42099_32_Hardware_D };
     }
 	
 	private TypedArgument<T> CreateStopSimulation<T>()
@@ -214,18 +219,11 @@ namespace IFC400.ER0_0_1
     }
 
     /// <summary>
-    /// Entry point from the HMI. The root always sits at offset 0. The simulation tables and
-    /// hardware list are built only here, after the argument wrappers exist.
+    /// Entry point from the HMI. The root always sits at offset 0.
     /// </summary>
     public SimulationService(IHmiContractContext context)
       :this(context.Arguments, context.Environment, context.TextResourceManager, 0)
     {
-			// Reads through the lazy group properties, so the child groups are created here if
-			// they are not created yet.
-			InitializeMeasurementSimulations();
-			InitializeOutputSimulations();
-			// Order A, B, C, D matches slots Offset+141..144.
-			HardwareOutputs = new IArgument[] { Gdc_42096_32_Hardware_A, Gdc_42097_32_Hardware_B, Gdc_42098_32_Hardware_C, Gdc_42099_32_Hardware_D };
     }
 
     /// <summary>

@@ -37,15 +37,6 @@ namespace MFC400S.ER2_0_2
 		public CurrentOutputService(IHmiContractContext context)
 			: this(context.Arguments, context.Environment, context.TextResourceManager, 0)
 		{
-			// Only terminals A, B and C are paired; Hardware_Select_D has no output block here, so
-			// screens driven by HardwareOutputs never show it.
-			var outputSettings = new (IComboTypedArgument<int, IStandardComboMember<int>> ComboArg, ICurrentOutputArgs CurrentOutputArgs)[]
-			{
-				(Hardware_Select_A, Terminal_A_Current_Out_struct),
-				(Hardware_Select_B, Terminal_B_Current_Out_struct),
-				(Hardware_Select_C, Terminal_C_Current_Out_struct),
-			};
-			HardwareOutputs = outputSettings;
 		}
 		public int Offset { get; }
 
@@ -61,6 +52,15 @@ namespace MFC400S.ER2_0_2
 			: base(arguments, environment, textResourceManager)
 		{
         	Offset = offset;
+			// Only terminals A, B and C are paired; Hardware_Select_D has no output block here, so
+			// screens driven by HardwareOutputs never show it.
+			var outputSettings = new (IComboTypedArgument<int, IStandardComboMember<int>> ComboArg, ICurrentOutputArgs CurrentOutputArgs)[]
+			{
+				(Hardware_Select_A, Terminal_A_Current_Out_struct),
+				(Hardware_Select_B, Terminal_B_Current_Out_struct),
+				(Hardware_Select_C, Terminal_C_Current_Out_struct),
+			};
+			HardwareOutputs = outputSettings;
 		}
 		private	FmtInfgdc_42096_32_ItemTypedArgument<T> CreateHardware_Select_A<T>()
 		{

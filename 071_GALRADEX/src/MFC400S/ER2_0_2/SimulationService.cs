@@ -33,6 +33,19 @@ namespace MFC400S.ER2_0_2
                 base(arguments, environment, textResourceManager)
         {
             this.Offset = offset;
+            // The hardware selections are created here, ahead of first use, so HardwareOutputs
+            // holds the very instances the Hardware_Select properties return. Values written
+            // through either path are seen by both.
+            var arg0 = this.Hardware_Select_A;
+            var arg1 = this.Hardware_Select_B;
+            var arg2 = this.Hardware_Select_C;
+            var arg3 = this.Hardware_Select_D;
+            // Order A, B, C, D matches slots Offset+155 to Offset+158.
+            this.HardwareOutputs = new global::HMI.Core.TypedArgument<int>[]  {
+                    arg0,
+                    arg1,
+                    arg2,
+                    arg3};
         }
         
         private global::HMI.Core.TypedArgument<T> CreateStopSimulation<T>()
@@ -303,19 +316,6 @@ namespace MFC400S.ER2_0_2
         public SimulationService(global::HMI.Core.IHmiContractContext context) : 
                 this(context.Arguments, context.Environment, context.TextResourceManager, 0)
         {
-            // The hardware selections are created here, ahead of first use, so HardwareOutputs
-            // holds the very instances the Hardware_Select properties return. Values written
-            // through either path are seen by both.
-            var arg0 = this.Hardware_Select_A;
-            var arg1 = this.Hardware_Select_B;
-            var arg2 = this.Hardware_Select_C;
-            var arg3 = this.Hardware_Select_D;
-            // Order A, B, C, D matches slots Offset+155 to Offset+158.
-            this.HardwareOutputs = new global::HMI.Core.TypedArgument<int>[]  {
-                    arg0,
-                    arg1,
-                    arg2,
-                    arg3};
         }
         /// <summary>
         /// "new" hides the inherited static ContractId so lookups through this type get this
