@@ -33,5 +33,16 @@ namespace Contracts.Tests
             Assert.NotEmpty(magSimulation.MeasurementSimulations);
             Assert.NotEmpty(magSimulation.OutputSimulations);
         }
+
+        // Built this way the event log contract has its status configuration too. The IFC400's event
+        // groups leave every event slot empty: no message ids, and no text for a number.
+        [Fact]
+        public void EventLog_FourArgumentConstructor_LooksUpTheLogMessages()
+        {
+            var log = new global::IFC400.ER0_0_1.EventLogService(Arguments(), null, null, 7);
+
+            Assert.Empty(log.GetLogMessageIds());
+            Assert.Equal("", log.GetLogMessageById(15100, "en"));
+        }
     }
 }

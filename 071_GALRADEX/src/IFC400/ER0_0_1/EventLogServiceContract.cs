@@ -8,8 +8,7 @@ namespace IFC400.ER0_0_1
 	public partial class EventLogService : HMI.Core.ContractGeneration.ContractBase, global::EventLogService.Contract.GDC.IEventLogContract, HMI.Core.IHmiContract
 	{
         /// <summary>
-        /// Holds the event group definitions that both message lookups search; it is created only
-        /// by the context constructor.
+        /// Holds the event group definitions that both message lookups search.
         /// </summary>
         private readonly NE107StatusConfig ne107Config;
         public static string ContractId = "EventLogService.EntryPoint";
@@ -21,10 +20,7 @@ namespace IFC400.ER0_0_1
         public EventLogService(HMI.Core.IHmiContractContext context) : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
         {
             // The context constructor always passes offset 0, so this instance reads its arguments
-            // from the start of the argument array. The field is set here and nowhere else, so an
-            // instance built through the four-argument constructor has no config and both message
-            // lookups would fail on it.
-            ne107Config = new NE107StatusConfig();
+            // from the start of the argument array.
         }
 
 		/// <summary>
@@ -127,7 +123,7 @@ namespace IFC400.ER0_0_1
             // that is not an integer would throw a FormatException partway through the
             // enumeration.
             return ne107Config.EventGroups
-                .SelectMany(g => g.Events.Where(ev => ev.DisplayMessageGDCObj != null && int.TryParse(ev.DisplayMessageGDCObj, out int a)))
+                .SelectMany(g => g.Events.Where(ev => ev != null && ev.DisplayMessageGDCObj != null && int.TryParse(ev.DisplayMessageGDCObj, out int a)))
                 .Select(ev => int.Parse(ev.DisplayMessageGDCObj));
         }
 
@@ -142,7 +138,7 @@ namespace IFC400.ER0_0_1
             // every event whose number matches, so its lookup rules for an unknown language apply
             // to each candidate.
             NE107Event e = ne107Config.EventGroups
-                .SelectMany(g => g.Events.Where(ev => ev.DisplayMessageGDCObj != null && ev.DisplayMessageGDCObj == gdcObjectNumber.ToString() && !string.IsNullOrEmpty(ev.Description[language])))
+                .SelectMany(g => g.Events.Where(ev => ev != null && ev.DisplayMessageGDCObj != null && ev.DisplayMessageGDCObj == gdcObjectNumber.ToString() && !string.IsNullOrEmpty(ev.Description[language])))
                 .FirstOrDefault();
 
             // Callers get "" and never null when no event matches or every matching description is

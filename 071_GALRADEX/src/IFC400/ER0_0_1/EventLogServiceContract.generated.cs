@@ -20,7 +20,11 @@ namespace IFC400.ER0_0_1
 		/// <param name="environment">Environment.</param>
 		/// <param name="textResourceManager">TextResourceManager.</param>
 		/// <param name="offset">Offset.</param>
-		public EventLogService(HMI.Core.IArgument[] arguments, HMI.Core.IEnvironment environment, TextResources.ITextResourceManager textResourceManager, int offset) : base(arguments, environment, textResourceManager) => Offset = offset;
+		public EventLogService(HMI.Core.IArgument[] arguments, HMI.Core.IEnvironment environment, TextResources.ITextResourceManager textResourceManager, int offset) : base(arguments, environment, textResourceManager)
+		{
+			Offset = offset;
+			ne107Config = new NE107StatusConfig();
+		}
 
         /// <summary>
         /// Each argument sits at a fixed position after Offset in Arguments, 0 to 48; the positions

@@ -28,10 +28,6 @@ namespace MFC400S.ER2_0_2
         public EventLogService(IHmiContractContext context)
             : this(context.Arguments, context.Environment, context.TextResourceManager, 0)
         {
-            // Only this constructor creates the status configuration; an instance built with the
-            // four-argument constructor leaves it null, and GetLogMessageById and GetLogMessageIds
-            // would then throw.
-            this.ne107Config = new NE107StatusConfig();
         }
 
         /// <summary>
@@ -74,7 +70,7 @@ namespace MFC400S.ER2_0_2
             // number as decimal text and that has a non-empty description in the requested
             // language; an event with only other languages is skipped in favor of a later match.
             var ne107Event = this.ne107Config.EventGroups
-                .SelectMany(g => g.Events.Where(ev => ev.DisplayMessageGDCObj != null && ev.DisplayMessageGDCObj == gdcObjectNumber.ToString() && !string.IsNullOrEmpty(ev.Description[language])))
+                .SelectMany(g => g.Events.Where(ev => ev != null && ev.DisplayMessageGDCObj != null && ev.DisplayMessageGDCObj == gdcObjectNumber.ToString() && !string.IsNullOrEmpty(ev.Description[language])))
                 .FirstOrDefault();
 
             // No matching event, or no text in that language, yields an empty string rather than
@@ -93,7 +89,7 @@ namespace MFC400S.ER2_0_2
             // skipped instead of throwing in int.Parse. Duplicates are kept, and the sequence is
             // lazy, re-evaluated on each enumeration.
             return this.ne107Config.EventGroups
-                .SelectMany(g => g.Events.Where(ev => ev.DisplayMessageGDCObj != null && int.TryParse(ev.DisplayMessageGDCObj, out int val)))
+                .SelectMany(g => g.Events.Where(ev => ev != null && ev.DisplayMessageGDCObj != null && int.TryParse(ev.DisplayMessageGDCObj, out int val)))
                 .Select(ev => int.Parse(ev.DisplayMessageGDCObj));
         }
 
@@ -129,6 +125,7 @@ namespace MFC400S.ER2_0_2
             // Each argument reads Arguments[Offset + n], so with Offset 32 the flag is at index
             // 47; the array must hold at least Offset + 16 entries.
             this.Offset = offset;
+            this.ne107Config = new NE107StatusConfig();
         }
 
         #region "Argument Property Members"
