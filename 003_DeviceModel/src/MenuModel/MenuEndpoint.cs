@@ -86,8 +86,9 @@ namespace DeviceModel.MenuModel
 			}
 			// The endpoint loses validity with its item and takes it back with its item; an
 			// endpoint that was already invalid of its own stays invalid.
-			bool valid = this.referencedItem.Valid && (base.Valid || this.invalidByItem);
-			this.invalidByItem = !this.referencedItem.Valid && (base.Valid || this.invalidByItem);
+			bool validOfItsOwn = base.Valid || this.invalidByItem;
+			bool valid = this.referencedItem.Valid && validOfItsOwn;
+			this.invalidByItem = !this.referencedItem.Valid && validOfItsOwn;
 			if (valid != base.Valid)
 			{
 				base.SetAttribute("Valid", valid, true);
