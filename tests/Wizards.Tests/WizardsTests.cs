@@ -437,3 +437,29 @@ public class ConversionTableRuleTests
         Assert.Equal(new double?[] { 0, 10.75 }, points.Select(p => p.YValue));
     }
 }
+
+// The volume table the tank shape page makes, with lengths in metres and volumes in cubic metres as they are.
+public class TankShapeTableTests
+{
+    public class Metres : System.Reflection.DispatchProxy
+    {
+        protected override object Invoke(System.Reflection.MethodInfo method, object[] args) =>
+            method.Name switch { "Convert" => args[0], "GetDecimalCount" => (int?)3, "get_MaxTableRows" => 5, _ => 0 };
+    }
+
+    // A standing 2 m shell of 2 m diameter with 2 m dish radius heads (each 0.268 m deep): the table
+    // ends at the top of the upper head, 2.536 m, not at 2 + 2 + 2 m.
+    [Fact]
+    public void StandingTank_DishedHeads_TableEndsAtTheTopOfTheTank()
+    {
+        HMI.Core.StringToNumberConverterHelper.Initialize(new HMI.Runtime.Utils.Mobile.StringToNumberConverter());
+        var sides = new[] { (TankSideIdentificator.Hmax, 2.0), (TankSideIdentificator.C, 2.0), (TankSideIdentificator.R1, 2.0), (TankSideIdentificator.R2, 2.0) }
+            .Select(s => new LevelBasicWizardsServices.Contracts.SharedPageContracts.TankShape.TankSideDescriptor(s.Item1, s.Item2, "m", 3)).ToList();
+        var rows = new LevelBasicWizardsServices.Contracts.FormulaCalculations.MassAndVolumeCalculation().CalculateMassAndVolumeConversionTable(
+            System.Reflection.DispatchProxy.Create<HMI.Core.Services.UnitLibrary.ServiceModel.IUnitLibraryService, Metres>(),
+            System.Reflection.DispatchProxy.Create<IDeviceSpecificDataProvider, Metres>(), 0, 0,
+            TankShapeIdentificator.Cylindrical_Vertical_Spherical_Spherical, sides, false, 0, 0);
+        Assert.Equal(2.535, rows.Last().XValue.Value, 3);
+        Assert.True(rows[3].YValue < rows[4].YValue);
+    }
+}

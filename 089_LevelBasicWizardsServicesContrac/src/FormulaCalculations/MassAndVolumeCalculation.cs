@@ -144,8 +144,9 @@ public class MassAndVolumeCalculation
 			InitializeCylinderGeometry(HeadType.Elliptical, HeadType.Elliptical, sideO, sideN, sideV / 2.0, sideR, 90.0);
 			break;
 		case TankShapeIdentificator.Cylindrical_Vertical_Spherical_Spherical:
-			maxLevel = sideR + sideO + sideN;
 			InitializeCylinderGeometry(HeadType.Spherical, HeadType.Spherical, sideO, sideN, sideV / 2.0, sideR, 90.0);
+			// A head size read as a dish radius adds only its cap depth to the height.
+			maxLevel = sideR + leftHeadDepth + rightHeadDepth;
 			break;
 		case TankShapeIdentificator.Cylindrical_Vertical_Void_Conical:
 			maxLevel = sideR + sideS;
