@@ -53,64 +53,68 @@ namespace LevelBasicWizards.Services.ConversionTable.HART
                 this.UserInteraction.ShowProgress(BasicWizardService.Contract.ServiceModel.ProgressType.Read);
             }
 
-            var pageContract = this.GetConversionPageContract();
-
-            // The file is imported only when its path differs from the one already loaded,
-            // ignoring case; reapplying the same file only switches to another block of the cached
-            // list.
-            if (!pageContract.ConfigurationFilePath.Equals(configurationFilePath, StringComparison.OrdinalIgnoreCase))
+            try
             {
-                await this.LoadConversionTableInformation(configurationFilePath);
+                var pageContract = this.GetConversionPageContract();
 
-                pageContract.NumberOfConversionBlocks = this.informationList.Count();
-                pageContract.ConfigurationFilePath = configurationFilePath;
-
-                // The block selector is shown only when the file holds more than one conversion
-                // block.
-                pageContract.ShouldSpinnerBeVisible = (pageContract.NumberOfConversionBlocks > 1);
-            }
-
-            // An out-of-range block index yields null, which leaves the contract values and the
-            // table unchanged.
-            var conversionInfo = this.informationList.ElementAtOrDefault(blockIndex);
-
-            if (conversionInfo != null)
-            {
-                this.Contract.ConversionTableType.Value = conversionInfo.TableTypeId;
-                this.Contract.LengthUnit.Value = conversionInfo.LengthUnitId;
-                this.Contract.ConversionUnit.Value = conversionInfo.ConversionUnitId;
-            }
-
-            var conversionTablePointsInfo = conversionInfo?.ConversionTablePoints;
-            if (conversionTablePointsInfo != null && conversionTablePointsInfo.Count() > 0)
-            {
-                ((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Clear();
-                ((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Add(new ConversionTableDataPoint(conversionTablePointsInfo.First().XValue, conversionTablePointsInfo.First().YValue));
-                foreach (var datapoint in conversionTablePointsInfo.Skip(1))
+                // The file is imported only when its path differs from the one already loaded,
+                // ignoring case; reapplying the same file only switches to another block of the cached
+                // list.
+                if (!pageContract.ConfigurationFilePath.Equals(configurationFilePath, StringComparison.OrdinalIgnoreCase))
                 {
-                    // Points after the first are kept only when both X and Y are non-zero; the
-                    // first point is always kept, so a zero origin survives.
-                    if (datapoint.XValue != 0 && datapoint.YValue != 0)
-                    {
-                        double x = datapoint.XValue;
-                        double y = datapoint.YValue;
-                        ((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Add(new ConversionTableDataPoint(x, y));
-                    }
+                    await this.LoadConversionTableInformation(configurationFilePath);
+
+                    pageContract.NumberOfConversionBlocks = this.informationList.Count();
+                    pageContract.ConfigurationFilePath = configurationFilePath;
+
+                    // The block selector is shown only when the file holds more than one conversion
+                    // block.
+                    pageContract.ShouldSpinnerBeVisible = (pageContract.NumberOfConversionBlocks > 1);
                 }
 
-                // A table holding only its first point is treated as empty, so the table is
-                // cleared rather than left with a single point.
-                if (((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Items.Count() <= 1)
+                // An out-of-range block index yields null, which leaves the contract values and the
+                // table unchanged.
+                var conversionInfo = this.informationList.ElementAtOrDefault(blockIndex);
+
+                if (conversionInfo != null)
+                {
+                    this.Contract.ConversionTableType.Value = conversionInfo.TableTypeId;
+                    this.Contract.LengthUnit.Value = conversionInfo.LengthUnitId;
+                    this.Contract.ConversionUnit.Value = conversionInfo.ConversionUnitId;
+                }
+
+                var conversionTablePointsInfo = conversionInfo?.ConversionTablePoints;
+                if (conversionTablePointsInfo != null && conversionTablePointsInfo.Count() > 0)
                 {
                     ((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Clear();
+                    ((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Add(new ConversionTableDataPoint(conversionTablePointsInfo.First().XValue, conversionTablePointsInfo.First().YValue));
+                    foreach (var datapoint in conversionTablePointsInfo.Skip(1))
+                    {
+                        // Points after the first are kept only when both X and Y are non-zero; the
+                        // first point is always kept, so a zero origin survives.
+                        if (datapoint.XValue != 0 && datapoint.YValue != 0)
+                        {
+                            double x = datapoint.XValue;
+                            double y = datapoint.YValue;
+                            ((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Add(new ConversionTableDataPoint(x, y));
+                        }
+                    }
+
+                    // A table holding only its first point is treated as empty, so the table is
+                    // cleared rather than left with a single point.
+                    if (((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Items.Count() <= 1)
+                    {
+                        ((ConversionTablePageContract)pageContract).ConversionTableContext.Table.Clear();
+                    }
                 }
             }
-
-            // The progress indicator is hidden only on normal completion; an exception from the
-            // import leaves it visible.
-            if (this.UserInteraction != null)
+            finally
             {
-                this.UserInteraction.HideProgress();
+                // The progress indicator is hidden however the import ends, also when it throws.
+                if (this.UserInteraction != null)
+                {
+                    this.UserInteraction.HideProgress();
+                }
             }
         }
     }
