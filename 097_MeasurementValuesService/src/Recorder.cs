@@ -349,12 +349,11 @@ namespace MeasurementValuesService
                 return;
             }
 
-            IsRecording = true;
-
             cancellationTokenSource = new CancellationTokenSource();
             // A new recording is created on every start. It takes the compatibility target as it
             // is at this moment.
             recording = new Recording(baseDeviceType, importExportDeviceBusTypeRetriever, recordingsFolderPath, CompatibilityTarget, logger);
+            IsRecording = true;
 
             recordingTask = Task.Run(() => MeasurementRecordTask(cancellationTokenSource.Token));
         }

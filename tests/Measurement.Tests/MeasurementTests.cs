@@ -4,6 +4,7 @@ using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
 using HMI.Controls.Mobile.Services;
 using HMI.Core.ChartData;
 using HMI.Core.Services;
+using HMI.Core.Services.Events.Measurements;
 using HMI.Core.Services.Measurements;
 using MeasurementValuesService.Contract.ServiceModel;
 using Microsoft.Maui;
@@ -225,6 +226,22 @@ public class MeasurementTests : Phone, IDisposable
         Assert.Equal((0, false), ((int)Get(recordings, "SelectedCount"), (bool)Get(recordings, "IsSelectedAll")));
         Run(recordings, "SelectAllCommand");
         Assert.Equal(2, (int)Get(recordings, "SelectedCount"));
+    }
+
+    // A reading that comes in as the recording starts (here from a listener of the start itself)
+    // finds the new recording there.
+    [Fact]
+    public void Recording_AReadingAtItsStart_FindsTheRecording()
+    {
+        Open("Measurement values");
+        var recorder = Service<IMeasurementValuesService>().Recorder;
+        var events = Resolve<Prism.Events.IEventAggregator>();
+        events.GetEvent<MeasurementsRecordingEvent>().Subscribe(on => events.GetEvent<MeasurementsAvailableEvent>()
+            .Publish(new MeasurementsAvailablePayload(new List<MeasurementData>(), DateTimeOffset.Now)), true);
+        Do(recorder.StartRecording);
+        Assert.True(recorder.IsRecording);
+        Await(async () => { await recorder.StopRecording(); return true; });
+        recorder.DiscardCurrentRecording();
     }
 
     // The recording's file read back holds the values and the spectrum of each poll (the spectrum
