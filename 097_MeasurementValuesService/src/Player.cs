@@ -112,14 +112,14 @@ namespace MeasurementValuesService
 
         /// <summary>
         /// Play toggles: if a run is still active (not completed, not cancelled) the call cancels
-        /// it and returns at once, acting as pause; a finished run is dropped so a new one can
-        /// start.
+        /// it and returns at once, acting as pause; a finished or failed run is dropped so a new
+        /// one can start.
         /// </summary>
         public Task Play()
         {
             if ((this.playingTask != null) && !this.playingTask.IsCanceled)
             {
-                if (this.playingTask.Status == TaskStatus.RanToCompletion)
+                if (this.playingTask.IsCompleted)
                 {
                     this.playingTask = null;
                 }

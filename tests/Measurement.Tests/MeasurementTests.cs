@@ -284,4 +284,23 @@ public class MeasurementTests : Phone, IDisposable
         Until(() => { shown[(int)Get(control, "Position")] = (double)Get(level, "Value"); return shown.Count == recorded.Count; }, 30);
         Assert.Equal(recorded, shown.Values);
     }
+
+    // A run that failed (a listener threw at its first block) leaves the player free: the next Play
+    // starts a new run, which plays to the end.
+    [Fact]
+    public void Player_AfterAFailedRun_PlaysAgain()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var player = service.Player;
+        player.Init((IRecording)Get(Record(main, service), "Recording"));
+        EventHandler<(DateTimeOffset, int, List<MeasurementData>, Dictionary<string, IChartData>)> fail = (_, _) => throw new InvalidOperationException();
+        player.PlayerProgressChanged += fail;
+        Assert.True(player.Play().IsFaulted);
+        player.PlayerProgressChanged -= fail;
+        var run = player.Play();
+        Until(() => run.IsCompleted, 30);
+        Assert.Equal(PlayerState.PlayFinished, player.State);
+    }
 }
