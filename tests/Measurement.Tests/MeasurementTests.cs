@@ -304,3 +304,19 @@ public class MeasurementTests : Phone, IDisposable
         Assert.Equal(PlayerState.PlayFinished, player.State);
     }
 }
+
+public class MeasurementHistoryTests
+{
+    // The entries handed out are the history as it was: a reading added afterwards is not among them.
+    [Fact]
+    public void HistoryEntries_KeepTheirState()
+    {
+        var history = new MeasurementValuesService.Contract.History.MeasurementHistory();
+        MeasurementData Level(int second) => new() { Id = "Level", TimeStamp = DateTimeOffset.UnixEpoch.AddSeconds(second),
+            Value = new HMI.Core.TypedArgument<double>(Fake<HMI.Core.IArgument>.Of()) };
+        history.Add(Level(0));
+        var entries = history.GetHistoryData("Level").Entries;
+        history.Add(Level(1));
+        Assert.Single(entries);
+    }
+}

@@ -118,7 +118,7 @@ namespace MeasurementValuesService.Contract.History
                     var data = new HistoryData
                     {
                         StartTime = StartTime,
-                        Entries = history.OrderBy(h => h.TimeStamp)
+                        Entries = history.OrderBy(h => h.TimeStamp).ToList()
                     };
 
                     return data;
