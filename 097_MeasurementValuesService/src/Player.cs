@@ -556,7 +556,7 @@ namespace MeasurementValuesService
 
         /// <summary>
         /// Loads the whole recording up front, so every jump works on data in memory; the position
-        /// starts at the recording's start time.
+        /// starts at the recording's start time, before its first block.
         /// </summary>
         public void Init(IRecording value)
         {
@@ -564,6 +564,7 @@ namespace MeasurementValuesService
             this.recording.InitReader();
             this.recording.LoadAll();
             this.PlayTime = this.recording.GetStartTime(this.Mode);
+            this.CurrentBlockNo = 0;
         }
 
         #endregion // Public methods

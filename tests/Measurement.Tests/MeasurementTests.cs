@@ -303,6 +303,30 @@ public class MeasurementTests : Phone, IDisposable
         Until(() => run.IsCompleted, 30);
         Assert.Equal(PlayerState.PlayFinished, player.State);
     }
+
+    // Paused on a later block, then a recording loaded again (the page left and reopened): play
+    // starts at its first block.
+    [Fact]
+    public void Player_ARecordingLoadedAfterAPause_PlaysFromItsFirstBlock()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var (player, recording) = (service.Player, (IRecording)Get(Record(main, service), "Recording"));
+        player.Init(recording);
+        var paused = player.Play();
+        Until(() => player.CurrentBlockNo == 2);
+        player.Stop(false);
+        Until(() => paused.IsCompleted);
+        player.Clear();
+        player.Init(recording);
+        var blocks = new List<int>();
+        player.PlayerProgressChanged += (_, e) => blocks.Add(e.Item2);
+        player.Play();
+        Until(() => blocks.Count > 0);
+        player.Stop(true);
+        Assert.Equal(1, blocks[0]);
+    }
 }
 
 public class MeasurementHistoryTests
