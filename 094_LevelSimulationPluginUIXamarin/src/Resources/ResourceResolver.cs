@@ -7,11 +7,11 @@ namespace LevelSimulationPlugin.UI.Xamarin.Resources
     {
         /// <summary>
         /// The name is expanded into an embedded resource path; for example "Level" resolves to
-        /// "SimulationPlugin.UI.Xamarin.Resources.Level.svg".
+        /// "LevelSimulationPlugin.UI.Xamarin.Resources.Level.svg".
         /// </summary>
         public static SvgImageSource Svg(string name)
         {
-            return SvgImageSource.FromResource($"SimulationPlugin.UI.Xamarin.Resources.{name}.svg");
+            return SvgImageSource.FromResource($"LevelSimulationPlugin.UI.Xamarin.Resources.{name}.svg");
         }
 
         public static Color Color(string name)
