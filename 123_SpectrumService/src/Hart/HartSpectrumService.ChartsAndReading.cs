@@ -149,7 +149,7 @@ namespace Spectrum.Service.Hart
                                           request.SpectrumContract.NumberOfStandoffSpectra = (uint)Contract.MeasurementConfigurationContract.NumberOfStandoffSpectra.Value;
                                           request.SpectrumContract.StandardErrorThreshold = Contract.StandardErrorContract.StandardErrorThreshold.Value;
                                           request.SpectrumContract.StandardErrorThresholdType = (uint)Contract.StandardErrorContract.StandardErrorThresholdType.Value;
-                                          request.SpectrumContract.ConfidenceFactorThreshold = Contract.StandardErrorContract.StandardErrorThreshold.Value;
+                                          request.SpectrumContract.ConfidenceFactorThreshold = Contract.StandardErrorContract.ConfidenceFactorThreshold.Value;
                                           request.SpectrumContract.NumberOfMergedAreas = (uint)Contract.StandardErrorContract.NumberOfMergedAreas.Value;
 
                                           // The response is awaited only so that the device has
