@@ -96,6 +96,23 @@ public class StatusTests : Phone
         Until(() => Groups(mapping).Any(g => Get(g, "Name").Equals("Failures") && Get(g, "Category").Equals("Maintenance required")));
     }
 
+    // A fieldbus mapping read only started: listeners are told it is reading; Read waits for the values.
+    [Fact]
+    public void FieldbusMapping_ReadStarted_IsReadingUntilTheValuesArrive()
+    {
+        var map = Fake<HMI.Core.IArgument>.Of();
+        var args = new NE107.Business.Bus.FF.NE107ArgsFF { CategoryMapFail = map, CategoryMapCheck = map, CategoryMapMaint = map, CategoryMapOff = map };
+        var access = Fake<HMI.Core.DeviceAccess.IDeviceAccess>.Of(("get_DeviceCommunication", Fake<HMI.Core.DeviceAccess.IDeviceCommunication>.Of()));
+        var transmission = new NE107.Business.Bus.FF.MappingTransmissionFF();
+        transmission.Initialize(default, "status", null, args, access);
+        var states = new List<NE107.Business.Mapping.MappingState>();
+        transmission.MappingStateChanged += states.Add;
+
+        transmission.ReadFromDevice();
+
+        Assert.Equal(new[] { NE107.Business.Mapping.MappingState.Reading }, states);
+    }
+
     // The device report's status part, as the service gives it: one row per raised event through the
     // template shipped in the service's assembly.
     [Fact]

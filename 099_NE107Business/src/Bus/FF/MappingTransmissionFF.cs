@@ -64,8 +64,8 @@ namespace NE107.Business.Bus.FF
 
             ReadRequest(args.ToArray());
 
-            // Raised right after the request is issued, not when it completes.
-            OnMappingStateChanged(MappingState.Read);
+            // Read is raised when the request completes.
+            OnMappingStateChanged(MappingState.Reading);
         }
 
         private void RegularWriteRequestCompleted(IEnumerable<ArgumentResult> writeResults, RequestStatus overallWriteStatus)
