@@ -164,6 +164,16 @@ public class IdentificationTests : Phone
         Assert.Equal("1.00.03", bluetooth.TrimEnd());
     }
 
+    // A manufacturer info file (declaration, root, entries, closing tag) read: its button colour options.
+    [Fact]
+    public void ManufacturerInfoFile_IsRead()
+    {
+        var path = Path.Combine(DataFolder, "manufacturer.xml");
+        File.WriteAllLines(path, new[] { "<?xml version=\"1.0\"?>", "<Entries>",
+            "<DTM_MANUFACTURER_INFO><Key>Primary button</Key><Entry>#0055A5</Entry></DTM_MANUFACTURER_INFO>", "</Entries>" });
+        Assert.Equal("#0055A5", new Common.ManufacturerInfo.ManufacturerInfoXmlReader().Read(path).SpecificColors["Primary button"]);
+    }
+
     // The identification service runs on connect: the session reads the radar as not in Bluetooth
     // read-only mode, so the setup values stay editable.
     [Fact]

@@ -17,11 +17,11 @@ namespace Common.ManufacturerInfo
             // least two lines, with the root start tag on line 2 (after the XML declaration) and
             // the closing tag alone on the last line; a one-line file gets both writes on the same
             // line.
-            xmlLines[xmlLines.Length - 1] = "</ArrayOfManufacturerInfoEntry>";
-            // XmlSerializer for List<ManufacturerInfoEntry> expects the root element
-            // ArrayOfManufacturerInfoEntry, so this start tag must match the closing tag written
-            // above.
-            xmlLines[1] = "<ArrayOfManufacturerInfoEntry xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">";
+            xmlLines[xmlLines.Length - 1] = "</ArrayOfDTM_MANUFACTURER_INFO>";
+            // XmlSerializer for List<ManufacturerInfoEntry> expects the root element named after
+            // the entry's XML type, ArrayOfDTM_MANUFACTURER_INFO, so this start tag must match the
+            // closing tag written above.
+            xmlLines[1] = "<ArrayOfDTM_MANUFACTURER_INFO xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">";
             StringBuilder sb = new StringBuilder();
             // Lines are rejoined with CRLF; the trailing separator after the last line is harmless
             // to the parser.
