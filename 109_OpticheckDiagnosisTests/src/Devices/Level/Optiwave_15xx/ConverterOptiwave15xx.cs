@@ -52,9 +52,9 @@ namespace OpticheckDiagnosis.Tests.Devices.Level.Optiwave_15xx
                     // little-endian), then 1; for example 1234 gives 1, 0xD2, 0x04, 1.
                     var hmiLoginValue = new byte[] { 1, BitConverter.GetBytes(hmiPassword)[0], BitConverter.GetBytes(hmiPassword)[1], 1 };
                     var (success, userIdentity) = await gdcDeviceCommunicator.ReadUInt16(HmiLogin, hmiLoginValue);
-                    // Login counts as successful only when the device answers with the NoAccess
-                    // identity value.
-                    return success && userIdentity == (int)AccessRole.NoAccess;
+                    // Login counts as successful only when the device answers with an identity
+                    // other than NoAccess, that is when the password granted access.
+                    return success && userIdentity != (int)AccessRole.NoAccess;
                 }
                 else
                 {
