@@ -162,6 +162,19 @@ public class VerificationTests : Phone
         return result;
     }
 
+    // A report database that cannot be opened (its path a folder): deleting reports says it failed.
+    [Fact]
+    public void Verification_DeleteReports_DatabaseNotOpened_ReportsFailure()
+    {
+        ConnectDemo();
+        MenuWith("Verification", 30);
+        using var reference = Resolve<HMI.Core.Services.IServiceManager>().Get<IOpticheckDiagnosisService>(out var service);
+        service.GetType().GetProperty("DatabaseFilePath").SetValue(service, Directory.CreateTempSubdirectory().FullName);
+        var delete = service.GetType().GetMethod("DeleteReportsAsync");
+
+        Assert.False(Await(() => (Task<bool>)delete.Invoke(service, new object[] { Array.CreateInstance(delete.GetParameters()[0].ParameterType.GetElementType(), 0) })));
+    }
+
     // A radar whose NE107 groups report nothing and whose checks all pass: the verification passes.
     [Fact]
     public void Verification_HealthyRadar_Passes()

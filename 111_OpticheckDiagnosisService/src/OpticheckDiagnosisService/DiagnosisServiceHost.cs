@@ -548,6 +548,10 @@ namespace OpticheckDiagnosisService
         public async Task<bool> DeleteReportsAsync(VerificationReport[] verificationReports)
         {
             using Realm database = await OpenRealmAsync(DatabaseFilePath, true);
+            if (database == null)
+            {
+                return false;
+            }
             using Transaction transaction = database.BeginWrite();
             foreach (var removeReport in verificationReports)
             {
