@@ -359,7 +359,9 @@ namespace BlackBoxTests.DeviceBackupService
             return await UploadBackupFileAsync(backupFile, null, false, categories);
         }
         private async Task<string> ReadDeviceNameAsync() {
-            return await DeleteApplicationAsync();
+            using (serviceManager.Get<IDeviceInfo>(out var deviceInfo, null)) {
+                return (await deviceInfo.ReadMetaInfo()).Name;
+            }
         }
         private async Task DeleteBackupAsync(string lockTarget) {
             await DisableWriteLockAsync(lockTarget);
