@@ -265,8 +265,8 @@ namespace BlackBoxTests.WriteLockService
             // reading against it.
             DateTime decreasedDateTime = Converter.StringToDateTime(strDecreasedResult);
 
-            // The loop makes at least one pass. It counts one-second polls until the millisecond
-            // part of the remaining timeout stops being smaller than in the first reading.
+            // The loop makes at least one pass. It counts one-second polls until the seconds part
+            // of the remaining timeout stops being smaller than in the first reading.
             int intDecCount = 0;
             do
             {
@@ -277,7 +277,7 @@ namespace BlackBoxTests.WriteLockService
                 strDecreasedResult = await WriteLockServiceContractAccess.GetRemainingLoginTimeout();
                 decreasedDateTime = Converter.StringToDateTime(strDecreasedResult);
             }
-            while (decreasedDateTime.Millisecond < initialDateTime.Millisecond);
+            while (decreasedDateTime.Second < initialDateTime.Second);
 
             // A single poll means the very first reading after a one-second wait did not pass the
             // loop condition, so the test reports the countdown as not decreasing.
