@@ -833,7 +833,7 @@ namespace BlackBoxTests.WriteLockService
                 BlackBoxAssert.True(operationResult.IsSuccess && accessRoleDetails != null && accessRoleDetails.Count() > 0, StringResources.GetString(25950));
                 IAccessRoleDetails technicalAccessRoleDetail2 = accessRoleDetails.Where(li => li.Role == AccessRole.OPERATOR).FirstOrDefault();
                 BlackBoxAssert.True(technicalAccessRoleDetail2 != null, StringResources.GetString(27324));
-                BlackBoxAssert.True(technicalAccessRoleDetail2.Role == AccessRole.EXPERT, StringResources.GetString(27160));
+                BlackBoxAssert.True(technicalAccessRoleDetail2.IsOperatorPasswordSet != expertAccessRoleDetails.IsExpertPasswordSet, StringResources.GetString(27160));
             }
             catch (ServiceManagerException)
             {
@@ -901,7 +901,7 @@ namespace BlackBoxTests.WriteLockService
                     BlackBoxAssert.True(setPasswordsStatusResult2.IsSuccess && accessRoleDetails2 != null && accessRoleDetails2.Count() > 0, TextResources.Test.WriteLockServiceBlackBoxTest_RestartProxyToReadAllSetPasswords);
                     var operatorAccessRoleDetails2 = accessRoleDetails2.Where(item => item.Role == AccessRole.Operator).FirstOrDefault();
                     BlackBoxAssert.True((operatorAccessRoleDetails2 != null), TextResources.Test.WriteLockServiceBlackBoxTest_RestartProxyToReadDetailsForRole);
-                    BlackBoxAssert.True(operatorAccessRoleDetails2.Role == AccessRole.Maintenance, TextResources.Test.WriteLockServiceBlackBoxTest_PasswordSettingsFailed);
+                    BlackBoxAssert.True(operatorAccessRoleDetails2.IsOperatorPasswordSet != maintenanceAccessRoleDetails.IsOperatorPasswordSet, TextResources.Test.WriteLockServiceBlackBoxTest_PasswordSettingsFailed);
                 }
             }
             catch (ServiceManagerException)
