@@ -1143,9 +1143,9 @@ namespace BlackBoxTests.WriteLockService
 
                     (OperationResult<WriteLockStatus> fieldMaintenanceResult, IAccessRoleDetails fieldMaintenanceAccessRoleDetails)
                             = await writeLockService.LogIn(AccessRole.SystemAdministrator, TextResources.GetResourceText(WriteLockServiceTxtRsc.WriteLockService_Tests_Password));
-                    // Expects the administrator login to succeed, which leaves the device in
-                    // SystemAdministrator whatever role it started in.
-                    BlackBoxAssert.True(fieldMaintenanceResult.IsSuccess == true && fieldMaintenanceAccessRoleDetails.Role == AccessRole.SystemAdministrator, TextResources.BlackboxTestCrossProtection_NotOk);
+                    // Expects the administrator login with the same password to be refused, so
+                    // the device does not end up in SystemAdministrator.
+                    BlackBoxAssert.False(fieldMaintenanceResult.IsSuccess == true && fieldMaintenanceAccessRoleDetails.Role == AccessRole.SystemAdministrator, TextResources.BlackboxTestCrossProtection_NotOk);
                 }
 
             }
