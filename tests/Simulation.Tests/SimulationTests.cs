@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Controls.Popup.Views;
+using HMI.Controls.Mobile.Navigation;
 using HMI.Controls.Mobile.Services;
 using HMI.Core;
 using HMI.Core.IoCContainer;
@@ -303,6 +304,23 @@ public class WriteLockTests : DemoRadar
         LogIn(main, "User");
         Assert.Equal("User", LogIn(main, "Operator", "4321"));
         Assert.Equal("Operator", LogIn(main, "Operator", "5678"));
+    }
+
+    // The password switched off, then the staged disable discarded: the password stays set, the switch on.
+    [Fact]
+    public void PasswordOff_Discarded_KeepsTheSwitchOn()
+    {
+        var main = WriteLock(Menu());
+        PasswordOn(main, "4321");
+        var operatorPassword = Get(main, "OperatorPassword");
+        var toggle = (IAsyncRelayCommand)Get(operatorPassword, "TogglePasswordEnabled");
+        Until(() => !toggle.IsRunning);
+        Do(() => OnPage<CheckBox>().First().IsChecked = false);
+        Until(() => (bool)Get(Top.BindingContext, "IsWriteButtonVisible"));
+        Do(((MobilePlugin)Get(main, "Plugin")).DiscardUnwrittenData);
+        Until(() => !toggle.IsRunning);
+        Assert.True((bool)Get(operatorPassword, "IsPasswordEnabled"));
+        Assert.Equal(new byte[] { 1 }, Answers["50609.0"]);
     }
 
     // The service role, whose password the sources don't hold: the demo logs it in on any password.

@@ -76,10 +76,11 @@ public class PasswordEditViewModel : NotificationObject
     private async Task ExecuteTogglePasswordEnabled()
     {
         // The toggle has already flipped IsPasswordEnabled before this runs, so false means
-        // disable.
+        // disable. A cancelled or refused disable leaves the password set, and the toggle on.
         if (!IsPasswordEnabled)
         {
             await controller.DisablePassword();
+            IsPasswordEnabled = controller.PasswordState.IsPaswordSet;
         }
         else
         {

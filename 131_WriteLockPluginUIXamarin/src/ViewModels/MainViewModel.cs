@@ -412,10 +412,12 @@ namespace WriteLockPlugin.UI.Xamarin.ViewModels
         private async Task ExecuteTogglePasswordEnabled()
         {
             // The command runs after the switch has already changed IsPasswordEnabled, so the new
-            // value tells which way the user toggled it.
+            // value tells which way the user toggled it. A cancelled or refused disable leaves the
+            // password set, and the switch on.
             if (!IsPasswordEnabled)
             {
                 await controller.DisablePassword();
+                IsPasswordEnabled = controller.PasswordState.IsPaswordSet;
             }
             else
             {
