@@ -354,8 +354,8 @@ namespace EventLogService
                         // and that row is dropped. The rest of the snapshot continues.
                         rows.Add(new string[]
                             {
-                            item.TimeStamp?.ToString("yyyy-MM-dd hh:mm:ss tt"),
                             item.StatusCategory.ToString("x2"),
+                            item.TimeStamp?.ToString("yyyy-MM-dd hh:mm:ss tt"),
                             (item.EventStartedFlag ? "Reg" : "Clr"),
                             item.Message.Value,
                             });

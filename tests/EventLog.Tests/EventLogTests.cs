@@ -2,7 +2,11 @@ using System.Reflection;
 using EventLog.Service.API;
 using EventLog.UI.Mobile.Internationalization;
 using EventLog.UI.Mobile.ViewModels;
+using EventLogService.Contract.GDC;
+using HMI.Core;
 using HMI.Core.DeviceAccess;
+using HMI.Core.IoCContainer;
+using HMI.Core.Services;
 using HMI.Core.Utils;
 using HMI.Runtime.Mobile.Services;
 using Level.EventLog.Service.Contract;
@@ -124,6 +128,36 @@ namespace EventLog.Tests
 
             Assert.Equal(EventLogStatus.CommunicationError, read.Result.Item1.ExtendedStatus);
             Assert.True(read.Result.Item1.IsFailed);
+        }
+
+        // A contract field that reads as the given number.
+        private class Number : TypedArgument<int>
+        {
+            private readonly int number;
+            public Number(int number) : base(null) => this.number = number;
+            public override int Value { get => number; set { } }
+        }
+
+        // The flowmeters' event log in a snapshot: each row follows the header (event, time, status,
+        // message), the event being the entry's status category.
+        [Fact]
+        public void ASnapshotRowFollowsTheHeader()
+        {
+            var link = DispatchProxy.Create<IDeviceCommunication, Reading>();
+            ((Reading)(object)link).Status = RequestStatus.Success;
+            var logger = Fake<LogLibrary.ILogger>.Of();
+            var contract = Fake<IEventLogContract>.Of(("LogIndex", new Number(1)), ("LogStatusCategory", new Number(0x2A)),
+                ("LogYear", new Number(DateTime.Now.Year % 10)), ("LogMonth", new Number(3)), ("LogDay", new Number(1)), ("LogHour", new Number(8)),
+                ("LogMinute", new Number(0)), ("LogSecond", new Number(0)), ("LogHSecond", new Number(0)), ("LogFlag", new Number(1)), ("LogMessageId", new Number(7)));
+            var context = Fake<IContext>.Of(("get_HmiContract", contract), ("get_IoCContainer", Fake<IIoCContainer>.Of()), ("get_Logger", logger),
+                ("get_DeviceAccess", Fake<IDeviceAccess>.Of(("get_DeviceCommunication", link), ("get_Logger", logger))),
+                ("get_TextResourceManager", new TextResourceManager("eng", null)));
+            var log = (ISnapshotProvider)Activator.CreateInstance(typeof(global::EventLogService.EntryPoint).Assembly.GetType("EventLogService.EventLogHost"), context);
+
+            var row = log.GetSnapshotDataAsync(CancellationToken.None).Result.result.Last().ToArray();
+
+            Assert.Equal(("2a", "Reg", "7"), (row[0], row[2], row[3]));
+            Assert.StartsWith($"{DateTime.Now.Year}-03-01 08:00:00", row[1]);
         }
     }
 }
