@@ -6,6 +6,7 @@ using HMI.Controls.Mobile.Controls.Popup.ViewModels;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Input;
 using HMI.Controls.Mobile.Controls.Popup.ViewModels.Picker;
 using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
+using HMI.Controls.Mobile.DataValidators;
 using HMI.Controls.Mobile.Formatters;
 using HMI.Controls.Mobile.Parameters;
 using HMI.Controls.Mobile.Services;
@@ -138,6 +139,14 @@ namespace Controls.Tests
 
             options.SelectedDecimalSeparator = new SelectionItem { Text = '.' };
             Assert.True(options.IsValid);
+        }
+
+        // An IP address may be IPv6, as the IP validation data's contract says.
+        [Fact]
+        public void IpValidator_TakesAnIPv6Address()
+        {
+            var ip = Fake<IIpValidationData>.Of(("get_TextValue", "2001:db8::1"), ("get_Ip", "2001:db8::1"));
+            Assert.True(new Ipvalidator().Validate(ip).IsValid);
         }
     }
 }

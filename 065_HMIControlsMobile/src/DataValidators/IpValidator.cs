@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 
 using FluentValidation;
 
@@ -16,10 +17,14 @@ namespace HMI.Controls.Mobile.DataValidators
 		}
 
 		/// <summary>
-		/// Needs exactly four dot-separated parts, each an integer 0 to 255.
+		/// An address with colons must be a valid IPv6 address; any other needs exactly four
+		/// dot-separated parts, each an integer 0 to 255.
 		/// </summary>
 		private bool TryValidateIp(string s)
 		{
+			if (s.Contains(':'))
+				return IPAddress.TryParse(s, out _);
+
 			var values = s.Split('.');
 			if (values.Length != 4)
 				return false;
