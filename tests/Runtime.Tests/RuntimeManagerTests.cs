@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading.Tasks;
 using DeviceModel.GenericDeviceModel.Interfaces;
+using DeviceModel.LocalizationModel;
 using DeviceModel.ModelPlugins;
+using DeviceModel.ParameterModel.ScalarParameter;
 using HMI.Core;
 using HMI.Core.IoCContainer;
 using HMI.Core.Services;
@@ -99,6 +102,16 @@ namespace Runtime.Tests
             Assert.IsType<Contracts.DeviceB.FirstContract>(runtime.CreateContext(typeof(FirstServices).FullName, none).HmiContract);
             Assert.Null(runtime.CreateContext(typeof(LastServices).FullName, none).HmiContract);
             Assert.Null(runtime.CreateContext(null, none).HmiContract);
+        }
+
+        // A parameter's valid range reaches its argument as "min..max", the form typed arguments read.
+        [Fact]
+        public void CreateContext_GivesAParametersRangeAsMinToMax()
+        {
+            var parameter = new Parameter<int>("p", DeviceModel.GenericDeviceModel.ItemClassification.NONE, new TextProvider("p.text", new Dictionary<TextType, Dictionary<string, string>>()),
+                true, 5, null, null, new Range<int>("r", new List<RangeElement<int>> { new RangeElement<int>("e", 0, 10) }), false, false, null, null);
+
+            Assert.Equal("0..10", ((Context)runtime.CreateContext(null, new[] { parameter })).Arguments[0].Range);
         }
     }
 }

@@ -403,7 +403,7 @@ namespace HMI.Runtime.DeviceModel
                 }
                 else
                 {
-                    stringBuilder.Append($"{min}\":{max}");
+                    stringBuilder.Append($"{min}..{max}");
                 }
             }
             return stringBuilder.ToString();
