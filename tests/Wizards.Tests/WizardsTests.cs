@@ -448,7 +448,7 @@ public class TankShapeTableTests
     }
 
     // A standing 2 m shell of 2 m diameter with 2 m dish radius heads (each 0.268 m deep): the table
-    // ends at the top of the upper head, 2.536 m, not at 2 + 2 + 2 m.
+    // ends at the top of the upper head, 2.535 m (to its three decimals), not at 2 + 2 + 2 m.
     [Fact]
     public void StandingTank_DishedHeads_TableEndsAtTheTopOfTheTank()
     {
