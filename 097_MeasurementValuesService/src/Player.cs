@@ -112,14 +112,14 @@ namespace MeasurementValuesService
 
         /// <summary>
         /// Play toggles: if a run is still active (not completed, not cancelled) the call cancels
-        /// it and returns at once, acting as pause; a finished run is dropped so a new one can
-        /// start.
+        /// it and returns at once, acting as pause; a finished or failed run is dropped so a new
+        /// one can start.
         /// </summary>
         public Task Play()
         {
             if ((this.playingTask != null) && !this.playingTask.IsCanceled)
             {
-                if (this.playingTask.Status == TaskStatus.RanToCompletion)
+                if (this.playingTask.IsCompleted)
                 {
                     this.playingTask = null;
                 }
@@ -556,7 +556,7 @@ namespace MeasurementValuesService
 
         /// <summary>
         /// Loads the whole recording up front, so every jump works on data in memory; the position
-        /// starts at the recording's start time.
+        /// starts at the recording's start time, before its first block.
         /// </summary>
         public void Init(IRecording value)
         {
@@ -564,6 +564,7 @@ namespace MeasurementValuesService
             this.recording.InitReader();
             this.recording.LoadAll();
             this.PlayTime = this.recording.GetStartTime(this.Mode);
+            this.CurrentBlockNo = 0;
         }
 
         #endregion // Public methods

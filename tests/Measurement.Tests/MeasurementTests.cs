@@ -4,6 +4,7 @@ using HMI.Controls.Mobile.Controls.Popup.Views.Picker;
 using HMI.Controls.Mobile.Services;
 using HMI.Core.ChartData;
 using HMI.Core.Services;
+using HMI.Core.Services.Events.Measurements;
 using HMI.Core.Services.Measurements;
 using MeasurementValuesService.Contract.ServiceModel;
 using Microsoft.Maui;
@@ -227,6 +228,22 @@ public class MeasurementTests : Phone, IDisposable
         Assert.Equal(2, (int)Get(recordings, "SelectedCount"));
     }
 
+    // A reading that comes in as the recording starts (here from a listener of the start itself)
+    // finds the new recording there.
+    [Fact]
+    public void Recording_AReadingAtItsStart_FindsTheRecording()
+    {
+        Open("Measurement values");
+        var recorder = Service<IMeasurementValuesService>().Recorder;
+        var events = Resolve<Prism.Events.IEventAggregator>();
+        events.GetEvent<MeasurementsRecordingEvent>().Subscribe(on => events.GetEvent<MeasurementsAvailableEvent>()
+            .Publish(new MeasurementsAvailablePayload(new List<MeasurementData>(), DateTimeOffset.Now)), true);
+        Do(recorder.StartRecording);
+        Assert.True(recorder.IsRecording);
+        Await(async () => { await recorder.StopRecording(); return true; });
+        recorder.DiscardCurrentRecording();
+    }
+
     // The recording's file read back holds the values and the spectrum of each poll (the spectrum
     // saved and reopened).
     [Fact]
@@ -266,5 +283,64 @@ public class MeasurementTests : Phone, IDisposable
         var shown = new SortedDictionary<int, double>();
         Until(() => { shown[(int)Get(control, "Position")] = (double)Get(level, "Value"); return shown.Count == recorded.Count; }, 30);
         Assert.Equal(recorded, shown.Values);
+    }
+
+    // A run that failed (a listener threw at its first block) leaves the player free: the next Play
+    // starts a new run, which plays to the end.
+    [Fact]
+    public void Player_AfterAFailedRun_PlaysAgain()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var player = service.Player;
+        player.Init((IRecording)Get(Record(main, service), "Recording"));
+        EventHandler<(DateTimeOffset, int, List<MeasurementData>, Dictionary<string, IChartData>)> fail = (_, _) => throw new InvalidOperationException();
+        player.PlayerProgressChanged += fail;
+        Assert.True(player.Play().IsFaulted);
+        player.PlayerProgressChanged -= fail;
+        var run = player.Play();
+        Until(() => run.IsCompleted, 30);
+        Assert.Equal(PlayerState.PlayFinished, player.State);
+    }
+
+    // Paused on a later block, then a recording loaded again (the page left and reopened): play
+    // starts at its first block.
+    [Fact]
+    public void Player_ARecordingLoadedAfterAPause_PlaysFromItsFirstBlock()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var (player, recording) = (service.Player, (IRecording)Get(Record(main, service), "Recording"));
+        player.Init(recording);
+        var paused = player.Play();
+        Until(() => player.CurrentBlockNo == 2);
+        player.Stop(false);
+        Until(() => paused.IsCompleted);
+        player.Clear();
+        player.Init(recording);
+        var blocks = new List<int>();
+        player.PlayerProgressChanged += (_, e) => blocks.Add(e.Item2);
+        player.Play();
+        Until(() => blocks.Count > 0);
+        player.Stop(true);
+        Assert.Equal(1, blocks[0]);
+    }
+}
+
+public class MeasurementHistoryTests
+{
+    // The entries handed out are the history as it was: a reading added afterwards is not among them.
+    [Fact]
+    public void HistoryEntries_KeepTheirState()
+    {
+        var history = new MeasurementValuesService.Contract.History.MeasurementHistory();
+        MeasurementData Level(int second) => new() { Id = "Level", TimeStamp = DateTimeOffset.UnixEpoch.AddSeconds(second),
+            Value = new HMI.Core.TypedArgument<double>(Fake<HMI.Core.IArgument>.Of()) };
+        history.Add(Level(0));
+        var entries = history.GetHistoryData("Level").Entries;
+        history.Add(Level(1));
+        Assert.Single(entries);
     }
 }

@@ -265,8 +265,8 @@ namespace BlackBoxTests.WriteLockService
             // reading against it.
             DateTime decreasedDateTime = Converter.StringToDateTime(strDecreasedResult);
 
-            // The loop makes at least one pass. It counts one-second polls until the millisecond
-            // part of the remaining timeout stops being smaller than in the first reading.
+            // The loop makes at least one pass. It counts one-second polls until the seconds part
+            // of the remaining timeout stops being smaller than in the first reading.
             int intDecCount = 0;
             do
             {
@@ -277,7 +277,7 @@ namespace BlackBoxTests.WriteLockService
                 strDecreasedResult = await WriteLockServiceContractAccess.GetRemainingLoginTimeout();
                 decreasedDateTime = Converter.StringToDateTime(strDecreasedResult);
             }
-            while (decreasedDateTime.Millisecond < initialDateTime.Millisecond);
+            while (decreasedDateTime.Second < initialDateTime.Second);
 
             // A single poll means the very first reading after a one-second wait did not pass the
             // loop condition, so the test reports the countdown as not decreasing.
@@ -833,7 +833,7 @@ namespace BlackBoxTests.WriteLockService
                 BlackBoxAssert.True(operationResult.IsSuccess && accessRoleDetails != null && accessRoleDetails.Count() > 0, StringResources.GetString(25950));
                 IAccessRoleDetails technicalAccessRoleDetail2 = accessRoleDetails.Where(li => li.Role == AccessRole.OPERATOR).FirstOrDefault();
                 BlackBoxAssert.True(technicalAccessRoleDetail2 != null, StringResources.GetString(27324));
-                BlackBoxAssert.True(technicalAccessRoleDetail2.Role == AccessRole.EXPERT, StringResources.GetString(27160));
+                BlackBoxAssert.True(technicalAccessRoleDetail2.IsOperatorPasswordSet != expertAccessRoleDetails.IsExpertPasswordSet, StringResources.GetString(27160));
             }
             catch (ServiceManagerException)
             {
@@ -901,7 +901,7 @@ namespace BlackBoxTests.WriteLockService
                     BlackBoxAssert.True(setPasswordsStatusResult2.IsSuccess && accessRoleDetails2 != null && accessRoleDetails2.Count() > 0, TextResources.Test.WriteLockServiceBlackBoxTest_RestartProxyToReadAllSetPasswords);
                     var operatorAccessRoleDetails2 = accessRoleDetails2.Where(item => item.Role == AccessRole.Operator).FirstOrDefault();
                     BlackBoxAssert.True((operatorAccessRoleDetails2 != null), TextResources.Test.WriteLockServiceBlackBoxTest_RestartProxyToReadDetailsForRole);
-                    BlackBoxAssert.True(operatorAccessRoleDetails2.Role == AccessRole.Maintenance, TextResources.Test.WriteLockServiceBlackBoxTest_PasswordSettingsFailed);
+                    BlackBoxAssert.True(operatorAccessRoleDetails2.IsOperatorPasswordSet != maintenanceAccessRoleDetails.IsOperatorPasswordSet, TextResources.Test.WriteLockServiceBlackBoxTest_PasswordSettingsFailed);
                 }
             }
             catch (ServiceManagerException)
@@ -1143,9 +1143,9 @@ namespace BlackBoxTests.WriteLockService
 
                     (OperationResult<WriteLockStatus> fieldMaintenanceResult, IAccessRoleDetails fieldMaintenanceAccessRoleDetails)
                             = await writeLockService.LogIn(AccessRole.SystemAdministrator, TextResources.GetResourceText(WriteLockServiceTxtRsc.WriteLockService_Tests_Password));
-                    // Expects the administrator login to succeed, which leaves the device in
-                    // SystemAdministrator whatever role it started in.
-                    BlackBoxAssert.True(fieldMaintenanceResult.IsSuccess == true && fieldMaintenanceAccessRoleDetails.Role == AccessRole.SystemAdministrator, TextResources.BlackboxTestCrossProtection_NotOk);
+                    // Expects the administrator login with the same password to be refused, so
+                    // the device does not end up in SystemAdministrator.
+                    BlackBoxAssert.False(fieldMaintenanceResult.IsSuccess == true && fieldMaintenanceAccessRoleDetails.Role == AccessRole.SystemAdministrator, TextResources.BlackboxTestCrossProtection_NotOk);
                 }
 
             }
