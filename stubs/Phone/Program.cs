@@ -35,6 +35,7 @@ using HMI.Runtime.Mobile.Services;
 using LogLibrary;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
+using Microsoft.Maui.Animations;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
@@ -105,6 +106,10 @@ namespace Phone
             {
                 var scope = mauiApp.Services.CreateScope();
                 var windowContext = new MauiContext(scope.ServiceProvider);
+                // MAUI's default ticker fires on a timer's thread, a phone's on the UI thread: here it fires on the loop.
+                var ticker = windowContext.Services.GetRequiredService<IAnimationManager>().Ticker;
+                var fire = ticker.Fire;
+                ticker.Fire = () => Loop.Dispatch(fire);
                 foreach (var service in scope.ServiceProvider.GetServices<IMauiInitializeScopedService>())
                 {
                     service.Initialize(scope.ServiceProvider);

@@ -12,6 +12,7 @@ using HMI.Core.IoCContainer;
 using HMI.Runtime.Mobile.Services;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
+using Microsoft.Maui.Animations;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Hosting;
@@ -142,6 +143,10 @@ public abstract class Phone : IDisposable
         foreach (var service in app.Services.GetServices<IMauiInitializeService>())
             service.Initialize(app.Services);
         var context = new MauiContext(app.Services.CreateScope().ServiceProvider);
+        // MAUI's default ticker fires on a timer's thread, a phone's on the UI thread: here it fires on the loop.
+        var ticker = context.Services.GetRequiredService<IAnimationManager>().Ticker;
+        var fire = ticker.Fire;
+        ticker.Fire = () => Loop.Dispatch(fire);
         var window = app.Services.GetRequiredService<IApplication>().CreateWindow(new ActivationState(context));
         // The window's handler holds only its context, where pages find the animation manager (a progress bar's ProgressTo).
         ((Window)window).Handler = Fake<IElementHandler>.Of(("get_MauiContext", context));
