@@ -85,12 +85,12 @@ namespace FactoryDefaults.Service
 
                     lastOperationstatusValue = Contract.OperationRequestStatus.Value;
                 }
-                // Polling stops on a failed read or once the status maps to Error or Finished.
+                // Polling stops on a failed read or once the status maps to Failed or Succeeded.
                 while (reqStatus == RequestStatus.Success && 
                        Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Failed &&
                        Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Succeeded);
 
-                // Only Finished counts as success; Error or a failed read both return Failed.
+                // Only Succeeded counts as success; Failed or a failed read both return a failure.
                 if (reqStatus != RequestStatus.Success || Contract.MapOperationStatus (Contract.OperationRequestStatus.Value) != FactoryDefaultsOperationStatus.Succeeded)
                 {
                     Logger.Error (Texts.ERROR_DEVICE_OPERATION, null, METHOD_NAME, 71);
