@@ -174,6 +174,9 @@ namespace Spectrum.Service.Hart
             var processed = ResultFactory.ProcessedRequestFactory.Create()
                                          .AddAsyncSupportedAction<ReadSpectrumFileInformation>(process =>
                                          {
+                                             // The reader fills its spectra on Load, so it is
+                                             // loaded before they are read.
+                                             process.Action.CurrentSpectrumFile.ReaderObject.Load();
 
                                              // First() throws when the file holds no spectra. A
                                              // spectrum of another type makes the `as` cast return
@@ -217,11 +220,6 @@ namespace Spectrum.Service.Hart
                                                  MeasurementQuality = p.MeasurementQuality,
                                                  NormalizedGain = p.NormalizedGain,
                                              }).ToArray();
-
-                                             // The reader's Load is called only after the header
-                                             // fields and points have been copied, and before the
-                                             // chart is created.
-                                             process.Action.CurrentSpectrumFile.ReaderObject.Load();
 
                                              return process.SuccessfullyFinishedWithObject(CreateChartData(spectrumContract));
                                          })

@@ -43,13 +43,14 @@ namespace HMI.Core.Services.DeviceIdentification.Service
         public async Task<bool> Squawk(TimeSpan aIntervall, Action aAction = null)
         {
             CancellationTokenSource squawkMayday = new CancellationTokenSource();
+            Action<object, bool> onSquawk = null;
             if (aAction != null)
             {
                 // Counts one second per squawk event; when the count reaches the interval's total
                 // seconds, the wait below is cancelled. Example: a 10 second interval stops the
                 // wait on the tenth event.
                 int elapsedTimeSec = 0;
-                this.onSquawkEvent += (arg1, isValid) =>
+                onSquawk = (arg1, isValid) =>
                 {
                     elapsedTimeSec++;
                     aAction?.Invoke();
@@ -59,7 +60,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
                         try
                         {
                             // Cancel can run more than once, because the handler stays subscribed
-                            // and fires on every later event.
+                            // until the wait below ends and fires on every event until then.
                             squawkMayday?.Cancel();
                         }
                         catch
@@ -68,6 +69,7 @@ namespace HMI.Core.Services.DeviceIdentification.Service
                         }
                     }
                 };
+                this.onSquawkEvent += onSquawk.Invoke;
             }
             // The dim timer is voted on only when no vote is active; if this call adds the vote,
             // it is removed again after the squawk so no vote is left behind.
@@ -94,6 +96,12 @@ namespace HMI.Core.Services.DeviceIdentification.Service
                     )
                 ,
                 Task.Delay(TimeSpan.FromSeconds(60), squawkMayday.Token).ContinueWith(delayTask => false)));
+
+            // This call's handler is removed once its wait has ended, so later squawks do not run it.
+            if (onSquawk != null)
+            {
+                this.onSquawkEvent -= onSquawk.Invoke;
+            }
 
             if (isDimOffToKillZombies)
             {
