@@ -297,7 +297,7 @@ namespace JALDETO.UnitLibrary
             // from the source's.
             var convertedValueFromBase = ConvertFromBaseUnit(convertedValueToBase, destinationUnit, baseUnitId, destinationUnitCode.KindOfQuantityId);
             return new ConversionResult(convertedValueFromBase,
-                new UnitInfo(destinationUnitCode.UnitCode, sourceUnitCode.UnitClassificationCode, destinationUnit.Symbol, destinationUnit.Name));
+                new UnitInfo(destinationUnitCode.UnitCode, destinationUnitCode.UnitClassificationCode, destinationUnit.Symbol, destinationUnit.Name));
         }
 
         /// <summary>
@@ -358,12 +358,12 @@ namespace JALDETO.UnitLibrary
         }
 
         /// <summary>
-        /// A unit with no outgoing conversions is taken to be its own base unit and returns the
-        /// value unchanged.
+        /// Returns the value unchanged when the source is the base unit or has no outgoing
+        /// conversions, a unit with none being taken to be its own base unit.
         /// </summary>
         private double ConvertToBaseUnit(double value, IUnitDefinition sourceUnit, string baseUnitId, string kindOfQuantityId)
         {
-            if (!sourceUnit.UnitConversionsTo.Any())
+            if (!sourceUnit.UnitConversionsTo.Any() || baseUnitId == sourceUnit.Id)
             {
                 // A user-defined unit without conversions may only pass through when it is the
                 // chosen base itself.

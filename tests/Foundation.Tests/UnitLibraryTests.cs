@@ -49,10 +49,10 @@ namespace Foundation.Tests
             return model;
         }
 
-        private static UnitConverter Converter(bool allowInExact = false)
+        private static UnitConverter Converter(bool allowInExact = false, UnitDefinitions model = null)
         {
             var stream = new MemoryStream();
-            Model().WriteTo(stream);
+            (model ?? Model()).WriteTo(stream);
             stream.Position = 0;
             return new UnitConverter(stream, allowInExact);
         }
@@ -69,6 +69,17 @@ namespace Foundation.Tests
 
             Assert.Equal(expected, result.Result, 9);
             Assert.Equal(destination, result.UnitInfo.UnitCode);
+        }
+
+        [Fact]
+        public void TheResultCarriesTheDestinationClass()
+        {
+            var model = Model();
+            model.UnitDefinitions_["cm"].UnitCodes[0].SubCodes.Add("69");   // cm listed in a second class
+
+            var result = Converter(model: model).Convert(2.5, Code(45, Length), Code(48, 69), UnitBusType.Hart);
+
+            Assert.Equal((250d, 48, 69), (result.Result, result.UnitInfo.UnitCode, result.UnitInfo.Classification));
         }
 
         [Fact]
@@ -100,6 +111,17 @@ namespace Foundation.Tests
 
             Assert.Equal(373.15, result.Result, 9);
             Assert.Equal("K", result.UnitInfo.Symbol);
+        }
+
+        [Fact]
+        public void ToSIBaseUnitLeavesTheBaseUnitUnchangedThoughItConvertsOnward()
+        {
+            var model = Model();
+            model.UnitDefinitions_["m"].UnitConversionsTo.Add(new LinearUnitConversionTo { TargetUnitId = "cm", ConversionInfo = Info("0", "100", "1", "0") });
+
+            var result = Converter(model: model).ConvertToSIBaseUnit(2.5, Code(45, Length), UnitBusType.Hart);
+
+            Assert.Equal((2.5, "m"), (result.Result, result.UnitInfo.Symbol));
         }
 
         [Fact]
