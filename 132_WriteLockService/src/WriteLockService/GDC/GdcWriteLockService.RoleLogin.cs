@@ -148,12 +148,7 @@ namespace WriteLockService.GDC
                                        ).Value;
 
             var supervisorPasswordData = this.Contract.PasswordMap.FirstOrDefault(
-                                             entry => entry.Value.Events
-                                                 .Any(
-                                                     passEvent
-                                                         => passEvent.Event
-                                                         == WriteLockEvent.PasswordAuthRequired
-                                                 )
+                                             entry => entry.Key == AccessRole.Supervisor
                                          ).Value;
 
             bool isPasswordEnabled;
