@@ -138,6 +138,26 @@ namespace EventLog.Tests
             public override int Value { get => number; set { } }
         }
 
+        // The radar's history log: a failed read of its entry count is a communication error, not an empty
+        // log read in full.
+        [Fact]
+        public void AFailedHistoryCountReadIsACommunicationError()
+        {
+            var link = DispatchProxy.Create<IDeviceCommunication, Reading>();
+            ((Reading)(object)link).Status = RequestStatus.Failure;
+            var access = Fake<IDeviceAccess>.Of(("get_DeviceCommunication", link));
+            var contract = Fake<Level.EventLog.Service.Contract.DeviceSpecific.IOptiwaveEventLogServiceContract>.Of(("get_HistoryEventlog",
+                new Level.EventLog.Service.Contract.DeviceSpecific.HistoryEventLogContract(new Number(0), null, new Number(0))));
+            var reader = Activator.CreateInstance(typeof(LogData).Assembly.GetType("Level.EventLog.Service.DeviceSpecific.OptiwaveEventLogReader"),
+                contract, access, "log", new System.Collections.ObjectModel.ObservableCollection<Guid>(), Fake<LogLibrary.ILogger>.Of());
+
+            var read = (Task<(OperationResult<EventLogStatus>, IEnumerable<Level.EventLog.Service.DeviceSpecific.OptiwaveLogData>)>)reader.GetType()
+                .GetMethod("ReadLogEntriesAsync").Invoke(reader, new object[] { CancellationToken.None });
+
+            Assert.True(read.Result.Item1.IsFailed);
+            Assert.Equal(EventLogStatus.CommunicationError, read.Result.Item1.ExtendedStatus);
+        }
+
         // The flowmeters' event log in a snapshot: each row follows the header (event, time, status,
         // message), the event being the entry's status category.
         [Fact]

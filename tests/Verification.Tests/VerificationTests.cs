@@ -43,10 +43,19 @@ sealed class Operator(Func<InputData, (Option, string)> answer) : IUserInteracti
     public Task<(Option option, string value)> ShowInputMessageBox(InputData inputData) { Shown.Add(inputData.SubTitle); return Task.FromResult(answer(inputData)); }
 }
 
+// A converter's link as its identification reads it: each string read answers its own object's address,
+// every other read fails.
+public class AddressLink : DispatchProxy
+{
+    protected override object Invoke(MethodInfo method, object[] args) => method.Name == "ReadString"
+        ? Task.FromResult((true, ((Communication.GdcDeviceObjectId)args[0]).AsString())) : Task.FromResult((false, 0u));
+}
+
 // The demo radar's Verification row, the diagnosis service its model starts and the report it saves.
 public class VerificationTests : Phone
 {
     Files files;
+    ITestEnvironment environment;
 
     static object Content() => Top is PluginPage page ? (Get(page.BindingContext, "PluginContent") as View)?.BindingContext : null;
 
@@ -153,13 +162,38 @@ public class VerificationTests : Phone
         MenuWith("Verification", 30);
         using var reference = Resolve<HMI.Core.Services.IServiceManager>().Get<IOpticheckDiagnosisService>(out var service);
         object Field(string name) => service.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
-        var environment = (ITestEnvironment)Field("TestEnvironment");
+        environment = (ITestEnvironment)Field("TestEnvironment");
         Assert.True(environment.Initialize(Assembly.Load("OpticheckDiagnosis.Tests"), "CGOW001120", "ER18.9.7E 08072", user, null));
         var runner = environment.CreateTestRunner(new DeviceParams(), (OpticheckDiagnosis.TestFramework.Communication.IDeviceCommunicator)Field("communication"), TestLevel.Level0, Enumerable.Empty<string>());
         foreach (var id in additional) runner.AdditionalTests.Single(s => s.Id == id).IsSet = true;
         var (run, result) = Await(() => runner.RunAsync(null, CancellationToken.None));
         Assert.Equal(TestRunResult.Success, run);
         return result;
+    }
+
+    // The radar's SIL I/O is told by its order code's I/O A option (index 8), where '2', '3' and '4' stand.
+    [Theory]
+    [InlineData("CGOW001130", true)]
+    [InlineData("CGOW001160", false)]
+    public void Verification_SilIo_IsToldByTheOrderCodesIOAOption(string cg, bool sil)
+    {
+        Answers["32519.33"] = System.Text.Encoding.ASCII.GetBytes(cg);
+
+        Verify();
+
+        Assert.Equal(sil, Get(Get(Get(Get(environment, "Converter"), "Instance"), "VerificationParams"), "SILIoPresent"));
+    }
+
+    // The MFC020 converter reads its detected, production and raw CG numbers each from its own object.
+    [Fact]
+    public void Verification_Mfc020_ReadsEachCgNumberFromItsOwnObject()
+    {
+        var converter = new OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC020.ConverterMFC020(new OpticheckDiagnosis.Tests.Environment());
+
+        var (identified, data) = Await(() => converter.KblIdentify(DispatchProxy.Create<OpticheckDiagnosis.TestFramework.Communication.IKblDeviceCommunicator, AddressLink>(), new DeviceParams()));
+
+        Assert.True(identified);
+        Assert.Equal(new object[] { "32521.29", "32518.29", "32519.33" }, new[] { "CGDetected", "CGProduction", "CGRaw" }.Select(n => Get(data, n)));
     }
 
     // A report database that cannot be opened (its path a folder): deleting reports says it failed.

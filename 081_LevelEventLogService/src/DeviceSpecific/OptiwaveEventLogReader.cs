@@ -56,6 +56,10 @@ namespace Level.EventLog.Service.DeviceSpecific
             if (cancellationToken.IsCancellationRequested)
                 return (OperationResult.Canceled(EventLogStatus.CommunicationError), (decodedEntries));
 
+            // A failed count read leaves the count stale, so it ends the read as the batch reads do.
+            if (readStatus != RequestStatus.Success)
+                return (OperationResult.Failure(EventLogStatus.CommunicationError), decodedEntries);
+
             // An empty log is reported through Failure with IsEmpty, not Success, and the batch
             // loop is never entered.
             if (readStatus == RequestStatus.Success && _contract.HistoryEventlog.EventLogEntriesCount.Value == 0)

@@ -60,11 +60,11 @@ namespace OpticheckDiagnosis.Tests.Devices.Level
                 return (false, null);
             }
 
-            // Index 7 is the order code feature that CheckCGNumbers calls Feature3; shorter codes
-            // leave SILIoPresent unchanged.
-            if (this.VerificationParams.CGDetected.Length > 7)
+            // Index 8 is the order code feature that CheckCGNumbers calls Feature4 (I/O A), the one
+            // whose options include '2', '3' and '4'; shorter codes leave SILIoPresent unchanged.
+            if (this.VerificationParams.CGDetected.Length > 8)
             {
-                switch (this.VerificationParams.CGDetected[7])
+                switch (this.VerificationParams.CGDetected[8])
                 {
                     case '2':
                     case '3':

@@ -51,11 +51,11 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC020
         /// </summary>
         private async Task<bool> CheckDeviceIdentificationData(IKblDeviceCommunicator deviceCommunicator, VerificationData verificationData)
         {
-            var (isOk, cgDetectedString) = await deviceCommunicator.ReadString(CgRaw);
+            var (isOk, cgDetectedString) = await deviceCommunicator.ReadString(CgDetected);
             if (isOk)
             {
                 verificationData.CGDetected = cgDetectedString;
-                (isOk, cgDetectedString) = await deviceCommunicator.ReadString(CgRaw);
+                (isOk, cgDetectedString) = await deviceCommunicator.ReadString(CgProduction);
                 if (isOk)
                 {
                     verificationData.CGProduction = cgDetectedString;
@@ -90,6 +90,8 @@ namespace OpticheckDiagnosis.Tests.Devices.Flowmeter.Coriolis.MFC020
         /// </summary>
         internal GdcDeviceObjectId ElectronicRevision => new GdcDeviceObjectId("32521.29");
         internal GdcDeviceObjectId ConverterSerial => new GdcDeviceObjectId("32518.29");
+        internal GdcDeviceObjectId CgDetected => new GdcDeviceObjectId("32521.29");
+        internal GdcDeviceObjectId CgProduction => new GdcDeviceObjectId("32518.29");
         internal GdcDeviceObjectId CgRaw => new GdcDeviceObjectId("32519.33");
     }
 }
