@@ -363,11 +363,13 @@ namespace BlackBoxTests.DeviceBackupService
                 return (await deviceInfo.ReadMetaInfo()).Name;
             }
         }
-        private async Task DeleteBackupAsync(string lockTarget) {
-            await DisableWriteLockAsync(lockTarget);
+        private async Task DeleteBackupAsync(string backupName) {
+            using (serviceManager.Get<IBackupService>(out var backupService, null)) {
+                await backupService.DeleteEntries(backupName);
+            }
         }
         private async Task ResetDeviceAsync() {
-            await EnableWriteLockAsync();
+            await TestFactoryRestore();
         }
 
         private sealed partial class AccessRoleFilter
@@ -1005,6 +1007,7 @@ namespace BlackBoxTests.DeviceBackupService
                             try
                             {
                                 var backupResults = await backupService.PerformResetBackupService();
+                                BlackBoxAssert.True(backupResults.IsSuccess, $"Failed to reset the settings of the target");
                             }
                             catch (ServiceManagerException e)
                             {

@@ -290,11 +290,8 @@ namespace BlackBoxTests.WriteLockService
             // wait until the timeout is expired
             await Task.Delay((int)decreasedDateTime.TimeOfDay.TotalMilliseconds);
 
-            // login again before read the login timeout
-            await this.WriteLockServiceContractAccess.LoginOperator(this.OperatorPassword);
-
-            // The remaining timeout is read after the second login, so the check compares this
-            // reading with the null date.
+            // The remaining timeout is read before logging in again, so the check compares the
+            // expired reading with the null date.
             strDecreasedResult = await WriteLockServiceContractAccess.GetRemainingLoginTimeout();
             decreasedDateTime = Converter.StringToDateTime(strDecreasedResult);
 
@@ -308,6 +305,9 @@ namespace BlackBoxTests.WriteLockService
             {
                 m_cbbTestLock.Invoke(this, "Login timeout is wrong: should be 0:00");
             }
+
+            // login again after the expired timeout was read
+            await this.WriteLockServiceContractAccess.LoginOperator(this.OperatorPassword);
         }
 
         #endregion Public Methods
@@ -819,12 +819,12 @@ namespace BlackBoxTests.WriteLockService
                 // new one, so consecutive runs alternate between the two branches.
                 if (expertAccessRoleDetails.IsExpertPasswordSet)
                 {
-                    OperationResult operationResult2 = await writeLockService.DisablePassword(AccessRole.OPERATOR);
+                    OperationResult operationResult2 = await writeLockService.DisablePassword(AccessRole.EXPERT);
                     BlackBoxAssert.True(operationResult2.IsSuccess, StringResources.GetString(27363));
                 }
                 else
                 {
-                    OperationResult operationResult3 = await writeLockService.SetPassword(AccessRole.OPERATOR, "123");
+                    OperationResult operationResult3 = await writeLockService.SetPassword(AccessRole.EXPERT, "123");
                     BlackBoxAssert.True(operationResult3.IsSuccess, StringResources.GetString(27194));
                 }
                 (operationResult, accessRoleDetails) = await writeLockService.GetAccessRoles();
@@ -833,7 +833,7 @@ namespace BlackBoxTests.WriteLockService
                 BlackBoxAssert.True(operationResult.IsSuccess && accessRoleDetails != null && accessRoleDetails.Count() > 0, StringResources.GetString(25950));
                 IAccessRoleDetails technicalAccessRoleDetail2 = accessRoleDetails.Where(li => li.Role == AccessRole.OPERATOR).FirstOrDefault();
                 BlackBoxAssert.True(technicalAccessRoleDetail2 != null, StringResources.GetString(27324));
-                BlackBoxAssert.True(technicalAccessRoleDetail2.IsOperatorPasswordSet != expertAccessRoleDetails.IsExpertPasswordSet, StringResources.GetString(27160));
+                BlackBoxAssert.True(technicalAccessRoleDetail2.IsExpertPasswordSet != expertAccessRoleDetails.IsExpertPasswordSet, StringResources.GetString(27160));
             }
             catch (ServiceManagerException)
             {
@@ -871,7 +871,7 @@ namespace BlackBoxTests.WriteLockService
                     {
                         CheckCancellationToken();
                         // Password changes below are made after this Maintenance login.
-                        var serviceLogInResult = await writeLockService.LogIn(AccessRole.Maintenance, TextResources.Test.WriteLockServiceBlackBoxTest_FirstDoLoginWithMaintenanceRoleToSsetAllPasswords);
+                        var serviceLogInResult = await writeLockService.LogIn(AccessRole.Maintenance, TextResources.GetResourceText(WriteLockServiceTxtRsc.WriteLockService_Tests_Password));
                         var (status, roleAfterLogIn) = serviceLogInResult;
                         BlackBoxAssert.True(status.IsSuccess && roleAfterLogIn.Role == AccessRole.Maintenance, TextResources.Test.WriteLockServiceBlackBoxTest_FailedToDoLoginWithMaintenanceAccessRoleForAclimaization);
                     }
