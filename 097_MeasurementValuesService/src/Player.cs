@@ -358,12 +358,12 @@ namespace MeasurementValuesService
                 {
                     // Picks whichever measurement key is nearer to the time; on a tie (equal
                     // durations) the later key wins. With time 10:05 and keys 10:00 and 10:08 the
-                    // 10:00 key is chosen.
+                    // 10:00 key is chosen. A time after the last key (no later key) takes the last.
                     var lastKeyInRecording = this.Recording.Measurements.Keys.LastOrDefault(e => e <= time);
                     var firstKeyInRecording = this.Recording.Measurements.Keys.FirstOrDefault(e => e >= time);
                     var durationToLastKey = time - lastKeyInRecording;
                     var durationToFirstKey = firstKeyInRecording - time;
-                    var key = durationToLastKey < durationToFirstKey ? lastKeyInRecording : firstKeyInRecording;
+                    var key = firstKeyInRecording == default || durationToLastKey < durationToFirstKey ? lastKeyInRecording : firstKeyInRecording;
                     // The block number is the 1-based index of the chosen key among measurement
                     // keys.
                     this.CurrentBlockNo = this.Recording.Measurements.Keys.ToList().IndexOf(key) + 1;

@@ -393,18 +393,27 @@ namespace MeasurementValuesService
                                 return;
                             }
 
-                            // The file is only reopened when data is buffered, so idle intervals
-                            // never touch the temp file.
-                            if (recording.AllDataByTime.Any())
+                            // The buffer is checked, written and cleared under the handler's
+                            // lock, so a measurement that arrives meanwhile is neither read while
+                            // it changes nor cleared unwritten; it waits for the next save.
+                            lock (measurementsLockObj)
                             {
+                                // The file is only reopened when data is buffered, so idle
+                                // intervals never touch the temp file.
+                                if (!recording.AllDataByTime.Any())
+                                {
+                                    return;
+                                }
+
                                 recording.InitWriter(append: true, recording.TempMeasurementsFilePath);
                                 recording.SaveData();
-                                await recording.SaveRecordingBlocksToTempFile();
-                                recording.CloseWriter();
                                 // The buffer is cleared only after the data is written, so every
                                 // save appends just the data received since the previous save.
                                 recording.ClearData();
                             }
+
+                            await recording.SaveRecordingBlocksToTempFile();
+                            recording.CloseWriter();
                         }, TimeSpan.FromMilliseconds(savingPace), token);
 
                 // The footer is written only when the periodic loop returns normally. If it ends
@@ -547,6 +556,7 @@ namespace MeasurementValuesService
         /// <param name="destinationRecordingFilePath">The recording file path to update</param>
         private void UpdateDestinationFile(FileStream measurementsStream, string temporaryRecordingFilePath, string destinationRecordingFilePath)
         {
+            var rebuilt = false;
             try
             {
                 // An existing destination is removed first. If the delete fails, the failure is
@@ -574,6 +584,7 @@ namespace MeasurementValuesService
                 // still deletes both source files.
                 if (!serializedChartDataByProviderIdByTime.Any())
                 {
+                    rebuilt = true;
                     return;
                 }
 
@@ -602,6 +613,7 @@ namespace MeasurementValuesService
                 restoredRecording.UpdateFrom(serializedChartDataByProviderIdByTime, serializedProviderHeaders);
                 restoredRecording.SetFileName(Path.GetFileName(destinationRecordingFilePath));
                 restoredRecording.WriteTo(writeStreamFile);
+                rebuilt = true;
             }
             catch(Exception e)
             {
@@ -609,13 +621,17 @@ namespace MeasurementValuesService
             }
             finally
             {
-                // Both source files are deleted on every path, including when the rebuild failed
-                // or wrote nothing, so those files are used up by this call.
+                // Both source files are deleted once the rebuild has written the destination or
+                // found nothing to write. After a failed rebuild they are kept, so the recording
+                // is not lost and the orphan clean-up can rebuild it again.
                 try
                 {
                     //Deletes the artifacts
-                    File.Delete(measurementsStream.Name);
-                    File.Delete(temporaryRecordingFilePath);
+                    if (rebuilt)
+                    {
+                        File.Delete(measurementsStream.Name);
+                        File.Delete(temporaryRecordingFilePath);
+                    }
                 }
                 catch (Exception e2)
                 {

@@ -74,7 +74,7 @@ namespace MeasurementValuesService
 
 		/// <summary>
 		/// Only "*.rec" files are read, newest write time first, so the list starts with the latest
-		/// recording. A file that fails to load adds a null entry instead of being skipped.
+		/// recording. A file that fails to load is skipped, so the others are still listed.
 		/// </summary>
 		public List<IRecording> ImportRecordingsFromFolder(string folder)
 		{
@@ -85,7 +85,11 @@ namespace MeasurementValuesService
 			List<IRecording> recordings = new List<IRecording>();
 			foreach (FileInfo fileInfo in files)
 			{
-				recordings.Add(this.LoadRecording(fileInfo.FullName, false));
+				IRecording recording = this.LoadRecording(fileInfo.FullName, false);
+				if (recording != null)
+				{
+					recordings.Add(recording);
+				}
 			}
 			return recordings;
 		}
@@ -97,9 +101,9 @@ namespace MeasurementValuesService
 		public IRecording LoadRecording(string path, bool loadAll = false)
 		{
 			Recording recording = new Recording(this.deviceType, null, path, this.contract, this.logger);
-			recording.InitReader(recording.FilePath);
 			try
 			{
+				recording.InitReader(recording.FilePath);
 				if (loadAll)
 				{
 					recording.LoadAll();

@@ -228,6 +228,20 @@ public class MeasurementTests : Phone, IDisposable
         Assert.Equal(2, (int)Get(recordings, "SelectedCount"));
     }
 
+    // A locked recording file and an empty one in the recordings folder are left out: the list still
+    // shows the recording just made.
+    [Fact]
+    public void Recordings_ALockedAndABrokenFileInTheFolder_TheOthersListed()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var folder = (string)Get(service, "RecordingsFolderPath");
+        File.WriteAllText(Path.Combine(folder, "Broken.rec"), "");
+        using var locked = new FileStream(Path.Combine(folder, "Locked.rec"), FileMode.Create, FileAccess.Write, FileShare.None);
+        Record(main, service);
+    }
+
     // A reading that comes in as the recording starts (here from a listener of the start itself)
     // finds the new recording there.
     [Fact]
@@ -241,6 +255,49 @@ public class MeasurementTests : Phone, IDisposable
         Do(recorder.StartRecording);
         Assert.True(recorder.IsRecording);
         Await(async () => { await recorder.StopRecording(); return true; });
+        recorder.DiscardCurrentRecording();
+    }
+
+    // Readings that come in quickly one after another (here from another thread) are all saved: the
+    // recording read back holds each of them.
+    [Fact]
+    public void Recording_ReadingsInABurst_AllSaved()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var (recorder, readings) = (service.Recorder, Resolve<Prism.Events.IEventAggregator>().GetEvent<MeasurementsAvailableEvent>());
+        MeasurementsAvailablePayload live = null;
+        readings.Subscribe(p => live ??= p.MeasurementsData.Any(m => m.Id == "Level" && m.IsVisible) ? p : null, true);
+        Until(() => live != null, 30);
+        Do(recorder.StartRecording);
+        var start = DateTimeOffset.FromUnixTimeSeconds(DateTimeOffset.Now.AddHours(1).ToUnixTimeSeconds());
+        var times = Enumerable.Range(0, 300).Select(i => start.AddSeconds(i)).ToList();
+        var burst = Task.Run(() => times.ForEach(t => readings.Publish(new MeasurementsAvailablePayload(live.MeasurementsData, t))));
+        Until(() => burst.IsCompleted, 30);
+        var polled = DateTime.Now.AddSeconds(3);
+        Until(() => DateTime.Now > polled);
+        Await(async () => { await recorder.StopRecording(); return true; });
+        recorder.ExportCurrentRecording(null);
+        var read = service.RecordingLoader.LoadRecording(recorder.CurrentRecording.FilePath, true);
+        Assert.All(times, t => Assert.Contains(t, read.Measurements.Keys));
+    }
+
+    // A recording whose rebuild fails on export (its blocks file gone) keeps its temporary
+    // measurements file, so it can still be rebuilt.
+    [Fact]
+    public void Recording_ARebuildThatFails_KeepsTheRecording()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var recorder = Service<IMeasurementValuesService>().Recorder;
+        Do(recorder.StartRecording);
+        var (measurements, blocks) = ((string)Get(recorder.CurrentRecording, "TempMeasurementsFilePath"), (string)Get(recorder.CurrentRecording, "TempRecordingFilePath"));
+        Until(() => File.Exists(blocks), 30);
+        Await(async () => { await recorder.StopRecording(); return true; });
+        File.Delete(blocks);
+        recorder.ExportCurrentRecording(null);
+        Assert.True(File.Exists(measurements));
         recorder.DiscardCurrentRecording();
     }
 
@@ -326,6 +383,19 @@ public class MeasurementTests : Phone, IDisposable
         Until(() => blocks.Count > 0);
         player.Stop(true);
         Assert.Equal(1, blocks[0]);
+    }
+
+    // A jump to a time after the last measurement lands on the last block.
+    [Fact]
+    public void Player_AJumpPastTheLastMeasurement_LandsOnTheLastBlock()
+    {
+        var main = Open("Measurement values");
+        LiveFeed(main);
+        var service = Service<IMeasurementValuesService>();
+        var (player, recording) = (service.Player, (IRecording)Get(Record(main, service), "Recording"));
+        player.Init(recording);
+        player.JumpToBlock(recording.LastRecordingTime.AddSeconds(5));
+        Assert.Equal((recording.Measurements.Count, recording.LastRecordingTime), (player.CurrentBlockNo, player.PlayTime));
     }
 }
 
