@@ -8,10 +8,5 @@ namespace MIRETO.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OtaUpdatePage
     {
-        public OtaUpdatePage()
-        {
-            // Builds the XAML tree; named elements like btnPluginLock are null before this.
-            InitializeComponent();            
-        }
     }
 }

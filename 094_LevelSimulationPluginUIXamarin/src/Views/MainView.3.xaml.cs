@@ -7,7 +7,6 @@ using LevelSimulationPlugin.UI.Xamarin.Translations;
 
 namespace LevelSimulationPlugin.UI.Xamarin.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainView : MobileView<MobileViewModel>
     {
     }

@@ -12,7 +12,6 @@ namespace LevelSimulationPlugin.UI.Xamarin.Views
     // References
 
     // Code
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainView : MobileView<MobileViewModel>
     {
         private const string ExpandDownArrow = "resource://LevelSimulationPlugin.UI.Xamarin.Resources.expand_down_arrow.svg?assembly=LevelSimulationPlugin.UI.Xamarin";

@@ -4,7 +4,6 @@ using HMI.Controls.Xamarin.Navigation;
 
 namespace LevelSimulationPlugin.UI.Xamarin.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainView : MobileView<MobileViewModel>
     {
     }

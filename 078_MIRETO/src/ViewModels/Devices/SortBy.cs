@@ -7,5 +7,6 @@ namespace MIRETO.ViewModels.Devices
     {
         Name,
         SignalStrength,
+        Unsorted,
     }
 }
