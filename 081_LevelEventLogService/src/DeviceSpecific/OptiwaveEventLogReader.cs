@@ -62,7 +62,7 @@ namespace Level.EventLog.Service.DeviceSpecific
 
             // An empty log is reported through Failure with IsEmpty, not Success, and the batch
             // loop is never entered.
-            if (readStatus == RequestStatus.Success && _contract.HistoryEventlog.EventLogEntriesCount.Value == 0)
+            if (_contract.HistoryEventlog.EventLogEntriesCount.Value == 0)
             {
                 return (OperationResult.Failure(EventLogStatus.NoLogs), decodedEntries);
             }
